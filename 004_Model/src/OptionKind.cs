@@ -1,0 +1,7 @@
+internal enum OptionKind
+{
+	First = 0,
+	Second = 1,
+	Third = 2,
+	Fourth = 3
+}

@@ -1,0 +1,395 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using FENRETOR.Viewer.Common;
+using Infragistics.Win.UltraWinToolbars;
+using System.IO;
+using Infragistics.Shared;
+using Infragistics.Win;
+using System.Globalization;
+
+namespace FENRETOR.Viewer.View
+{
+	public partial class FormApplication : Form
+	{
+		#region Enums
+
+		private enum ToolId
+		{
+			SingleGraph,
+			DoubleGraph,
+			RecentFile
+		}
+
+		private enum ProjectSaveOutcome
+		{
+			Standard,
+			Extended
+		}
+
+		#endregion
+
+		#region Delegates
+
+		private delegate void FileDropCallback(string[] filesToAdd);
+
+		#endregion
+
+		#region Instance methods
+
+		/// <summary>
+		/// Returns the widest item text measured in the toolbar font, plus 30% room for the
+		/// drop-down button and padding. For example, a widest item of 100 pixels gives 130. An
+		/// empty list gives 0.
+		/// </summary>
+		private int ComputeDropDownWidth(ComboBoxTool comboBoxTool)
+		{
+			int maxWidth = 0;
+
+			foreach (ValueListItem item in comboBoxTool.ValueList.ValueListItems)
+			{
+				// A new Font is created for every item and is not disposed.
+				var itemWitdh = TextRenderer.MeasureText(item.DisplayText.ToString(),
+					new Font(toolbarsManager.Appearance.FontData.Name, toolbarsManager.Appearance.FontData.SizeInPoints));
+
+				maxWidth = itemWitdh.Width > maxWidth ? itemWitdh.Width : maxWidth;
+			}
+
+			return (int)(maxWidth * 1.3);
+		}
+
+		private void ResetFirstToolChecked()
+		{
+			var stateButtonTool = (StateButtonTool)this.toolbarsManager.Tools[ToolId.SingleGraph.ToString()];
+
+			stateButtonTool.ResetChecked();
+		}
+
+		private void ResetSecondToolChecked()
+		{
+			var stateButtonTool = (StateButtonTool)this.toolbarsManager.Tools[ToolId.DoubleGraph.ToString()];
+
+			stateButtonTool.ResetChecked();
+		}
+
+		private void ResetThirdToolChecked()
+		{
+			var stateButtonTool = (StateButtonTool)this.toolbarsManager.Tools[ToolId.RecentFile.ToString()];
+
+			stateButtonTool.ResetChecked();
+		}
+
+		private void SelectReportTypeItem()
+		{
+			// Maps the model's report type to one of the three combo items. A value outside the
+			// three known types throws instead of leaving the previous selection.
+			switch (this.model.CurrentReportType)
+			{
+				case ReportType.SummaryReport:
+					this.rangeComboTool.SelectedItem = this.ReportTypeDefaultItem;
+						break;
+					
+				case ReportType.FullReport:
+					this.rangeComboTool.SelectedItem = this.ReportTypeSecondItem;
+					break;
+
+				case ReportType.ExtendedReport:
+					this.rangeComboTool.SelectedItem = this.ReportTypeThirdItem;
+					break;
+
+				default:
+					throw new InvalidOperationException(DynamicProxyLoader.LookupString(27210));
+			}
+		}
+
+		/// <summary>
+		/// Exactly one of the alarm-zone state tools is checked to match the stored setting.
+		/// Unknown values throw.
+		/// </summary>
+		private void InitializeAlarmZonesChecked()
+		{
+			switch (ApplicationSettingsProfile.Instance.ShowAlarmZones)
+			{
+				case ShowAlarmZonesEnum.Asterisk:
+					this.alarmZonesHiddenTool.InitializeChecked(true);
+					break;
+				case ShowAlarmZonesEnum.Caret:
+					this.alarmZonesShownTool.InitializeChecked(true);
+					break;
+				case ShowAlarmZonesEnum.None:
+					this.alarmZonesAllTool.InitializeChecked(true);
+					break;
+				default:
+					throw new InvalidOperationException(DynamicProxyLoader.LookupString(27210));
+			}
+		}
+
+		private void SaveAlarmZoneSettings()
+		{
+			// The same model value is written to all three flags, so they are always enabled or
+			// disabled together.
+			FeatureFlags.GetInstance().SetFlag(DynamicProxyLoader.LookupString(27842), this.model.IsAlarmZoneSettingsEnabled);
+			FeatureFlags.GetInstance().SetFlag(DynamicProxyLoader.LookupString(27809), this.model.IsAlarmZoneSettingsEnabled);
+			FeatureFlags.GetInstance().SetFlag(DynamicProxyLoader.LookupString(27776), this.model.IsAlarmZoneSettingsEnabled);
+		}
+
+		private void InitializeCursorSettingChecked()
+		{
+			switch (this.model.ShowCursorSetting)
+			{
+				case ShowCursorSettingEnum.None:
+					this.cursorHiddenTool.InitializeChecked(true);
+					break;
+				case ShowCursorSettingEnum.OnBothCharts:
+					this.cursorVisibleTool.InitializeChecked(true);
+					break;
+				case ShowCursorSettingEnum.OnSelectedChart:
+					this.cursorAutoTool.InitializeChecked(true);
+					break;
+				default:
+					throw new InvalidOperationException(DynamicProxyLoader.LookupString(27210));
+			}
+		}
+
+		private void InitializeViewModeChecked()
+		{
+			// The checked view-mode tool follows the chart's active series side, not a model
+			// setting.
+			switch (this.chartView.ActiveSeries)
+			{
+				case ChartWorkspace.SeriesSide.Left:
+					this.legendToggleTool.InitializeChecked(true);
+					break;
+				case ChartWorkspace.SeriesSide.Right:
+					this.splitViewTool.InitializeChecked(true);
+					break;
+				case ChartWorkspace.SeriesSide.Both:
+					this.markerToggleTool.InitializeChecked(true);
+					break;
+				default:
+					throw new InvalidOperationException(DynamicProxyLoader.LookupString(27210));
+			}
+		}
+
+		private void ApplyReportTypeSettings()
+		{
+			// Each report type fixes both flags. Summary sets both, Full sets only the first,
+			// Extended clears both.
+			switch (this.model.CurrentReportType)
+			{
+				case ReportType.SummaryReport:
+					FeatureFlags.GetInstance().SetFlag(DynamicProxyLoader.LookupString(27772), true);
+					FeatureFlags.GetInstance().SetFlag(DynamicProxyLoader.LookupString(27730), true);
+					break;
+				case ReportType.FullReport:
+					FeatureFlags.GetInstance().SetFlag(DynamicProxyLoader.LookupString(27772), true);
+					FeatureFlags.GetInstance().SetFlag(DynamicProxyLoader.LookupString(27730), false);
+					break;
+				case ReportType.ExtendedReport:
+					FeatureFlags.GetInstance().SetFlag(DynamicProxyLoader.LookupString(27772), false);
+					FeatureFlags.GetInstance().SetFlag(DynamicProxyLoader.LookupString(27730), false);
+					break;
+				default:
+					throw new InvalidOperationException(DynamicProxyLoader.LookupString(27210));
+			}
+		}
+
+		private void InitializeMultiGraphChecked()
+		{
+			// Both double-graph variants check the same tool. Unlike the other initializers, an
+			// unlisted value is ignored here and does not throw, so no tool gets checked.
+			switch (this.model.MultiGraphSetting)
+			{
+				case MultiGraphSettingEnum.DoubleGraphA:
+				case MultiGraphSettingEnum.DoubleGraphB:
+					this.multiGraphOnTool.InitializeChecked(true);
+					break;
+				case MultiGraphSettingEnum.SingleGraph:
+					this.multiGraphOffTool.InitializeChecked(true);
+					break;
+				case MultiGraphSettingEnum.RecentFile:
+					this.multiGraphStackedTool.InitializeChecked(true);
+					break;
+			}
+		}
+
+		private void SaveXAxisGridEnabled()
+		{
+			FeatureFlags.GetInstance().SetFlag(DynamicProxyLoader.LookupString(27390), this.controller.IsXAxisGridSettingEnabled);
+		}
+
+		private void SelectXAxisGridItem()
+		{
+			// Each grid mode selects a fixed combo item. The mapping is positional, so reordering
+			// either the enum cases or the items needs both sides changed together.
+			switch (ApplicationSettingsProfile.Instance.ChartXAxisGridMode)
+			{
+				case ChartXAxisGridModeEnum.Centered:
+					this.unitComboTool.SelectedItem = this.GridItemNone;
+					break;
+				case ChartXAxisGridModeEnum.Custom:
+					this.unitComboTool.SelectedItem = this.GridItemMinute;
+					break;
+				case ChartXAxisGridModeEnum.Fixed120Seconds:
+					this.unitComboTool.SelectedItem = this.GridItemHour;
+					break;
+				case ChartXAxisGridModeEnum.Fixed60Seconds:
+					this.unitComboTool.SelectedItem = this.GridItemDay;
+					break;
+				case ChartXAxisGridModeEnum.Fixed30Seconds:
+					this.unitComboTool.SelectedItem = this.GridItemWeek;
+					break;
+				case ChartXAxisGridModeEnum.Fixed15Seconds:
+					this.unitComboTool.SelectedItem = this.GridItemMonth;
+					break;
+				case ChartXAxisGridModeEnum.Fixed10Seconds:
+					this.unitComboTool.SelectedItem = this.GridItemYear;
+					break;
+				default:
+					throw new InvalidOperationException(DynamicProxyLoader.LookupString(27210));
+			}
+		}
+
+		private void SaveXAxisTimeUnitEnabled()
+		{
+			FeatureFlags.GetInstance().SetFlag(DynamicProxyLoader.LookupString(27364), this.controller.IsXAxisTimeUnitSettingEnabled);
+		}
+
+		private void SelectXAxisTimeUnitItem()
+		{
+			switch (ApplicationSettingsProfile.Instance.ChartXAxisTimeUnit)
+			{
+				case ChartXAxisTimeUnitEnum.Second:
+					this.scaleComboTool.SelectedItem = this.TimeUnitSecondItem;
+					break;
+				case ChartXAxisTimeUnitEnum.Minute:
+					this.scaleComboTool.SelectedItem = this.TimeUnitMinuteItem;
+					break;
+				case ChartXAxisTimeUnitEnum.Hour:
+					this.scaleComboTool.SelectedItem = this.TimeUnitHourItem;
+					break;
+				case ChartXAxisTimeUnitEnum.Day:
+					this.scaleComboTool.SelectedItem = this.TimeUnitDayItem;
+					break;
+				default:
+					throw new InvalidOperationException(DynamicProxyLoader.LookupString(27210));
+			}
+		}
+
+		private void BuildRecentProjectTools()
+		{
+			// Slot 0 of allTools is left alone; recent-project slots run from 1 to allTools.Length
+			// - 1, and slot i shows RecentProject[i - 1]. For example, with allTools.Length 5 and
+			// two recent projects, RecentFile1 and RecentFile2 are visible and RecentFile3 and
+			// RecentFile4 are hidden.
+			for (int i = 1; i < this.allTools.Length; i++)
+			{
+				string filepath = String.Empty;
+
+				// Slots beyond the number of recent projects keep an empty path, which gives an
+				// empty caption and makes the tool invisible.
+				if (ApplicationSettingsProfile.Instance.RecentProject.Count >= i)
+				{
+					filepath = ApplicationSettingsProfile.Instance.RecentProject[i - 1];
+				}
+
+				// The tool registered with the manager carries the shared caption, tooltip and
+				// visibility; the instance kept in allTools has the same key, so it shares those
+				// props.
+				var toolToCreate = new ButtonTool(String.Format(CultureInfo.CurrentCulture, "RecentFile{0}", i))
+				{
+					SharedProps =
+					{
+						Caption = Path.GetFileName(filepath),
+						ToolTipText = filepath,
+						Visible = filepath != String.Empty,
+					}
+				};
+				this.toolbarsManager.Tools.Add(toolToCreate);
+
+				var RFTool = new ButtonTool(String.Format(CultureInfo.CurrentCulture, "RecentFile{0}", i));
+
+				// Only the first recent-project tool gets IsFirstInGroup, which sets the list
+				// apart from the tools before it.
+				if (i == 1)
+				{
+					RFTool.InstanceProps.IsFirstInGroup = true;
+				}
+
+				allTools[i] = RFTool;
+			}
+		}
+
+		private void UpdateRecentProjectTools()
+		{
+			// Tools are looked up by the same "RecentFile{i}" keys that BuildRecentProjectTools
+			// created, so it must have run first or the lookup fails.
+			for (int i = 1; i < this.allTools.Length; i++)
+			{
+				string filepath = String.Empty;
+
+				if (ApplicationSettingsProfile.Instance.RecentProject.Count >= i)
+				{
+					filepath = ApplicationSettingsProfile.Instance.RecentProject[i - 1];
+				}
+
+				this.toolbarsManager.Tools[String.Format(CultureInfo.CurrentCulture, "RecentFile{0}", i)].SharedProps.Caption = Path.GetFileName(filepath);
+				this.toolbarsManager.Tools[String.Format(CultureInfo.CurrentCulture, "RecentFile{0}", i)].SharedProps.ToolTipText = filepath;
+				this.toolbarsManager.Tools[String.Format(CultureInfo.CurrentCulture, "RecentFile{0}", i)].SharedProps.Visible = filepath != String.Empty;
+			}
+		}
+
+
+		#endregion
+
+		#region Event Handlers
+
+		private void HandleProjectChanged(DataProjectEventArgs e)
+		{
+			// ToolValueChanged is detached while the toolbar is brought in line with the project,
+			// so setting checked states or selected items here does not raise OnToolEvent and
+			// write the same change back to the model. It is attached again at the end; an
+			// exception from one of the called methods leaves it detached.
+			this.toolbarsManager.ToolValueChanged -= new ToolEventHandler(this.OnToolEvent);
+			switch (e.ChangeType)
+			{
+				case DataProjectEventArgs.DataProjectChangeType.CurrentReportType:
+					this.ApplyReportTypeSettings();
+					break;
+
+				case DataProjectEventArgs.DataProjectChangeType.ShowCursorSettings:
+					this.InitializeCursorSettingChecked();
+					break;
+
+				case DataProjectEventArgs.DataProjectChangeType.ReportTypeSetting:
+					this.SelectReportTypeItem();
+					break;
+
+				case DataProjectEventArgs.DataProjectChangeType.MultiGraphSetting:
+					this.InitializeMultiGraphChecked();
+					break;
+
+                case DataProjectEventArgs.DataProjectChangeType.AlarmZonesSettings:
+                    this.SaveAlarmZoneSettings();
+					break;
+
+				case DataProjectEventArgs.DataProjectChangeType.RecentFiles:
+					this.UpdateRecentProjectTools();
+					break;
+
+				case DataProjectEventArgs.DataProjectChangeType.AlarmZonesSetting:
+					this.InitializeAlarmZonesChecked();
+					break;
+
+				// Other change types do not touch the toolbar.
+				default:
+					// Nothing to do
+					break;
+			}
+
+			this.toolbarsManager.ToolValueChanged += new ToolEventHandler(this.OnToolEvent);
+		}
+
+		#endregion
+	}
+}

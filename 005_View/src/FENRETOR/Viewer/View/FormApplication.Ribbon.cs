@@ -1,0 +1,895 @@
+using System;
+using System.Collections.Generic;
+using Infragistics.Win.UltraWinToolbars;
+
+namespace FENRETOR.Viewer.View
+{
+    partial class FormApplication
+    {
+        /// <summary>
+        /// Builds every ribbon tool in two stages. First each root tool is created once and
+        /// registered in toolbarsManager.Tools, with its caption, images and checked state. Then
+        /// tool instances are created by key only and placed in the application menu, the tab item
+        /// toolbar and the ribbon groups. An instance picks up its SharedProps from the root tool
+        /// with the same key. Renaming a key therefore has to happen in both places, or the
+        /// instance no longer matches its root tool.
+        /// </summary>
+        private void InitializeRibbon()
+        {
+            // label tool to display the most recently opened projects
+            this.titleLabelTool = new Infragistics.Win.UltraWinToolbars.LabelTool("labelToolRecentProject");
+            // SharedProps are shared by every instance of this key. A caption or appearance set
+            // here shows up wherever the tool is placed later.
+            this.titleLabelTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.LabelToolRecentProject;
+            this.titleLabelTool.SharedProps.AppearancesLarge.Appearance.FontData.Bold = Infragistics.Win.DefaultableBoolean.True;
+            this.titleLabelTool.SharedProps.AppearancesSmall.Appearance.FontData.Bold = Infragistics.Win.DefaultableBoolean.True;
+
+            // button tool for creating a new project
+            this.openFileTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolProjectNew");
+            this.openFileTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolProjectNew;
+            this.openFileTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Project_New_32x32;
+
+            // button tool for opening an existing project
+            this.saveFileTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolProjectOpen");
+            this.saveFileTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolProjectOpen;
+            this.saveFileTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Project_Open_32x32;
+
+            // button tool for saving the current project
+            this.printTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolProjectSave");
+            this.printTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolProjectSave;
+            this.printTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Project_Save_32x32;
+
+            // button tool for saving the current project under a different path
+            this.exportTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolProjectSaveAs");
+            this.exportTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolProjectSaveAs;
+            this.exportTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Project_SaveAs_32x32;
+
+            // button tool for closing the current project
+            this.refreshTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolProjectClose");
+            this.refreshTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolProjectClose;
+            this.refreshTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Project_Close_32x32;
+
+            // button tool displaying information about the application
+            this.zoomInTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("buttonToolAbout");
+            this.zoomInTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolAbout;
+            this.zoomInTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Project_About_16x16;
+            // TextOnlyAlways keeps this entry as text in the application menu footer even though
+            // it carries a 16x16 image.
+            this.zoomInTool.SharedProps.DisplayStyle = Infragistics.Win.UltraWinToolbars.ToolDisplayStyle.TextOnlyAlways;
+
+            // button tool for opening application settings
+            this.zoomOutTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolOptionsOpen");
+            this.zoomOutTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolOptionsOpen;
+            this.zoomOutTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Project_Options_16x16;
+            this.zoomOutTool.SharedProps.DisplayStyle = Infragistics.Win.UltraWinToolbars.ToolDisplayStyle.TextOnlyAlways;
+
+            // button tool for exiting the application
+            this.resetZoomTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolApplicationExit");
+            this.resetZoomTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolApplicationExit;
+            this.resetZoomTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Project_Exit_16x16;
+            this.resetZoomTool.SharedProps.DisplayStyle = Infragistics.Win.UltraWinToolbars.ToolDisplayStyle.TextOnlyAlways;
+
+            // The key "ButtonToolHelp" is reused below for the instance placed on the ribbon's tab
+            // item toolbar. This tool has no caption of its own.
+            this.undoTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolHelp");
+            this.undoTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Help_16x16;
+            this.undoTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Help_32x32;
+            // ImageOnlyOnToolbars shows only the icon on the tab item toolbar, which is why the
+            // tool is given 16x16 and 32x32 images but no caption.
+            this.undoTool.SharedProps.DisplayStyle = Infragistics.Win.UltraWinToolbars.ToolDisplayStyle.ImageOnlyOnToolbars;
+            // 
+            // buttonToolDataAddPDFFile
+            // 
+            this.redoTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolDataAddPdfFile");
+            this.redoTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolAddPDFFile;
+            this.redoTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_AddPDF_16x16;
+            this.redoTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_AddPDF_32x32;
+            // 
+            // buttonToolDataAddPdfFolder
+            // 
+            this.copyTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolDataAddPdfFolder");
+            this.copyTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolAddPdfFolder;
+            this.copyTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_AddFolder_16x16;
+            this.copyTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_AddFolder_32x32;
+            // 
+            // buttonToolDataAddLiberoManagerPackage
+            // 
+            this.pasteTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolAddLiberoManagerPackage");
+            this.pasteTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolAddLiberoManagerPackage;
+            this.pasteTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_AddLiberoManager_16x16;
+            this.pasteTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_AddLiberoManager_32x32;
+            // 
+            // buttonToolSetTimeZone
+            // 
+            this.deleteTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolSetTimeZone");
+            this.deleteTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolSetTimeZone;
+            this.deleteTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_SetTimeZone_16x16;
+            this.deleteTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_SetTimeZone_32x32;
+            // 
+            // buttonToolViewPrintReport
+            // 
+            this.fitTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolViewPrintReport");
+            this.fitTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolViewReport;
+            this.fitTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_ViewPrintReport_16x16;
+            this.fitTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_ViewPrintReport_32x32;
+            // 
+            // buttonToolSetThreshold
+            // 
+            this.newFileTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolSetThreshold");
+            this.newFileTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolEditThreshold;
+            this.newFileTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_EditThresholds_16x16;
+            this.newFileTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_EditThresholds_32x32;
+            // 
+            // stateButtonToolZoom
+            // 
+            this.timeAxisToggleTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomString);
+            this.timeAxisToggleTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoom;
+            this.timeAxisToggleTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_Zoom_16x16;
+            this.timeAxisToggleTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_Zoom_32x32;
+            // 
+            // stateButtonToolChartZoomYAxisBoth
+            // 
+            this.legendToggleTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.CheckBoxZoomYAxisBothString);
+            this.legendToggleTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.CheckBoxZoomYAxisBoth;
+            this.legendToggleTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomBoth_16x16;
+            // 
+            // stateButtonToolChartZoomYAxisLeft
+            // 
+            this.splitViewTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.CheckBoxZoomYAxisLeftString);
+            this.splitViewTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.CheckBoxZoomYAxisLeft;
+            this.splitViewTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomLeftOnly_16x16;
+            // 
+            // stateButtonToolChartZoomYAxisRight
+            // 
+            this.markerToggleTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.CheckBoxZoomYAxisRightString);
+            this.markerToggleTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.CheckBoxZoomYAxisRight;
+            this.markerToggleTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomRightOnly_16x16;
+            // 
+            // buttonToolChartZoomPrevious
+            // 
+            this.settingsTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomPrevious");
+            this.settingsTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomPrevious;
+            this.settingsTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomPrevious_16x16;
+            this.settingsTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomPrevious_32x32;
+            // 
+            // buttonToolChartZoomAllData
+            // 
+            this.exitTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomAllData");
+            this.exitTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomAllData;
+            this.exitTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomAll_16x16;
+            this.exitTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomAll_32x32;
+            // 
+            // stateButtonToolChartZoomPan
+            // 
+            this.lineToggleTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool("StateButtonToolChartZoomPan");
+            this.lineToggleTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomPan;
+            this.lineToggleTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_Move_16x16;
+            this.lineToggleTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_Move_32x32;
+            // 
+            // buttonToolChartZoomSetVertical
+            // 
+            this.exportPdfTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomSetVertical");
+            this.exportPdfTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomSetVertical;
+            this.exportPdfTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomVertical_16x16;
+            this.exportPdfTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomVertical_32x32;
+            // 
+            // buttonToolChartZoomSetHorizontal
+            // 
+            this.exportImageTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomSetHorizontal");
+            this.exportImageTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomSetHorizontal;
+            this.exportImageTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomHorizontal_16x16;
+            this.exportImageTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomHorizontal_32x32;
+            // 
+            // buttonToolChartZoomSkipBackward
+            // 
+            this.exportDataTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomSkipBackward");
+            this.exportDataTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomSkipBackward;
+            this.exportDataTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_SkipBack_16x16;
+            this.exportDataTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_SkipBack_32x32;
+            // 
+            // buttonToolChartZoomSkipForward
+            // 
+            this.importTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomSkipForward");
+            this.importTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomSkipForward;
+            this.importTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_SkipForward_16x16;
+            this.importTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_SkipForward_32x32;
+            // 
+            // buttonToolChartZoomSave
+            //
+            this.reloadTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomSave");
+            this.reloadTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomSave;
+            this.reloadTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_CreateView_16x16;
+            this.reloadTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_CreateView_32x32;
+            // 
+            // buttonToolChartZoomRename
+            //
+            this.clearTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomRename");
+            this.clearTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomRename;
+            this.clearTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_RenameView_16x16;
+            this.clearTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_RenameView_32x32;
+            // 
+            // buttonToolChartZoomDelete
+            //
+            this.searchTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomDelete");
+            this.searchTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomDelete;
+            this.searchTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_DeleteView_16x16;
+            this.searchTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_DeleteView_32x32;
+            // 
+            // comboBoxToolChartGrid
+            // 
+            this.unitComboTool = new Infragistics.Win.UltraWinToolbars.ComboBoxTool("ComboBoxToolChartGrid");
+            // Each grid combo item stores a GridIntervalSelectOptions value as DataValue and a
+            // localized text as DisplayText. Selection and persistence code can then compare
+            // against the enum instead of the display text.
+            this.unitValueList = new Infragistics.Win.ValueList();
+
+            this.GridItemNone = new Infragistics.Win.ValueListItem();
+            this.GridItemNone.DataValue = FENRETOR.Viewer.Common.GridIntervalSelectOptions.Automatically;
+            this.GridItemNone.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolChartGridAutomatically;
+
+            this.GridItemMinute = new Infragistics.Win.ValueListItem();
+            this.GridItemMinute.DataValue = FENRETOR.Viewer.Common.GridIntervalSelectOptions.OneDay;
+            this.GridItemMinute.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolChartGridOneDay;
+
+            this.GridItemHour = new Infragistics.Win.ValueListItem();
+            this.GridItemHour.DataValue = FENRETOR.Viewer.Common.GridIntervalSelectOptions.TwelveHour;
+            this.GridItemHour.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolChartGrid12Hour;
+
+            this.GridItemDay = new Infragistics.Win.ValueListItem();
+            this.GridItemDay.DataValue = FENRETOR.Viewer.Common.GridIntervalSelectOptions.SixHour;
+            this.GridItemDay.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolChartGrid6Hour;
+
+            this.GridItemWeek = new Infragistics.Win.ValueListItem();
+            this.GridItemWeek.DataValue = FENRETOR.Viewer.Common.GridIntervalSelectOptions.ThreeHour;
+            this.GridItemWeek.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolChartGridThreeHour;
+
+            this.GridItemMonth = new Infragistics.Win.ValueListItem();
+            this.GridItemMonth.DataValue = FENRETOR.Viewer.Common.GridIntervalSelectOptions.OneHour;
+            this.GridItemMonth.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolChartGridOneHour;
+
+            this.GridItemYear = new Infragistics.Win.ValueListItem();
+            this.GridItemYear.DataValue = FENRETOR.Viewer.Common.GridIntervalSelectOptions.HalfHour;
+            this.GridItemYear.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolChartGridHalfHour;
+
+            // The order of this array is the order shown in the drop-down, from automatic down to
+            // half an hour.
+            this.unitValueList.ValueListItems.AddRange(new Infragistics.Win.ValueListItem[] {
+            this.GridItemNone,
+            this.GridItemMinute,
+            this.GridItemHour,
+            this.GridItemDay,
+            this.GridItemWeek,
+            this.GridItemMonth,
+            this.GridItemYear});
+            // The value list must be assigned before SelectXAxisGridItem runs, so the current
+            // setting can be matched against existing items.
+            this.unitComboTool.ValueList = this.unitValueList;
+            this.SelectXAxisGridItem();
+            // Runs only after the combo is populated and selected, so the state it records
+            // reflects the initial selection.
+            this.SaveXAxisGridEnabled();
+            //
+            // comboBoxToolXAxisTimeUnit
+            //
+            this.scaleComboTool = new Infragistics.Win.UltraWinToolbars.ComboBoxTool("ComboBoxToolXAxisTimeUnit");
+            this.scaleValueList = new Infragistics.Win.ValueList();
+
+            this.TimeUnitSecondItem = new Infragistics.Win.ValueListItem();
+            this.TimeUnitSecondItem.DataValue = FENRETOR.Viewer.Common.XAxisTimeUnitSelectOptions.Day;
+            this.TimeUnitSecondItem.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolXAxisTimeUnitDay;
+
+            this.TimeUnitMinuteItem = new Infragistics.Win.ValueListItem();
+            this.TimeUnitMinuteItem.DataValue = FENRETOR.Viewer.Common.XAxisTimeUnitSelectOptions.Hour;
+            this.TimeUnitMinuteItem.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolXAxisTimeUnitHour;
+
+            this.TimeUnitHourItem = new Infragistics.Win.ValueListItem();
+            this.TimeUnitHourItem.DataValue = FENRETOR.Viewer.Common.XAxisTimeUnitSelectOptions.Minute;
+            this.TimeUnitHourItem.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolXAxisTimeUnitMinute;
+
+            this.TimeUnitDayItem = new Infragistics.Win.ValueListItem();
+            this.TimeUnitDayItem.DataValue = FENRETOR.Viewer.Common.XAxisTimeUnitSelectOptions.Second;
+            this.TimeUnitDayItem.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolXAxisTimeUnitSecond;
+
+            // Only the items listed in this array are offered in the time unit drop-down. Its
+            // order is the display order.
+            this.scaleValueList.ValueListItems.AddRange(new Infragistics.Win.ValueListItem[] {
+            this.TimeUnitSecondItem,
+            this.TimeUnitMinuteItem,
+            this.TimeUnitHourItem
+            });
+            this.scaleComboTool.ValueList = this.scaleValueList;
+            // Selection happens after ValueList is set, for the same reason as the grid combo.
+            this.SelectXAxisTimeUnitItem();
+            this.SaveXAxisTimeUnitEnabled();
+           
+            // 
+            // stateButtonToolChartAddMarker
+            // 
+            this.gridToggleTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool("StateButtonToolChartAddMarker");
+            this.gridToggleTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAddMarker;
+            this.gridToggleTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_AddMarker_16x16;
+            this.gridToggleTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_AddMarker_32x32;
+            // 
+            // buttonToolChartAddMarkerTimeBased
+            // 
+            this.helpTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartAddMarkerTimeBased");
+            this.helpTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolAddMarkerTimeBased;
+            this.helpTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_AddMarkerTimeBased_16x16;
+            this.helpTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_AddMarkerTimeBased_32x32;
+            // 
+            // buttonToolChartAddMemo
+            // 
+            this.aboutTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartAddMemo");
+            this.aboutTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolAddMemo;
+            this.aboutTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_AddMemo_16x16;
+            this.aboutTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_AddMemo_32x32;
+            // 
+            // comboBoxToolDataReportType
+            // 
+            this.rangeComboTool = new Infragistics.Win.UltraWinToolbars.ComboBoxTool("ComboBoxToolDataReportType");
+            this.rangeValueList = new Infragistics.Win.ValueList();
+
+            // Unlike the grid and time unit combos, report type items store a resource string as
+            // DataValue rather than an enum value. Code reading the selection compares these
+            // strings.
+            this.ReportTypeDefaultItem = new Infragistics.Win.ValueListItem();
+            this.ReportTypeDefaultItem.DataValue = FENRETOR.Viewer.Common.ResourceMenu.ReportTypeNameStandard;
+            this.ReportTypeDefaultItem.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolReportTypeStandard;
+
+            this.ReportTypeSecondItem = new Infragistics.Win.ValueListItem();
+            this.ReportTypeSecondItem.DataValue = FENRETOR.Viewer.Common.ResourceMenu.ReportTypeNameAssessment;
+            this.ReportTypeSecondItem.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolReportTypeAssessment;
+
+            this.ReportTypeThirdItem = new Infragistics.Win.ValueListItem();
+            this.ReportTypeThirdItem.DataValue = FENRETOR.Viewer.Common.ResourceMenu.ReportTypeNameMapping;
+            this.ReportTypeThirdItem.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolReportTypeMapping;
+
+
+            // The model decides which report types this viewer edition offers. Items are added in
+            // the order the model returns them, and a type that is not listed never appears. An
+            // empty sequence leaves the combo without items.
+            foreach (FENRETOR.Viewer.Common.ReportType reportType in this.model.GetReportTypesShownForThisViewerEdition())
+            {
+                //Fill with Report types depending on ViewerEdition
+                switch (reportType)
+                {
+                    case FENRETOR.Viewer.Common.ReportType.Standard:
+                        this.rangeValueList.ValueListItems.Add(this.ReportTypeDefaultItem);
+                        break;
+                    case FENRETOR.Viewer.Common.ReportType.Assessment:
+                        this.rangeValueList.ValueListItems.Add(this.ReportTypeSecondItem);
+                        break;
+                    case FENRETOR.Viewer.Common.ReportType.Mapping:
+                        this.rangeValueList.ValueListItems.Add(this.ReportTypeThirdItem);
+                        break;
+                    default:
+                        // Any ReportType value without a matching item ends ribbon construction
+                        // with an exception instead of silently dropping it. A new report type
+                        // needs both an item and a case here.
+                        throw new InvalidOperationException("invalid report type");
+                }
+            }
+            //Set values of ComboBox and current selected Value
+            this.rangeComboTool.ValueList = this.rangeValueList;
+            // Runs after the items are filled, so the current report type can only be selected if
+            // the edition offers it.
+            this.SelectReportTypeItem();
+            // 
+            // stateButtonToolChartMultigraphRealTime
+            // 
+            this.multiGraphOffTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphRealtime);
+            this.multiGraphOffTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphRealtime;
+            this.multiGraphOffTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_Multigraph_RealTime_16x16;
+            this.multiGraphOffTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_Multigraph_RealTime_32x32;
+            // 
+            // stateButtonToolChartMultigraphOverlay
+            // 
+            this.multiGraphStackedTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphOverlay);
+            this.multiGraphStackedTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphOverlay; 
+            this.multiGraphStackedTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_Multigraph_Overlay_16x16;
+            this.multiGraphStackedTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_Multigraph_Overlay_32x32;
+            // 
+            // stateButtonToolChartMultigraphJoin
+            // 
+            this.multiGraphOnTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphJoin);
+            this.multiGraphOnTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphJoin;
+            this.multiGraphOnTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_Multigraph_Join_16x16;
+            this.multiGraphOnTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_Multigraph_Join_32x32;
+            // Called only after all three multigraph tools exist, because setting the checked
+            // state needs every member of the group.
+            this.InitializeMultiGraphChecked();
+            // Runs after the report type combo and the multigraph tools are built, since report
+            // type settings can affect both.
+            this.ApplyReportTypeSettings();
+            // 
+            // StateButtonToolChartCursorsHide
+            // 
+            this.cursorHiddenTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolCursorsHide);
+            this.cursorHiddenTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolCursorsHide;
+            this.cursorHiddenTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_HideCursor_16x16;
+            this.cursorHiddenTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_HideCursor_32x32;
+            //            
+            // StateButtonToolChartCursorOne
+            // 
+            this.cursorVisibleTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolCursorsOne);
+            this.cursorVisibleTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolCursorsOne;
+            this.cursorVisibleTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_OneCursor_16x16;
+            this.cursorVisibleTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_OneCursor_32x32;
+            // 
+            // stateButtonToolChartCursorsTwo
+            // 
+            this.cursorAutoTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolCursorsTwo);
+            this.cursorAutoTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolCursorsTwo;
+            this.cursorAutoTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_TwoCursors_16x16;
+            this.cursorAutoTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_TwoCursors_32x32;
+            // Initializes the cursor radio group only once all three cursor tools exist.
+            this.InitializeCursorSettingChecked();
+            // 
+            // StateButtonToolChartAlarmLimitsHide
+            // 
+            this.alarmZonesHiddenTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAlarmLimitsHide);
+            this.alarmZonesHiddenTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAlarmLimitsHide;
+            this.alarmZonesHiddenTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_HideLimits_16x16;
+            this.alarmZonesHiddenTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_HideLimits_32x32;
+            //
+            // StateButtonToolChartAlarmLimitShowLine
+            // 
+            this.alarmZonesShownTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAlarmLimitLine);
+            this.alarmZonesShownTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAlarmLimitLine;
+            this.alarmZonesShownTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_LimitLines_16x16;
+            this.alarmZonesShownTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_LimitLines_32x32;
+            //
+            // StateButtonToolChartAlarmLimitShowArea
+            // 
+            this.alarmZonesAllTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAlarmLimitArea);
+            this.alarmZonesAllTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAlarmLimitArea;
+            this.alarmZonesAllTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_LimitAreas_16x16;
+            this.alarmZonesAllTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_LimitAreas_32x32;
+            this.InitializeAlarmZonesChecked();
+            // Saves the alarm zone state after the checked state has been initialized, so the
+            // saved value matches what the ribbon shows.
+            this.SaveAlarmZoneSettings();
+            // 
+            // stateButtonToolChartTransitArrivedMakeThicker
+            // 
+            this.stackTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolTransitArrivedStrongLine);
+            this.stackTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolTransitArrivedStrongLine;
+            this.stackTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_TransitStrong_16x16;
+            this.stackTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_TransitStrong_32x32;
+            // InitializeChecked sets the starting state from the application settings profile.
+            this.stackTool.InitializeChecked(FENRETOR.Viewer.Common.ApplicationSettingsProfile.Instance.MakeTransitLineThick);
+            // 
+            // stateButtonToolChartTransitArrivedHide
+            // 
+            this.pinTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonShowLastTransitArrived);
+            this.pinTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonShowLastTransitArrived;
+            this.pinTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_HideArrived_16x16;
+            this.pinTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_HideArrived_32x32;
+            this.pinTool.InitializeChecked(FENRETOR.Viewer.Common.ApplicationSettingsProfile.Instance.ShowLastTransitArrived); 
+           // 
+           // UltraToolbarsManagerMain
+           //   
+            this.toolbarsManager.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.titleLabelTool,
+            this.openFileTool,
+            this.saveFileTool,
+            this.printTool,
+            this.exportTool,
+            this.refreshTool,
+            this.zoomInTool,
+            this.zoomOutTool,
+            this.resetZoomTool,
+            this.undoTool,
+            this.redoTool,
+            this.copyTool,
+            this.pasteTool,
+            this.deleteTool,
+            this.newFileTool,
+            this.timeAxisToggleTool,
+            this.legendToggleTool,
+            this.splitViewTool,
+            this.markerToggleTool,
+            this.lineToggleTool,
+            this.settingsTool,
+            this.exitTool,
+            this.exportPdfTool,
+            this.exportImageTool,
+            this.exportDataTool,
+            this.importTool,
+            this.reloadTool,
+            this.clearTool,
+            this.searchTool,
+            this.unitComboTool,
+            this.scaleComboTool,
+            this.gridToggleTool,
+            this.helpTool,
+            this.aboutTool,
+            this.rangeComboTool,
+            this.fitTool,
+            this.multiGraphOffTool,
+            this.multiGraphStackedTool,
+            this.multiGraphOnTool,
+            this.cursorHiddenTool,
+            this.cursorVisibleTool,
+            this.cursorAutoTool,
+            this.alarmZonesHiddenTool,
+            this.alarmZonesShownTool,
+            this.alarmZonesAllTool,
+            this.stackTool, // bold line
+            this.pinTool})
+            ;
+            // 
+            // option set for zooming the left, the right or both y axes
+            // 
+            int optionSetIndex = this.toolbarsManager.OptionSets.Add(false, "OptionSetRadioButtonZoomYAxisLeftRightBoth");
+            this.toolbarsManager.OptionSets[optionSetIndex].Tools.AddToolRange(new string[] {
+            FENRETOR.Viewer.Common.ResourceMenu.CheckBoxZoomYAxisBothString,
+            FENRETOR.Viewer.Common.ResourceMenu.CheckBoxZoomYAxisLeftString,
+            FENRETOR.Viewer.Common.ResourceMenu.CheckBoxZoomYAxisRightString});
+            
+            // 
+            // option set for the multigraph type
+            // 
+            optionSetIndex = this.toolbarsManager.OptionSets.Add(false, "OptionSetRadioButtonMultiGraphType");// radio 'button set' for "multigraph type"
+            // Makes the three multigraph modes mutually exclusive. Pressing one releases the
+            // others.
+            this.toolbarsManager.OptionSets[optionSetIndex].Tools.AddToolRange(new string[] {
+            FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphRealtime,
+            FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphOverlay,
+            FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphJoin});
+            
+            // 
+            // option set for the cursors
+            // 
+            optionSetIndex = this.toolbarsManager.OptionSets.Add(false, "OptionSetRadioButtonChartCursor");//cursor set is *one*  or *two* or *off*
+            // The cursor mode is always exactly one of hidden, one cursor or two cursors.
+            this.toolbarsManager.OptionSets[optionSetIndex].Tools.AddToolRange(new string[] {
+            FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolCursorsHide,
+            FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolCursorsOne,
+            FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolCursorsTwo});
+
+            optionSetIndex = this.toolbarsManager.OptionSets.Add(false, "OptionSetRadioButtonAlarmLimitsVisualition");// radio 'button set' for "limits visualition style"
+            // Alarm limits are hidden, drawn as lines or drawn as areas, one at a time.
+            this.toolbarsManager.OptionSets[optionSetIndex].Tools.AddToolRange(new string[] {
+            FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAlarmLimitsHide,
+            FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAlarmLimitLine,
+            FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAlarmLimitArea});
+           //
+           //  UltraToolbarsManagerMain.Ribbon
+            //
+            this.toolbarsManager.Ribbon.FileMenuButtonCaption = FENRETOR.Viewer.Common.ResourceMenu.FileMenuButtonCaption;
+            // One slot more than the maximum number of recent projects, because index 0 holds the
+            // label tool that serves as the list header.
+            this.allTools = new Infragistics.Win.UltraWinToolbars.ToolBase[FENRETOR.Viewer.Common.ApplicationGlobals.RecentProject_MaxItemsToDisplay + 1]; //include label as toolbase
+            // This is a second instance of "labelToolRecentProject". It shares its caption and
+            // bold font with the root label tool.
+            this.infoLabelTool = new Infragistics.Win.UltraWinToolbars.LabelTool("labelToolRecentProject");
+            this.zoomFitTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolProjectNew");
+            this.panTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolProjectOpen");
+            this.selectTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolProjectSave");
+            this.cursorTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolProjectSaveAs");
+            this.rulerTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolProjectClose");
+            this.annotateTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("buttonToolAbout");
+            this.copyImageTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolOptionsOpen");
+            this.printPreviewTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolApplicationExit");
+            // These instances by key form the project commands on the left side of the application
+            // menu.
+            this.toolbarsManager.Ribbon.ApplicationMenu.ToolAreaLeft.NonInheritedTools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.zoomFitTool,
+            this.panTool,
+            this.selectTool,
+            this.cursorTool,
+            this.rulerTool});
+            // The help button is placed on the tab item toolbar beside the ribbon tabs, not inside
+            // a group.
+            this.pageSetupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolHelp");
+            this.toolbarsManager.Ribbon.TabItemToolbar.NonInheritedTools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.pageSetupTool});
+            // The header label must be at index 0 before BuildRecentProjectTools fills the
+            // remaining slots.
+            this.allTools[0] = this.infoLabelTool;
+            // This fills only the remaining array slots. The array is then added to the menu in
+            // one call.
+            this.BuildRecentProjectTools(); //fills only the tool array (visible menu labeled "recent projects" will be added later)
+            this.toolbarsManager.Ribbon.ApplicationMenu.ToolAreaRight.NonInheritedTools.AddRange(this.allTools);
+            // With the Header display style, the label at index 0 is shown as a caption heading
+            // above the recent project entries.
+            this.toolbarsManager.Ribbon.ApplicationMenu.ToolAreaRight.Settings.LabelDisplayStyle = LabelMenuDisplayStyle.Header;
+
+            // About, options and exit appear in the application menu footer. Their root tools use
+            // text-only display.
+            this.toolbarsManager.Ribbon.ApplicationMenu.FooterToolbar.NonInheritedTools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.annotateTool,
+            this.copyImageTool,
+            this.printPreviewTool});
+            //
+            // labelToolReport, comboBoxToolDataReportType and buttonToolViewPrintReport shown on every tab
+            //
+            this.groupLabelTool = new Infragistics.Win.UltraWinToolbars.LabelTool("LabelToolReport");
+            this.groupLabelTool.InstanceProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.LabelToolReportCaption;
+            this.groupLabelTool.InstanceProps.PreferredSizeOnRibbon = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Normal;
+            this.groupLabelTool.InstanceProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Tabs_Report;
+            this.groupComboTool = new Infragistics.Win.UltraWinToolbars.ComboBoxTool("ComboBoxToolDataReportType");
+            this.groupComboTool.InstanceProps.PreferredSizeOnRibbon = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Normal;
+            // The minimum width is computed from the root report type combo, which is already
+            // filled with the items for this edition. That way the longest entry fits.
+            this.groupComboTool.InstanceProps.MinWidth = this.ComputeDropDownWidth(this.rangeComboTool);
+            // Spring lets the combo stretch to the width available in the group.
+            this.groupComboTool.InstanceProps.Spring = Infragistics.Win.DefaultableBoolean.True;
+            this.ungroupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolViewPrintReport");
+            // 
+            // ribbonTabData
+            // 
+            this.homeRibbonTab = new Infragistics.Win.UltraWinToolbars.RibbonTab("RibbonTabData");
+            this.homeRibbonTab.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonTabData;
+            //
+            // ribbonGroupDataPermanent
+            //
+            this.fileRibbonGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupDataPermanent");
+            this.fileRibbonGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupPermanent;
+            this.fileRibbonGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+            this.fileRibbonGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.groupLabelTool,
+            this.groupComboTool,
+            this.ungroupTool});
+            //
+            // ribbonGroupDataPDF
+            //
+            this.viewRibbonGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupDataPDFFiles");
+            this.viewRibbonGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupPDFFiles;
+            this.viewRibbonGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+            // These are instances by key of the PDF file, PDF folder and manager package import
+            // buttons defined above.
+            this.saveViewTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolDataAddPdfFile");
+            this.duplicateViewTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolDataAddPdfFolder");
+            this.loadViewTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolAddLiberoManagerPackage");
+            this.viewRibbonGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.saveViewTool,
+            this.duplicateViewTool,
+            this.loadViewTool});
+            //
+            // ribbonGroupSetRange
+            //
+            this.dataRibbonGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupSetRange");
+            this.dataRibbonGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupRange;
+            this.dataRibbonGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+            // This instance of "ButtonToolSetThreshold" is the only tool in the range group.
+            this.deleteViewTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolSetThreshold");
+            this.dataRibbonGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.deleteViewTool});
+            //
+            // ribbonGroupDataSetTimeZone
+            //
+            this.exportRibbonGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupDataSetTimeZone");
+            this.exportRibbonGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGoupTimeZone;
+            this.exportRibbonGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+            this.renameViewTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolSetTimeZone");
+            this.exportRibbonGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.renameViewTool});
+            //
+            // ribbonTabData
+            //
+            this.homeRibbonTab.Groups.AddRange(new Infragistics.Win.UltraWinToolbars.RibbonGroup[] {
+            this.fileRibbonGroup,
+            this.viewRibbonGroup,
+            this.dataRibbonGroup,
+            this.exportRibbonGroup});
+            // 
+            // ribbonTabLayout
+            // 
+            this.reportRibbonTab = new Infragistics.Win.UltraWinToolbars.RibbonTab("RibbonTabLayout");
+            this.reportRibbonTab.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonTabLayout;
+            this.reportGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupLayoutPermanent");
+            this.reportGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupPermanent;
+            this.reportGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+            this.reportGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.groupLabelTool,
+            this.groupComboTool,
+            this.ungroupTool});
+            //
+            // ribbonGroupLayoutMultigraph
+            //
+            this.showHeaderTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphRealtime);
+            this.showFooterTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphOverlay);
+            this.wrapTextTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphJoin);
+            this.printGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupLayoutMultigraph");
+            this.printGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupMultiGraph;
+            this.printGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+            this.printGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.showHeaderTool,
+            this.showFooterTool,
+            this.wrapTextTool});
+            //
+            // ribbonGroupLayoutCursors
+            //
+            this.boldTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolCursorsHide);
+            this.italicTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolCursorsOne);
+            this.underlineTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolCursorsTwo);
+            this.layoutGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupLayoutCursors");
+            this.layoutGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupCursors;
+            this.layoutGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+            this.layoutGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.boldTool,
+            this.italicTool,
+            this.underlineTool});
+            //
+            // ribbonGroupLayoutAlarmLimits
+            //
+            this.alignLeftTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAlarmLimitsHide);
+            this.alignCenterTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAlarmLimitLine);
+            this.alignRightTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAlarmLimitArea);
+            this.formatGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupLayoutLimits");
+            this.formatGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupAlarmLimits;
+            this.formatGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+            this.formatGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.alignLeftTool,
+            this.alignCenterTool,
+            this.alignRightTool});
+            //
+            // comboBoxToolChartGrid
+            //
+            this.filterLabelTool = new Infragistics.Win.UltraWinToolbars.LabelTool("ToolChartGrid");
+            this.filterLabelTool.InstanceProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.LabelToolGrid;
+            this.filterLabelTool.InstanceProps.PreferredSizeOnRibbon = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Normal;
+            this.filterLabelTool.InstanceProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_GridScale_16x16;
+            //
+            this.filterComboTool = new Infragistics.Win.UltraWinToolbars.ComboBoxTool("ComboBoxToolChartGrid");
+            this.filterComboTool.InstanceProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolChartGridCaption;
+            this.filterComboTool.InstanceProps.PreferredSizeOnRibbon = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Normal;
+            //
+            // comboBoxToolXAxisTimeUnit
+            //
+            this.sortComboTool = new Infragistics.Win.UltraWinToolbars.ComboBoxTool("ComboBoxToolXAxisTimeUnit");
+            this.sortComboTool.InstanceProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolXAxisTimeUnitCaption;
+            this.sortComboTool.InstanceProps.PreferredSizeOnRibbon = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Normal;
+            //
+            // ribbonGroupLayoutGrid
+            //
+            this.displayGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupLayoutGrid");
+            this.displayGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupGrid;
+            this.displayGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+            this.displayGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.filterLabelTool,
+            this.filterComboTool,
+            this.sortComboTool});
+            //
+            // ribbonGroupLayoutTransitArrived
+            //
+            this.lockTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolTransitArrivedStrongLine);
+            this.hideTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonShowLastTransitArrived);
+            this.toolsGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupLayoutArrived");
+            this.toolsGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupTransitArrived;
+            this.toolsGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+            this.toolsGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.lockTool,
+            this.hideTool});
+            //
+            // ribbonTabLayout
+            //
+            this.reportRibbonTab.Groups.AddRange(new Infragistics.Win.UltraWinToolbars.RibbonGroup[] {
+            this.reportGroup,
+            this.printGroup,
+            this.layoutGroup,
+            this.formatGroup,
+            this.displayGroup,
+            this.toolsGroup});
+
+            // 
+            // ribbonTabChart
+            // 
+            this.helpRibbonTab = new Infragistics.Win.UltraWinToolbars.RibbonTab("RibbonTabChart");
+            this.helpRibbonTab.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonTabChart;
+          
+            // 
+            // ribbonGroupChartPermanent
+            //
+             this.helpGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupChartPermanent");
+             this.helpGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupPermanent;
+             this.helpGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+             this.helpGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+             this.groupLabelTool,
+             this.groupComboTool,
+             this.ungroupTool});
+            
+            // 
+            // ribbonGroupScaling
+            // 
+            this.showSeriesTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomString);
+            this.showFlagsTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.CheckBoxZoomYAxisBothString);
+            this.showFlagsTool.InstanceProps.PreferredSizeOnRibbon = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Normal;
+            this.showFlagsTool.InstanceProps.Spring = Infragistics.Win.DefaultableBoolean.True;
+            this.showEventsTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.CheckBoxZoomYAxisLeftString);
+            this.showEventsTool.InstanceProps.PreferredSizeOnRibbon = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Normal;
+            this.showEventsTool.InstanceProps.Spring = Infragistics.Win.DefaultableBoolean.True;
+            this.showNotesTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.CheckBoxZoomYAxisRightString);
+            this.showNotesTool.InstanceProps.Spring = Infragistics.Win.DefaultableBoolean.True;
+            this.showNotesTool.InstanceProps.PreferredSizeOnRibbon = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Normal;
+            this.importDataTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomPrevious");
+            this.refreshDataTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomAllData");
+            // The pan tool is a state button, so it stays pressed while pan mode is active.
+            this.autoRefreshTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool("StateButtonToolChartZoomPan");
+            this.backupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomSetVertical");
+            this.restoreTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomSetHorizontal");
+            this.validateTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomSkipBackward");
+            this.compareTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomSkipForward");
+            // The save, rename and delete view buttons are grouped as Views.
+            this.mergeTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomSave");
+            this.splitTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomRename");
+            this.filterTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomDelete");
+            this.supportGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupChartZoom");
+            this.supportGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupZoom;
+            this.supportGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+            this.supportGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.showSeriesTool,
+            this.showFlagsTool,
+            this.showEventsTool,
+            this.showNotesTool,
+            this.importDataTool,
+            this.refreshDataTool,
+            this.autoRefreshTool});
+            // 
+            // ribbonGroupChartZoomManually
+            // 
+            this.aboutGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupZoomManually");
+            this.aboutGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupZoomManually;
+            this.aboutGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+            this.aboutGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.backupTool,
+            this.restoreTool});
+            // 
+            // ribbonGroupChartZoomSkipping
+            // 
+            this.updatesGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupZoomSkipping");
+            this.updatesGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupZoomSkipping;
+            this.updatesGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+            this.updatesGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.validateTool,
+            this.compareTool});
+            // 
+            // ribbonGroupChartViews
+            // 
+            this.linksGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupChartViews");
+            this.linksGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupViews;
+            this.linksGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+            this.linksGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.mergeTool,
+            this.splitTool,
+            this.filterTool});
+            // 
+            // ribbonGroupAddMarker
+            // 
+            this.sortDescendingTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool("StateButtonToolChartAddMarker");
+            this.sortTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartAddMarkerTimeBased");
+            this.groupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartAddMemo");
+            this.licenseGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupAddMarker");
+            this.licenseGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupMarker;
+            this.licenseGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+            this.licenseGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.sortDescendingTool,
+            this.sortTool,
+            this.groupTool});         
+            // 
+            // ribbonTabChart
+            // 
+            this.helpRibbonTab.Groups.AddRange(new Infragistics.Win.UltraWinToolbars.RibbonGroup[] {
+            this.helpGroup,
+            this.supportGroup,
+            this.aboutGroup,
+            this.updatesGroup,
+            this.linksGroup,
+            this.licenseGroup});
+            //
+            // this.UltraToolbarsManagerMain.Ribbon.NonInheritedRibbonTabs
+            //
+            this.toolbarsManager.Ribbon.NonInheritedRibbonTabs.AddRange(new Infragistics.Win.UltraWinToolbars.RibbonTab[] {
+            this.homeRibbonTab,
+            this.reportRibbonTab,
+            this.helpRibbonTab});
+            //
+            // this.UltraToolbarsManagerMain.Ribbon
+            //
+            this.toolbarsManager.Ribbon.Visible = true;
+
+        }
+    }
+}

@@ -1,0 +1,95 @@
+namespace Infragistics
+{
+    // Since this file is shared across multiple assemblies
+    // create a FeatureInfo class for just the scope of the file
+    //
+    /// <summary>
+    /// Constains the information for version specific features
+    /// </summary>
+	internal static class FeatureInfo
+    {
+        /// <summary>
+        /// Features are grouped under the version they belong to; the feature names are string keys
+        /// and matter only as exact values.
+        /// </summary>
+        internal const string Version_9_2 = "9.2";
+        internal const string FeatureName_ColumnMovingIndicators = "ColumnMovingIndicators";
+        internal const string FeatureName_ControlContainerEditor = "ControlContainerEditor";
+        internal const string FeatureName_RowSelectorStateSpecificImages = "RowSelectorStateSpecificImages";
+        internal const string FeatureName_UltraTilePanel = "UltraTilePanel";
+
+        internal const string FeatureName_UltraTimeLineView = "UltraTimeLineView";
+        internal const string FeatureName_CellActiveAppearance = "CellActiveAppearance";
+
+        internal const string Version_10_1 = "10.1";
+        internal const string FeatureName_AutoSuggestFilterMode = "AutoSuggestFilterMode";
+        internal const string FeatureName_UltraGanttView = "UltraGanttView";
+        internal const string FeatureName_UltraSplitter = "UltraSplitter";
+
+        internal const string FeatureName_ActivityIndicator = "ActivityIndicator";
+        internal const string FeatureName_UltraMessageBox = "UltraMessageBox";
+        internal const string SubFeatureName_UltraGanttView_TaskSettings = "TaskSettings";
+
+        internal const string Version_10_2 = "10.2";
+
+        internal const string FeatureName_UltraGanttView_TaskWorkingHourMode = "UltraGanttView_TaskWorkingHourMode";
+
+        /// <summary>
+        /// The constant's name and its string value differ; code that compares the value must use
+        /// the string, not the name.
+        /// </summary>
+        internal const string FeatureName_UltraFormManager = "UltraGridWordWriter";
+
+        internal const string FeatureName_RuntimeDialogRestyling = "RuntimeDialogRestyling";
+
+        internal const string FeatureName_TimeSpanEditor = "TimeSpanEditor";
+
+        internal const string Version_10_3 = "10.3";
+
+        internal const string FeatureName_Office2010BackStage = "Office2010BackStage";
+
+        internal const string FeatureName_Editors_WindowsMessages = "Editors_WindowsMessages";
+
+        internal const string FeatureName_Office2010Ribbon = "Office2010Ribbon";
+
+        internal const string Version_11_1 = "11.1";
+
+        internal const string FeatureName_IGWord = "IGWord";
+        internal const string FeatureName_WinGridWordWriter = "WinGridWordWriter";
+
+        internal const string FeatureName_RibbonCustomizaton = "RibbonCustomization";
+
+        internal const string FeatureName_FormattedTextWordWriter = "FormattedTextWordWriter";
+        internal const string FeatureName_IGWordDOM = "IGWordDOM";
+
+        internal const string Version_11_2 = "11.2";
+
+        /// <summary>
+        /// Some names include spaces, so any lookup must match them character for character.
+        /// </summary>
+        internal const string FeatureName_WinGridAsynchronousExporting = "WinGrid Asynchronous Exporting";
+
+        internal const string FeatureName_ExcelAdditions = "ExcelAdditions";
+
+        internal const string FeatureName_GanttViewCustomColumns = "GanttView Custom Columns";
+
+        internal const string FeatureName_ExcelShapesSupport = "ExcelShapesSupport";
+        internal const string FeatureName_IGGrammar = "IGGrammar";
+
+        internal const string SubFeatureName_GanttViewCustomColumns_Sorting = "GanttView Custom Columns Sorting";
+
+        internal const string Version_12_1 = "12.1";
+
+        internal const string FeatureName_GanttViewPrinting = "UltraGanttView Printing";
+        internal const string FeatureName_WinGridExternalSummaryCalculations = "WinGrid External Summary Calculations";
+
+        internal const string FeatureName_ExcelTables = "ExcelTables";
+        internal const string FeatureName_ExcelCellFormats = "ExcelCellFormats";
+
+        internal const string FeatureName_ExcelGetCellByName = "ExcelGetCellByName";
+
+        internal const string FeatureName_WinGridEmptyMessage = "WinGrid Empty Message";
+
+        internal const string FeatureName_WinGridExternalFiltering = "WinGrid External Filtering";
+    }
+}

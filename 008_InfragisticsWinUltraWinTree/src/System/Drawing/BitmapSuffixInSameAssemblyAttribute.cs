@@ -1,0 +1,12 @@
+using System;
+
+namespace System.Drawing
+{
+	[AttributeUsage(AttributeTargets.Assembly)]
+	internal class BitmapSuffixInSameAssemblyAttribute : Attribute
+	{
+		public BitmapSuffixInSameAssemblyAttribute()
+		{
+		}
+	}
+}

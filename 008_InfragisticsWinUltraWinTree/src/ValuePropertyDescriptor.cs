@@ -1,0 +1,45 @@
+using System;
+
+
+namespace Infragistics.Win.UltraWinTree
+{
+    internal class ValuePropertyDescriptor : ValuePropertyDescriptorBase
+    {
+        private TreeNodesCollection nodes = null;
+
+        // UWT217 UWT79
+        // Added a constructor that takes in the propertyType parameter because
+        // we will not have the property descriptor when dynamically generating
+        // cells in auto generated columns.
+        //
+        internal ValuePropertyDescriptor(Type type, TreeNodesCollection nodes, string name) 
+            : base ( type, name )
+        {
+            this.nodes = nodes;
+        }
+
+        // UWT85
+        // Added IsReadOnly property that overrides the base implemenation and returns whether
+        // this instance is read only or not. Made the IsReadOnly property virtual in the
+        // base implementation (ValuePropertyDescriptorBase).
+        //
+        // ------------------------------------------------------------------------------
+        public override bool IsReadOnly
+        {
+            // Always reports read-only, even though SetValue below can write.
+            get { return true; }
+        }
+        // ------------------------------------------------------------------------------
+
+        #region SetValue
+
+        public override void SetValue(object nodeObject, object value)
+        {
+            UltraTreeNode node = (UltraTreeNode)nodeObject;
+
+            // Writes straight into the parent collection's data list at the node's list index.
+            node.ParentNodesCollection.DataList[node.ListIndex] = value;
+        }
+        #endregion
+    }
+}
