@@ -25,6 +25,8 @@ namespace FENRETOR.Viewer.Common
         /// </summary>
         public const String ZoomNameUnsaved = "UNSAVED_INTERNAL_NAME";
         public const String ZoomNameAllDataAndThresholds = "ALLDATAANDTHRESHOLDS_INTERNAL_NAME";
+        public const String ZoomNameAllData = ZoomNameAllDataAndThresholds;
+        public const String ZoomNameCurrentChart = ZoomNameUnsaved;
         public const ushort MaxCharViewName = 35; 
 
         public static int MaxFilesInMemory = 100;
@@ -43,7 +45,7 @@ namespace FENRETOR.Viewer.Common
         /// Computed once when the class is first used, so it takes whatever
         /// Location.UserAppDataPath returns at that moment.
         /// </summary>
-        public static String ApplicatinSettingsFile = Location.UserAppDataPath + "\\Settings.xml";
+        public static String ApplicatinSettingsFile = System.IO.Path.Combine(Location.UserAppDataPath, "Settings.xml");
 
         public static String ViewerProjectFileEnding = "fenretorVIP";
         public static String CurrentProjectXMLVersion = "1.0";
@@ -58,7 +60,7 @@ namespace FENRETOR.Viewer.Common
         public static String LiberoManagerPackageFileEnding = "fenretorLMP";
         public static String LiberoManagerViewerExportPackageFileEnding = "fenretorVAP";
 
-        public static String ErrorLogFilePath = Location.UserAppDataPath + "\\ErrorLog";
+        public static String ErrorLogFilePath = System.IO.Path.Combine(Location.UserAppDataPath, "ErrorLog");
         public static String ErrorLogFilePathEnding = "fenretorErrorLog";
         /// <summary>
         /// One byte more than 1 MiB, that is 1048576 + 1 = 1048577 bytes.
@@ -73,6 +75,21 @@ namespace FENRETOR.Viewer.Common
         /// not update this value.
         /// </summary>
         public static String DateAndTimeFormat = DateFormat + " " + TimeFormat;
+
+        public static String ThresholdFormat = "0.0";
+        public static String RegularDecimalFormat = "0";
+        public static String CultureInvariantNumber1DigitsFormat = "0.0";
+        public static String CultureInvariantNumber2DigitsFormat = "0.00";
+        public static String CultureInvariantNumber7DigitsFormat = "0.0000000";
+        public static String CultureInvariantNumber9DigitsFormat = "000000000";
+        public static String Space = " ";
+        public static String SpaceMinusSpace = " - ";
+        public static String SpaceBracketClose = " )";
+        public static String RTFPropertyTrenner = " (";
+        public static String OverviewDateTimetSeperator = " - ";
+        public static String Dot = ".";
+        public static String Tab = "\t";
+        public static String TabTab = "\t\t";
 
         public static double ReportStandardWidthCalculation = 0.84;
         public static int ReportLogoMaxWidth = 400;

@@ -1,4 +1,3 @@
-using FENRETOR.Libero.LiberoFile;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

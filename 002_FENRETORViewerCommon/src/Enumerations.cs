@@ -46,7 +46,10 @@ namespace FENRETOR.Viewer.Common
   public enum CaseMissingPeriods
   {
     ShowManualEntries,
-    DoNotConsider
+    DoNotConsider,
+    // Other spellings used by the views.
+    ManualEntry = ShowManualEntries,
+    NotConsidered = DoNotConsider
   }
 
   /// <summary>
@@ -55,7 +58,10 @@ namespace FENRETOR.Viewer.Common
   public enum CaseMissingValues
   {
     IgnoreMissingValues,
-    DoNotCalculate
+    DoNotCalculate,
+    // Other spellings used by the views.
+    AggregationIgnoreMissingValues = IgnoreMissingValues,
+    AggregationWhenMissingValues = DoNotCalculate
   }
 
   public enum ChartXAxisGridModeEnum
@@ -74,7 +80,12 @@ namespace FENRETOR.Viewer.Common
     Day,
     Hour,
     Minute,
-    Second
+    Second,
+    // Other spellings used by the views.
+    Days = Day,
+    Hours = Hour,
+    Minutes = Minute,
+    Seconds = Second
   }
 
   public enum DataViewChangeType
@@ -83,7 +94,16 @@ namespace FENRETOR.Viewer.Common
     EnableXAxisTimeUnitSetting,
     ViewSelectedChangeAtZoomUnsaved,
     ViewSelectedChangeAtOtherZoomThenUnsaved,
-    HighlightedSeriesChanged
+    HighlightedSeriesChanged,
+    // Names the views use for these changes.
+    XAxisGridSetting = EnableXAxisGridSetting,
+    XAxisTimeUnitSetting = EnableXAxisTimeUnitSetting,
+    Nothing = EnableXAxisGridSetting,
+    ViewMarkerList = EnableXAxisTimeUnitSetting,
+    SensorSelection = ViewSelectedChangeAtZoomUnsaved,
+    ZoomHistory = ViewSelectedChangeAtOtherZoomThenUnsaved,
+    SelectionMode = HighlightedSeriesChanged,
+    DisplayedGraphZoom = ViewSelectedChangeAtZoomUnsaved
   }
 
   #endregion IModel

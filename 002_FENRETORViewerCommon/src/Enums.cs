@@ -89,6 +89,8 @@ namespace FENRETOR.Viewer.Common
         Temperature = 0,
         RelativeHumidity = 1,
         Unknown = 2,
+        // Other spellings used by the views.
+        Humidity = RelativeHumidity
     }
 
     public enum RemoveFileResult
@@ -128,6 +130,15 @@ namespace FENRETOR.Viewer.Common
         CommentRow6 = 8,
         CommentRow7 = 9,
         CommentRow8 = 10,
+        // Other spellings used by the views.
+        Comment1 = CommentRow1,
+        Comment2 = CommentRow2,
+        Comment3 = CommentRow3,
+        Comment4 = CommentRow4,
+        Comment5 = CommentRow5,
+        Comment6 = CommentRow6,
+        Comment7 = CommentRow7,
+        Comment8 = CommentRow8
     }
 
     /// <summary>
@@ -148,6 +159,15 @@ namespace FENRETOR.Viewer.Common
         CommentRow6 = 9,
         CommentRow7 = 10,
         CommentRow8 = 11,
+        // Other spellings used by the views.
+        Comment1 = CommentRow1,
+        Comment2 = CommentRow2,
+        Comment3 = CommentRow3,
+        Comment4 = CommentRow4,
+        Comment5 = CommentRow5,
+        Comment6 = CommentRow6,
+        Comment7 = CommentRow7,
+        Comment8 = CommentRow8
     }
     public enum ReportType
     {
@@ -161,6 +181,8 @@ namespace FENRETOR.Viewer.Common
         Ok = 0,
         Failed = 1,
         Usercanceled = 2,
+        // Other spellings used by the views.
+        Failure = Failed
     }
 
     public enum SaveProjectResult
@@ -168,6 +190,10 @@ namespace FENRETOR.Viewer.Common
         Ok = 0,
         Failed = 1,
         Usercanceled = 2,
+        // Other spellings used by the views.
+        OK = Ok,
+        Error = Failed,
+        Cancel = Usercanceled
     }
 
     public enum SaveReportTemplateResult
@@ -175,6 +201,8 @@ namespace FENRETOR.Viewer.Common
         Ok = 0,
         Failed = 1,
         Usercanceled = 2,
+        // Other spellings used by the views.
+        Error = Failed
     }
 
     public enum SaveZoomResult
@@ -201,7 +229,10 @@ namespace FENRETOR.Viewer.Common
     public enum ShowMemoType
     {
         AllViews = 0,
-        CurrentView = 1
+        CurrentView = 1,
+        // Other spellings used by the views.
+        ShowAllDataMemos = AllViews,
+        ShowSpecificViewMemos = CurrentView
     }
 
     public enum ShowProfileIdonLCDEnum
@@ -302,7 +333,41 @@ namespace FENRETOR.Viewer.Common
         Plus10 = 29,
         Plus11 = 30,
         Plus12 = 31,
-        Plus13 = 32
+        Plus13 = 32,
+        // Other spellings used by the views.
+        UTC00 = UTC,
+        UTCMinus12 = Minus12,
+        UTCMinus11 = Minus11,
+        UTCMinus10 = Minus10,
+        UTCMinus9 = Minus9,
+        UTCMinus8 = Minus8,
+        UTCMinus7 = Minus7,
+        UTCMinus6 = Minus6,
+        UTCMinus5 = Minus5,
+        UTCMinus4 = Minus4,
+        UTCMinus3_30 = Minus3_30,
+        UTCMinus3 = Minus3,
+        UTCMinus2 = Minus2,
+        UTCMinus1 = Minus1,
+        UTCPlus1 = Plus1,
+        UTCPlus2 = Plus2,
+        UTCPlus3 = Plus3,
+        UTCPlus3_30 = Plus3_30,
+        UTCPlus4 = Plus4,
+        UTCPlus4_30 = Plus4_30,
+        UTCPlus5 = Plus5,
+        UTCPlus5_30 = Plus5_30,
+        UTCPlus5_45 = Plus5_45,
+        UTCPlus6 = Plus6,
+        UTCPlus6_30 = Plus6_30,
+        UTCPlus7 = Plus7,
+        UTCPlus8 = Plus8,
+        UTCPlus9 = Plus9,
+        UTCPlus9_30 = Plus9_30,
+        UTCPlus10 = Plus10,
+        UTCPlus11 = Plus11,
+        UTCPlus12 = Plus12,
+        UTCPlus13 = Plus13
     }
 
     public enum TransitStateEnum
@@ -315,7 +380,10 @@ namespace FENRETOR.Viewer.Common
     public enum YAxisSide
     {
         Leftyaxis = 0,
-        Rightyaxis = 1
+        Rightyaxis = 1,
+        // Other spellings used by the views.
+        Left = Leftyaxis,
+        Right = Rightyaxis
     }
 
     /// <summary>
@@ -325,7 +393,9 @@ namespace FENRETOR.Viewer.Common
     {
         Yes = 0,
         No = 1,
-        Unknown = 2
+        Unknown = 2,
+        // Other spellings used by the views.
+        Enabled = Yes
     }
 
     public enum ZoneModeEnum

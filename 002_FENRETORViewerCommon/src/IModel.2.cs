@@ -183,5 +183,12 @@ namespace FENRETOR.Viewer.Common
         string Ds(string str);
 
         void Clk();
+
+        /// <summary>
+        /// Encrypts / decrypts a text kept in the settings (saved PDF passwords), as Es / Ds do.
+        /// </summary>
+        string SerializeString(string str);
+
+        string DeserializeString(string str);
     }
 }

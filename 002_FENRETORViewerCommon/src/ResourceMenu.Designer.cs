@@ -2453,5 +2453,53 @@ namespace FENRETOR.Viewer.Common {
                 return ResourceManager.GetString("ViolationsUnlimited", resourceCulture);
             }
         }
+        
+        public static string ButtonToolZoomString {
+            get {
+                return ResourceManager.GetString("ButtonToolZoomString", resourceCulture);
+            }
+        }
+        
+        public static string CheckBoxZoomYAxisBothString {
+            get {
+                return ResourceManager.GetString("CheckBoxZoomYAxisBothString", resourceCulture);
+            }
+        }
+        
+        public static string CheckBoxZoomYAxisLeftString {
+            get {
+                return ResourceManager.GetString("CheckBoxZoomYAxisLeftString", resourceCulture);
+            }
+        }
+        
+        public static string CheckBoxZoomYAxisRightString {
+            get {
+                return ResourceManager.GetString("CheckBoxZoomYAxisRightString", resourceCulture);
+            }
+        }
+        
+        public static string ReportTypeNameAssessment {
+            get {
+                return ResourceManager.GetString("ReportTypeNameAssessment", resourceCulture);
+            }
+        }
+        
+        public static string ReportTypeNameMapping {
+            get {
+                return ResourceManager.GetString("ReportTypeNameMapping", resourceCulture);
+            }
+        }
+        
+        public static string ReportTypeNameStandard {
+            get {
+                return ResourceManager.GetString("ReportTypeNameStandard", resourceCulture);
+            }
+        }
+        
+        public static string UnitTimeMinute {
+            get {
+                return ResourceManager.GetString("UnitTimeMinute", resourceCulture);
+            }
+        }
     }
 }

@@ -607,5 +607,275 @@ namespace FENRETOR.Viewer.Common {
                 return ResourceManager.GetString("ZoneModeSingle", resourceCulture);
             }
         }
+        
+        public static string ErrorManualEntryFormat {
+            get {
+                return ResourceManager.GetString("ErrorManualEntryFormat", resourceCulture);
+            }
+        }
+        
+        public static string GraphDataSetColColor {
+            get {
+                return ResourceManager.GetString("GraphDataSetColColor", resourceCulture);
+            }
+        }
+        
+        public static string GraphDataSetColEndTime {
+            get {
+                return ResourceManager.GetString("GraphDataSetColEndTime", resourceCulture);
+            }
+        }
+        
+        public static string GraphDataSetColEntered_by {
+            get {
+                return ResourceManager.GetString("GraphDataSetColEntered_by", resourceCulture);
+            }
+        }
+        
+        public static string GraphDataSetColFilePath {
+            get {
+                return ResourceManager.GetString("GraphDataSetColFilePath", resourceCulture);
+            }
+        }
+        
+        public static string GraphDataSetColGraphIndex {
+            get {
+                return ResourceManager.GetString("GraphDataSetColGraphIndex", resourceCulture);
+            }
+        }
+        
+        public static string GraphDataSetColID {
+            get {
+                return ResourceManager.GetString("GraphDataSetColID", resourceCulture);
+            }
+        }
+        
+        public static string GraphDataSetColJoinID {
+            get {
+                return ResourceManager.GetString("GraphDataSetColJoinID", resourceCulture);
+            }
+        }
+        
+        public static string GraphDataSetColLoggerFile {
+            get {
+                return ResourceManager.GetString("GraphDataSetColLoggerFile", resourceCulture);
+            }
+        }
+        
+        public static string GraphDataSetColSensor {
+            get {
+                return ResourceManager.GetString("GraphDataSetColSensor", resourceCulture);
+            }
+        }
+        
+        public static string GraphDataSetColSensorColorID {
+            get {
+                return ResourceManager.GetString("GraphDataSetColSensorColorID", resourceCulture);
+            }
+        }
+        
+        public static string GraphDataSetColSensorID {
+            get {
+                return ResourceManager.GetString("GraphDataSetColSensorID", resourceCulture);
+            }
+        }
+        
+        public static string GraphDataSetColStartTime {
+            get {
+                return ResourceManager.GetString("GraphDataSetColStartTime", resourceCulture);
+            }
+        }
+        
+        public static string GraphDataSetColStatement {
+            get {
+                return ResourceManager.GetString("GraphDataSetColStatement", resourceCulture);
+            }
+        }
+        
+        public static string GraphDataSetColStopTime {
+            get {
+                return ResourceManager.GetString("GraphDataSetColStopTime", resourceCulture);
+            }
+        }
+        
+        public static string GraphDataSetColUnit {
+            get {
+                return ResourceManager.GetString("GraphDataSetColUnit", resourceCulture);
+            }
+        }
+        
+        public static string GraphDataSetColValue {
+            get {
+                return ResourceManager.GetString("GraphDataSetColValue", resourceCulture);
+            }
+        }
+        
+        public static string GraphLegendJoin {
+            get {
+                return ResourceManager.GetString("GraphLegendJoin", resourceCulture);
+            }
+        }
+        
+        public static string GraphLegendJoinDetails {
+            get {
+                return ResourceManager.GetString("GraphLegendJoinDetails", resourceCulture);
+            }
+        }
+        
+        public static string IndexFormat {
+            get {
+                return ResourceManager.GetString("IndexFormat", resourceCulture);
+            }
+        }
+        
+        public static string ManualSeriesFormatt {
+            get {
+                return ResourceManager.GetString("ManualSeriesFormatt", resourceCulture);
+            }
+        }
+        
+        public static string ManualSeriesUserFormat {
+            get {
+                return ResourceManager.GetString("ManualSeriesUserFormat", resourceCulture);
+            }
+        }
+        
+        public static string ResourceXls_Color {
+            get {
+                return ResourceManager.GetString("ResourceXls_Color", resourceCulture);
+            }
+        }
+        
+        public static string ResourceXls_End {
+            get {
+                return ResourceManager.GetString("ResourceXls_End", resourceCulture);
+            }
+        }
+        
+        public static string ResourceXls_EnteredBy {
+            get {
+                return ResourceManager.GetString("ResourceXls_EnteredBy", resourceCulture);
+            }
+        }
+        
+        public static string ResourceXls_EntryID {
+            get {
+                return ResourceManager.GetString("ResourceXls_EntryID", resourceCulture);
+            }
+        }
+        
+        public static string ResourceXls_HeaderText1Bold {
+            get {
+                return ResourceManager.GetString("ResourceXls_HeaderText1Bold", resourceCulture);
+            }
+        }
+        
+        public static string ResourceXls_LoggerID {
+            get {
+                return ResourceManager.GetString("ResourceXls_LoggerID", resourceCulture);
+            }
+        }
+        
+        public static string ResourceXls_ManualEntriesCaption {
+            get {
+                return ResourceManager.GetString("ResourceXls_ManualEntriesCaption", resourceCulture);
+            }
+        }
+        
+        public static string ResourceXls_ManualEntrySensorID {
+            get {
+                return ResourceManager.GetString("ResourceXls_ManualEntrySensorID", resourceCulture);
+            }
+        }
+        
+        public static string ResourceXls_OriginalReportID {
+            get {
+                return ResourceManager.GetString("ResourceXls_OriginalReportID", resourceCulture);
+            }
+        }
+        
+        public static string ResourceXls_SourceFilesCaption {
+            get {
+                return ResourceManager.GetString("ResourceXls_SourceFilesCaption", resourceCulture);
+            }
+        }
+        
+        public static string ResourceXls_Start {
+            get {
+                return ResourceManager.GetString("ResourceXls_Start", resourceCulture);
+            }
+        }
+        
+        public static string ResourceXls_Statement {
+            get {
+                return ResourceManager.GetString("ResourceXls_Statement", resourceCulture);
+            }
+        }
+        
+        public static string ResourceXls_StopTime {
+            get {
+                return ResourceManager.GetString("ResourceXls_StopTime", resourceCulture);
+            }
+        }
+        
+        public static string ResourceXls_TimePeriodsCaption {
+            get {
+                return ResourceManager.GetString("ResourceXls_TimePeriodsCaption", resourceCulture);
+            }
+        }
+        
+        public static string ResourceXls_Value {
+            get {
+                return ResourceManager.GetString("ResourceXls_Value", resourceCulture);
+            }
+        }
+        
+        public static string TableGeneral {
+            get {
+                return ResourceManager.GetString("TableGeneral", resourceCulture);
+            }
+        }
+        
+        public static string TableHeaderBorders {
+            get {
+                return ResourceManager.GetString("TableHeaderBorders", resourceCulture);
+            }
+        }
+        
+        public static string TableHeaderLogos {
+            get {
+                return ResourceManager.GetString("TableHeaderLogos", resourceCulture);
+            }
+        }
+        
+        public static string TableHeaderTexts {
+            get {
+                return ResourceManager.GetString("TableHeaderTexts", resourceCulture);
+            }
+        }
+        
+        public static string TableInformation {
+            get {
+                return ResourceManager.GetString("TableInformation", resourceCulture);
+            }
+        }
+        
+        public static string TableJoinSources {
+            get {
+                return ResourceManager.GetString("TableJoinSources", resourceCulture);
+            }
+        }
+        
+        public static string TableMultiGraphJoinDetails {
+            get {
+                return ResourceManager.GetString("TableMultiGraphJoinDetails", resourceCulture);
+            }
+        }
+        
+        public static string TableMultiGraphJoinLineTable {
+            get {
+                return ResourceManager.GetString("TableMultiGraphJoinLineTable", resourceCulture);
+            }
+        }
     }
 }

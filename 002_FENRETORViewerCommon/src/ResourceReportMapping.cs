@@ -1767,5 +1767,11 @@ namespace FENRETOR.Viewer.Common {
                 return ResourceManager.GetString("UsedPDFReportSectionCaption", resourceCulture);
             }
         }
+        
+        public static string DeviceConfigurationLoggingLogIntervalDurationValue {
+            get {
+                return ResourceManager.GetString("DeviceConfigurationLoggingLogIntervalDurationValue", resourceCulture);
+            }
+        }
     }
 }

@@ -284,15 +284,15 @@ namespace FENRETOR.Viewer.Common
 
       switch (measurementValue.State)
       {
-        case ValueStatus.Ok:
+        case ValueStatus.OK:
           // One decimal place in the current culture, e.g. 21.34 becomes "21.3" or "21,3".
           valueOrSensorState = measurementValue.Value.ToString("0.0", CultureInfo.CurrentCulture);
           isValue = true;
           break;
-        case ValueStatus.NotConnected:
+        case ValueStatus.NC:
           valueOrSensorState = "n.c.";
           break;
-        case ValueStatus.SensorError:
+        case ValueStatus.SE:
           valueOrSensorState = "s.e.";
           break;
         default:

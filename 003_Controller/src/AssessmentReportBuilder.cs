@@ -109,12 +109,32 @@ internal class AssessmentReportBuilder : ReportBase
         this.textBuffers = buffers;
     }
 
-    public void SaveLegendUserControlToReportData(DataSet legendUserControl)
+    public override void SaveLegendUserControlToReportData(DataSet legendUserControl)
     {
     }
 
-    public void SaveLegendUserControlPropertiesToReportData(DataTable legendUserControlProperties)
+    public override void SaveLegendUserControlPropertiesToReportData(DataTable legendUserControlProperties)
     {
+    }
+
+    public override void SaveZoomAndStatisticsToReportData(string zoomName, DateTime begin, DateTime end, double yMin, double yMax, double y2Min, double y2Max, byte[] image, IDataReportStatistics statistics)
+    {
+        this.RegisterZoomData(zoomName, begin, end, yMin, yMax, y2Min, y2Max, image, statistics);
+    }
+
+    public override void SavePaintedMarkerPerZoomToReportData(Dictionary<string, List<char>> paintedMarkerPerZoom)
+    {
+        this.SetTextBuffers(paintedMarkerPerZoom);
+    }
+
+    public override DataSet GetReportData()
+    {
+        return this.BuildReportDataSet();
+    }
+
+    public override Dictionary<string, object> GetReportParameter()
+    {
+        return this.GetReportTexts();
     }
 
     /// <summary>
@@ -387,7 +407,7 @@ internal class AssessmentReportBuilder : ReportBase
             {
                 foreach (IDataReportStatisticSensor sensor in sensors)
                 {
-                    if (sensor.SensorType == PropertyEnum.PropertyRelativeHumidity)
+                    if (sensor.SensorType == PropertyEnum.RelativeHumidity)
                     {
                         if (!humidityFound)
                         {
@@ -442,9 +462,9 @@ internal class AssessmentReportBuilder : ReportBase
                                 // Humidity and temperature share one allowed-time field. When both
                                 // use min/max, the temperature value written later replaces this
                                 // one.
-                                if (humidityAlarm.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone3).AllowedDuration.HasValue)
+                                if (humidityAlarm.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree).AllowedDuration.HasValue)
                                 {
-                                    allowedTime = StaticHelperMethods.FormatTimeSpan(humidityAlarm.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone3).AllowedDuration.Value);
+                                    allowedTime = StaticHelperMethods.FormatTimeSpan(humidityAlarm.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree).AllowedDuration.Value);
                                 }
                                 humidityTimeAbove = StaticHelperMethods.FormatTimeSpan(humiditySensor.Z3Time);
                                 humidityTimeBelow = StaticHelperMethods.FormatTimeSpan(humiditySensor.Z5Time);
@@ -461,7 +481,7 @@ internal class AssessmentReportBuilder : ReportBase
 
                 // Interpolated gaps make the average unreliable. The average is shown as not
                 // available, and the recording fails whenever a humidity alarm is configured.
-                if (humiditySensor.HasInvalidMeasurePoints && ApplicationSettingsProfile.Instance.CaseMissingValues == CaseMissingValues.Interpolate)
+                if (humiditySensor.HasInvalidMeasurePoints && ApplicationSettingsProfile.Instance.CaseMissingValues == CaseMissingValues.IgnoreMissingValues)
                 {
                     if (!this.missingValuesAccepted)
                     {
@@ -496,7 +516,7 @@ internal class AssessmentReportBuilder : ReportBase
             // simply finds no sensor.
             foreach (IDataReportStatisticSensor sensor in sensors)
             {
-                if (sensor.SensorType == PropertyEnum.PropertyTemperature)
+                if (sensor.SensorType == PropertyEnum.Temperature)
                 {
                     if (!temperatureFound)
                     {
@@ -539,9 +559,9 @@ internal class AssessmentReportBuilder : ReportBase
                                 lowerText.Append(temperatureUnit);
                                 temperatureLowerThreshold = lowerText.ToString();
 
-                                if (temperatureAlarm.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone3).AllowedDuration.HasValue)
+                                if (temperatureAlarm.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree).AllowedDuration.HasValue)
                                 {
-                                    allowedTime = StaticHelperMethods.FormatTimeSpan(temperatureAlarm.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone3).AllowedDuration.Value);
+                                    allowedTime = StaticHelperMethods.FormatTimeSpan(temperatureAlarm.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree).AllowedDuration.Value);
                                 }
                                 temperatureTimeAbove = StaticHelperMethods.FormatTimeSpan(temperatureSensor.Z3Time);
                                 temperatureTimeBelow = StaticHelperMethods.FormatTimeSpan(temperatureSensor.Z5Time);
@@ -561,7 +581,7 @@ internal class AssessmentReportBuilder : ReportBase
                             }
                             alarmModeText = ResourceReportAssessment.AlarmModeZones;
                             alarmMode = 2;
-                            if (temperatureAlarm.CoupledZone3And5 == CoupledZone3And5Enum.Coupled)
+                            if (temperatureAlarm.CoupledZone3And5 == CoupledZone3And5Enum.Yes)
                             {
                                 zonesCoupledText = ResourceReportAssessment.Zone3And5Coupled;
                             }
@@ -570,7 +590,7 @@ internal class AssessmentReportBuilder : ReportBase
                             // empty strings and do not affect the overall status.
                             if (temperatureSensor.Z0Threshold.HasValue)
                             {
-                                IAlarmHandlingSensorZone zone = temperatureAlarm.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone0);
+                                IAlarmHandlingSensorZone zone = temperatureAlarm.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneZero);
                                 zone0Description = FormatZoneLimit(Bootstrap.GetCachedString(7496), ResourceReportAssessment.UpperZoneLetter, ResourceReportAssessment.Over, temperatureSensor.Z0Threshold.Value, temperatureUnit);
                                 zone0AllowedDuration = FormatAllowedDuration(zone);
                                 // Shows the violation count, a separator, then the allowed number.
@@ -584,7 +604,7 @@ internal class AssessmentReportBuilder : ReportBase
 
                             if (temperatureSensor.Z1Threshold.HasValue)
                             {
-                                IAlarmHandlingSensorZone zone = temperatureAlarm.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone1);
+                                IAlarmHandlingSensorZone zone = temperatureAlarm.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneOne);
                                 zone1Description = FormatZoneLimit(Bootstrap.GetCachedString(7493), ResourceReportAssessment.UpperZoneLetter, ResourceReportAssessment.Over, temperatureSensor.Z1Threshold.Value, temperatureUnit);
                                 zone1AllowedDuration = FormatAllowedDuration(zone);
                                 zone1Violations = temperatureSensor.Z1NoViolations.ToString(CultureInfo.CurrentCulture) + Bootstrap.GetCachedString(7489) + FormatAllowedViolations(zone);
@@ -596,7 +616,7 @@ internal class AssessmentReportBuilder : ReportBase
 
                             if (temperatureSensor.Z2Threshold.HasValue)
                             {
-                                IAlarmHandlingSensorZone zone = temperatureAlarm.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone2);
+                                IAlarmHandlingSensorZone zone = temperatureAlarm.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneTwo);
                                 zone2Description = FormatZoneLimit(Bootstrap.GetCachedString(7870), ResourceReportAssessment.UpperZoneLetter, ResourceReportAssessment.Over, temperatureSensor.Z2Threshold.Value, temperatureUnit);
                                 zone2AllowedDuration = FormatAllowedDuration(zone);
                                 zone2Violations = temperatureSensor.Z2NoViolations.ToString(CultureInfo.CurrentCulture) + Bootstrap.GetCachedString(7489) + FormatAllowedViolations(zone);
@@ -608,7 +628,7 @@ internal class AssessmentReportBuilder : ReportBase
 
                             if (temperatureSensor.Z3Threshold.HasValue)
                             {
-                                IAlarmHandlingSensorZone zone = temperatureAlarm.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone3);
+                                IAlarmHandlingSensorZone zone = temperatureAlarm.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree);
                                 zone3Description = FormatZoneLimit(Bootstrap.GetCachedString(7863), ResourceReportAssessment.UpperZoneLetter, ResourceReportAssessment.Over, temperatureSensor.Z3Threshold.Value, temperatureUnit);
                                 zone3AllowedDuration = FormatAllowedDuration(zone);
                                 zone3Violations = temperatureSensor.Z3NoViolations.ToString(CultureInfo.CurrentCulture) + Bootstrap.GetCachedString(7489) + FormatAllowedViolations(zone);
@@ -640,7 +660,7 @@ internal class AssessmentReportBuilder : ReportBase
                             // word.
                             if (temperatureSensor.Z5Threshold.HasValue)
                             {
-                                IAlarmHandlingSensorZone zone = temperatureAlarm.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone5);
+                                IAlarmHandlingSensorZone zone = temperatureAlarm.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneFive);
                                 zone5Description = FormatZoneLimit(Bootstrap.GetCachedString(7863), ResourceReportAssessment.LowerZoneLetter, ResourceReportAssessment.Below, temperatureSensor.Z5Threshold.Value, temperatureUnit);
                                 zone5AllowedDuration = FormatAllowedDuration(zone);
                                 zone5Violations = temperatureSensor.Z5NoViolations.ToString(CultureInfo.CurrentCulture) + Bootstrap.GetCachedString(7489) + FormatAllowedViolations(zone);
@@ -652,7 +672,7 @@ internal class AssessmentReportBuilder : ReportBase
 
                             if (temperatureSensor.Z6Threshold.HasValue)
                             {
-                                IAlarmHandlingSensorZone zone = temperatureAlarm.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone6);
+                                IAlarmHandlingSensorZone zone = temperatureAlarm.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneSix);
                                 zone6Description = FormatZoneLimit(Bootstrap.GetCachedString(7870), ResourceReportAssessment.LowerZoneLetter, ResourceReportAssessment.Below, temperatureSensor.Z6Threshold.Value, temperatureUnit);
                                 zone6AllowedDuration = FormatAllowedDuration(zone);
                                 zone6Violations = temperatureSensor.Z6NoViolations.ToString(CultureInfo.CurrentCulture) + Bootstrap.GetCachedString(7489) + FormatAllowedViolations(zone);
@@ -664,7 +684,7 @@ internal class AssessmentReportBuilder : ReportBase
 
                             if (temperatureSensor.Z7Threshold.HasValue)
                             {
-                                IAlarmHandlingSensorZone zone = temperatureAlarm.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone7);
+                                IAlarmHandlingSensorZone zone = temperatureAlarm.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneSeven);
                                 zone7Description = FormatZoneLimit(Bootstrap.GetCachedString(7493), ResourceReportAssessment.LowerZoneLetter, ResourceReportAssessment.Below, temperatureSensor.Z7Threshold.Value, temperatureUnit);
                                 zone7AllowedDuration = FormatAllowedDuration(zone);
                                 zone7Violations = temperatureSensor.Z7NoViolations.ToString(CultureInfo.CurrentCulture) + Bootstrap.GetCachedString(7489) + FormatAllowedViolations(zone);
@@ -709,7 +729,7 @@ internal class AssessmentReportBuilder : ReportBase
                 // With interpolated gaps, both average and MKT are shown as not available. Unlike
                 // humidity, the recording then always fails, whether or not an alarm is
                 // configured.
-                if (temperatureSensor.HasInvalidMeasurePoints && ApplicationSettingsProfile.Instance.CaseMissingValues == CaseMissingValues.Interpolate)
+                if (temperatureSensor.HasInvalidMeasurePoints && ApplicationSettingsProfile.Instance.CaseMissingValues == CaseMissingValues.IgnoreMissingValues)
                 {
                     if (!this.missingValuesAccepted)
                     {

@@ -301,7 +301,7 @@ internal class ReportDataBuilder : ReportBase
 	/// </summary>
 	private byte[] ReportGetPictureInByte(Color objSensorColor, HealtyEnum state)
 	{
-		if (state == HealtyEnum.Hidden)
+		if (state == HealtyEnum.Unknown)
 		{
 			objSensorColor = Color.Transparent;
 		}
@@ -338,7 +338,7 @@ internal class ReportDataBuilder : ReportBase
 	/// legend for the view
 	/// </summary>
 	/// <param name="legendUserControl"></param>
-	public void SaveLegendUserControlToReportData(DataSet legendUserControl)
+	public override void SaveLegendUserControlToReportData(DataSet legendUserControl)
 	{
 	}
 
@@ -346,8 +346,28 @@ internal class ReportDataBuilder : ReportBase
 	/// legend properties for the view
 	/// </summary>
 	/// <param name="legendUserControlProperties"></param>
-	public void SaveLegendUserControlPropertiesToReportData(DataTable legendUserControlProperties)
+	public override void SaveLegendUserControlPropertiesToReportData(DataTable legendUserControlProperties)
 	{
+	}
+
+	public override void SaveZoomAndStatisticsToReportData(string zoomName, DateTime begin, DateTime end, double yMin, double yMax, double y2Min, double y2Max, byte[] image, IDataReportStatistics statistics)
+	{
+		this.SaveReportStatistics(zoomName, begin, end, yMin, yMax, y2Min, y2Max, image, statistics);
+	}
+
+	public override void SavePaintedMarkerPerZoomToReportData(Dictionary<string, List<char>> paintedMarkerPerZoom)
+	{
+		this.SetTextListCache(paintedMarkerPerZoom);
+	}
+
+	public override DataSet GetReportData()
+	{
+		return this.BuildReportDataSet();
+	}
+
+	public override Dictionary<string, object> GetReportParameter()
+	{
+		return this.ReportGetDictionary();
 	}
 
 	/// <summary>
@@ -358,7 +378,7 @@ internal class ReportDataBuilder : ReportBase
 		// The header key is removed and then added again to replace the assessment text with the
 		// join text; the other keys use Add and throw if the assessment dictionary already holds
 		// them.
-		Dictionary<string, object> objTmpReturnValue = _reportWriterTemperatureJoin.ReportGetDictionary();
+		Dictionary<string, object> objTmpReturnValue = _reportWriterTemperatureJoin.GetReportTexts();
 
 		objTmpReturnValue.Remove(ResourceReportAssessment.ResourceXls_HeaderText1Bold);
 		objTmpReturnValue.Add(ResourceReportAssessment.ResourceXls_HeaderText1Bold, ResourceReportAssessment.HeaderText1BoldJoin);

@@ -118,7 +118,7 @@ internal class ReportDataBuilder2 : ReportBase
 
         // Join mode uses a different second header text. The parameter key stays the same in both
         // branches.
-        if (this.m_model.MultiGraphSetting != MultiGraphSettingEnum.Join)
+        if (this.m_model.MultiGraphSetting != MultiGraphSettingEnum.JoinNow)
         {
             parameters.Add(Bootstrap.GetCachedString(5423), ResourceReportStandard.HeaderText2);
         }
@@ -164,7 +164,7 @@ internal class ReportDataBuilder2 : ReportBase
 
         // The temperature time captions switch to their zone wording when the current thermometer
         // alarm handling uses zones. If there is no such sensor, the min/max wording is used.
-        var thermometerAlarmSensor = this.m_model.GetCurrentAlarmHandlingSensor(AlarmHandlingSensorType.Thermometer);
+        var thermometerAlarmSensor = this.m_model.GetCurrentAlarmHandlingSensor(AlarmHandlingSensorType.Temperature);
         if (thermometerAlarmSensor != null && thermometerAlarmSensor.AlarmMode == AlarmModeEnum.Zones)
         {
             parameters.Add(Bootstrap.GetCachedString(12598), ResourceReportStandard.StatisticsTValGrMaxCaptionZone);
@@ -295,14 +295,34 @@ internal class ReportDataBuilder2 : ReportBase
         this.m_markerLabelsByView = markerLabelsByView;
     }
 
-    public void SaveLegendUserControlToReportData(System.Data.DataSet legendUserControl)
+    public override void SaveLegendUserControlToReportData(System.Data.DataSet legendUserControl)
     {
         this.m_legendUserControl = legendUserControl;
     }
 
-    public void SaveLegendUserControlPropertiesToReportData(System.Data.DataTable legendUserControlProperties)
+    public override void SaveLegendUserControlPropertiesToReportData(System.Data.DataTable legendUserControlProperties)
     {
         this.m_legendUserControlProperties = legendUserControlProperties;
+    }
+
+    public override void SaveZoomAndStatisticsToReportData(string zoomName, DateTime begin, DateTime end, double yMin, double yMax, double y2Min, double y2Max, byte[] image, IDataReportStatistics statistics)
+    {
+        this.StoreStatistics(zoomName, begin, end, yMin, yMax, y2Min, y2Max, image, statistics);
+    }
+
+    public override void SavePaintedMarkerPerZoomToReportData(Dictionary<string, List<char>> paintedMarkerPerZoom)
+    {
+        this.SetMarkerLabelsByView(paintedMarkerPerZoom);
+    }
+
+    public override DataSet GetReportData()
+    {
+        return this.BuildReport();
+    }
+
+    public override Dictionary<string, object> GetReportParameter()
+    {
+        return this.GetReportParameters();
     }
 
     #region Helpers
@@ -653,8 +673,8 @@ internal class ReportDataBuilder2 : ReportBase
 
             // In join mode only the all-data view gets overall statistics. In every other mode
             // each view gets them.
-            if (this.m_model.MultiGraphSetting != MultiGraphSettingEnum.Join
-                || (this.m_model.MultiGraphSetting == MultiGraphSettingEnum.Join && viewName == ResourceApplication.ZoomNameAllData))
+            if (this.m_model.MultiGraphSetting != MultiGraphSettingEnum.JoinNow
+                || (this.m_model.MultiGraphSetting == MultiGraphSettingEnum.JoinNow && viewName == ResourceApplication.ZoomNameAllData))
             {
                 this.AddJoinStatistics(report, viewName, statistics, temperatureUnit);
             }
@@ -669,7 +689,7 @@ internal class ReportDataBuilder2 : ReportBase
 
                 if (alarmSensor != null)
                 {
-                    if (!temperatureSensorFound && sensor.SensorType == PropertyEnum.Thermometer)
+                    if (!temperatureSensorFound && sensor.SensorType == PropertyEnum.Temperature)
                     {
                         switch (alarmSensor.AlarmMode)
                         {
@@ -692,7 +712,7 @@ internal class ReportDataBuilder2 : ReportBase
 
                         temperatureSensorFound = true;
                     }
-                    else if (!humiditySensorFound && sensor.SensorType == PropertyEnum.HumiditySensor && alarmSensor.AlarmMode == AlarmModeEnum.MinMax)
+                    else if (!humiditySensorFound && sensor.SensorType == PropertyEnum.RelativeHumidity && alarmSensor.AlarmMode == AlarmModeEnum.MinMax)
                     {
                         hasMinMaxThresholds = true;
                         if (sensor.Z3Threshold.HasValue && sensor.Z5Threshold.HasValue)
@@ -738,7 +758,7 @@ internal class ReportDataBuilder2 : ReportBase
     // Statistics over all sensors of a view.
     private void AddJoinStatistics(DataSetReportStandard report, string viewName, IDataReportStatistics statistics, string temperatureUnit)
     {
-        bool detailed = this.m_model.CurrentReportType == ReportType.Liniensollkurve;
+        bool detailed = this.m_model.CurrentReportType == ReportType.Assessment;
 
         string minTemperature = string.Empty;
         string maxTemperature = string.Empty;
@@ -1019,7 +1039,7 @@ internal class ReportDataBuilder2 : ReportBase
 
             unit = dataPdf.GetUnitString(configSensor);
             // MKT applies only to thermometers. Other sensor types show "not applicable".
-            if (configSensor.Property == PropertyEnum.Thermometer)
+            if (configSensor.Property == PropertyEnum.Temperature)
             {
                 mkt = FormatValue(sensor.Mkt);
                 activationEnergy = sensor.ActivationEnergy.ToString(Bootstrap.GetCachedString(7841), CultureInfo.CurrentCulture);
@@ -1063,7 +1083,7 @@ internal class ReportDataBuilder2 : ReportBase
             z5Time = StaticHelperMethods.FormatTimeSpan(sensor.Z5Time);
             // With zones 3 and 5 coupled, the out-of-range time is the zone 3 time alone.
             // Otherwise both are added: for example, 2 h above plus 30 min below gives 2 h 30 min.
-            if (sensor.CurrentAlarmHandlingSensor.CoupledZone3And5 == CoupledZone3And5Enum.Coupled)
+            if (sensor.CurrentAlarmHandlingSensor.CoupledZone3And5 == CoupledZone3And5Enum.Yes)
             {
                 outOfRangeTime = StaticHelperMethods.FormatTimeSpan(sensor.Z3Time);
             }
@@ -1250,7 +1270,7 @@ internal class ReportDataBuilder2 : ReportBase
                 int rowNumber = 0;
                 string unit = dataPdf.GetUnitString(dataPdf.Configuration.GetSensorByID(sensorId));
 
-                bool viewRange = this.m_model.CurrentReportDataRangeType == ReportDataRangeType.View;
+                bool viewRange = this.m_model.CurrentReportDataRangeType == ReportDataRangeType.CurrentChart;
                 // With a view range, the current view's limits are used when the setting asks for
                 // it or when there are no statistics. For any other range type only the caption
                 // row is written.
@@ -1467,8 +1487,8 @@ internal class ReportDataBuilder2 : ReportBase
                     throw new InvalidOperationException(switchLabelNotDefined);
             }
 
-            IAlarmHandlingSensor temperatureAlarmSensor = FindAlarmHandlingSensor(dataPdf, PropertyEnum.Thermometer);
-            IAlarmHandlingSensor humidityAlarmSensor = FindAlarmHandlingSensor(dataPdf, PropertyEnum.HumiditySensor);
+            IAlarmHandlingSensor temperatureAlarmSensor = FindAlarmHandlingSensor(dataPdf, PropertyEnum.Temperature);
+            IAlarmHandlingSensor humidityAlarmSensor = FindAlarmHandlingSensor(dataPdf, PropertyEnum.RelativeHumidity);
 
             // Info fields and hidden lines are only available for this logger family
             bool hasInfoFields = dataPdf.Device.LoggerFamilyCode == 57100u;
@@ -1553,10 +1573,10 @@ internal class ReportDataBuilder2 : ReportBase
                             // The mode index is passed on with the row next to the mode text: Off
                             // and Unknown 0, MinMax 1, Zones 2.
                             alarmModeIndex = 1;
-                            upperThreshold = FormatValueWithUnit(temperatureAlarmSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone3).Threshold.Value, temperatureUnit);
-                            lowerThreshold = FormatValueWithUnit(temperatureAlarmSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone5).Threshold.Value, temperatureUnit);
+                            upperThreshold = FormatValueWithUnit(temperatureAlarmSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree).Threshold.Value, temperatureUnit);
+                            lowerThreshold = FormatValueWithUnit(temperatureAlarmSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneFive).Threshold.Value, temperatureUnit);
 
-                            IAlarmHandlingSensorZone upperZone = temperatureAlarmSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone3);
+                            IAlarmHandlingSensorZone upperZone = temperatureAlarmSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree);
                             if (upperZone.AllowedDuration.HasValue)
                             {
                                 allowedTime = StaticHelperMethods.FormatTimeSpan(upperZone.AllowedDuration.Value);
@@ -1571,8 +1591,8 @@ internal class ReportDataBuilder2 : ReportBase
                                 lowerThresholdCaption = ResourceReportMapping.DeviceConfigurationAlarmConditionsLowerThresholdWithPrefix;
                                 upperHumidityCaption = ResourceReportMapping.DeviceConfigurationAlarmConditionsUpperThresholdHumidity;
                                 lowerHumidityCaption = ResourceReportMapping.DeviceConfigurationAlarmConditionsLowerThresholdHumidity;
-                                upperHumidityThreshold = FormatValueWithUnit(humidityAlarmSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone3).Threshold.Value, ResourceApplication.UnitRelativeHumidity);
-                                lowerHumidityThreshold = FormatValueWithUnit(humidityAlarmSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone5).Threshold.Value, ResourceApplication.UnitRelativeHumidity);
+                                upperHumidityThreshold = FormatValueWithUnit(humidityAlarmSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree).Threshold.Value, ResourceApplication.UnitRelativeHumidity);
+                                lowerHumidityThreshold = FormatValueWithUnit(humidityAlarmSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneFive).Threshold.Value, ResourceApplication.UnitRelativeHumidity);
                             }
                             else
                             {
@@ -1587,47 +1607,47 @@ internal class ReportDataBuilder2 : ReportBase
                         {
                             alarmMode = ResourceReportMapping.DeviceConfigurationAlarmConditionsModeZones;
                             alarmModeIndex = 2;
-                            zone3And5Coupled = temperatureAlarmSensor.CoupledZone3And5 == CoupledZone3And5Enum.Coupled
+                            zone3And5Coupled = temperatureAlarmSensor.CoupledZone3And5 == CoupledZone3And5Enum.Yes
                                 ? ResourceReportMapping.DeviceConfigurationAlarmConditionsZone3and5CoupledYes
                                 : ResourceReportMapping.DeviceConfigurationAlarmConditionsZone3and5CoupledNo;
 
-                            if (temperatureAlarmSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone0).ZoneEnabled == ZoneEnabledEnum.Enabled)
+                            if (temperatureAlarmSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneZero).ZoneEnabled == ZoneEnabledEnum.Yes)
                             {
-                                this.DescribeZone(temperatureAlarmSensor, ZoneNumber.Zone0, ResourceReportMapping.DeviceConfigurationAlarmConditionsTemperatureZ0, temperatureUnit, out z0Caption, out z0AllowedTime, out z0EventMode, out z0AllowedViolations);
+                                this.DescribeZone(temperatureAlarmSensor, ZoneNumber.ZoneZero, ResourceReportMapping.DeviceConfigurationAlarmConditionsTemperatureZ0, temperatureUnit, out z0Caption, out z0AllowedTime, out z0EventMode, out z0AllowedViolations);
                             }
 
-                            if (temperatureAlarmSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone1).ZoneEnabled == ZoneEnabledEnum.Enabled)
+                            if (temperatureAlarmSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneOne).ZoneEnabled == ZoneEnabledEnum.Yes)
                             {
-                                this.DescribeZone(temperatureAlarmSensor, ZoneNumber.Zone1, ResourceReportMapping.DeviceConfigurationAlarmConditionsTemperatureZ1, temperatureUnit, out z1Caption, out z1AllowedTime, out z1EventMode, out z1AllowedViolations);
+                                this.DescribeZone(temperatureAlarmSensor, ZoneNumber.ZoneOne, ResourceReportMapping.DeviceConfigurationAlarmConditionsTemperatureZ1, temperatureUnit, out z1Caption, out z1AllowedTime, out z1EventMode, out z1AllowedViolations);
                             }
 
-                            if (temperatureAlarmSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone2).ZoneEnabled == ZoneEnabledEnum.Enabled)
+                            if (temperatureAlarmSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneTwo).ZoneEnabled == ZoneEnabledEnum.Yes)
                             {
-                                this.DescribeZone(temperatureAlarmSensor, ZoneNumber.Zone2, ResourceReportMapping.DeviceConfigurationAlarmConditionsTemperatureZ2, temperatureUnit, out z2Caption, out z2AllowedTime, out z2EventMode, out z2AllowedViolations);
+                                this.DescribeZone(temperatureAlarmSensor, ZoneNumber.ZoneTwo, ResourceReportMapping.DeviceConfigurationAlarmConditionsTemperatureZ2, temperatureUnit, out z2Caption, out z2AllowedTime, out z2EventMode, out z2AllowedViolations);
                             }
 
                             // Zones 3 and 5 are described unconditionally, so they must always be
                             // configured in zone mode. Zones 0–2, 6 and 7 are described only when
                             // enabled.
-                            this.DescribeZone(temperatureAlarmSensor, ZoneNumber.Zone3, ResourceReportMapping.DeviceConfigurationAlarmConditionsTemperatureZ3, temperatureUnit, out z3Caption, out z3AllowedTime, out z3EventMode, out z3AllowedViolations);
+                            this.DescribeZone(temperatureAlarmSensor, ZoneNumber.ZoneThree, ResourceReportMapping.DeviceConfigurationAlarmConditionsTemperatureZ3, temperatureUnit, out z3Caption, out z3AllowedTime, out z3EventMode, out z3AllowedViolations);
 
                             // Zone 4 lies between the thresholds of zone 5 and zone 3
                             z4Caption = string.Format(
                                 CultureInfo.CurrentCulture,
                                 ResourceReportMapping.DeviceConfigurationAlarmConditionsTemperatureZ4,
-                                FormatValueWithUnit(temperatureAlarmSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone5).Threshold.Value, temperatureUnit),
-                                FormatValueWithUnit(temperatureAlarmSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone3).Threshold.Value, temperatureUnit));
+                                FormatValueWithUnit(temperatureAlarmSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneFive).Threshold.Value, temperatureUnit),
+                                FormatValueWithUnit(temperatureAlarmSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree).Threshold.Value, temperatureUnit));
 
-                            this.DescribeZone(temperatureAlarmSensor, ZoneNumber.Zone5, ResourceReportMapping.DeviceConfigurationAlarmConditionsTemperatureZ5, temperatureUnit, out z5Caption, out z5AllowedTime, out z5EventMode, out z5AllowedViolations);
+                            this.DescribeZone(temperatureAlarmSensor, ZoneNumber.ZoneFive, ResourceReportMapping.DeviceConfigurationAlarmConditionsTemperatureZ5, temperatureUnit, out z5Caption, out z5AllowedTime, out z5EventMode, out z5AllowedViolations);
 
-                            if (temperatureAlarmSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone6).ZoneEnabled == ZoneEnabledEnum.Enabled)
+                            if (temperatureAlarmSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneSix).ZoneEnabled == ZoneEnabledEnum.Yes)
                             {
-                                this.DescribeZone(temperatureAlarmSensor, ZoneNumber.Zone6, ResourceReportMapping.DeviceConfigurationAlarmConditionsTemperatureZ6, temperatureUnit, out z6Caption, out z6AllowedTime, out z6EventMode, out z6AllowedViolations);
+                                this.DescribeZone(temperatureAlarmSensor, ZoneNumber.ZoneSix, ResourceReportMapping.DeviceConfigurationAlarmConditionsTemperatureZ6, temperatureUnit, out z6Caption, out z6AllowedTime, out z6EventMode, out z6AllowedViolations);
                             }
 
-                            if (temperatureAlarmSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone7).ZoneEnabled == ZoneEnabledEnum.Enabled)
+                            if (temperatureAlarmSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneSeven).ZoneEnabled == ZoneEnabledEnum.Yes)
                             {
-                                this.DescribeZone(temperatureAlarmSensor, ZoneNumber.Zone7, ResourceReportMapping.DeviceConfigurationAlarmConditionsTemperatureZ7, temperatureUnit, out z7Caption, out z7AllowedTime, out z7EventMode, out z7AllowedViolations);
+                                this.DescribeZone(temperatureAlarmSensor, ZoneNumber.ZoneSeven, ResourceReportMapping.DeviceConfigurationAlarmConditionsTemperatureZ7, temperatureUnit, out z7Caption, out z7AllowedTime, out z7EventMode, out z7AllowedViolations);
                             }
 
                             break;
@@ -1671,13 +1691,13 @@ internal class ReportDataBuilder2 : ReportBase
                 case PDFCustomizingEnum.CompleteReport:
                     pdfCustomizing = ResourceReportMapping.DeviceConfigurationPDFOptionsPDFCustomizingCompleteReport;
                     break;
-                case PDFCustomizingEnum.HideAlarmCond:
+                case PDFCustomizingEnum.HideAlarmConditions:
                     pdfCustomizing = ResourceReportMapping.DeviceConfigurationPDFOptionsPDFCustomizingHideAlarmCond;
                     break;
-                case PDFCustomizingEnum.HideAlarmCondStatus:
+                case PDFCustomizingEnum.HideAlarmConditionsAlarmStatus:
                     pdfCustomizing = ResourceReportMapping.DeviceConfigurationPDFOptionsPDFCustomizingHideAlarmCondStatus;
                     break;
-                case PDFCustomizingEnum.HideAlarmCondStatusLoggingRes:
+                case PDFCustomizingEnum.HideAlarmConditionsAlarmStatusLoggingResults:
                     pdfCustomizing = ResourceReportMapping.DeviceConfigurationPDFOptionsPDFCustomizingHideAlarmCondStatusLoggingRes;
                     break;
                 case PDFCustomizingEnum.LiberoC:
@@ -1730,7 +1750,7 @@ internal class ReportDataBuilder2 : ReportBase
             // both zoom limits.
             foreach (IConfigurationSensor configSensor in dataPdf.Configuration.ConfigurationSensorList)
             {
-                if (configSensor.Property != PropertyEnum.Thermometer)
+                if (configSensor.Property != PropertyEnum.Temperature)
                 {
                     continue;
                 }
@@ -1801,10 +1821,10 @@ internal class ReportDataBuilder2 : ReportBase
             string timeFormat = string.Empty;
             switch (dataPdf.Configuration.TimeFormat)
             {
-                case TimeFormatEnum.TwelveHours:
+                case TimeFormatEnum.Hours12:
                     timeFormat = ResourceReportMapping.DeviceConfigurationFormatSettingsTimeFormat12;
                     break;
-                case TimeFormatEnum.TwentyFourHours:
+                case TimeFormatEnum.Hours24:
                     timeFormat = ResourceReportMapping.DeviceConfigurationFormatSettingsTimeFormat24;
                     break;
                 case TimeFormatEnum.Unknown:
@@ -1901,21 +1921,21 @@ internal class ReportDataBuilder2 : ReportBase
             bool hasDelay = false;
             switch (dataPdf.Configuration.StartDelayMode)
             {
-                case StartDelayModeEnum.StartAndTransitDelay:
+                case StartDelayModeEnum.Both:
                     hasDelay = true;
                     startDelay = ResourceReportMapping.DeviceConfigurationHandlingOptionsStartDelayYes;
                     transitDelay = ResourceReportMapping.DeviceConfigurationHandlingOptionsTransitDelayYes;
                     break;
-                case StartDelayModeEnum.NoDelay:
+                case StartDelayModeEnum.None:
                     startDelay = ResourceReportMapping.DeviceConfigurationHandlingOptionsStartDelayNo;
                     transitDelay = ResourceReportMapping.DeviceConfigurationHandlingOptionsTransitDelayNo;
                     break;
-                case StartDelayModeEnum.StartDelay:
+                case StartDelayModeEnum.Start:
                     hasDelay = true;
                     startDelay = ResourceReportMapping.DeviceConfigurationHandlingOptionsStartDelayYes;
                     transitDelay = ResourceReportMapping.DeviceConfigurationHandlingOptionsTransitDelayNo;
                     break;
-                case StartDelayModeEnum.TransitDelay:
+                case StartDelayModeEnum.Transit:
                     hasDelay = true;
                     startDelay = ResourceReportMapping.DeviceConfigurationHandlingOptionsStartDelayNo;
                     transitDelay = ResourceReportMapping.DeviceConfigurationHandlingOptionsTransitDelayYes;
@@ -2076,7 +2096,7 @@ internal class ReportDataBuilder2 : ReportBase
         this.AddZoneThresholdRow(report, viewName, ResourceReportStandard.StatisticsZone6ThresholdCaption, sensor.Z6Threshold, unit);
         this.AddZoneThresholdRow(report, viewName, ResourceReportStandard.StatisticsZone7ThresholdCaption, sensor.Z7Threshold, unit);
 
-        if (sensor.CurrentAlarmHandlingSensor.CoupledZone3And5 == CoupledZone3And5Enum.Coupled)
+        if (sensor.CurrentAlarmHandlingSensor.CoupledZone3And5 == CoupledZone3And5Enum.Yes)
         {
             report.ThresholdsZones.AddThresholdsZonesRow(this.GetProjectRow(report).Name, viewName, ResourceReportStandard.StatisticsZone3And5Coupled, ResourceReportStandard.StatisticsZone3And5CoupledYes);
         }

@@ -188,12 +188,12 @@ internal class ReportMappingBuilder : ReportBase
 
         switch (this.model.CurrentReportDataRangeType)
         {
-            case ReportDataRangeType.CurrentViewRange:
+            case ReportDataRangeType.CurrentChart:
                 startDateTime = this.model.CurrentViewRangeStart;
                 stopDateTime = this.model.CurrentViewRangeEnd;
                 break;
 
-            case ReportDataRangeType.CursorRange:
+            case ReportDataRangeType.Cursors:
                 startDateTime = this.model.CursorLeftPosition;
                 stopDateTime = this.model.CursorRightPosition;
                 break;
@@ -257,12 +257,32 @@ internal class ReportMappingBuilder : ReportBase
         }
     }
 
-    public void SaveLegendUserControlToReportData(DataSet legendUserControl)
+    public override void SaveLegendUserControlToReportData(DataSet legendUserControl)
     {
     }
 
-    public void SaveLegendUserControlPropertiesToReportData(DataTable legendUserControlProperties)
+    public override void SaveLegendUserControlPropertiesToReportData(DataTable legendUserControlProperties)
     {
+    }
+
+    public override void SaveZoomAndStatisticsToReportData(string zoomName, DateTime begin, DateTime end, double yMin, double yMax, double y2Min, double y2Max, byte[] image, IDataReportStatistics statistics)
+    {
+        this.CacheGraphImage(zoomName, begin, end, yMin, yMax, y2Min, y2Max, image, statistics);
+    }
+
+    public override void SavePaintedMarkerPerZoomToReportData(Dictionary<string, List<char>> paintedMarkerPerZoom)
+    {
+        this.SetCharBuffers(paintedMarkerPerZoom);
+    }
+
+    public override DataSet GetReportData()
+    {
+        return this.CreateReportDataSet();
+    }
+
+    public override Dictionary<string, object> GetReportParameter()
+    {
+        return this.GetReportSettingsToReportData();
     }
 
     /// <summary>
@@ -461,62 +481,62 @@ internal class ReportMappingBuilder : ReportBase
         {
             switch ((ReportMappingSortPDFBy)this.model.ReportSettingsMappingReadonly[MappingSettings.SortPDFBy])
             {
-                case ReportMappingSortPDFBy.None:
+                case ReportMappingSortPDFBy.UniquePDFID:
                     this.HandleSortUsedPDFsByNone();
 
                     break;
 
-                case ReportMappingSortPDFBy.OriginalFilePath:
+                case ReportMappingSortPDFBy.PDFFileName:
                     this.HandleSortUsedPDFsByOriginalFilePath();
 
                     break;
 
-                case ReportMappingSortPDFBy.FilePath:
+                case ReportMappingSortPDFBy.SystemFileName:
                     this.HandleSortUsedPDFsByFilePath();
 
                     break;
 
-                case ReportMappingSortPDFBy.Description:
+                case ReportMappingSortPDFBy.ReportTitle:
                     this.HandleSortUsedPDFsByDescription();
 
                     break;
 
-                case ReportMappingSortPDFBy.InfoLine1:
+                case ReportMappingSortPDFBy.CommentRow1:
                     this.HandleSortUsedPDFsByInfoLine1();
 
                     break;
 
-                case ReportMappingSortPDFBy.InfoLine2:
+                case ReportMappingSortPDFBy.CommentRow2:
                     this.HandleSortUsedPDFsByInfoLine2();
 
                     break;
 
-                case ReportMappingSortPDFBy.InfoLine3:
+                case ReportMappingSortPDFBy.CommentRow3:
                     this.HandleSortUsedPDFsByInfoLine3();
 
                     break;
 
-                case ReportMappingSortPDFBy.InfoLine4:
+                case ReportMappingSortPDFBy.CommentRow4:
                     this.HandleSortUsedPDFsByInfoLine4();
 
                     break;
 
-                case ReportMappingSortPDFBy.InfoLine5:
+                case ReportMappingSortPDFBy.CommentRow5:
                     this.HandleSortUsedPDFsByInfoLine5();
 
                     break;
 
-                case ReportMappingSortPDFBy.InfoLine6:
+                case ReportMappingSortPDFBy.CommentRow6:
                     this.HandleSortUsedPDFsByInfoLine6();
 
                     break;
 
-                case ReportMappingSortPDFBy.InfoLine7:
+                case ReportMappingSortPDFBy.CommentRow7:
                     this.HandleSortUsedPDFsByInfoLine7();
 
                     break;
 
-                case ReportMappingSortPDFBy.InfoLine8:
+                case ReportMappingSortPDFBy.CommentRow8:
                     this.HandleSortUsedPDFsByInfoLine8();
 
                     break;
@@ -933,7 +953,7 @@ internal class ReportMappingBuilder : ReportBase
 
             foreach (IDataReportStatisticSensor sensorStatisticsCurrent in this.reportStatistics.GetStatisticSensors(dataPDFactual.UniqueID))
             {
-                if (sensorStatisticsCurrent.SensorType == PropertyEnum.Humidity)
+                if (sensorStatisticsCurrent.SensorType == PropertyEnum.RelativeHumidity)
                 {
                     humiditySensorStatistics = sensorStatisticsCurrent;
 
@@ -1051,7 +1071,7 @@ internal class ReportMappingBuilder : ReportBase
                     {
                         countTempSensor++;
                     }
-                    else if (configurationSensor.Property == PropertyEnum.Humidity)
+                    else if (configurationSensor.Property == PropertyEnum.RelativeHumidity)
                     {
                         countHumiSensor++;
                     }
@@ -1171,7 +1191,7 @@ internal class ReportMappingBuilder : ReportBase
                     {
                         isPositiveOverview = true;
                     }
-                    else if (configurationSensor.Property == PropertyEnum.Humidity)
+                    else if (configurationSensor.Property == PropertyEnum.RelativeHumidity)
                     {
                         isPositiveUsedPDF = true;
                     }
@@ -1326,13 +1346,13 @@ internal class ReportMappingBuilder : ReportBase
             {
                 #region Humidity
 
-                if (this.model.GetIsSelectedSensorForCurrentZoom(dataPDFactual.UniqueID, configurationSensor.ID) && configurationSensor.Property == PropertyEnum.Humidity)
+                if (this.model.GetIsSelectedSensorForCurrentZoom(dataPDFactual.UniqueID, configurationSensor.ID) && configurationSensor.Property == PropertyEnum.RelativeHumidity)
                 {
                     IDataReportStatisticSensor statisticsSensor = null;
 
                     foreach (IDataReportStatisticSensor sensorStatisticsCurrent in this.reportStatistics.GetStatisticSensors(dataPDFactual.UniqueID))
                     {
-                        if (sensorStatisticsCurrent.SensorType == PropertyEnum.Humidity)
+                        if (sensorStatisticsCurrent.SensorType == PropertyEnum.RelativeHumidity)
                         {
                             statisticsSensor = sensorStatisticsCurrent;
 
@@ -1456,43 +1476,43 @@ internal class ReportMappingBuilder : ReportBase
                 chapter = pDF.Description.ReportTitle;
                 break;
 
-            case ReportMappingMeasuringPointName.FilePath:
+            case ReportMappingMeasuringPointName.SystemFileName:
                 chapter = pDF.Description.FileName;
                 break;
 
-            case ReportMappingMeasuringPointName.FileName:
+            case ReportMappingMeasuringPointName.PDFFileName:
                 chapter = Path.GetFileName(pDF.FileName);
                 break;
 
-            case ReportMappingMeasuringPointName.Line1:
+            case ReportMappingMeasuringPointName.CommentRow1:
                 chapter = pDF.Description.InfoLines[0];
                 break;
 
-            case ReportMappingMeasuringPointName.Line2:
+            case ReportMappingMeasuringPointName.CommentRow2:
                 chapter = pDF.Description.InfoLines[1];
                 break;
 
-            case ReportMappingMeasuringPointName.Line3:
+            case ReportMappingMeasuringPointName.CommentRow3:
                 chapter = pDF.Description.InfoLines[2];
                 break;
 
-            case ReportMappingMeasuringPointName.Line4:
+            case ReportMappingMeasuringPointName.CommentRow4:
                 chapter = pDF.Description.InfoLines[3];
                 break;
 
-            case ReportMappingMeasuringPointName.Line5:
+            case ReportMappingMeasuringPointName.CommentRow5:
                 chapter = pDF.Description.InfoLines[4];
                 break;
 
-            case ReportMappingMeasuringPointName.Line6:
+            case ReportMappingMeasuringPointName.CommentRow6:
                 chapter = pDF.Description.InfoLines[5];
                 break;
 
-            case ReportMappingMeasuringPointName.Line7:
+            case ReportMappingMeasuringPointName.CommentRow7:
                 chapter = pDF.Description.InfoLines[6];
                 break;
 
-            case ReportMappingMeasuringPointName.Line8:
+            case ReportMappingMeasuringPointName.CommentRow8:
                 chapter = pDF.Description.InfoLines[7];
                 break;
 
@@ -1665,7 +1685,7 @@ internal class ReportMappingBuilder : ReportBase
             String startMode = String.Empty;
             switch (dataPDFactual.Configuration.StartMode)
             {
-                case StartModeEnum.AfterKeyIsPressed:
+                case StartModeEnum.AfterKeyPressed:
                     startMode = ResourceReportMapping.DeviceConfigurationLoggingStartModeAfterKeyPressed;
                     break;
 
@@ -1724,7 +1744,7 @@ internal class ReportMappingBuilder : ReportBase
 
             foreach (IConfigurationSensor currentConfigurationSensor in dataPDFactual.Configuration.ConfigurationSensorList)
             {
-                if (currentConfigurationSensor.Property == PropertyEnum.Humidity)
+                if (currentConfigurationSensor.Property == PropertyEnum.RelativeHumidity)
                 {
                     foreach (IAlarmHandlingSensor alarmHandlingSensor in dataPDFactual.AlarmHandling.AlarmHandlingSensorList)
                     {
@@ -1833,11 +1853,11 @@ internal class ReportMappingBuilder : ReportBase
                             indRuleViolation = 1;
                             // Threshold3 holds the upper limit and Threshold4 the lower one. Both
                             // thresholds must have a value.
-                            upperThresholdTemperature = alarmHandlingSensorTemp.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Threshold3).Threshold.Value.ToString(ApplicationGlobals.ThresholdFormat, CultureInfo.CurrentCulture) + ApplicationGlobals.Space + temperature;
-                            lowerThresholdTemperature = alarmHandlingSensorTemp.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Threshold4).Threshold.Value.ToString(ApplicationGlobals.ThresholdFormat, CultureInfo.CurrentCulture) + ApplicationGlobals.Space + temperature;
+                            upperThresholdTemperature = alarmHandlingSensorTemp.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree).Threshold.Value.ToString(ApplicationGlobals.ThresholdFormat, CultureInfo.CurrentCulture) + ApplicationGlobals.Space + temperature;
+                            lowerThresholdTemperature = alarmHandlingSensorTemp.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneFive).Threshold.Value.ToString(ApplicationGlobals.ThresholdFormat, CultureInfo.CurrentCulture) + ApplicationGlobals.Space + temperature;
 
                             // The alarm delay is read from the upper threshold zone only.
-                            IAlarmHandlingSensorZone alarmDelayZone = alarmHandlingSensorTemp.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Threshold3);
+                            IAlarmHandlingSensorZone alarmDelayZone = alarmHandlingSensorTemp.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree);
 
                             if (alarmDelayZone.AllowedDuration != null)
                             {
@@ -1850,8 +1870,8 @@ internal class ReportMappingBuilder : ReportBase
                                 lowerThresholdCaption = ResourceReportMapping.DeviceConfigurationAlarmConditionsLowerThresholdWithPrefix;
                                 upperThresholdHumidityCaption = ResourceReportMapping.DeviceConfigurationAlarmConditionsUpperThresholdHumidity;
                                 lowerThresholdHumidityCaption = ResourceReportMapping.DeviceConfigurationAlarmConditionsLowerThresholdHumidity;
-                                upperThresholdHumidity = alarmHandlingSensorHumid.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Threshold3).Threshold.Value.ToString(ApplicationGlobals.ThresholdFormat, CultureInfo.CurrentCulture) + ApplicationGlobals.Space + ResourceApplication.UnitRelativeHumidity;
-                                lowerThresholdHumidity = alarmHandlingSensorHumid.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Threshold4).Threshold.Value.ToString(ApplicationGlobals.ThresholdFormat, CultureInfo.CurrentCulture) + ApplicationGlobals.Space + ResourceApplication.UnitRelativeHumidity;
+                                upperThresholdHumidity = alarmHandlingSensorHumid.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree).Threshold.Value.ToString(ApplicationGlobals.ThresholdFormat, CultureInfo.CurrentCulture) + ApplicationGlobals.Space + ResourceApplication.UnitRelativeHumidity;
+                                lowerThresholdHumidity = alarmHandlingSensorHumid.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneFive).Threshold.Value.ToString(ApplicationGlobals.ThresholdFormat, CultureInfo.CurrentCulture) + ApplicationGlobals.Space + ResourceApplication.UnitRelativeHumidity;
                             }
                             else
                             {
@@ -1869,9 +1889,9 @@ internal class ReportMappingBuilder : ReportBase
 
                             zone3and5Coupled = alarmHandlingSensorTemp.CoupledZone3And5 == CoupledZone3And5Enum.Yes ? ResourceReportMapping.DeviceConfigurationAlarmConditionsZone3and5CoupledYes : ResourceReportMapping.DeviceConfigurationAlarmConditionsZone3and5CoupledNo;
 
-                            IAlarmHandlingSensorZone zone0 = alarmHandlingSensorTemp.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Start);
+                            IAlarmHandlingSensorZone zone0 = alarmHandlingSensorTemp.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneZero);
 
-                            if (zone0.ZoneEnabled == ZoneEnabledEnum.Enabled)
+                            if (zone0.ZoneEnabled == ZoneEnabledEnum.Yes)
                             {
                                 temperatureLimitZ0 = string.Format(CultureInfo.CurrentCulture, ResourceReportMapping.DeviceConfigurationAlarmConditionsTemperatureZ0, zone0.Threshold.Value.ToString(ApplicationGlobals.ThresholdFormat, CultureInfo.CurrentCulture) + ApplicationGlobals.Space + temperature);
                                 allowedTimeZ0 = StaticHelperMethods.FormatTimeSpan(zone0.AllowedDuration.Value);
@@ -1879,9 +1899,9 @@ internal class ReportMappingBuilder : ReportBase
                                 allowedViolationsZ0 = zone0.AllowedViolations != null ? zone0.AllowedViolations.Value.ToString(CultureInfo.CurrentCulture) : ResourceReportMapping.DeviceConfigurationAlarmConditionsAllowedViolationsUnlimited;
                             }
 
-                            IAlarmHandlingSensorZone zone1 = alarmHandlingSensorTemp.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Threshold1);
+                            IAlarmHandlingSensorZone zone1 = alarmHandlingSensorTemp.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneOne);
 
-                            if (zone1.ZoneEnabled == ZoneEnabledEnum.Enabled)
+                            if (zone1.ZoneEnabled == ZoneEnabledEnum.Yes)
                             {
                                 temperatureLimitZ1 = string.Format(CultureInfo.CurrentCulture, ResourceReportMapping.DeviceConfigurationAlarmConditionsTemperatureZ1, zone1.Threshold.Value.ToString(ApplicationGlobals.ThresholdFormat, CultureInfo.CurrentCulture) + ApplicationGlobals.Space + temperature);
                                 allowedTimeZ1 = StaticHelperMethods.FormatTimeSpan(zone1.AllowedDuration.Value);
@@ -1889,9 +1909,9 @@ internal class ReportMappingBuilder : ReportBase
                                 allowedViolationsZ1 = zone1.AllowedViolations != null ? zone1.AllowedViolations.Value.ToString(CultureInfo.CurrentCulture) : ResourceReportMapping.DeviceConfigurationAlarmConditionsAllowedViolationsUnlimited;
                             }
 
-                            IAlarmHandlingSensorZone zone2 = alarmHandlingSensorTemp.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Threshold2);
+                            IAlarmHandlingSensorZone zone2 = alarmHandlingSensorTemp.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneTwo);
 
-                            if (zone2.ZoneEnabled == ZoneEnabledEnum.Enabled)
+                            if (zone2.ZoneEnabled == ZoneEnabledEnum.Yes)
                             {
                                 temperatureLimitZ2 = string.Format(CultureInfo.CurrentCulture, ResourceReportMapping.DeviceConfigurationAlarmConditionsTemperatureZ2, zone2.Threshold.Value.ToString(ApplicationGlobals.ThresholdFormat, CultureInfo.CurrentCulture) + ApplicationGlobals.Space + temperature);
                                 allowedTimeZ2 = StaticHelperMethods.FormatTimeSpan(zone2.AllowedDuration.Value);
@@ -1901,7 +1921,7 @@ internal class ReportMappingBuilder : ReportBase
 
                             // Zones 3 and 4 are always shown. Their threshold, duration and mode
                             // must have values even though the zone is not checked as enabled.
-                            IAlarmHandlingSensorZone zone3 = alarmHandlingSensorTemp.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Threshold3);
+                            IAlarmHandlingSensorZone zone3 = alarmHandlingSensorTemp.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree);
                             String zone3Threshold = zone3.Threshold.Value.ToString(ApplicationGlobals.ThresholdFormat, CultureInfo.CurrentCulture) + ApplicationGlobals.Space + temperature;
 
                             temperatureLimitZ3 = string.Format(CultureInfo.CurrentCulture, ResourceReportMapping.DeviceConfigurationAlarmConditionsTemperatureZ3, zone3Threshold);
@@ -1909,7 +1929,7 @@ internal class ReportMappingBuilder : ReportBase
                             eventModeZ3 = this.HandleReportLayoutZoneMode(zone3.ZoneMode.Value);
                             allowedViolationsZ3 = zone3.AllowedViolations != null ? zone3.AllowedViolations.Value.ToString(CultureInfo.CurrentCulture) : ResourceReportMapping.DeviceConfigurationAlarmConditionsAllowedViolationsUnlimited;
 
-                            IAlarmHandlingSensorZone zone4 = alarmHandlingSensorTemp.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Threshold4);
+                            IAlarmHandlingSensorZone zone4 = alarmHandlingSensorTemp.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneFive);
                             String zone4Threshold = zone4.Threshold.Value.ToString(ApplicationGlobals.ThresholdFormat, CultureInfo.CurrentCulture) + ApplicationGlobals.Space + temperature;
 
                             // Zone 4 is the band between the lower (Threshold4) and upper
@@ -1924,9 +1944,9 @@ internal class ReportMappingBuilder : ReportBase
                             eventModeZ5 = this.HandleReportLayoutZoneMode(zone4.ZoneMode.Value);
                             allowedViolationsZ5 = zone4.AllowedViolations != null ? zone4.AllowedViolations.Value.ToString(CultureInfo.CurrentCulture) : ResourceReportMapping.DeviceConfigurationAlarmConditionsAllowedViolationsUnlimited;
 
-                            IAlarmHandlingSensorZone zone5 = alarmHandlingSensorTemp.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Threshold5);
+                            IAlarmHandlingSensorZone zone5 = alarmHandlingSensorTemp.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneSix);
 
-                            if (zone5.ZoneEnabled == ZoneEnabledEnum.Enabled)
+                            if (zone5.ZoneEnabled == ZoneEnabledEnum.Yes)
                             {
                                 temperatureLimitZ6 = string.Format(CultureInfo.CurrentCulture, ResourceReportMapping.DeviceConfigurationAlarmConditionsTemperatureZ6, zone5.Threshold.Value.ToString(ApplicationGlobals.ThresholdFormat, CultureInfo.CurrentCulture) + ApplicationGlobals.Space + temperature);
                                 allowedTimeZ6 = StaticHelperMethods.FormatTimeSpan(zone5.AllowedDuration.Value);
@@ -1934,9 +1954,9 @@ internal class ReportMappingBuilder : ReportBase
                                 allowedViolationsZ6 = zone5.AllowedViolations != null ? zone5.AllowedViolations.Value.ToString(CultureInfo.CurrentCulture) : ResourceReportMapping.DeviceConfigurationAlarmConditionsAllowedViolationsUnlimited;
                             }
 
-                            IAlarmHandlingSensorZone zone6 = alarmHandlingSensorTemp.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Threshold6);
+                            IAlarmHandlingSensorZone zone6 = alarmHandlingSensorTemp.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneSeven);
 
-                            if (zone6.ZoneEnabled == ZoneEnabledEnum.Enabled)
+                            if (zone6.ZoneEnabled == ZoneEnabledEnum.Yes)
                             {
                                 temperatureLimitZ7 = string.Format(CultureInfo.CurrentCulture, ResourceReportMapping.DeviceConfigurationAlarmConditionsTemperatureZ7, zone6.Threshold.Value.ToString(ApplicationGlobals.ThresholdFormat, CultureInfo.CurrentCulture) + ApplicationGlobals.Space + temperature);
                                 allowedTimeZ7 = StaticHelperMethods.FormatTimeSpan(zone6.AllowedDuration.Value);
@@ -1991,15 +2011,15 @@ internal class ReportMappingBuilder : ReportBase
                     pdfCustomizing = ResourceReportMapping.DeviceConfigurationPDFOptionsPDFCustomizingCompleteReport;
                     break;
 
-                case PDFCustomizingEnum.HideAlarmCond:
+                case PDFCustomizingEnum.HideAlarmConditions:
                     pdfCustomizing = ResourceReportMapping.DeviceConfigurationPDFOptionsPDFCustomizingHideAlarmCond;
                     break;
 
-                case PDFCustomizingEnum.HideAlarmCondStatus:
+                case PDFCustomizingEnum.HideAlarmConditionsAlarmStatus:
                     pdfCustomizing = ResourceReportMapping.DeviceConfigurationPDFOptionsPDFCustomizingHideAlarmCondStatus;
                     break;
 
-                case PDFCustomizingEnum.HideAlarmCondStatusLoggingRes:
+                case PDFCustomizingEnum.HideAlarmConditionsAlarmStatusLoggingResults:
                     pdfCustomizing = ResourceReportMapping.DeviceConfigurationPDFOptionsPDFCustomizingHideAlarmCondStatusLoggingRes;
                     break;
 
@@ -2095,27 +2115,27 @@ internal class ReportMappingBuilder : ReportBase
             String formatSettingsDateFormat = String.Empty;
             switch (dataPDFactual.Configuration.DateFormat)
             {
-                case DateFormatEnum.yyyy_MM_dd:
+                case DateFormatEnum.DashYYYYMMDD:
                     formatSettingsDateFormat = ResourceReportMapping.DeviceConfigurationFormatSettingsDateFormatDashYYYYMMDD;
                     break;
 
-                case DateFormatEnum.dd_MMM_yyyy:
+                case DateFormatEnum.PeriodDDMMMYYYY:
                     formatSettingsDateFormat = ResourceReportMapping.DeviceConfigurationFormatSettingsDateFormatPeriodDDMMMYYYY;
                     break;
 
-                case DateFormatEnum.dd_MM_yyyy:
+                case DateFormatEnum.PeriodDDMMYYYY:
                     formatSettingsDateFormat = ResourceReportMapping.DeviceConfigurationFormatSettingsDateFormatPeriodDDMMYYYY;
                     break;
 
-                case DateFormatEnum.d_M_yyyy:
+                case DateFormatEnum.SlashDDMMYYYY:
                     formatSettingsDateFormat = ResourceReportMapping.DeviceConfigurationFormatSettingsDateFormatSlashDDMMYYYY;
                     break;
 
-                case DateFormatEnum.M_d_yyyyy:
+                case DateFormatEnum.SlashMMDDYYYY:
                     formatSettingsDateFormat = ResourceReportMapping.DeviceConfigurationFormatSettingsDateFormatSlashMMDDYYYY;
                     break;
 
-                case DateFormatEnum.MMM_dd_yyyy:
+                case DateFormatEnum.SlashMMMDDYYYY:
                     formatSettingsDateFormat = ResourceReportMapping.DeviceConfigurationFormatSettingsDateFormatSlashMMMDDYYYY;
                     break;
 
@@ -2130,11 +2150,11 @@ internal class ReportMappingBuilder : ReportBase
             String formatSettingsTimeFormat = String.Empty;
             switch (dataPDFactual.Configuration.TimeFormat)
             {
-                case TimeFormatEnum.TimeFormat12:
+                case TimeFormatEnum.Hours12:
                     formatSettingsTimeFormat = ResourceReportMapping.DeviceConfigurationFormatSettingsTimeFormat12;
                     break;
 
-                case TimeFormatEnum.TimeFormat24:
+                case TimeFormatEnum.Hours24:
                     formatSettingsTimeFormat = ResourceReportMapping.DeviceConfigurationFormatSettingsTimeFormat24;
                     break;
 
@@ -2176,7 +2196,7 @@ internal class ReportMappingBuilder : ReportBase
                     handlingOptionsButtonMode = ResourceReportMapping.DeviceConfigurationHandlingOptionsButtonModeFullFunctionality;
                     break;
 
-                case ButtonModeEnum.FullFunctionalityNoShow:
+                case ButtonModeEnum.StatisticsOnly:
                     handlingOptionsButtonMode = ResourceReportMapping.DeviceConfigurationHandlingOptionsButtonModeStatisticsOnly;
                     break;
 
@@ -2253,24 +2273,24 @@ internal class ReportMappingBuilder : ReportBase
 
             switch (dataPDFactual.Configuration.StartDelayMode)
             {
-                case StartDelayModeEnum.StartTransitDelayActivated:
+                case StartDelayModeEnum.Both:
                     isStartTransitDelayActiv = true;
                     handlingOptionsStartDelay = ResourceReportMapping.DeviceConfigurationHandlingOptionsStartDelayYes;
                     handlingOptionsTransitDelay = ResourceReportMapping.DeviceConfigurationHandlingOptionsTransitDelayYes;
                     break;
 
-                case StartDelayModeEnum.StartTransitDelayDeactivated:
+                case StartDelayModeEnum.None:
                     handlingOptionsStartDelay = ResourceReportMapping.DeviceConfigurationHandlingOptionsStartDelayNo;
                     handlingOptionsTransitDelay = ResourceReportMapping.DeviceConfigurationHandlingOptionsTransitDelayNo;
                     break;
 
-                case StartDelayModeEnum.StartDelayActivated:
+                case StartDelayModeEnum.Start:
                     isStartTransitDelayActiv = true;
                     handlingOptionsStartDelay = ResourceReportMapping.DeviceConfigurationHandlingOptionsStartDelayYes;
                     handlingOptionsTransitDelay = ResourceReportMapping.DeviceConfigurationHandlingOptionsTransitDelayNo;
                     break;
 
-                case StartDelayModeEnum.TransitDelayActivated:
+                case StartDelayModeEnum.Transit:
                     isStartTransitDelayActiv = true;
                     handlingOptionsStartDelay = ResourceReportMapping.DeviceConfigurationHandlingOptionsStartDelayNo;
                     handlingOptionsTransitDelay = ResourceReportMapping.DeviceConfigurationHandlingOptionsTransitDelayYes;

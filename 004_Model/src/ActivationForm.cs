@@ -66,7 +66,7 @@ internal class ActivationForm : Form
 
     private Label LblActivateLicense;
 
-    private LicenseManager.ActivationOutcome licenseStatus = LicenseManager.ActivationOutcome.UnkownLicense;
+    private LicenseManager.ActivationOutcome licenseStatus = LicenseManager.ActivationOutcome.Failed;
 
     private string path = string.Empty;
 
@@ -78,7 +78,7 @@ internal class ActivationForm : Form
         this.Icon = ResourceApplication.fenretorVIEWER;
         this.path = Path;
         this.OLicense = VLicense;
-        this.licenseStatus = LicenseManager.ActivationOutcome.UnkownLicense;
+        this.licenseStatus = LicenseManager.ActivationOutcome.Failed;
         // Starts as Cancel so closing the form by any path without success reports Cancel to the
         // caller; only a successful activation or import sets OK.
         this.DialogResult = DialogResult.Cancel;
@@ -164,7 +164,7 @@ internal class ActivationForm : Form
                 // file.
                 if (LicenseManager.TryVerifyLicenses(out Activate))
                 {
-                    this.licenseStatus = LicenseManager.ActivationOutcome.NoError;
+                    this.licenseStatus = LicenseManager.ActivationOutcome.Succeeded;
                     // DialogResult is set before Close so the caller sees OK; the message box is
                     // shown after the form is closed.
                     this.DialogResult = DialogResult.OK;
@@ -175,7 +175,7 @@ internal class ActivationForm : Form
                 {
                     // A response file that fails verification keeps the dialog open, so another
                     // file can be chosen.
-                    this.licenseStatus = LicenseManager.ActivationOutcome.UnkownLicense;
+                    this.licenseStatus = LicenseManager.ActivationOutcome.Failed;
                     MessageBox.Show(
                         ResourceApplication.ActivationLicenseFileNotValid, 
                         ResourceApplication.ActivationAssistantDialogCaption);
@@ -216,14 +216,14 @@ internal class ActivationForm : Form
         // returns.
         this.licenseStatus = LicenseManager.ActivateLicense(this.path, this.OLicense);
         this.Cursor = Cursors.Default;
-        if (this.licenseStatus == LicenseManager.ActivationOutcome.NoError)
+        if (this.licenseStatus == LicenseManager.ActivationOutcome.Succeeded)
         {
             this.DialogResult = DialogResult.OK;
         }
 
-        // The dialog closes on success or on UnkownLicense; any other outcome leaves it open so
+        // The dialog closes on success or on Failed; any other outcome leaves it open so
         // the user can retry or switch to file-based activation.
-        if (this.licenseStatus == LicenseManager.ActivationOutcome.NoError || this.licenseStatus == LicenseManager.ActivationOutcome.UnkownLicense)
+        if (this.licenseStatus == LicenseManager.ActivationOutcome.Succeeded || this.licenseStatus == LicenseManager.ActivationOutcome.Failed)
         {
             this.Close();
         }

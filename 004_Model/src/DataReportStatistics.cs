@@ -219,31 +219,31 @@ internal class DataReportStatistics : IDataReportStatistics
 	/// </summary>
 	private string joinTimeInMinMaxRelHumidityValue = null;
 	/// <summary>
-	/// The threshold of <see cref="ZoneNumber.Zero"/>.
+	/// The threshold of <see cref="ZoneNumber.ZoneZero"/>.
 	/// </summary>
 	private float? z0Threshold = null;
 	/// <summary>
-	/// The threshold of <see cref="ZoneNumber.One"/>.
+	/// The threshold of <see cref="ZoneNumber.ZoneOne"/>.
 	/// </summary>
 	private float? z1Threshold = null;
 	/// <summary>
-	/// The threshold of <see cref="ZoneNumber.Two"/>.
+	/// The threshold of <see cref="ZoneNumber.ZoneTwo"/>.
 	/// </summary>
 	private float? z2Threshold = null;
 	/// <summary>
-	/// The threshold of <see cref="ZoneNumber.Three"/>.
+	/// The threshold of <see cref="ZoneNumber.ZoneThree"/>.
 	/// </summary>
 	private double? z3Threshold = null;
 	/// <summary>
-	/// The threshold of <see cref="ZoneNumber.Five"/>.
+	/// The threshold of <see cref="ZoneNumber.ZoneFive"/>.
 	/// </summary>
 	private float? z5Threshold = null;
 	/// <summary>
-	/// The threshold of <see cref="ZoneNumber.Six"/>.
+	/// The threshold of <see cref="ZoneNumber.ZoneSix"/>.
 	/// </summary>
 	private float? z6Threshold = null;
 	/// <summary>
-	/// The threshold of <see cref="ZoneNumber.Seven"/>.
+	/// The threshold of <see cref="ZoneNumber.ZoneSeven"/>.
 	/// </summary>
 	private float? z7Threshold = null;
 	/// <summary>
@@ -255,99 +255,99 @@ internal class DataReportStatistics : IDataReportStatistics
 	/// </summary>
 	private IAlarmHandlingSensor humidityAlarmHandlingSensor = null;
 	/// <summary>
-	/// Number of violations of <see cref="ZoneNumber.Zero"/>.
+	/// Number of violations of <see cref="ZoneNumber.ZoneZero"/>.
 	/// </summary>
 	private int z0NoViolations = 0;
 	/// <summary>
-	/// Number of violations of <see cref="ZoneNumber.One"/>.
+	/// Number of violations of <see cref="ZoneNumber.ZoneOne"/>.
 	/// </summary>
 	private int z1NoViolations = 0;
 	/// <summary>
-	/// Number of violations of <see cref="ZoneNumber.Two"/>.
+	/// Number of violations of <see cref="ZoneNumber.ZoneTwo"/>.
 	/// </summary>
 	private int z2NoViolations = 0;
 	/// <summary>
-	/// Number of violations of <see cref="ZoneNumber.Three"/>.
+	/// Number of violations of <see cref="ZoneNumber.ZoneThree"/>.
 	/// </summary>
 	private int z3NoViolations = 0;
 	/// <summary>
-	/// Number of violations of <see cref="ZoneNumber.Five"/>.
+	/// Number of violations of <see cref="ZoneNumber.ZoneFive"/>.
 	/// </summary>
 	private int z5NoViolations = 0;
 	/// <summary>
-	/// Number of violations of <see cref="ZoneNumber.Six"/>.
+	/// Number of violations of <see cref="ZoneNumber.ZoneSix"/>.
 	/// </summary>
 	private int z6NoViolations = 0;
 	/// <summary>
-	/// Number of violations of <see cref="ZoneNumber.Seven"/>.
+	/// Number of violations of <see cref="ZoneNumber.ZoneSeven"/>.
 	/// </summary>
 	private int z7NoViolations = 0;
 	/// <summary>
-	/// The humidity zone <see cref="ZoneNumber.Three"/>.
+	/// The humidity zone <see cref="ZoneNumber.ZoneThree"/>.
 	/// </summary>
 	private IAlarmHandlingSensorZone humidityZone3 = null;
 	/// <summary>
-	/// The humidity zone <see cref="ZoneNumber.Five"/>.
+	/// The humidity zone <see cref="ZoneNumber.ZoneFive"/>.
 	/// </summary>
 	private IAlarmHandlingSensorZone humidityZone5 = null;
 	/// <summary>
-	/// The temperature zone <see cref="ZoneNumber.Zero"/>.
+	/// The temperature zone <see cref="ZoneNumber.ZoneZero"/>.
 	/// </summary>
 	private IAlarmHandlingSensorZone zone0 = null;
 	/// <summary>
-	/// The temperature zone <see cref="ZoneNumber.One"/>.
+	/// The temperature zone <see cref="ZoneNumber.ZoneOne"/>.
 	/// </summary>
 	private IAlarmHandlingSensorZone zone1 = null;
 	/// <summary>
-	/// The temperature zone <see cref="ZoneNumber.Two"/>.
+	/// The temperature zone <see cref="ZoneNumber.ZoneTwo"/>.
 	/// </summary>
 	private IAlarmHandlingSensorZone zone2 = null;
 	/// <summary>
-	/// The temperature zone <see cref="ZoneNumber.Three"/>.
+	/// The temperature zone <see cref="ZoneNumber.ZoneThree"/>.
 	/// </summary>
 	private IAlarmHandlingSensorZone zone3 = null;
 	/// <summary>
-	/// The temperature zone <see cref="ZoneNumber.Five"/>.
+	/// The temperature zone <see cref="ZoneNumber.ZoneFive"/>.
 	/// </summary>
 	private IAlarmHandlingSensorZone zone5 = null;
 	/// <summary>
-	/// The temperature zone <see cref="ZoneNumber.Six"/>.
+	/// The temperature zone <see cref="ZoneNumber.ZoneSix"/>.
 	/// </summary>
 	private IAlarmHandlingSensorZone zone6 = null;
 	/// <summary>
-	/// The temperature zone <see cref="ZoneNumber.Seven"/>.
+	/// The temperature zone <see cref="ZoneNumber.ZoneSeven"/>.
 	/// </summary>
 	private IAlarmHandlingSensorZone zone7 = null;
 	/// <summary>
-	/// Time in <see cref="ZoneNumber.Zero"/>.
+	/// Time in <see cref="ZoneNumber.ZoneZero"/>.
 	/// </summary>
 	private TimeSpan z0Time = TimeSpan.Zero;
 	/// <summary>
-	/// Time in <see cref="ZoneNumber.One"/>.
+	/// Time in <see cref="ZoneNumber.ZoneOne"/>.
 	/// </summary>
 	private TimeSpan z1Time = TimeSpan.Zero;
 	/// <summary>
-	/// Time in <see cref="ZoneNumber.Two"/>.
+	/// Time in <see cref="ZoneNumber.ZoneTwo"/>.
 	/// </summary>
 	private TimeSpan z2Time = TimeSpan.Zero;
 	/// <summary>
-	/// Time in <see cref="ZoneNumber.Three"/>.
+	/// Time in <see cref="ZoneNumber.ZoneThree"/>.
 	/// </summary>
 	private TimeSpan z3Time = TimeSpan.Zero;
 	/// <summary>
-	/// Time between the thresholds of <see cref="ZoneNumber.Three"/> and <see cref="ZoneNumber.Five"/>.
+	/// Time between the thresholds of <see cref="ZoneNumber.ZoneThree"/> and <see cref="ZoneNumber.ZoneFive"/>.
 	/// </summary>
 	private TimeSpan z4Time = TimeSpan.Zero;
 	/// <summary>
-	/// Time in <see cref="ZoneNumber.Five"/>.
+	/// Time in <see cref="ZoneNumber.ZoneFive"/>.
 	/// </summary>
 	private TimeSpan z5Time = TimeSpan.Zero;
 	/// <summary>
-	/// Time in <see cref="ZoneNumber.Six"/>.
+	/// Time in <see cref="ZoneNumber.ZoneSix"/>.
 	/// </summary>
 	private TimeSpan z6Time = TimeSpan.Zero;
 	/// <summary>
-	/// Time in <see cref="ZoneNumber.Seven"/>.
+	/// Time in <see cref="ZoneNumber.ZoneSeven"/>.
 	/// </summary>
 	private TimeSpan z7Time = TimeSpan.Zero;
 	/// <summary>
@@ -355,31 +355,31 @@ internal class DataReportStatistics : IDataReportStatistics
 	/// </summary>
 	private TimeSpan sensorRangeTime = TimeSpan.Zero;
 	/// <summary>
-	/// Result of checking <see cref="ZoneNumber.Zero"/> and if all is ok the resulting value is true.
+	/// Result of checking <see cref="ZoneNumber.ZoneZero"/> and if all is ok the resulting value is true.
 	/// </summary>
 	private bool z0Status = true;
 	/// <summary>
-	/// Result of checking <see cref="ZoneNumber.One"/> and if all is ok the resulting value is true.
+	/// Result of checking <see cref="ZoneNumber.ZoneOne"/> and if all is ok the resulting value is true.
 	/// </summary>
 	private bool z1Status = true;
 	/// <summary>
-	/// Result of checking <see cref="ZoneNumber.Two"/> and if all is ok the resulting value is true.
+	/// Result of checking <see cref="ZoneNumber.ZoneTwo"/> and if all is ok the resulting value is true.
 	/// </summary>
 	private bool z2Status = true;
 	/// <summary>
-	/// Result of checking <see cref="ZoneNumber.Three"/> and if all is ok the resulting value is true.
+	/// Result of checking <see cref="ZoneNumber.ZoneThree"/> and if all is ok the resulting value is true.
 	/// </summary>
 	private bool z3Status = true;
 	/// <summary>
-	/// Result of checking <see cref="ZoneNumber.Five"/> and if all is ok the resulting value is true.
+	/// Result of checking <see cref="ZoneNumber.ZoneFive"/> and if all is ok the resulting value is true.
 	/// </summary>
 	private bool z5Status = true;
 	/// <summary>
-	/// Result of checking <see cref="ZoneNumber.Six"/> and if all is ok the resulting value is true.
+	/// Result of checking <see cref="ZoneNumber.ZoneSix"/> and if all is ok the resulting value is true.
 	/// </summary>
 	private bool z6Status = true;
 	/// <summary>
-	/// Result of checking <see cref="ZoneNumber.Seven"/> and if all is ok the resulting value is true.
+	/// Result of checking <see cref="ZoneNumber.ZoneSeven"/> and if all is ok the resulting value is true.
 	/// </summary>
 	private bool z7Status = true;
 	/// <summary>
@@ -881,28 +881,28 @@ internal class DataReportStatistics : IDataReportStatistics
 	}
 
 	/// <summary>
-	/// The threshold of <see cref="ZoneNumber.Zero"/>.
+	/// The threshold of <see cref="ZoneNumber.ZoneZero"/>.
 	/// </summary>
 	public double? Z0Threshold
 	{
 		get { return this.z0Threshold; }
 	}
 	/// <summary>
-	/// Time in <see cref="ZoneNumber.Zero"/>.
+	/// Time in <see cref="ZoneNumber.ZoneZero"/>.
 	/// </summary>
 	public TimeSpan Z0Time
 	{
 		get { return this.z0Time; }
 	}
 	/// <summary>
-	/// Number of violations of <see cref="ZoneNumber.Zero"/>.
+	/// Number of violations of <see cref="ZoneNumber.ZoneZero"/>.
 	/// </summary>
 	public int Z0ViolationCount
 	{
 		get { return this.z0NoViolations; }
 	}
 	/// <summary>
-	/// Number and allowed violations of <see cref="ZoneNumber.Zero"/> as string.
+	/// Number and allowed violations of <see cref="ZoneNumber.ZoneZero"/> as string.
 	/// </summary>
 	public string NumberAndAllowedViolations0
 	{
@@ -912,7 +912,7 @@ internal class DataReportStatistics : IDataReportStatistics
 		}
 	}
 	/// <summary>
-	/// Result of checking <see cref="ZoneNumber.Zero"/> and if all is ok the resulting value is true.
+	/// Result of checking <see cref="ZoneNumber.ZoneZero"/> and if all is ok the resulting value is true.
 	/// </summary>
 	public bool Z0Status
 	{
@@ -927,28 +927,28 @@ internal class DataReportStatistics : IDataReportStatistics
 	}
 
 	/// <summary>
-	/// The threshold of <see cref="ZoneNumber.One"/>.
+	/// The threshold of <see cref="ZoneNumber.ZoneOne"/>.
 	/// </summary>
 	public double? Z1Threshold
 	{
 		get { return this.z1Threshold; }
 	}
 	/// <summary>
-	/// Time in <see cref="ZoneNumber.One"/>.
+	/// Time in <see cref="ZoneNumber.ZoneOne"/>.
 	/// </summary>
 	public TimeSpan Z1Time
 	{
 		get { return this.z1Time; }
 	}
 	/// <summary>
-	/// Number of violations of <see cref="ZoneNumber.One"/>.
+	/// Number of violations of <see cref="ZoneNumber.ZoneOne"/>.
 	/// </summary>
 	public int Z1ViolationCount
 	{
 		get { return this.z1NoViolations; }
 	}
 	/// <summary>
-	/// Number and allowed violations of <see cref="ZoneNumber.One"/> as string.
+	/// Number and allowed violations of <see cref="ZoneNumber.ZoneOne"/> as string.
 	/// </summary>
 	public string NumberAndAllowedViolations1
 	{
@@ -958,7 +958,7 @@ internal class DataReportStatistics : IDataReportStatistics
 		}
 	}
 	/// <summary>
-	/// Result of checking <see cref="ZoneNumber.One"/> and if all is ok the resulting value is true.
+	/// Result of checking <see cref="ZoneNumber.ZoneOne"/> and if all is ok the resulting value is true.
 	/// </summary>
 	public bool Z1Status
 	{
@@ -973,28 +973,28 @@ internal class DataReportStatistics : IDataReportStatistics
 	}
 
 	/// <summary>
-	/// The threshold of <see cref="ZoneNumber.Two"/>.
+	/// The threshold of <see cref="ZoneNumber.ZoneTwo"/>.
 	/// </summary>
 	public double? Z2Threshold
 	{
 		get { return this.z2Threshold; }
 	}
 	/// <summary>
-	/// Time in <see cref="ZoneNumber.Two"/>.
+	/// Time in <see cref="ZoneNumber.ZoneTwo"/>.
 	/// </summary>
 	public TimeSpan Z2Time
 	{
 		get { return this.z2Time; }
 	}
 	/// <summary>
-	/// Number of violations of <see cref="ZoneNumber.Two"/>.
+	/// Number of violations of <see cref="ZoneNumber.ZoneTwo"/>.
 	/// </summary>
 	public int Z2ViolationCount
 	{
 		get { return this.z2NoViolations; }
 	}
 	/// <summary>
-	/// Number and allowed violations of <see cref="ZoneNumber.Two"/> as string.
+	/// Number and allowed violations of <see cref="ZoneNumber.ZoneTwo"/> as string.
 	/// </summary>
 	public string NumberAndAllowedViolations2
 	{
@@ -1004,7 +1004,7 @@ internal class DataReportStatistics : IDataReportStatistics
 		}
 	}
 	/// <summary>
-	/// Result of checking <see cref="ZoneNumber.Two"/> and if all is ok the resulting value is true.
+	/// Result of checking <see cref="ZoneNumber.ZoneTwo"/> and if all is ok the resulting value is true.
 	/// </summary>
 	public bool Z2Status
 	{
@@ -1019,28 +1019,28 @@ internal class DataReportStatistics : IDataReportStatistics
 	}
 
 	/// <summary>
-	/// The threshold of <see cref="ZoneNumber.Three"/>.
+	/// The threshold of <see cref="ZoneNumber.ZoneThree"/>.
 	/// </summary>
 	public double? Z3Threshold
 	{
 		get { return this.z3Threshold; }
 	}
 	/// <summary>
-	/// Time in <see cref="ZoneNumber.Three"/>.
+	/// Time in <see cref="ZoneNumber.ZoneThree"/>.
 	/// </summary>
 	public TimeSpan Z3Time
 	{
 		get { return this.z3Time; }
 	}
 	/// <summary>
-	/// Number of violations of <see cref="ZoneNumber.Three"/>.
+	/// Number of violations of <see cref="ZoneNumber.ZoneThree"/>.
 	/// </summary>
 	public int Z3ViolationCount
 	{
 		get { return this.z3NoViolations; }
 	}
 	/// <summary>
-	/// Number and allowed violations of <see cref="ZoneNumber.Three"/> as string.
+	/// Number and allowed violations of <see cref="ZoneNumber.ZoneThree"/> as string.
 	/// </summary>
 	public string NumberAndAllowedViolations3
 	{
@@ -1050,7 +1050,7 @@ internal class DataReportStatistics : IDataReportStatistics
 		}
 	}
 	/// <summary>
-	/// Result of checking <see cref="ZoneNumber.Three"/> and if all is ok the resulting value is true.
+	/// Result of checking <see cref="ZoneNumber.ZoneThree"/> and if all is ok the resulting value is true.
 	/// </summary>
 	public bool Z3Status
 	{
@@ -1065,7 +1065,7 @@ internal class DataReportStatistics : IDataReportStatistics
 	}
 
 	/// <summary>
-	/// Time between the thresholds of <see cref="ZoneNumber.Three"/> and <see cref="ZoneNumber.Five"/>.
+	/// Time between the thresholds of <see cref="ZoneNumber.ZoneThree"/> and <see cref="ZoneNumber.ZoneFive"/>.
 	/// </summary>
 	public TimeSpan Z4Time
 	{
@@ -1073,28 +1073,28 @@ internal class DataReportStatistics : IDataReportStatistics
 	}
 
 	/// <summary>
-	/// The threshold of <see cref="ZoneNumber.Five"/>.
+	/// The threshold of <see cref="ZoneNumber.ZoneFive"/>.
 	/// </summary>
 	public double? Z5Threshold
 	{
 		get { return this.z5Threshold; }
 	}
 	/// <summary>
-	/// Time in <see cref="ZoneNumber.Five"/>.
+	/// Time in <see cref="ZoneNumber.ZoneFive"/>.
 	/// </summary>
 	public TimeSpan Z5Time
 	{
 		get { return this.z5Time; }
 	}
 	/// <summary>
-	/// Number of violations of <see cref="ZoneNumber.Five"/>.
+	/// Number of violations of <see cref="ZoneNumber.ZoneFive"/>.
 	/// </summary>
 	public int Z5ViolationCount
 	{
 		get { return this.z5NoViolations; }
 	}
 	/// <summary>
-	/// Number and allowed violations of <see cref="ZoneNumber.Five"/> as string.
+	/// Number and allowed violations of <see cref="ZoneNumber.ZoneFive"/> as string.
 	/// </summary>
 	public string NumberAndAllowedViolations5
 	{
@@ -1104,7 +1104,7 @@ internal class DataReportStatistics : IDataReportStatistics
 		}
 	}
 	/// <summary>
-	/// Result of checking <see cref="ZoneNumber.Five"/> and if all is ok the resulting value is true.
+	/// Result of checking <see cref="ZoneNumber.ZoneFive"/> and if all is ok the resulting value is true.
 	/// </summary>
 	public bool Z5Status
 	{
@@ -1119,28 +1119,28 @@ internal class DataReportStatistics : IDataReportStatistics
 	}
 
 	/// <summary>
-	/// The threshold of <see cref="ZoneNumber.Six"/>.
+	/// The threshold of <see cref="ZoneNumber.ZoneSix"/>.
 	/// </summary>
 	public double? Z6Threshold
 	{
 		get { return this.z6Threshold; }
 	}
 	/// <summary>
-	/// Time in <see cref="ZoneNumber.Six"/>.
+	/// Time in <see cref="ZoneNumber.ZoneSix"/>.
 	/// </summary>
 	public TimeSpan Z6Time
 	{
 		get { return this.z6Time; }
 	}
 	/// <summary>
-	/// Number of violations of <see cref="ZoneNumber.Six"/>.
+	/// Number of violations of <see cref="ZoneNumber.ZoneSix"/>.
 	/// </summary>
 	public int Z6ViolationCount
 	{
 		get { return this.z6NoViolations; }
 	}
 	/// <summary>
-	/// Number and allowed violations of <see cref="ZoneNumber.Six"/> as string.
+	/// Number and allowed violations of <see cref="ZoneNumber.ZoneSix"/> as string.
 	/// </summary>
 	public string NumberAndAllowedViolations6
 	{
@@ -1150,7 +1150,7 @@ internal class DataReportStatistics : IDataReportStatistics
 		}
 	}
 	/// <summary>
-	/// Result of checking <see cref="ZoneNumber.Six"/> and if all is ok the resulting value is true.
+	/// Result of checking <see cref="ZoneNumber.ZoneSix"/> and if all is ok the resulting value is true.
 	/// </summary>
 	public bool Z6Status
 	{
@@ -1165,28 +1165,28 @@ internal class DataReportStatistics : IDataReportStatistics
 	}
 
 	/// <summary>
-	/// The threshold of <see cref="ZoneNumber.Seven"/>.
+	/// The threshold of <see cref="ZoneNumber.ZoneSeven"/>.
 	/// </summary>
 	public double? Z7Threshold
 	{
 		get { return this.z7Threshold; }
 	}
 	/// <summary>
-	/// Time in <see cref="ZoneNumber.Seven"/>.
+	/// Time in <see cref="ZoneNumber.ZoneSeven"/>.
 	/// </summary>
 	public TimeSpan Z7Time
 	{
 		get { return this.z7Time; }
 	}
 	/// <summary>
-	/// Number of violations of <see cref="ZoneNumber.Seven"/>.
+	/// Number of violations of <see cref="ZoneNumber.ZoneSeven"/>.
 	/// </summary>
 	public int Z7ViolationCount
 	{
 		get { return this.z7NoViolations; }
 	}
 	/// <summary>
-	/// Number and allowed violations of <see cref="ZoneNumber.Seven"/> as string.
+	/// Number and allowed violations of <see cref="ZoneNumber.ZoneSeven"/> as string.
 	/// </summary>
 	public string NumberAndAllowedViolations7
 	{
@@ -1196,7 +1196,7 @@ internal class DataReportStatistics : IDataReportStatistics
 		}
 	}
 	/// <summary>
-	/// Result of checking <see cref="ZoneNumber.Seven"/> and if all is ok the resulting value is true.
+	/// Result of checking <see cref="ZoneNumber.ZoneSeven"/> and if all is ok the resulting value is true.
 	/// </summary>
 	public bool Z7Status
 	{
@@ -1243,15 +1243,15 @@ internal class DataReportStatistics : IDataReportStatistics
 		if (this.temperatureAlarmHandlingSensor != null)
 		{
 			// In this alarm handling zone 5 holds the lower and zone 3 the upper threshold.
-			this.minTemperatureThreshold = this.temperatureAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Five).Threshold;
-			this.maxTemperatureThreshold = this.temperatureAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Three).Threshold;
+			this.minTemperatureThreshold = this.temperatureAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneFive).Threshold;
+			this.maxTemperatureThreshold = this.temperatureAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree).Threshold;
 		}
 		this.humidityAlarmHandlingSensor = this.model.GetCurrentAlarmHandlingSensor(AlarmHandlingSensorType.Humidity);
 		// Humidity thresholds are only taken in simple mode.
-		if (this.humidityAlarmHandlingSensor != null && this.humidityAlarmHandlingSensor.AlarmMode == AlarmModeEnum.Simple)
+		if (this.humidityAlarmHandlingSensor != null && this.humidityAlarmHandlingSensor.AlarmMode == AlarmModeEnum.MinMax)
 		{
-			this.minHumidityThreshold = this.humidityAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Five).Threshold;
-			this.maxHumidityThreshold = this.humidityAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Three).Threshold;
+			this.minHumidityThreshold = this.humidityAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneFive).Threshold;
+			this.maxHumidityThreshold = this.humidityAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree).Threshold;
 		}
 
 		// Calculate all statistic values.
@@ -1270,7 +1270,7 @@ internal class DataReportStatistics : IDataReportStatistics
 							DateTime reportRangeBegin = reportRangeBegin = this.reportRangeBegin;
 							DateTime reportRangeEnd = reportRangeEnd = this.reportRangeEnd;
 
-							if (this.model.MultiGraphSetting == MultiGraphSettingEnum.Join)
+							if (this.model.MultiGraphSetting == MultiGraphSettingEnum.JoinNow)
 							// Use the complete period, not only the displayed range
 							{
 								reportRangeBegin = dataPDF.JoinStartTime;
@@ -1311,13 +1311,13 @@ internal class DataReportStatistics : IDataReportStatistics
 		this.calculateMinMaxValues();
 
 		// calculation of the joined sensors.
-		if (this.model.MultiGraphSetting == MultiGraphSettingEnum.Join)
+		if (this.model.MultiGraphSetting == MultiGraphSettingEnum.JoinNow)
 		{
 			this.joinTemperatureMKT();
 			this.joinAverageAndVariance();
 			this.joinRangeDurations();
 
-			if (this.model.CurrentReportType == ReportType.CumulativeReport)
+			if (this.model.CurrentReportType == ReportType.Assessment)
 			{
 				// The zone join and the overall status are only computed for more than one sensor;
 				// otherwise the status fields keep their defaults.
@@ -1368,7 +1368,7 @@ internal class DataReportStatistics : IDataReportStatistics
 
 		foreach (IDataReportStatisticSensor statisticSensor in this.statisticSensors)
 		{
-			if (statisticSensor.SensorType == PropertyEnum.Humidity)
+			if (statisticSensor.SensorType == PropertyEnum.RelativeHumidity)
 			{
 				humidityCount++;
 				humiditySum += statisticSensor.AverageValue;
@@ -1399,7 +1399,7 @@ internal class DataReportStatistics : IDataReportStatistics
 		bool isFirstHumidity = true;
 		foreach (SensorStatistics statisticSensor in this.statisticSensors)
 		{
-			if (statisticSensor.SensorType == PropertyEnum.Humidity)
+			if (statisticSensor.SensorType == PropertyEnum.RelativeHumidity)
 			{
 				if (isFirstHumidity)
 				{
@@ -1471,7 +1471,7 @@ internal class DataReportStatistics : IDataReportStatistics
 
 		foreach (IDataReportStatisticSensor statisticSensor in this.statisticSensors)
 		{
-			if (statisticSensor.SensorType == PropertyEnum.Humidity)
+			if (statisticSensor.SensorType == PropertyEnum.RelativeHumidity)
 				continue;
 
 			if (isFirst)
@@ -1584,7 +1584,7 @@ internal class DataReportStatistics : IDataReportStatistics
 			else
 				shortestDeltaT = shortestDeltaT < statisticSensor.DeltaT ? shortestDeltaT : statisticSensor.DeltaT;
 
-			if (statisticSensor.SensorType == PropertyEnum.Humidity)
+			if (statisticSensor.SensorType == PropertyEnum.RelativeHumidity)
 			{
 				humidityCount++;
 				int duration = statisticSensor.CountValidPoints * statisticSensor.DeltaT;
@@ -1714,7 +1714,7 @@ internal class DataReportStatistics : IDataReportStatistics
 
 		foreach (IDataReportStatisticSensor statisticSensor in this.statisticSensors)
 		{
-			if (statisticSensor.SensorType == PropertyEnum.Humidity)
+			if (statisticSensor.SensorType == PropertyEnum.RelativeHumidity)
 			{
 				if (statisticSensor.HasThresholdValues)
 				{
@@ -1734,11 +1734,11 @@ internal class DataReportStatistics : IDataReportStatistics
 
 			// A manual entry belongs to the data pdf whose ID plus ManualIDOffset equals its ID.
 			int manualEntryID = statisticSensor.DataPDFID + ApplicationGlobals.ManualIDOffset;
-			if (ApplicationSettingsProfile.Instance.CaseMissingPeriods == CaseMissingPeriods.ManualEntry && this.model.MultiGraphManualEntryList.Contains(manualEntryID))
+			if (ApplicationSettingsProfile.Instance.CaseMissingPeriods == CaseMissingPeriods.ShowManualEntries && this.model.MultiGraphManualEntryList.Contains(manualEntryID))
 			{
 				IDataManualEntryJoin manualEntry = this.model.DataManualEntryListJoin[manualEntryID];
 				double value;
-				if (statisticSensor.SensorType == PropertyEnum.Humidity)
+				if (statisticSensor.SensorType == PropertyEnum.RelativeHumidity)
 				{
 					if (this.tryGetManualEntryValue(manualEntry, 2, out value))
 					{
@@ -1848,10 +1848,10 @@ internal class DataReportStatistics : IDataReportStatistics
 	{
 		bool status = true;
 		// A missing or disabled zone always passes.
-		if (zone == null || zone.ZoneEnabled != ZoneEnabledEnum.Enabled)
+		if (zone == null || zone.ZoneEnabled != ZoneEnabledEnum.Yes)
 			return status;
 
-		if (zone.ZoneMode == ZoneModeEnum.SingleExcursion)
+		if (zone.ZoneMode == ZoneModeEnum.Single)
 		{
 			// Single excursion mode checks only the longest continuous stay; reaching the allowed
 			// duration already fails.
@@ -1892,7 +1892,7 @@ internal class DataReportStatistics : IDataReportStatistics
 		this.z6Status = this.checkZone(this.zone6, this.z6NoViolations, this.z6Time, this.z6TimeLongestExcursion);
 		this.z7Status = this.checkZone(this.zone7, this.z7NoViolations, this.z7Time, this.z7TimeLongestExcursion);
 		// With zones 3 and 5 coupled, a failure in either fails both.
-		if (this.temperatureAlarmHandlingSensor.CoupledZone3And5 == CoupledZone3And5Enum.Coupled)
+		if (this.temperatureAlarmHandlingSensor.CoupledZone3And5 == CoupledZone3And5Enum.Yes)
 		{
 			if (!this.z3Status || !this.z5Status)
 			{
@@ -1929,7 +1929,7 @@ internal class DataReportStatistics : IDataReportStatistics
 
 		bool valuesStatus = true;
 		// Invalid points only fail the report when missing values are configured to be rejected.
-		if ((this.joinInvalidPointsTemp || this.joinInvalidPointsRelHumidity) && ApplicationSettingsProfile.Instance.CaseMissingValues == CaseMissingValues.Reject)
+		if ((this.joinInvalidPointsTemp || this.joinInvalidPointsRelHumidity) && ApplicationSettingsProfile.Instance.CaseMissingValues == CaseMissingValues.DoNotCalculate)
 			valuesStatus = false;
 
 		this.overallStatus = valuesStatus && this.z0Status && this.z1Status && this.z2Status && this.z3Status && this.z5Status && this.z6Status && this.z7Status && this.humidityZ3Status && this.humidityZ5Status && this.mktMaxStatus && this.mktMinStatus && this.durationStatus;
@@ -1958,7 +1958,7 @@ internal class DataReportStatistics : IDataReportStatistics
 
 		// In simple mode only zones 3 and 5 exist; a value exactly on a threshold counts as
 		// inside.
-		if (this.temperatureAlarmHandlingSensor.AlarmMode == AlarmModeEnum.Simple)
+		if (this.temperatureAlarmHandlingSensor.AlarmMode == AlarmModeEnum.MinMax)
 		{
 			if (this.zone3 != null && this.zone3.Threshold.HasValue && this.zone5 != null && this.zone5.Threshold.HasValue)
 			{
@@ -1984,7 +1984,7 @@ internal class DataReportStatistics : IDataReportStatistics
 				}
 			}
 		}
-		else if (this.temperatureAlarmHandlingSensor.AlarmMode == AlarmModeEnum.Extended)
+		else if (this.temperatureAlarmHandlingSensor.AlarmMode == AlarmModeEnum.Zones)
 		{
 			// Extended mode checks the upper zones first; each higher zone exceeded is counted as
 			// well, so one high value can count in zones 3, 2, 1 and 0 at once.
@@ -1999,7 +1999,7 @@ internal class DataReportStatistics : IDataReportStatistics
 					isAssigned = true;
 				}
 			}
-			if (this.zone2.ZoneEnabled == ZoneEnabledEnum.Enabled && this.zone2.Threshold.HasValue)
+			if (this.zone2.ZoneEnabled == ZoneEnabledEnum.Yes && this.zone2.Threshold.HasValue)
 			{
 				this.z2Threshold = (float)this.zone2.Threshold.Value;
 				if (value > this.z2Threshold)
@@ -2009,7 +2009,7 @@ internal class DataReportStatistics : IDataReportStatistics
 					isAssigned = true;
 				}
 			}
-			if (this.zone1.ZoneEnabled == ZoneEnabledEnum.Enabled && this.zone1.Threshold.HasValue)
+			if (this.zone1.ZoneEnabled == ZoneEnabledEnum.Yes && this.zone1.Threshold.HasValue)
 			{
 				this.z1Threshold = (float)this.zone1.Threshold.Value;
 				if (value > this.z1Threshold)
@@ -2019,7 +2019,7 @@ internal class DataReportStatistics : IDataReportStatistics
 					isAssigned = true;
 				}
 			}
-			if (this.zone0.ZoneEnabled == ZoneEnabledEnum.Enabled && this.zone0.Threshold.HasValue)
+			if (this.zone0.ZoneEnabled == ZoneEnabledEnum.Yes && this.zone0.Threshold.HasValue)
 			{
 				this.z0Threshold = (float)this.zone0.Threshold.Value;
 				if (value > this.z0Threshold)
@@ -2042,7 +2042,7 @@ internal class DataReportStatistics : IDataReportStatistics
 						isAssigned = true;
 					}
 				}
-				if (this.zone6.ZoneEnabled == ZoneEnabledEnum.Enabled && this.zone6.Threshold.HasValue)
+				if (this.zone6.ZoneEnabled == ZoneEnabledEnum.Yes && this.zone6.Threshold.HasValue)
 				{
 					this.z6Threshold = (float)this.zone6.Threshold.Value;
 					if (value < this.z6Threshold)
@@ -2052,7 +2052,7 @@ internal class DataReportStatistics : IDataReportStatistics
 						isAssigned = true;
 					}
 				}
-				if (this.zone7.ZoneEnabled == ZoneEnabledEnum.Enabled && this.zone7.Threshold.HasValue)
+				if (this.zone7.ZoneEnabled == ZoneEnabledEnum.Yes && this.zone7.Threshold.HasValue)
 				{
 					this.z7Threshold = (float)this.zone7.Threshold.Value;
 					if (value < this.z7Threshold)
@@ -2248,14 +2248,14 @@ internal class DataReportStatistics : IDataReportStatistics
 			{
 				if (statisticSensor != null)
 				{
-					if (statisticSensor.SensorType == PropertyEnum.Humidity)
+					if (statisticSensor.SensorType == PropertyEnum.RelativeHumidity)
 						isFirstHumidity = this.joinHumiditySensor(isFirstHumidity, statisticSensor);
 					else
 						isFirstTemperature = this.joinTemperatureSensor(isFirstTemperature, statisticSensor);
 
 					// A file's manual entry is added right after its sensors, filling the gap
 					// before the next file.
-					if (ApplicationSettingsProfile.Instance.CaseMissingPeriods == CaseMissingPeriods.ManualEntry)
+					if (ApplicationSettingsProfile.Instance.CaseMissingPeriods == CaseMissingPeriods.ShowManualEntries)
 						this.addManualEntry(statisticSensor);
 				}
 				else
@@ -2283,7 +2283,7 @@ internal class DataReportStatistics : IDataReportStatistics
 		sensorID = 2;
 		// Humidity manual entries are only counted in simple humidity mode with both humidity
 		// thresholds set.
-		if (!this.tryGetManualEntryValue(manualEntry, sensorID, out value) || this.humidityAlarmHandlingSensor == null || this.humidityAlarmHandlingSensor.AlarmMode != AlarmModeEnum.Simple || this.zone3 == null || !this.humidityZone3.Threshold.HasValue || this.zone5 == null || !this.humidityZone5.Threshold.HasValue)
+		if (!this.tryGetManualEntryValue(manualEntry, sensorID, out value) || this.humidityAlarmHandlingSensor == null || this.humidityAlarmHandlingSensor.AlarmMode != AlarmModeEnum.MinMax || this.zone3 == null || !this.humidityZone3.Threshold.HasValue || this.zone5 == null || !this.humidityZone5.Threshold.HasValue)
 			return;
 
 		if (value > this.humidityZone3.Threshold.Value)
@@ -2383,7 +2383,7 @@ internal class DataReportStatistics : IDataReportStatistics
 			this.z3NoViolations--;
 			// With zones 3 and 5 coupled their violations are counted together, so the merged
 			// violation is taken back from both counts.
-			if (this.temperatureAlarmHandlingSensor.CoupledZone3And5 == CoupledZone3And5Enum.Coupled)
+			if (this.temperatureAlarmHandlingSensor.CoupledZone3And5 == CoupledZone3And5Enum.Yes)
 				this.z5NoViolations--;
 			if (this.z3LastExcursion + statisticSensor.FirstSegmentZ3TimeExcursion > this.z3TimeLongestExcursion)
 				this.z3TimeLongestExcursion = this.z3LastExcursion + statisticSensor.FirstSegmentZ3TimeExcursion;
@@ -2391,7 +2391,7 @@ internal class DataReportStatistics : IDataReportStatistics
 		if (this.z5LastExcursion > TimeSpan.Zero && statisticSensor.FirstSegmentZ5TimeExcursion > TimeSpan.Zero)
 		{
 			this.z5NoViolations--;
-			if (this.temperatureAlarmHandlingSensor.CoupledZone3And5 == CoupledZone3And5Enum.Coupled)
+			if (this.temperatureAlarmHandlingSensor.CoupledZone3And5 == CoupledZone3And5Enum.Yes)
 				this.z3NoViolations--;
 			if (this.z5LastExcursion + statisticSensor.FirstSegmentZ5TimeExcursion > this.z5TimeLongestExcursion)
 				this.z5TimeLongestExcursion = this.z5LastExcursion + statisticSensor.FirstSegmentZ5TimeExcursion;
@@ -2411,7 +2411,7 @@ internal class DataReportStatistics : IDataReportStatistics
 
 		// The in range time decides whether the last excursion filled the whole sensor; with
 		// coupling zone 5 time is left out of it.
-		if (this.temperatureAlarmHandlingSensor.CoupledZone3And5 == CoupledZone3And5Enum.Coupled)
+		if (this.temperatureAlarmHandlingSensor.CoupledZone3And5 == CoupledZone3And5Enum.Yes)
 			this.sensorRangeTime = statisticSensor.Z3Time + statisticSensor.Z4Time;
 		else
 			this.sensorRangeTime = statisticSensor.Z3Time + statisticSensor.Z4Time + statisticSensor.Z5Time;
@@ -2471,7 +2471,7 @@ internal class DataReportStatistics : IDataReportStatistics
 	/// <returns>False once the first sensor with thresholds has been taken.</returns>
 	private bool joinHumiditySensor(bool isFirst, IDataReportStatisticSensor statisticSensor)
 	{
-		if (!statisticSensor.HasThresholdValues || this.humidityAlarmHandlingSensor == null || this.humidityAlarmHandlingSensor.AlarmMode != AlarmModeEnum.Simple)
+		if (!statisticSensor.HasThresholdValues || this.humidityAlarmHandlingSensor == null || this.humidityAlarmHandlingSensor.AlarmMode != AlarmModeEnum.MinMax)
 			return isFirst;
 
 		if (isFirst)
@@ -2513,20 +2513,20 @@ internal class DataReportStatistics : IDataReportStatistics
 	{
 		// Zones are only taken for simple or extended temperature mode; otherwise they stay null
 		// and checkZone passes them.
-		if (this.temperatureAlarmHandlingSensor != null && (this.temperatureAlarmHandlingSensor.AlarmMode == AlarmModeEnum.Simple || this.temperatureAlarmHandlingSensor.AlarmMode == AlarmModeEnum.Extended))
+		if (this.temperatureAlarmHandlingSensor != null && (this.temperatureAlarmHandlingSensor.AlarmMode == AlarmModeEnum.MinMax || this.temperatureAlarmHandlingSensor.AlarmMode == AlarmModeEnum.Zones))
 		{
-			this.zone0 = this.temperatureAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zero);
-			this.zone1 = this.temperatureAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.One);
-			this.zone2 = this.temperatureAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Two);
-			this.zone3 = this.temperatureAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Three);
-			this.zone5 = this.temperatureAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Five);
-			this.zone6 = this.temperatureAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Six);
-			this.zone7 = this.temperatureAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Seven);
+			this.zone0 = this.temperatureAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneZero);
+			this.zone1 = this.temperatureAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneOne);
+			this.zone2 = this.temperatureAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneTwo);
+			this.zone3 = this.temperatureAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree);
+			this.zone5 = this.temperatureAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneFive);
+			this.zone6 = this.temperatureAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneSix);
+			this.zone7 = this.temperatureAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneSeven);
 		}
-		if (this.humidityAlarmHandlingSensor != null && this.humidityAlarmHandlingSensor.AlarmMode == AlarmModeEnum.Simple)
+		if (this.humidityAlarmHandlingSensor != null && this.humidityAlarmHandlingSensor.AlarmMode == AlarmModeEnum.MinMax)
 		{
-			this.humidityZone3 = this.humidityAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Three);
-			this.humidityZone5 = this.humidityAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Five);
+			this.humidityZone3 = this.humidityAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree);
+			this.humidityZone5 = this.humidityAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneFive);
 		}
 	}
 

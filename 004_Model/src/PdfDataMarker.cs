@@ -81,8 +81,8 @@ class PdfDataMarker : IDataMarker
                     case PropertyEnum.Temperature:
                         switch (ApplicationSettingsProfile.Instance.CurrentTemperatureUnit)
                         {
-                            case TemperatureUnitEnum.CELSIUS: unit = ResourceApplication.UnitTemperatureCelsius; break;
-                            case TemperatureUnitEnum.FAHRENHEIT: unit = ResourceApplication.UnitTemperatureFahrenheit; break;
+                            case TemperatureUnitEnum.Celsius: unit = ResourceApplication.UnitTemperatureCelsius; break;
+                            case TemperatureUnitEnum.Fahrenheit: unit = ResourceApplication.UnitTemperatureFahrenheit; break;
                         }
                         break;
                     case PropertyEnum.RelativeHumidity:

@@ -9,52 +9,29 @@ using FENRETOR.Viewer.Common;
 internal static class ReportRangeHelper
 {
     /// <summary>
-    ///     Gibt die Datenbereichs-Liste für das QA- und Histogramm-Reporting zurück.
+    ///     Returns the data ranges a report can evaluate: the current chart first, then the range
+    ///     between the cursors.
     /// </summary>
-    /// <param name="setting">Einstellung Markerauswertung.</param>
-    /// <param name="reportType">Art des Reports</param>
-    /// <returns>
-    ///     Datenbereichs-Liste für QA- und Histogramm-Reporting abhängig nach <see cref="MultiGraphSettingEnum" />.
-    /// </returns>
-    /// <exception cref="T:System.InvalidOperationException">Report-Typ ist nicht Histogram oder Quality Assurance!</exception>
+    /// <param name="setting">The multi graph setting.</param>
+    /// <param name="reportType">The report type.</param>
+    /// <exception cref="T:System.InvalidOperationException">Unknown report type.</exception>
     internal static List<ReportDataRangeType> GetReportDataRanges(MultiGraphSettingEnum setting, ReportType reportType)
     {
-        // Order matters to callers that walk the list: AllValues always comes first when present.
+        // Order matters to callers that walk the list: the first entry is the default range.
         List<ReportDataRangeType> ranges = new List<ReportDataRangeType>();
         switch (reportType)
         {
-            // An empty report still evaluates all values, so it never returns an empty list.
-            case ReportType.Empty:
-                ranges.AddRange(new List<ReportDataRangeType> {ReportDataRangeType.AllValues});
-                break;
-            case ReportType.QualityAssurance:
-                switch (setting)
-                {
-                    // In multi-graph mode the QA report omits marker differences and uses all
-                    // values only.
-                    case MultiGraphSettingEnum.MultiGraph:
-                        ranges.AddRange(new List<ReportDataRangeType> {ReportDataRangeType.AllValues});
-                        break;
-                    default:
-                        ranges.AddRange(new List<ReportDataRangeType>
-                        {
-                            ReportDataRangeType.AllValues,
-                            ReportDataRangeType.AllMarkerDifferences
-                        });
-                        break;
-                }
-                break;
-            case ReportType.Histogram:
+            case ReportType.Standard:
+            case ReportType.Assessment:
+            case ReportType.Mapping:
                 ranges.AddRange(new List<ReportDataRangeType>
                 {
-                    ReportDataRangeType.AllValues,
-                    ReportDataRangeType.AllMarkerDifferences
+                    ReportDataRangeType.CurrentChart,
+                    ReportDataRangeType.Cursors
                 });
                 break;
-            // Any other report type is rejected rather than returning an empty list; the message
-            // names only two types although Empty is accepted too.
             default:
-                throw new InvalidOperationException(@"Report-Typ ist nicht Histogram oder Quality Assurance!");
+                throw new InvalidOperationException(@"Unknown report type.");
         }
         return ranges;
     }

@@ -1,6 +1,6 @@
 using System;
 using FENRETOR.Viewer.Common;
-using FENRETOR.ViewerHelper.DataChecker;
+using FENRETOR.ViewerHelper.VLMPDataChecker;
 using FENRETOR.Libero.DataConverter;
 
 /// <summary>
@@ -10,10 +10,10 @@ internal class SensorStatistics : IDataReportStatisticSensor
 {
 	/// <summary>
 	/// Zone fields use two numberings. Threshold, time, violation and excursion fields Z0..Z7 are
-	/// indexed by configured zone threshold. IntervalZone.Zone1..Zone8 names the band a value falls
+	/// indexed by configured zone threshold. IntervalZone.Zone0..Zone8 names the band a value falls
 	/// in: Zone1 lies above Z0 and Zone8 lies below Z7. Configured zone Zone4 feeds the Z5 fields,
 	/// Zone5 feeds Z6 and Zone6 feeds Z7. Z4Time is the time spent inside the range
-	/// (IntervalZone.Zone5), which has no threshold of its own.
+	/// (IntervalZone.Zone4), which has no threshold of its own.
 	/// </summary>
 	private readonly int mintArgDataPDFID;
 	private readonly UInt32 muintArgSensorID;
@@ -167,7 +167,7 @@ internal class SensorStatistics : IDataReportStatisticSensor
 			this.mobjAlarmHandlingSensor = argModel.GetCurrentAlarmHandlingSensor(AlarmHandlingSensorType.Temperature);
 			this.FillRestOfMembers(argModel, argDataPDFID, argSensorID, argStartDateTime, argEndDateTime);
 		}
-		else if (argModel.DataPDFDictionary[argDataPDFID].Configuration.GetSensorByID(argSensorID).Property == PropertyEnum.Humidity)
+		else if (argModel.DataPDFDictionary[argDataPDFID].Configuration.GetSensorByID(argSensorID).Property == PropertyEnum.RelativeHumidity)
 		{
 			this.mobjAlarmHandlingSensor = argModel.GetCurrentAlarmHandlingSensor(AlarmHandlingSensorType.Humidity);
 			this.FillRestOfMembers(argModel, argDataPDFID, argSensorID, argStartDateTime, argEndDateTime);
@@ -811,7 +811,7 @@ internal class SensorStatistics : IDataReportStatisticSensor
 		this.menmSensorType = objArgSensor.Property;
 		if (this.mobjAlarmHandlingSensor == null)
 		{
-			this.menmAlarmMode = AlarmModeEnum.NoAlarm;
+			this.menmAlarmMode = AlarmModeEnum.Off;
 		}
 		else
 		{
@@ -861,7 +861,7 @@ internal class SensorStatistics : IDataReportStatisticSensor
 			bool boolIsFirstValidValue = true;
 			bool boolIsFirstZone = true;
 			bool boolIsFirstMinMax = true;
-			IntervalZone menmCurrentIntervalZone = IntervalZone.Unknown, menmPreviousIntervalZone = IntervalZone.Unknown;
+			IntervalZone menmCurrentIntervalZone = IntervalZone.None, menmPreviousIntervalZone = IntervalZone.None;
 			Single sglMeasuredValue;
 
 			// Points come already shifted to the current time zone and limited to the requested
@@ -965,8 +965,8 @@ internal class SensorStatistics : IDataReportStatisticSensor
 			// When zones 3 and 5 are coupled, the above-range and below-range figures are merged
 			// after the loop. Both properties then report the sum of times and violations, and a
 			// shared status that passes only if both passed.
-			if (this.menmAlarmMode == AlarmModeEnum.AlarmForUnloadingObserver
-				&& this.mobjAlarmHandlingSensor.CoupledZone3And5 == CoupledZone3And5Enum.ZonesAreCoupled)
+			if (this.menmAlarmMode == AlarmModeEnum.Zones
+				&& this.mobjAlarmHandlingSensor.CoupledZone3And5 == CoupledZone3And5Enum.Yes)
 			{
 				// In dieser Darstellung werden die Zonen 3 und 5 addiert
 				this.mtimsZ3Time = this.mtimsZ5Time = this.mtimsZ3Time.Add(this.mtimsZ5Time);
@@ -1064,17 +1064,17 @@ internal class SensorStatistics : IDataReportStatisticSensor
 	/// </summary>
 	private void FillThresholds()
 	{
-		if (menmAlarmMode == AlarmModeEnum.RangeObserver || menmAlarmMode == AlarmModeEnum.AlarmForUnloadingObserver)
+		if (menmAlarmMode == AlarmModeEnum.MinMax || menmAlarmMode == AlarmModeEnum.Zones)
 		{
 			this.mbHasThresholdValues = true;
-			IAlarmHandlingSensorZone objAhsz0 = mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone0);
-			IAlarmHandlingSensorZone objAhsz1 = mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone1);
-			IAlarmHandlingSensorZone objAhsz2 = mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone2);
-			IAlarmHandlingSensorZone objAhsz3 = mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone3);
-			IAlarmHandlingSensorZone objAhsz4 = mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone4);
-			IAlarmHandlingSensorZone objAhsz5 = mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone5);
-			IAlarmHandlingSensorZone objAhsz6 = mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone6);
-			if (mobjAlarmHandlingSensor.AlarmMode == AlarmModeEnum.RangeObserver)
+			IAlarmHandlingSensorZone objAhsz0 = mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneZero);
+			IAlarmHandlingSensorZone objAhsz1 = mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneOne);
+			IAlarmHandlingSensorZone objAhsz2 = mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneTwo);
+			IAlarmHandlingSensorZone objAhsz3 = mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree);
+			IAlarmHandlingSensorZone objAhsz4 = mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneFive);
+			IAlarmHandlingSensorZone objAhsz5 = mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneSix);
+			IAlarmHandlingSensorZone objAhsz6 = mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneSeven);
+			if (mobjAlarmHandlingSensor.AlarmMode == AlarmModeEnum.MinMax)
 			{
 				// RangeObserver uses only the upper limit (zone 3) and the lower limit (zone 4),
 				// and only when both are present. Configured Zone4 feeds the Z5 threshold.
@@ -1084,23 +1084,23 @@ internal class SensorStatistics : IDataReportStatisticSensor
 					this.mfltZ5Threshold = (Single)objAhsz4.Threshold.Value;
 				}
 			}
-			else if (mobjAlarmHandlingSensor.AlarmMode == AlarmModeEnum.AlarmForUnloadingObserver)
+			else if (mobjAlarmHandlingSensor.AlarmMode == AlarmModeEnum.Zones)
 			{
 				// Zones 0, 1, 2, 5 and 6 are optional and taken only when enabled. Zones 3 and 4
 				// form the range limits and are read whenever a threshold exists.
-				if (objAhsz0.ZoneEnabled == ZoneEnabledEnum.Enabled && objAhsz0.Threshold != null)
+				if (objAhsz0.ZoneEnabled == ZoneEnabledEnum.Yes && objAhsz0.Threshold != null)
 					this.mfltZ0Threshold = (float)objAhsz0.Threshold.Value;
-				if (objAhsz1.ZoneEnabled == ZoneEnabledEnum.Enabled && objAhsz1.Threshold != null)
+				if (objAhsz1.ZoneEnabled == ZoneEnabledEnum.Yes && objAhsz1.Threshold != null)
 					this.mfltZ1Threshold = (float)objAhsz1.Threshold.Value;
-				if (objAhsz2.ZoneEnabled == ZoneEnabledEnum.Enabled && objAhsz2.Threshold != null)
+				if (objAhsz2.ZoneEnabled == ZoneEnabledEnum.Yes && objAhsz2.Threshold != null)
 					this.mfltZ2Threshold = (float)objAhsz2.Threshold.Value;
 				if (objAhsz3.Threshold != null)
 					this.mfltZ3Threshold = (float)objAhsz3.Threshold.Value;
 				if (objAhsz4.Threshold != null)
 					this.mfltZ5Threshold = (float)objAhsz4.Threshold.Value;
-				if (objAhsz5.ZoneEnabled == ZoneEnabledEnum.Enabled && objAhsz5.Threshold != null)
+				if (objAhsz5.ZoneEnabled == ZoneEnabledEnum.Yes && objAhsz5.Threshold != null)
 					this.mfltZ6Threshold = (float)objAhsz5.Threshold.Value;
-				if (objAhsz6.ZoneEnabled == ZoneEnabledEnum.Enabled && objAhsz6.Threshold != null)
+				if (objAhsz6.ZoneEnabled == ZoneEnabledEnum.Yes && objAhsz6.Threshold != null)
 					this.mfltZ7Threshold = (float)objAhsz6.Threshold.Value;
 			}
 		}
@@ -1119,7 +1119,7 @@ internal class SensorStatistics : IDataReportStatisticSensor
 					break;
 				}
 
-			case AlarmModeEnum.AlarmForUnloadingObserver:
+			case AlarmModeEnum.Zones:
 				{
 					IntervalZone menmNewIntervalZone = this.GetZoneForHalfOpenValueLimit((double)argcurrentValue);
 					AddZoneTimes(menmNewIntervalZone, argLogIntervalInSeconds);
@@ -1135,7 +1135,7 @@ internal class SensorStatistics : IDataReportStatisticSensor
 					break;
 				}
 
-			case AlarmModeEnum.RangeObserver:
+			case AlarmModeEnum.MinMax:
 				{
 					// Saved before reclassifying, so segment tracking gets the transition from the
 					// previous point.
@@ -1151,7 +1151,7 @@ internal class SensorStatistics : IDataReportStatisticSensor
 						{
 							// A new excursion starts its run at zero. Consecutive points above the
 							// limit keep adding to it.
-							if (argCurrentIntervalZone != IntervalZone.Zone4)
+							if (argCurrentIntervalZone != IntervalZone.Zone3)
 							{
 								this.mtimsRangeZ3TimeExcursion = TimeSpan.Zero;
 							}
@@ -1159,19 +1159,19 @@ internal class SensorStatistics : IDataReportStatisticSensor
 
 							// The status fails when a single run reaches the allowed duration.
 							// Once failed it is no longer updated.
-							if (mtimsRangeZ3TimeExcursion >= this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone3).AllowedDuration.Value)
+							if (mtimsRangeZ3TimeExcursion >= this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree).AllowedDuration.Value)
 							{
 								this.mb_M_z3Status = false;
 							}
 						}
-						argCurrentIntervalZone = IntervalZone.Zone4;
+						argCurrentIntervalZone = IntervalZone.Zone3;
 						#endregion
 					}
 					else if (mfltZ5Threshold.HasValue && mfltZ5Threshold.Value <= argcurrentValue)
 					{
 						#region Zone 5 (within the range)
 						this.mtimsZ4Time = this.mtimsZ4Time.Add(argLogIntervalInSeconds);
-						argCurrentIntervalZone = IntervalZone.Zone5;
+						argCurrentIntervalZone = IntervalZone.Zone4;
 						// First range entry freezes the first-segment excursion values at the
 						// times gathered so far.
 						if (this.mbZone5NotReached)
@@ -1188,18 +1188,18 @@ internal class SensorStatistics : IDataReportStatisticSensor
 						this.mtimsZ5Time = this.mtimsZ5Time.Add(argLogIntervalInSeconds);
 						if (this.mb_M_z5Status)
 						{
-							if (argCurrentIntervalZone != IntervalZone.Zone6)
+							if (argCurrentIntervalZone != IntervalZone.Zone5)
 							{
 								this.mtimsRangeZ5TimeExcursion = TimeSpan.Zero;
 							}
 							mtimsRangeZ5TimeExcursion = mtimsRangeZ5TimeExcursion.Add(argLogIntervalInSeconds);
 
-							if (mtimsRangeZ5TimeExcursion >= this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone4).AllowedDuration.Value)
+							if (mtimsRangeZ5TimeExcursion >= this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneFive).AllowedDuration.Value)
 							{
 								this.mb_M_z5Status = false;
 							}
 						}
-						argCurrentIntervalZone = IntervalZone.Zone6;
+						argCurrentIntervalZone = IntervalZone.Zone5;
 						#endregion
 					}
 					SetSegmentTimeExcursions(argPreviousIntervalZone, argCurrentIntervalZone, argLogIntervalInSeconds);
@@ -1220,37 +1220,37 @@ internal class SensorStatistics : IDataReportStatisticSensor
 
 		if (mfltZ0Threshold.HasValue && mfltZ0Threshold.Value < argCurrentValue)
 		{
-			enmReturnValue = IntervalZone.Zone1;
+			enmReturnValue = IntervalZone.Zone0;
 		}
 		else if (mfltZ1Threshold.HasValue && mfltZ1Threshold.Value < argCurrentValue)
 		{
-			enmReturnValue = IntervalZone.Zone2;
+			enmReturnValue = IntervalZone.Zone1;
 		}
 		else if (mfltZ2Threshold.HasValue && mfltZ2Threshold.Value < argCurrentValue)
 		{
-			enmReturnValue = IntervalZone.Zone3;
+			enmReturnValue = IntervalZone.Zone2;
 		}
 		else if (mfltZ3Threshold.HasValue && mfltZ3Threshold.Value < argCurrentValue)
 		{
-			enmReturnValue = IntervalZone.Zone4;
+			enmReturnValue = IntervalZone.Zone3;
 		}
 		else if (mfltZ5Threshold.HasValue && mfltZ5Threshold.Value <= argCurrentValue)
 		{
-			enmReturnValue = IntervalZone.Zone5;
+			enmReturnValue = IntervalZone.Zone4;
 		}
 		else if ((mfltZ5Threshold.HasValue && !mfltZ6Threshold.HasValue)
 			|| (mfltZ6Threshold.HasValue && mfltZ6Threshold.Value <= argCurrentValue))
 		{
-			enmReturnValue = IntervalZone.Zone6;
+			enmReturnValue = IntervalZone.Zone5;
 		}
 		else if ((mfltZ6Threshold.HasValue && !mfltZ7Threshold.HasValue)
 			|| (mfltZ7Threshold.HasValue && mfltZ7Threshold.Value <= argCurrentValue))
 		{
-			enmReturnValue = IntervalZone.Zone7;
+			enmReturnValue = IntervalZone.Zone6;
 		}
 		else if (mfltZ7Threshold.HasValue && mfltZ7Threshold.Value > argCurrentValue)
 		{
-			enmReturnValue = IntervalZone.Zone8;
+			enmReturnValue = IntervalZone.Zone7;
 		}
 		else
 		{
@@ -1268,7 +1268,7 @@ internal class SensorStatistics : IDataReportStatisticSensor
 	{
 		switch (argCurrentIntervalZone)
 		{
-			case IntervalZone.Zone1:
+			case IntervalZone.Zone0:
 				{
 					this.mtimsZ0Time = this.mtimsZ0Time.Add(argLogIntervalInSeconds);
 					this.mtimsZ1Time = this.mtimsZ1Time.Add(argLogIntervalInSeconds);
@@ -1277,7 +1277,7 @@ internal class SensorStatistics : IDataReportStatisticSensor
 					break;
 				}
 
-			case IntervalZone.Zone2:
+			case IntervalZone.Zone1:
 				{
 					this.mtimsZ1Time = this.mtimsZ1Time.Add(argLogIntervalInSeconds);
 					this.mtimsZ2Time = this.mtimsZ2Time.Add(argLogIntervalInSeconds);
@@ -1285,39 +1285,39 @@ internal class SensorStatistics : IDataReportStatisticSensor
 					break;
 				}
 
-			case IntervalZone.Zone3:
+			case IntervalZone.Zone2:
 				{
 					this.mtimsZ2Time = this.mtimsZ2Time.Add(argLogIntervalInSeconds);
 					this.mtimsZ3Time = this.mtimsZ3Time.Add(argLogIntervalInSeconds);
 					break;
 				}
 
-			case IntervalZone.Zone4:
+			case IntervalZone.Zone3:
 				{
 					this.mtimsZ3Time = this.mtimsZ3Time.Add(argLogIntervalInSeconds);
 					break;
 				}
 
-			case IntervalZone.Zone5:
+			case IntervalZone.Zone4:
 				{
 					this.mtimsZ4Time = this.mtimsZ4Time.Add(argLogIntervalInSeconds);
+					break;
+				}
+
+			case IntervalZone.Zone5:
+				{
+					this.mtimsZ5Time = this.mtimsZ5Time.Add(argLogIntervalInSeconds);
 					break;
 				}
 
 			case IntervalZone.Zone6:
 				{
 					this.mtimsZ5Time = this.mtimsZ5Time.Add(argLogIntervalInSeconds);
-					break;
-				}
-
-			case IntervalZone.Zone7:
-				{
-					this.mtimsZ5Time = this.mtimsZ5Time.Add(argLogIntervalInSeconds);
 					this.mtimsZ6Time = this.mtimsZ6Time.Add(argLogIntervalInSeconds);
 					break;
 				}
 
-			case IntervalZone.Zone8:
+			case IntervalZone.Zone7:
 				{
 					this.mtimsZ5Time = this.mtimsZ5Time.Add(argLogIntervalInSeconds);
 					this.mtimsZ6Time = this.mtimsZ6Time.Add(argLogIntervalInSeconds);
@@ -1341,22 +1341,22 @@ internal class SensorStatistics : IDataReportStatisticSensor
 	{
 		switch (argCurrentIntervalZone)
 		{
-			case IntervalZone.Zone1:
+			case IntervalZone.Zone0:
 				{
 					#region Zone 1
-					if (argPreviousIntervalZone != IntervalZone.Zone1)
+					if (argPreviousIntervalZone != IntervalZone.Zone0)
 					{
 						this.mintZ0NoViolations++;
-						if (argPreviousIntervalZone == IntervalZone.Zone4)
+						if (argPreviousIntervalZone == IntervalZone.Zone3)
 						{
 							this.mintZ2NoViolations++;
 							this.mintZ1NoViolations++;
 						}
-						else if (argPreviousIntervalZone == IntervalZone.Zone3)
+						else if (argPreviousIntervalZone == IntervalZone.Zone2)
 						{
 							this.mintZ1NoViolations++;
 						}
-						else if (argPreviousIntervalZone != IntervalZone.Zone2)
+						else if (argPreviousIntervalZone != IntervalZone.Zone1)
 						{
 							this.mintZ3NoViolations++;
 							this.mintZ2NoViolations++;
@@ -1367,20 +1367,37 @@ internal class SensorStatistics : IDataReportStatisticSensor
 					#endregion
 				}
 
-			case IntervalZone.Zone2:
+			case IntervalZone.Zone1:
 				{
 					#region Zone 2
-					if (argPreviousIntervalZone != IntervalZone.Zone2
-						&& argPreviousIntervalZone != IntervalZone.Zone1)
+					if (argPreviousIntervalZone != IntervalZone.Zone1
+						&& argPreviousIntervalZone != IntervalZone.Zone0)
 					{
 						this.mintZ1NoViolations++;
-						if (argPreviousIntervalZone == IntervalZone.Zone4)
+						if (argPreviousIntervalZone == IntervalZone.Zone3)
 						{
 							this.mintZ2NoViolations++;
 						}
-						else if (argPreviousIntervalZone != IntervalZone.Zone3)
+						else if (argPreviousIntervalZone != IntervalZone.Zone2)
 						{
 							this.mintZ2NoViolations++;
+							this.mintZ3NoViolations++;
+						}
+					}
+					break;
+					#endregion
+				}
+
+			case IntervalZone.Zone2:
+				{
+					#region Zone 3
+					if (argPreviousIntervalZone != IntervalZone.Zone2
+						&& argPreviousIntervalZone != IntervalZone.Zone1
+						&& argPreviousIntervalZone != IntervalZone.Zone0)
+					{
+						this.mintZ2NoViolations++;
+						if (argPreviousIntervalZone != IntervalZone.Zone3)
+						{
 							this.mintZ3NoViolations++;
 						}
 					}
@@ -1390,28 +1407,11 @@ internal class SensorStatistics : IDataReportStatisticSensor
 
 			case IntervalZone.Zone3:
 				{
-					#region Zone 3
+					#region Zone 4
 					if (argPreviousIntervalZone != IntervalZone.Zone3
 						&& argPreviousIntervalZone != IntervalZone.Zone2
-						&& argPreviousIntervalZone != IntervalZone.Zone1)
-					{
-						this.mintZ2NoViolations++;
-						if (argPreviousIntervalZone != IntervalZone.Zone4)
-						{
-							this.mintZ3NoViolations++;
-						}
-					}
-					break;
-					#endregion
-				}
-
-			case IntervalZone.Zone4:
-				{
-					#region Zone 4
-					if (argPreviousIntervalZone != IntervalZone.Zone4
-						&& argPreviousIntervalZone != IntervalZone.Zone3
-						&& argPreviousIntervalZone != IntervalZone.Zone2
-						&& argPreviousIntervalZone != IntervalZone.Zone1)
+						&& argPreviousIntervalZone != IntervalZone.Zone1
+						&& argPreviousIntervalZone != IntervalZone.Zone0)
 					{
 						this.mintZ3NoViolations++;
 					}
@@ -1419,18 +1419,18 @@ internal class SensorStatistics : IDataReportStatisticSensor
 					#endregion
 				}
 
-			case IntervalZone.Zone5:
+			case IntervalZone.Zone4:
 				{
 					// Being inside the range is never a violation.
 					break;
 				}
 
-			case IntervalZone.Zone6:
+			case IntervalZone.Zone5:
 				{
 					#region Zone 6
-					if (argPreviousIntervalZone != IntervalZone.Zone6
-						&& argPreviousIntervalZone != IntervalZone.Zone7
-						&& argPreviousIntervalZone != IntervalZone.Zone8)
+					if (argPreviousIntervalZone != IntervalZone.Zone5
+						&& argPreviousIntervalZone != IntervalZone.Zone6
+						&& argPreviousIntervalZone != IntervalZone.Zone7)
 					{
 						this.mintZ5NoViolations++;
 					}
@@ -1438,14 +1438,14 @@ internal class SensorStatistics : IDataReportStatisticSensor
 					#endregion
 				}
 
-			case IntervalZone.Zone7:
+			case IntervalZone.Zone6:
 				{
 					#region Zone 7
-					if (argPreviousIntervalZone != IntervalZone.Zone7
-						&& argPreviousIntervalZone != IntervalZone.Zone8)
+					if (argPreviousIntervalZone != IntervalZone.Zone6
+						&& argPreviousIntervalZone != IntervalZone.Zone7)
 					{
 						this.mintZ6NoViolations++;
-						if (argPreviousIntervalZone != IntervalZone.Zone6)
+						if (argPreviousIntervalZone != IntervalZone.Zone5)
 						{
 							this.mintZ5NoViolations++;
 						}
@@ -1454,17 +1454,17 @@ internal class SensorStatistics : IDataReportStatisticSensor
 					#endregion
 				}
 
-			case IntervalZone.Zone8:
+			case IntervalZone.Zone7:
 				{
 					#region Zone 8
-					if (argPreviousIntervalZone != IntervalZone.Zone8)
+					if (argPreviousIntervalZone != IntervalZone.Zone7)
 					{
 						this.mintZ7NoViolations++;
-						if (argPreviousIntervalZone == IntervalZone.Zone6)
+						if (argPreviousIntervalZone == IntervalZone.Zone5)
 						{
 							this.mintZ6NoViolations++;
 						}
-						else if (argPreviousIntervalZone != IntervalZone.Zone7)
+						else if (argPreviousIntervalZone != IntervalZone.Zone6)
 						{
 							this.mintZ6NoViolations++;
 							this.mintZ5NoViolations++;
@@ -1482,7 +1482,7 @@ internal class SensorStatistics : IDataReportStatisticSensor
 		}
 
 		#region Allowed violations
-		IAlarmHandlingSensorZone objAhsz0 = this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone0);
+		IAlarmHandlingSensorZone objAhsz0 = this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneZero);
 		if (this.mb_M_z0Status
 			&& objAhsz0.UnlimitedViolationsAllowed.HasValue
 			&& !objAhsz0.UnlimitedViolationsAllowed.Value
@@ -1491,7 +1491,7 @@ internal class SensorStatistics : IDataReportStatisticSensor
 		{
 			this.mb_M_z0Status = false;
 		}
-		IAlarmHandlingSensorZone objAhsz1 = this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone1);
+		IAlarmHandlingSensorZone objAhsz1 = this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneOne);
 		if (this.mb_M_z1Status
 			&& objAhsz1.UnlimitedViolationsAllowed.HasValue
 			&& !objAhsz1.UnlimitedViolationsAllowed.Value
@@ -1500,7 +1500,7 @@ internal class SensorStatistics : IDataReportStatisticSensor
 		{
 			this.mb_M_z1Status = false;
 		}
-		IAlarmHandlingSensorZone objAhsz2 = this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone2);
+		IAlarmHandlingSensorZone objAhsz2 = this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneTwo);
 		if (this.mb_M_z2Status
 			&& objAhsz2.UnlimitedViolationsAllowed.HasValue
 			&& !objAhsz2.UnlimitedViolationsAllowed.Value
@@ -1509,7 +1509,7 @@ internal class SensorStatistics : IDataReportStatisticSensor
 		{
 			this.mb_M_z2Status = false;
 		}
-		IAlarmHandlingSensorZone objAhsz3 = this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone3);
+		IAlarmHandlingSensorZone objAhsz3 = this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree);
 		if (this.mb_M_z3Status
 			&& objAhsz3.UnlimitedViolationsAllowed.HasValue
 			&& !objAhsz3.UnlimitedViolationsAllowed.Value
@@ -1519,7 +1519,7 @@ internal class SensorStatistics : IDataReportStatisticSensor
 			this.mb_M_z3Status = false;
 		}
 		// Configured Zone4 governs the Z5 count, Zone5 the Z6 count and Zone6 the Z7 count.
-		IAlarmHandlingSensorZone objAhsz4 = this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone4);
+		IAlarmHandlingSensorZone objAhsz4 = this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneFive);
 		if (this.mb_M_z5Status
 			&& objAhsz4.UnlimitedViolationsAllowed.HasValue
 			&& !objAhsz4.UnlimitedViolationsAllowed.Value
@@ -1528,7 +1528,7 @@ internal class SensorStatistics : IDataReportStatisticSensor
 		{
 			this.mb_M_z5Status = false;
 		}
-		IAlarmHandlingSensorZone objAhsz5 = this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone5);
+		IAlarmHandlingSensorZone objAhsz5 = this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneSix);
 		if (this.mb_M_z6Status
 			&& objAhsz5.UnlimitedViolationsAllowed.HasValue
 			&& !objAhsz5.UnlimitedViolationsAllowed.Value
@@ -1537,7 +1537,7 @@ internal class SensorStatistics : IDataReportStatisticSensor
 		{
 			this.mb_M_z6Status = false;
 		}
-		IAlarmHandlingSensorZone objAhsz6 = this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone6);
+		IAlarmHandlingSensorZone objAhsz6 = this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneSeven);
 		if (this.mb_M_z7Status
 			&& objAhsz6.UnlimitedViolationsAllowed.HasValue
 			&& !objAhsz6.UnlimitedViolationsAllowed.Value
@@ -1559,10 +1559,10 @@ internal class SensorStatistics : IDataReportStatisticSensor
 	{
 		switch (argCurrentIntervalZone)
 		{
-			case IntervalZone.Zone1:
+			case IntervalZone.Zone0:
 				{
-					if (argPreviousIntervalZone != IntervalZone.Zone1
-						&& this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone0).ZoneMode.Value == ZoneModeEnum.SingleEvent)
+					if (argPreviousIntervalZone != IntervalZone.Zone0
+						&& this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneZero).ZoneMode.Value == ZoneModeEnum.Single)
 					{
 						this.mtimsZ0TimeExcursion = TimeSpan.Zero;
 					}
@@ -1573,10 +1573,10 @@ internal class SensorStatistics : IDataReportStatisticSensor
 					break;
 				}
 
-			case IntervalZone.Zone2:
+			case IntervalZone.Zone1:
 				{
-					if (argPreviousIntervalZone != IntervalZone.Zone2
-						&& this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone1).ZoneMode.Value == ZoneModeEnum.SingleEvent)
+					if (argPreviousIntervalZone != IntervalZone.Zone1
+						&& this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneOne).ZoneMode.Value == ZoneModeEnum.Single)
 					{
 						this.mtimsZ1TimeExcursion = TimeSpan.Zero;
 					}
@@ -1586,10 +1586,10 @@ internal class SensorStatistics : IDataReportStatisticSensor
 					break;
 				}
 
-			case IntervalZone.Zone3:
+			case IntervalZone.Zone2:
 				{
-					if (argPreviousIntervalZone != IntervalZone.Zone3
-						&& this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone2).ZoneMode.Value == ZoneModeEnum.SingleEvent)
+					if (argPreviousIntervalZone != IntervalZone.Zone2
+						&& this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneTwo).ZoneMode.Value == ZoneModeEnum.Single)
 					{
 						this.mtimsZ2TimeExcursion = TimeSpan.Zero;
 					}
@@ -1598,10 +1598,10 @@ internal class SensorStatistics : IDataReportStatisticSensor
 					break;
 				}
 
-			case IntervalZone.Zone4:
+			case IntervalZone.Zone3:
 				{
-					if (argPreviousIntervalZone != IntervalZone.Zone4
-						&& this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone3).ZoneMode.Value == ZoneModeEnum.SingleEvent)
+					if (argPreviousIntervalZone != IntervalZone.Zone3
+						&& this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree).ZoneMode.Value == ZoneModeEnum.Single)
 					{
 						this.mtimsZ3TimeExcursion = TimeSpan.Zero;
 					}
@@ -1609,16 +1609,16 @@ internal class SensorStatistics : IDataReportStatisticSensor
 					break;
 				}
 
-			case IntervalZone.Zone5:
+			case IntervalZone.Zone4:
 				{
 					// Time inside the range adds no excursion time.
 					break;
 				}
 
-			case IntervalZone.Zone6:
+			case IntervalZone.Zone5:
 				{
-					if (argPreviousIntervalZone != IntervalZone.Zone6
-						&& this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone4).ZoneMode.Value == ZoneModeEnum.SingleEvent)
+					if (argPreviousIntervalZone != IntervalZone.Zone5
+						&& this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneFive).ZoneMode.Value == ZoneModeEnum.Single)
 					{
 						this.mtimsZ5TimeExcursion = TimeSpan.Zero;
 					}
@@ -1626,10 +1626,10 @@ internal class SensorStatistics : IDataReportStatisticSensor
 					break;
 				}
 
-			case IntervalZone.Zone7:
+			case IntervalZone.Zone6:
 				{
-					if (argPreviousIntervalZone != IntervalZone.Zone7
-						&& this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone5).ZoneMode.Value == ZoneModeEnum.SingleEvent)
+					if (argPreviousIntervalZone != IntervalZone.Zone6
+						&& this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneSix).ZoneMode.Value == ZoneModeEnum.Single)
 					{
 						this.mtimsZ6TimeExcursion = TimeSpan.Zero;
 					}
@@ -1638,10 +1638,10 @@ internal class SensorStatistics : IDataReportStatisticSensor
 					break;
 				}
 
-			case IntervalZone.Zone8:
+			case IntervalZone.Zone7:
 				{
-					if (argPreviousIntervalZone != IntervalZone.Zone8
-						&& this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone6).ZoneMode.Value == ZoneModeEnum.SingleEvent)
+					if (argPreviousIntervalZone != IntervalZone.Zone7
+						&& this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneSeven).ZoneMode.Value == ZoneModeEnum.Single)
 					{
 						this.mtimsZ7TimeExcursion = TimeSpan.Zero;
 					}
@@ -1669,9 +1669,9 @@ internal class SensorStatistics : IDataReportStatisticSensor
 		#region Allowed duration in zone 0
 		if (this.mb_M_z0Status && this.mintZ0NoViolations > 0)
 		{
-			if (this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone0).AllowedDuration != null)
+			if (this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneZero).AllowedDuration != null)
 			{
-				if (this.mtimsZ0TimeExcursion >= this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone0).AllowedDuration.Value)
+				if (this.mtimsZ0TimeExcursion >= this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneZero).AllowedDuration.Value)
 				{
 					this.mb_M_z0Status = false;
 				}
@@ -1682,9 +1682,9 @@ internal class SensorStatistics : IDataReportStatisticSensor
 		#region Allowed duration in zone 1
 		if (this.mb_M_z1Status && this.mintZ1NoViolations > 0)
 		{
-			if (this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone1).AllowedDuration != null)
+			if (this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneOne).AllowedDuration != null)
 			{
-				if (this.mtimsZ1TimeExcursion >= this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone1).AllowedDuration.Value)
+				if (this.mtimsZ1TimeExcursion >= this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneOne).AllowedDuration.Value)
 				{
 					this.mb_M_z1Status = false;
 				}
@@ -1695,9 +1695,9 @@ internal class SensorStatistics : IDataReportStatisticSensor
 		#region Allowed duration in zone 2
 		if (this.mb_M_z2Status && this.mintZ2NoViolations > 0)
 		{
-			if (this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone2).AllowedDuration != null)
+			if (this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneTwo).AllowedDuration != null)
 			{
-				if (this.mtimsZ2TimeExcursion >= this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone2).AllowedDuration.Value)
+				if (this.mtimsZ2TimeExcursion >= this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneTwo).AllowedDuration.Value)
 				{
 					this.mb_M_z2Status = false;
 				}
@@ -1711,11 +1711,11 @@ internal class SensorStatistics : IDataReportStatisticSensor
 		// 20 min above plus 15 min below against an allowed 30 min fails both.
 		if (this.mb_M_z3Status
 			&& (this.mintZ3NoViolations > 0 || this.mintZ5NoViolations > 0)
-			&& this.mobjAlarmHandlingSensor.CoupledZone3And5 == CoupledZone3And5Enum.ZonesAreCoupled
-			&& this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone3).ZoneMode.Value == ZoneModeEnum.Cumulative
-			&& this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone3).AllowedDuration != null
+			&& this.mobjAlarmHandlingSensor.CoupledZone3And5 == CoupledZone3And5Enum.Yes
+			&& this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree).ZoneMode.Value == ZoneModeEnum.Cumulative
+			&& this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree).AllowedDuration != null
 			&& this.mtimsZ3TimeExcursion.Add(this.mtimsZ5TimeExcursion)
-				>= this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone3).AllowedDuration.Value)
+				>= this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree).AllowedDuration.Value)
 		{
 			this.mb_M_z3Status = this.mb_M_z5Status = false;
 		}
@@ -1723,9 +1723,9 @@ internal class SensorStatistics : IDataReportStatisticSensor
 		{
 			if (this.mb_M_z3Status && this.mintZ3NoViolations > 0)
 			{
-				if (this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone3).AllowedDuration != null)
+				if (this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree).AllowedDuration != null)
 				{
-					if (this.mtimsZ3TimeExcursion >= this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone3).AllowedDuration.Value)
+					if (this.mtimsZ3TimeExcursion >= this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree).AllowedDuration.Value)
 					{
 						this.mb_M_z3Status = false;
 					}
@@ -1734,9 +1734,9 @@ internal class SensorStatistics : IDataReportStatisticSensor
 
 			if (this.mb_M_z5Status && this.mintZ5NoViolations > 0)
 			{
-				if (this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone4).AllowedDuration != null)
+				if (this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneFive).AllowedDuration != null)
 				{
-					if (this.mtimsZ5TimeExcursion >= this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone4).AllowedDuration.Value)
+					if (this.mtimsZ5TimeExcursion >= this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneFive).AllowedDuration.Value)
 					{
 						this.mb_M_z5Status = false;
 					}
@@ -1748,9 +1748,9 @@ internal class SensorStatistics : IDataReportStatisticSensor
 		#region Allowed duration in zone 6
 		if (this.mb_M_z6Status && this.mintZ6NoViolations > 0)
 		{
-			if (this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone5).AllowedDuration != null)
+			if (this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneSix).AllowedDuration != null)
 			{
-				if (this.mtimsZ6TimeExcursion >= this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone5).AllowedDuration.Value)
+				if (this.mtimsZ6TimeExcursion >= this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneSix).AllowedDuration.Value)
 				{
 					this.mb_M_z6Status = false;
 				}
@@ -1761,9 +1761,9 @@ internal class SensorStatistics : IDataReportStatisticSensor
 		#region Allowed duration in zone 7
 		if (this.mb_M_z7Status && this.mintZ7NoViolations > 0)
 		{
-			if (this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone6).AllowedDuration != null)
+			if (this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneSeven).AllowedDuration != null)
 			{
-				if (this.mtimsZ7TimeExcursion >= this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Zone6).AllowedDuration.Value)
+				if (this.mtimsZ7TimeExcursion >= this.mobjAlarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneSeven).AllowedDuration.Value)
 				{
 					this.mb_M_z7Status = false;
 				}
@@ -1807,19 +1807,19 @@ internal class SensorStatistics : IDataReportStatisticSensor
 		switch (currentIntervalZone)
 		{
 			// Unknown appears only before the first classified point; nothing is tracked for it.
-			case IntervalZone.Unknown:
+			case IntervalZone.None:
 				{
 					break;
 				}
 
-			case IntervalZone.Zone1:
+			case IntervalZone.Zone0:
 				{
 					#region Zone 1
 					// The segment value for a threshold continues only if the previous point was
 					// already beyond that same threshold. Otherwise it restarts at one interval.
 					// For example, Zone2 then Zone1 continues Z1..Z3 and starts Z0 fresh.
 					this.ResetLastSegmentLowerZones();
-					if (previousIntervalZone == IntervalZone.Zone1)
+					if (previousIntervalZone == IntervalZone.Zone0)
 					{
 						this.mtimsZ0SegmentTimeExcursion += value;
 						this.mtimsLastSegmentZ0TimeExcursion += value;
@@ -1832,8 +1832,8 @@ internal class SensorStatistics : IDataReportStatisticSensor
 
 					switch (previousIntervalZone)
 					{
+						case IntervalZone.Zone0:
 						case IntervalZone.Zone1:
-						case IntervalZone.Zone2:
 							{
 								this.mtimsZ1SegmentTimeExcursion += value;
 								this.mtimsZ2SegmentTimeExcursion += value;
@@ -1844,7 +1844,7 @@ internal class SensorStatistics : IDataReportStatisticSensor
 								break;
 							}
 
-						case IntervalZone.Zone3:
+						case IntervalZone.Zone2:
 							{
 								this.mtimsZ1SegmentTimeExcursion = value;
 								this.mtimsZ2SegmentTimeExcursion += value;
@@ -1858,7 +1858,7 @@ internal class SensorStatistics : IDataReportStatisticSensor
 								break;
 							}
 
-						case IntervalZone.Zone4:
+						case IntervalZone.Zone3:
 							{
 								this.mtimsZ1SegmentTimeExcursion = value;
 								this.mtimsZ2SegmentTimeExcursion = value;
@@ -1869,11 +1869,11 @@ internal class SensorStatistics : IDataReportStatisticSensor
 								break;
 							}
 
-						case IntervalZone.Unknown:
+						case IntervalZone.None:
+						case IntervalZone.Zone4:
 						case IntervalZone.Zone5:
 						case IntervalZone.Zone6:
 						case IntervalZone.Zone7:
-						case IntervalZone.Zone8:
 							{
 								this.mtimsZ1SegmentTimeExcursion = value;
 								this.mtimsZ2SegmentTimeExcursion = value;
@@ -1938,12 +1938,12 @@ internal class SensorStatistics : IDataReportStatisticSensor
 					#endregion
 				}
 
-			case IntervalZone.Zone2:
+			case IntervalZone.Zone1:
 				{
 					#region Zone 2
 					this.ResetLastSegmentLowerZones();
 					this.mtimsLastSegmentZ0TimeExcursion = TimeSpan.Zero;
-					if (previousIntervalZone == IntervalZone.Zone2 || previousIntervalZone == IntervalZone.Zone1)
+					if (previousIntervalZone == IntervalZone.Zone1 || previousIntervalZone == IntervalZone.Zone0)
 					{
 						this.mtimsZ1SegmentTimeExcursion += value;
 						this.mtimsLastSegmentZ1TimeExcursion += value;
@@ -1956,9 +1956,9 @@ internal class SensorStatistics : IDataReportStatisticSensor
 
 					switch (previousIntervalZone)
 					{
+						case IntervalZone.Zone0:
 						case IntervalZone.Zone1:
 						case IntervalZone.Zone2:
-						case IntervalZone.Zone3:
 							{
 								this.mtimsZ2SegmentTimeExcursion += value;
 								this.mtimsZ3SegmentTimeExcursion += value;
@@ -1967,7 +1967,7 @@ internal class SensorStatistics : IDataReportStatisticSensor
 								break;
 							}
 
-						case IntervalZone.Zone4:
+						case IntervalZone.Zone3:
 							{
 								this.mtimsZ2SegmentTimeExcursion = value;
 								this.mtimsZ3SegmentTimeExcursion += value;
@@ -1976,11 +1976,11 @@ internal class SensorStatistics : IDataReportStatisticSensor
 								break;
 							}
 
-						case IntervalZone.Unknown:
+						case IntervalZone.None:
+						case IntervalZone.Zone4:
 						case IntervalZone.Zone5:
 						case IntervalZone.Zone6:
 						case IntervalZone.Zone7:
-						case IntervalZone.Zone8:
 							{
 								this.mtimsZ2SegmentTimeExcursion = value;
 								this.mtimsZ3SegmentTimeExcursion = value;
@@ -2027,15 +2027,15 @@ internal class SensorStatistics : IDataReportStatisticSensor
 					#endregion
 				}
 
-			case IntervalZone.Zone3:
+			case IntervalZone.Zone2:
 				{
 					#region Zone 3
 					this.ResetLastSegmentLowerZones();
 					this.mtimsLastSegmentZ0TimeExcursion = TimeSpan.Zero;
 					this.mtimsLastSegmentZ1TimeExcursion = TimeSpan.Zero;
-					if (previousIntervalZone == IntervalZone.Zone1
-						|| previousIntervalZone == IntervalZone.Zone2
-						|| previousIntervalZone == IntervalZone.Zone3)
+					if (previousIntervalZone == IntervalZone.Zone0
+						|| previousIntervalZone == IntervalZone.Zone1
+						|| previousIntervalZone == IntervalZone.Zone2)
 					{
 						this.mtimsZ2SegmentTimeExcursion += value;
 						this.mtimsLastSegmentZ2TimeExcursion += value;
@@ -2048,21 +2048,21 @@ internal class SensorStatistics : IDataReportStatisticSensor
 
 					switch (previousIntervalZone)
 					{
+						case IntervalZone.Zone0:
 						case IntervalZone.Zone1:
 						case IntervalZone.Zone2:
 						case IntervalZone.Zone3:
-						case IntervalZone.Zone4:
 							{
 								this.mtimsZ3SegmentTimeExcursion += value;
 								this.mtimsLastSegmentZ3TimeExcursion += value;
 								break;
 							}
 
-						case IntervalZone.Unknown:
+						case IntervalZone.None:
+						case IntervalZone.Zone4:
 						case IntervalZone.Zone5:
 						case IntervalZone.Zone6:
 						case IntervalZone.Zone7:
-						case IntervalZone.Zone8:
 							{
 								this.mtimsZ3SegmentTimeExcursion = value;
 								this.mtimsLastSegmentZ3TimeExcursion = value;
@@ -2097,17 +2097,17 @@ internal class SensorStatistics : IDataReportStatisticSensor
 					#endregion
 				}
 
-			case IntervalZone.Zone4:
+			case IntervalZone.Zone3:
 				{
 					#region Zone 4
 					this.ResetLastSegmentLowerZones();
 					this.mtimsLastSegmentZ0TimeExcursion = TimeSpan.Zero;
 					this.mtimsLastSegmentZ1TimeExcursion = TimeSpan.Zero;
 					this.mtimsLastSegmentZ2TimeExcursion = TimeSpan.Zero;
-					if (previousIntervalZone == IntervalZone.Zone1
+					if (previousIntervalZone == IntervalZone.Zone0
+						|| previousIntervalZone == IntervalZone.Zone1
 						|| previousIntervalZone == IntervalZone.Zone2
-						|| previousIntervalZone == IntervalZone.Zone3
-						|| previousIntervalZone == IntervalZone.Zone4)
+						|| previousIntervalZone == IntervalZone.Zone3)
 					{
 						this.mtimsZ3SegmentTimeExcursion += value;
 						this.mtimsLastSegmentZ3TimeExcursion += value;
@@ -2131,7 +2131,7 @@ internal class SensorStatistics : IDataReportStatisticSensor
 					#endregion
 				}
 
-			case IntervalZone.Zone5:
+			case IntervalZone.Zone4:
 				{
 					#region Zone 5
 					// Entering the range closes every excursion, so all running and last-segment
@@ -2150,7 +2150,7 @@ internal class SensorStatistics : IDataReportStatisticSensor
 					#endregion
 				}
 
-			case IntervalZone.Zone6:
+			case IntervalZone.Zone5:
 				{
 					#region Zone 6
 					this.ResetLastSegmentUpperZones();
@@ -2158,9 +2158,9 @@ internal class SensorStatistics : IDataReportStatisticSensor
 					// deeper lower bands are closed.
 					this.mtimsLastSegmentZ7TimeExcursion = TimeSpan.Zero;
 					this.mtimsLastSegmentZ6TimeExcursion = TimeSpan.Zero;
-					if (previousIntervalZone == IntervalZone.Zone6
-						|| previousIntervalZone == IntervalZone.Zone7
-						|| previousIntervalZone == IntervalZone.Zone8)
+					if (previousIntervalZone == IntervalZone.Zone5
+						|| previousIntervalZone == IntervalZone.Zone6
+						|| previousIntervalZone == IntervalZone.Zone7)
 					{
 						this.mtimsZ5SegmentTimeExcursion += value;
 						this.mtimsLastSegmentZ5TimeExcursion += value;
@@ -2187,12 +2187,12 @@ internal class SensorStatistics : IDataReportStatisticSensor
 					#endregion
 				}
 
-			case IntervalZone.Zone7:
+			case IntervalZone.Zone6:
 				{
 					#region Zone 7
 					this.ResetLastSegmentUpperZones();
 					this.mtimsLastSegmentZ7TimeExcursion = TimeSpan.Zero;
-					if (previousIntervalZone == IntervalZone.Zone7 || previousIntervalZone == IntervalZone.Zone8)
+					if (previousIntervalZone == IntervalZone.Zone6 || previousIntervalZone == IntervalZone.Zone7)
 					{
 						this.mtimsZ6SegmentTimeExcursion += value;
 						this.mtimsLastSegmentZ6TimeExcursion += value;
@@ -2205,21 +2205,21 @@ internal class SensorStatistics : IDataReportStatisticSensor
 
 					switch (previousIntervalZone)
 					{
-						case IntervalZone.Unknown:
+						case IntervalZone.None:
+						case IntervalZone.Zone0:
 						case IntervalZone.Zone1:
 						case IntervalZone.Zone2:
 						case IntervalZone.Zone3:
 						case IntervalZone.Zone4:
-						case IntervalZone.Zone5:
 							{
 								this.mtimsZ5SegmentTimeExcursion = value;
 								this.mtimsLastSegmentZ5TimeExcursion = value;
 								break;
 							}
 
+						case IntervalZone.Zone5:
 						case IntervalZone.Zone6:
 						case IntervalZone.Zone7:
-						case IntervalZone.Zone8:
 							{
 								this.mtimsZ5SegmentTimeExcursion += value;
 								this.mtimsLastSegmentZ5TimeExcursion += value;
@@ -2256,11 +2256,11 @@ internal class SensorStatistics : IDataReportStatisticSensor
 					#endregion
 				}
 
-			case IntervalZone.Zone8:
+			case IntervalZone.Zone7:
 				{
 					#region Zone 8
 					this.ResetLastSegmentUpperZones();
-					if (previousIntervalZone == IntervalZone.Zone8)
+					if (previousIntervalZone == IntervalZone.Zone7)
 					{
 						this.mtimsZ7SegmentTimeExcursion += value;
 						this.mtimsLastSegmentZ7TimeExcursion += value;
@@ -2273,12 +2273,12 @@ internal class SensorStatistics : IDataReportStatisticSensor
 
 					switch (previousIntervalZone)
 					{
-						case IntervalZone.Unknown:
+						case IntervalZone.None:
+						case IntervalZone.Zone0:
 						case IntervalZone.Zone1:
 						case IntervalZone.Zone2:
 						case IntervalZone.Zone3:
 						case IntervalZone.Zone4:
-						case IntervalZone.Zone5:
 							{
 								this.mtimsZ5SegmentTimeExcursion = value;
 								this.mtimsZ6SegmentTimeExcursion = value;
@@ -2287,7 +2287,7 @@ internal class SensorStatistics : IDataReportStatisticSensor
 								break;
 							}
 
-						case IntervalZone.Zone6:
+						case IntervalZone.Zone5:
 							{
 								// Coming from Zone6 continues the Z5 excursion but starts a new Z6
 								// excursion.
@@ -2298,8 +2298,8 @@ internal class SensorStatistics : IDataReportStatisticSensor
 								break;
 							}
 
+						case IntervalZone.Zone6:
 						case IntervalZone.Zone7:
-						case IntervalZone.Zone8:
 							{
 								this.mtimsZ5SegmentTimeExcursion += value;
 								this.mtimsZ6SegmentTimeExcursion += value;

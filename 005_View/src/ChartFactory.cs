@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using FENRETOR.Viewer.Common;
+using FENRETOR.Viewer.View;
 using System.Drawing.Drawing2D;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinTree;
@@ -10,16 +11,16 @@ static class ChartFactory
     /// <summary>
     /// The legend parameter is not used when choosing or building the chart.
     /// </summary>
-    public static ChartControlBase CreateChart(Stage stage, IModel model, IController controller, LegendTablePanel legend, ChartWorkspace workspace)
+    public static ChartControlBase Create(Stage stage, IModel model, IController controller, LegendTablePanel legend, ChartWorkspace workspace)
     {
 
-        // Only MINMAX and POINT have a chart; the min/max view gets a date-time axis, the point
-        // view a ticks axis.
+        // Only the first and the second stage have a chart; the first (standard) view gets a date-time axis, the second
+        // (overlay) view a ticks axis.
         switch (stage)
         {
-            case Stage.MINMAX:
+            case Stage.First:
                 return new DateTimeAxis(model, controller, workspace);
-            case Stage.POINT:
+            case Stage.Second:
                 return new TicksAxis(model, controller, workspace);
             default:
                 // Any other stage is a programming error, so fail loudly rather than return null.
@@ -27,17 +28,17 @@ static class ChartFactory
         }
     }
 
-    public static LegendTablePanel CreateLegend(Stage stage, IModel model, IController controller, ChartWorkspace workspace)
+    public static LegendTablePanel Create(Stage stage, IModel model, IController controller, ChartWorkspace workspace)
     {
 
         // Keep these cases in step with CreateChart so each stage gets a matching chart and
         // legend.
         switch (stage)
         {
-            case Stage.MINMAX:
-                return new MinMaxLegendTablePanel(model, controller, workspace);
-            case Stage.POINT:
-                return new PointLegendTablePanel(model, controller, workspace);
+            case Stage.First:
+                return new CursorTableBuilder(model, controller, workspace);
+            case Stage.Second:
+                return new CursorFileTableBuilder(model, controller, workspace);
             default:
                 throw new InvalidOperationException(DynamicProxyLoader.LookupString(27210));
         }

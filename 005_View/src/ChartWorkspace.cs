@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using C1.Win.C1SuperTooltip;
 using FENRETOR.Libero.DataConverter;
 using FENRETOR.Viewer.Common;
+using FENRETOR.Viewer.View;
 
 internal partial class ChartWorkspace : System.Windows.Forms.UserControl
 {
@@ -228,8 +229,8 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
 
     internal void CreateChartControls()
     {
-        this.LegendTable = ChartFactory.Create(Stage.Standard, this.m_Model, this.m_Controller, this);
-        this.ChartControl = ChartFactory.Create(Stage.Standard, this.m_Model, this.m_Controller, this.m_LegendTable, this);
+        this.LegendTable = ChartFactory.Create(Stage.First, this.m_Model, this.m_Controller, this);
+        this.ChartControl = ChartFactory.Create(Stage.First, this.m_Model, this.m_Controller, this.m_LegendTable, this);
         this.m_Chart.SendToBack();
     }
 
@@ -1969,6 +1970,18 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         this.m_PictureBox.Refresh();
     }
 
+    /// <summary>
+    /// Moves the preview of a new marker label to the mouse, kept within the plot area and the
+    /// margin above it where labels may stand.
+    /// </summary>
+    private void UpdateNewMarkerLabelPosition(MouseEventArgs e)
+    {
+        Point location = this.m_Chart.ClampToPlotAreaWithMargin(e.Location, this.GetLabelRadius());
+        this.m_NewLabelX = location.X;
+        this.m_NewLabelY = location.Y;
+        this.m_PictureBox.Refresh();
+    }
+
     private void UpdateSelection(MouseEventArgs e)
     {
         Point location = this.m_Chart.ClampToPlotArea(e.Location);
@@ -2625,17 +2638,17 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         switch (this.m_Model.MultiGraphSetting)
         {
             case MultiGraphSettingEnum.Join:
-                this.LegendTable = ChartFactory.Create(Stage.Standard, this.m_Model, this.m_Controller, this);
-                this.ChartControl = ChartFactory.Create(Stage.Standard, this.m_Model, this.m_Controller, this.m_LegendTable, this);
+                this.LegendTable = ChartFactory.Create(Stage.First, this.m_Model, this.m_Controller, this);
+                this.ChartControl = ChartFactory.Create(Stage.First, this.m_Model, this.m_Controller, this.m_LegendTable, this);
                 break;
             case MultiGraphSettingEnum.Overlay:
-                this.LegendTable = ChartFactory.Create(Stage.Overlay, this.m_Model, this.m_Controller, this);
-                this.ChartControl = ChartFactory.Create(Stage.Overlay, this.m_Model, this.m_Controller, this.m_LegendTable, this);
+                this.LegendTable = ChartFactory.Create(Stage.Second, this.m_Model, this.m_Controller, this);
+                this.ChartControl = ChartFactory.Create(Stage.Second, this.m_Model, this.m_Controller, this.m_LegendTable, this);
                 break;
             case MultiGraphSettingEnum.Separate:
             default:
-                this.LegendTable = ChartFactory.Create(Stage.Standard, this.m_Model, this.m_Controller, this);
-                this.ChartControl = ChartFactory.Create(Stage.Standard, this.m_Model, this.m_Controller, this.m_LegendTable, this);
+                this.LegendTable = ChartFactory.Create(Stage.First, this.m_Model, this.m_Controller, this);
+                this.ChartControl = ChartFactory.Create(Stage.First, this.m_Model, this.m_Controller, this.m_LegendTable, this);
                 break;
         }
         this.m_Chart.RedrawAllSeries(1d);
@@ -2880,7 +2893,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
 
     private void OnLegendChanged(object sender, LegendChangedEventArgs e)
     {
-        this.InteractionMode = e.State;
+        this.InteractionMode = e.Selection;
     }
 
     private void OnChartImageCreated(object sender, ChartImageEventArgs e)

@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Collections.Generic;
 
 using FENRETOR.Viewer.Common;
+using FENRETOR.Viewer.View;
 
 using C1.Win.C1Chart;
 

@@ -33,6 +33,10 @@ namespace Infragistics.Win.UltraWinTree
 		/// <summary>
 		/// Indicates that an element can be resized in the horizontal and vertical direction simultanously
 		/// </summary>
-		Diagnonal = 2
+		Diagnonal = 2,
+
+		LeftRight = Horizontal,
+		UpDown = Vertical,
+		Both = Diagnonal
 	}
 }

@@ -23,7 +23,7 @@ namespace Infragistics.Win.UltraWinTree
 {
 	#region UltraTree Class
 
-	public partial class UltraTree : Infragistics.Win.UltraWinTree.UltraControlBase, 
+	public partial class UltraTree : Infragistics.Win.UltraControlBase, 
 		Infragistics.Shared.IUltraLicensedComponent
 	{
 		#region SetActiveCellHelper

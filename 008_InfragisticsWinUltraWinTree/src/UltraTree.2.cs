@@ -82,7 +82,6 @@ namespace Infragistics.Win.UltraWinTree
 
 		private Color imageTransparentColor = System.Drawing.Color.Empty;
 
-		private int metricsVersion = 1;
 
 
 

@@ -312,7 +312,7 @@ namespace Infragistics.Win.UltraWinTree
 		/// Called when one of this object's properties has been changed.
 		/// </summary>
 		/// <param name="e">Event args describing the change</param>
-		protected override void OnPropertyChanged(PropertyChangedEventArgs e) 
+		protected override void OnPropertyChanged(Infragistics.Win.PropertyChangedEventArgs e) 
 		{
 			// Set while the control updates itself, so internal changes do not trigger layout work
 			// or reach base listeners.

@@ -80,7 +80,6 @@ namespace Infragistics.Win.UltraWinTree
 		private ScrollbarControl scrollbarControl;
 		private TreeKeyActionMappings keyActionMappings;
 		private UltraTreeNode topNode;
-		internal LabelEditNodeBase labelEditNode;
 		private TreeEventManager eventManager;
 		private HybridDictionary treeNodeKeys;
 		private bool initializing;
@@ -99,12 +98,8 @@ namespace Infragistics.Win.UltraWinTree
 		private bool isScrollingVertically;
 		private bool isOnNodePropertyEditor;
 		private bool isInExternalDragDropOperation;
-		private EditorWithText defaultEditor;
-		private UltraTreeEditorOwner editorOwner;
 		private bool inBeginEdit;
-		private bool inEndEdit;
 		private UltraTreeNode showingTipForNode;
-		private bool isDeserializing;
 		private System.Windows.Forms.Timer mouseDownTimer;
 		private WeakReference editorControlForm;
 		private bool hasPainted;

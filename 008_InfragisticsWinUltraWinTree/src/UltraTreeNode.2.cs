@@ -71,7 +71,7 @@ namespace Infragistics.Win.UltraWinTree
 
             if (resolutionOrderInfo.UseControlInfo)
             {
-                Infragistics.Win.Override nodesOverride = this.GetNodesOverride();
+                Override nodesOverride = this.GetNodesOverride();
 
                 if (this.HasOverride && this.Override.HasLabelEditAppearance)
                     this.Override.LabelEditAppearance.MergeData(ref appData, ref requestedProps);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Runtime.Serialization;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;

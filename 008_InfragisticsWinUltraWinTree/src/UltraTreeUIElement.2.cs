@@ -18,7 +18,7 @@ namespace Infragistics.Win.UltraWinTree
 	/// specialized object model.
 	/// </para>
 	/// </remarks>
-	public class UltraTreeUIElement : ControlUIElementBase
+	public partial class UltraTreeUIElement : ControlUIElementBase
 	{
 		#region Private Vars
 

@@ -13,6 +13,7 @@ using System.Globalization;
 using System.Security.Permissions;
 using System.Collections.Generic;
 using System.Threading;
+using Infragistics.Shared;
 
 namespace Infragistics.Win.UltraWinTree
 {

@@ -44,7 +44,8 @@ namespace FENRETOR.Libero.SmartStart
         {
             commandLine = args;
             InitializeComponent();
-            queryCancelAutoPlayID = FormApplication.NativeMethods.RegisterWindowMessage("QueryCancelAutoPlay");
+            try { queryCancelAutoPlayID = FormApplication.NativeMethods.RegisterWindowMessage("QueryCancelAutoPlay"); }
+            catch (EntryPointNotFoundException) { } // a host without user32 has no AutoPlay to cancel
         }
 
         public enum ContextMenuType
@@ -94,6 +95,7 @@ namespace FENRETOR.Libero.SmartStart
             if (!LoadConfigurationProfile())
             {
                 System.Windows.Forms.Application.Exit();
+                System.Environment.Exit(System.Environment.ExitCode); // where Application.Exit does not raise FormClosed (Mono)
             }
             if (commandLine.IsUsed)
             {
@@ -118,7 +120,7 @@ namespace FENRETOR.Libero.SmartStart
 
             FormAbout frmAbout = new FormAbout();
             frmAbout.LicenseNumber = licNumber;
-            frmAbout.ShowDialog();
+            frmAbout.ShowDialog(); frmAbout.Dispose(); // a dialog left undisposed breaks Mono's finalizers at exit
         }
 
         private System.Drawing.Bitmap GetItemIcon(SmartStartItem ItemData)
@@ -163,11 +165,12 @@ namespace FENRETOR.Libero.SmartStart
                 formPassword.Header = this.Text;
                 formPassword.PasswordInfo = ResourceApplication.ApplicationPasswordProtected;
 
-                formPassword.ShowDialog();
+                formPassword.ShowDialog(); formPassword.Dispose(); // a dialog left undisposed breaks Mono's finalizers at exit
                 if (formPassword.DialogResult != DialogResult.OK)
                 {
                     System.Environment.ExitCode = 50;
                     System.Windows.Forms.Application.Exit();
+                    System.Environment.Exit(System.Environment.ExitCode); // where Application.Exit does not raise FormClosed (Mono)
                 }
             }
 
@@ -177,6 +180,7 @@ namespace FENRETOR.Libero.SmartStart
                 MessageBox.Show(ResourceApplication.ApplicationExpired, ResourceApplication.LiberoSmartStart, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 System.Environment.ExitCode = 51;
                 System.Windows.Forms.Application.Exit();
+                System.Environment.Exit(System.Environment.ExitCode); // where Application.Exit does not raise FormClosed (Mono)
             }
         }
 
@@ -253,10 +257,12 @@ namespace FENRETOR.Libero.SmartStart
                 if (!LoadSmartStartProfile())
                 {
                     System.Windows.Forms.Application.Exit();
+                    System.Environment.Exit(System.Environment.ExitCode); // where Application.Exit does not raise FormClosed (Mono)
                 }
                 if (!LoadConfigurationProfile())
                 {
                     System.Windows.Forms.Application.Exit();
+                    System.Environment.Exit(System.Environment.ExitCode); // where Application.Exit does not raise FormClosed (Mono)
                 }
             }
             else
@@ -299,10 +305,10 @@ namespace FENRETOR.Libero.SmartStart
                 switch (CmdParameter.ToUpper())
                 {
                     case "APPLY":
-                        smartStartProfile.Items[0].StartMode = SmartStartItem.StartModeEnum.NewConfiguration;
+                        smartStartProfile.Items[0].StartMode = SmartStartItem.StartModeEnum.ApplyProfile;
                         break;
                     default:
-                        smartStartProfile.Items[0].StartMode = SmartStartItem.StartModeEnum.CopyFromDevice;
+                        smartStartProfile.Items[0].StartMode = SmartStartItem.StartModeEnum.Restart;
                         break;
                 }
 
@@ -356,6 +362,7 @@ namespace FENRETOR.Libero.SmartStart
                 if (!LoadConfigurationProfile())
                 {
                     System.Windows.Forms.Application.Exit();
+                    System.Environment.Exit(System.Environment.ExitCode); // where Application.Exit does not raise FormClosed (Mono)
                 }
 
                 if (commandLine.Argument.ContainsKey("PDFTITLEACCESS"))
@@ -376,7 +383,7 @@ namespace FENRETOR.Libero.SmartStart
                         smartStartProfile.Items[0].EditModeReportTitle = SmartStartItem.EditModeType.AddOnly;
                         break;
                     default:
-                        smartStartProfile.Items[0].EditModeReportTitle = SmartStartItem.EditModeType.ReadOnly;
+                        smartStartProfile.Items[0].EditModeReportTitle = SmartStartItem.EditModeType.NoAccess;
                         break;
                 }
 
@@ -398,7 +405,7 @@ namespace FENRETOR.Libero.SmartStart
                         smartStartProfile.Items[0].EditModeFilename = SmartStartItem.EditModeType.AddOnly;
                         break;
                     default:
-                        smartStartProfile.Items[0].EditModeFilename = SmartStartItem.EditModeType.ReadOnly;
+                        smartStartProfile.Items[0].EditModeFilename = SmartStartItem.EditModeType.NoAccess;
                         break;
                 }
 
@@ -420,7 +427,7 @@ namespace FENRETOR.Libero.SmartStart
                         smartStartProfile.Items[0].EditModeInfoLine3 = SmartStartItem.EditModeType.AddOnly;
                         break;
                     default:
-                        smartStartProfile.Items[0].EditModeInfoLine3 = SmartStartItem.EditModeType.ReadOnly;
+                        smartStartProfile.Items[0].EditModeInfoLine3 = SmartStartItem.EditModeType.NoAccess;
                         break;
                 }
 
@@ -442,7 +449,7 @@ namespace FENRETOR.Libero.SmartStart
                         smartStartProfile.Items[0].EditModeInfoLine4 = SmartStartItem.EditModeType.AddOnly;
                         break;
                     default:
-                        smartStartProfile.Items[0].EditModeInfoLine4 = SmartStartItem.EditModeType.ReadOnly;
+                        smartStartProfile.Items[0].EditModeInfoLine4 = SmartStartItem.EditModeType.NoAccess;
                         break;
                 }
 
@@ -464,7 +471,7 @@ namespace FENRETOR.Libero.SmartStart
                         smartStartProfile.Items[0].EditModeInfoLine5 = SmartStartItem.EditModeType.AddOnly;
                         break;
                     default:
-                        smartStartProfile.Items[0].EditModeInfoLine5 = SmartStartItem.EditModeType.ReadOnly;
+                        smartStartProfile.Items[0].EditModeInfoLine5 = SmartStartItem.EditModeType.NoAccess;
                         break;
                 }
 
@@ -486,7 +493,7 @@ namespace FENRETOR.Libero.SmartStart
                         smartStartProfile.Items[0].EditModeInfoLine6 = SmartStartItem.EditModeType.AddOnly;
                         break;
                     default:
-                        smartStartProfile.Items[0].EditModeInfoLine6 = SmartStartItem.EditModeType.ReadOnly;
+                        smartStartProfile.Items[0].EditModeInfoLine6 = SmartStartItem.EditModeType.NoAccess;
                         break;
                 }
 
@@ -508,7 +515,7 @@ namespace FENRETOR.Libero.SmartStart
                         smartStartProfile.Items[0].EditModeInfoLine7 = SmartStartItem.EditModeType.AddOnly;
                         break;
                     default:
-                        smartStartProfile.Items[0].EditModeInfoLine7 = SmartStartItem.EditModeType.ReadOnly;
+                        smartStartProfile.Items[0].EditModeInfoLine7 = SmartStartItem.EditModeType.NoAccess;
                         break;
                 }
 
@@ -530,7 +537,7 @@ namespace FENRETOR.Libero.SmartStart
                         smartStartProfile.Items[0].EditModeInfoLine8 = SmartStartItem.EditModeType.AddOnly;
                         break;
                     default:
-                        smartStartProfile.Items[0].EditModeInfoLine8 = SmartStartItem.EditModeType.ReadOnly;
+                        smartStartProfile.Items[0].EditModeInfoLine8 = SmartStartItem.EditModeType.NoAccess;
                         break;
                 }
 
@@ -552,7 +559,7 @@ namespace FENRETOR.Libero.SmartStart
                         smartStartProfile.Items[0].EditModeInfoField1 = SmartStartItem.EditModeType.AddOnly;
                         break;
                     default:
-                        smartStartProfile.Items[0].EditModeInfoField1 = SmartStartItem.EditModeType.ReadOnly;
+                        smartStartProfile.Items[0].EditModeInfoField1 = SmartStartItem.EditModeType.NoAccess;
                         break;
                 }
 
@@ -574,7 +581,7 @@ namespace FENRETOR.Libero.SmartStart
                         smartStartProfile.Items[0].EditModeInfoField2 = SmartStartItem.EditModeType.AddOnly;
                         break;
                     default:
-                        smartStartProfile.Items[0].EditModeInfoField2 = SmartStartItem.EditModeType.ReadOnly;
+                        smartStartProfile.Items[0].EditModeInfoField2 = SmartStartItem.EditModeType.NoAccess;
                         break;
                 }
 
@@ -596,7 +603,7 @@ namespace FENRETOR.Libero.SmartStart
                         smartStartProfile.Items[0].EditModeInfoField3 = SmartStartItem.EditModeType.AddOnly;
                         break;
                     default:
-                        smartStartProfile.Items[0].EditModeInfoField3 = SmartStartItem.EditModeType.ReadOnly;
+                        smartStartProfile.Items[0].EditModeInfoField3 = SmartStartItem.EditModeType.NoAccess;
                         break;
                 }
 
@@ -618,7 +625,7 @@ namespace FENRETOR.Libero.SmartStart
                         smartStartProfile.Items[0].EditModeInfoField4 = SmartStartItem.EditModeType.AddOnly;
                         break;
                     default:
-                        smartStartProfile.Items[0].EditModeInfoField4 = SmartStartItem.EditModeType.ReadOnly;
+                        smartStartProfile.Items[0].EditModeInfoField4 = SmartStartItem.EditModeType.NoAccess;
                         break;
                 }
 
@@ -640,7 +647,7 @@ namespace FENRETOR.Libero.SmartStart
                         smartStartProfile.Items[0].EditModeInfoField5 = SmartStartItem.EditModeType.AddOnly;
                         break;
                     default:
-                        smartStartProfile.Items[0].EditModeInfoField5 = SmartStartItem.EditModeType.ReadOnly;
+                        smartStartProfile.Items[0].EditModeInfoField5 = SmartStartItem.EditModeType.NoAccess;
                         break;
                 }
 
@@ -662,7 +669,7 @@ namespace FENRETOR.Libero.SmartStart
                         smartStartProfile.Items[0].EditModeInfoField6 = SmartStartItem.EditModeType.AddOnly;
                         break;
                     default:
-                        smartStartProfile.Items[0].EditModeInfoField6 = SmartStartItem.EditModeType.ReadOnly;
+                        smartStartProfile.Items[0].EditModeInfoField6 = SmartStartItem.EditModeType.NoAccess;
                         break;
                 }
 
@@ -684,7 +691,7 @@ namespace FENRETOR.Libero.SmartStart
                         smartStartProfile.Items[0].EditModeInfoField7 = SmartStartItem.EditModeType.AddOnly;
                         break;
                     default:
-                        smartStartProfile.Items[0].EditModeInfoField7 = SmartStartItem.EditModeType.ReadOnly;
+                        smartStartProfile.Items[0].EditModeInfoField7 = SmartStartItem.EditModeType.NoAccess;
                         break;
                 }
 
@@ -706,7 +713,7 @@ namespace FENRETOR.Libero.SmartStart
                         smartStartProfile.Items[0].EditModeInfoField8 = SmartStartItem.EditModeType.AddOnly;
                         break;
                     default:
-                        smartStartProfile.Items[0].EditModeInfoField8 = SmartStartItem.EditModeType.ReadOnly;
+                        smartStartProfile.Items[0].EditModeInfoField8 = SmartStartItem.EditModeType.NoAccess;
                         break;
                 }
 
@@ -728,7 +735,7 @@ namespace FENRETOR.Libero.SmartStart
                         smartStartProfile.Items[0].EditModeHiddenLine1 = SmartStartItem.EditModeType.AddOnly;
                         break;
                     default:
-                        smartStartProfile.Items[0].EditModeHiddenLine1 = SmartStartItem.EditModeType.ReadOnly;
+                        smartStartProfile.Items[0].EditModeHiddenLine1 = SmartStartItem.EditModeType.NoAccess;
                         break;
                 }
 
@@ -750,7 +757,7 @@ namespace FENRETOR.Libero.SmartStart
                         smartStartProfile.Items[0].EditModeHiddenLine2 = SmartStartItem.EditModeType.AddOnly;
                         break;
                     default:
-                        smartStartProfile.Items[0].EditModeHiddenLine2 = SmartStartItem.EditModeType.ReadOnly;
+                        smartStartProfile.Items[0].EditModeHiddenLine2 = SmartStartItem.EditModeType.NoAccess;
                         break;
                 }
 
@@ -993,7 +1000,7 @@ namespace FENRETOR.Libero.SmartStart
 
             SourceText = SourceText.Replace("%ProfileID%", CurrentDevice.Configuration.Advanced.ProfileID);
 
-            if (CurrentDevice.IsSupported(LiberoDataset.Functionality.ProfileIdAndChecksum))
+            if (CurrentDevice.IsSupported(LiberoDataset.Functionality.ChecksumCalculation))
             {
                 SourceText = SourceText.Replace("%ProfileChecksum%", CurrentDevice.Status.ProfileChecksum.ToString("#'.'000'.'000'.'000").Trim(new char[] { '.' }));
             }
@@ -1041,21 +1048,21 @@ namespace FENRETOR.Libero.SmartStart
 
             switch (smartStartProfile.ConfigurationReport.PathMode)
             {
-                case SmartStartConfReport.PathModeType.UserPersonalDir:
+                case SmartStartConfReport.PathModeType.MyDocuments:
                     ReportPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
                     if (!ReportPath.EndsWith("\\"))
                     {
                         ReportPath = ReportPath + "\\";
                     }
                     return ReportPath;
-                case SmartStartConfReport.PathModeType.UserDesktop:
+                case SmartStartConfReport.PathModeType.Desktop:
                     ReportPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                     if (!ReportPath.EndsWith("\\"))
                     {
                         ReportPath = ReportPath + "\\";
                     }
                     return ReportPath;
-                case SmartStartConfReport.PathModeType.Custom:
+                case SmartStartConfReport.PathModeType.SetPath:
                     ReportPath = smartStartProfile.ConfigurationReport.Path;
                     if (!ReportPath.EndsWith("\\"))
                     {
@@ -1128,15 +1135,15 @@ namespace FENRETOR.Libero.SmartStart
                 System.Environment.ExitCode = (int)FENRETOR.Libero.SmartStart.ExitCodes.SettingsNotFound;
                 return false;
             }
-            switch (FENRETOR.Libero.Dataset.LiberoSmartStartProfile.LoadProfile(currentSettingsFile, ref smartStartProfile))
+            switch (FENRETOR.Libero.Dataset.LiberoSmartStartProfile.LoadProfile(currentSettingsFile, out smartStartProfile))
             {
-                case ProfileDefinition.OpenResult.NotSupported:
+                case ProfileDefinition.OpenResult.VersionError:
                     System.Environment.ExitCode = (int)FENRETOR.Libero.SmartStart.ExitCodes.SettingsIncompatible;
                     return false;
-                case ProfileDefinition.OpenResult.Protected:
+                case ProfileDefinition.OpenResult.ChecksumError:
                     System.Environment.ExitCode = (int)FENRETOR.Libero.SmartStart.ExitCodes.SettingsDecryptError;
                     return false;
-                case ProfileDefinition.OpenResult.FileIncorrect:
+                case ProfileDefinition.OpenResult.ReadError:
                     System.Environment.ExitCode = (int)FENRETOR.Libero.SmartStart.ExitCodes.SettingsIncompatible;
                     return false;
                 default:
@@ -1165,7 +1172,7 @@ namespace FENRETOR.Libero.SmartStart
             lastSettings = new RememberSettings();
 
 
-            if (smartStartProfile.Items[selectedItem].StartMode == SmartStartItem.StartModeEnum.NewConfiguration)
+            if (smartStartProfile.Items[selectedItem].StartMode == SmartStartItem.StartModeEnum.ApplyProfile)
             {
                 if (!smartStartProfile.Items[selectedItem].ConfigurationProfile.Contains(@"\"))
                 {
@@ -1179,17 +1186,17 @@ namespace FENRETOR.Libero.SmartStart
                     return false;
                 }
 
-                switch (FENRETOR.Libero.Dataset.LiberoConfigurationProfile.LoadProfile(smartStartProfile.Items[selectedItem].ConfigurationProfile, ref newConfiguration))
+                switch (FENRETOR.Libero.Dataset.LiberoConfigurationProfile.LoadProfile(smartStartProfile.Items[selectedItem].ConfigurationProfile, out newConfiguration))
                 {
-                    case ProfileDefinition.OpenResult.Protected:
+                    case ProfileDefinition.OpenResult.ChecksumError:
                         System.Windows.Forms.Cursor.Current = Cursors.Default;
                         System.Environment.ExitCode = (int)FENRETOR.Libero.SmartStart.ExitCodes.ConfigProfileDecryptError;
                         return false;
-                    case ProfileDefinition.OpenResult.NotSupported:
+                    case ProfileDefinition.OpenResult.VersionError:
                         System.Windows.Forms.Cursor.Current = Cursors.Default;
                         System.Environment.ExitCode = (int)FENRETOR.Libero.SmartStart.ExitCodes.ConfigProfileIncompatible;
                         return false;
-                    case ProfileDefinition.OpenResult.FileIncorrect:
+                    case ProfileDefinition.OpenResult.ReadError:
                         System.Windows.Forms.Cursor.Current = Cursors.Default;
                         System.Environment.ExitCode = (int)FENRETOR.Libero.SmartStart.ExitCodes.ConfigProfileIncompatible;
                         return false;
@@ -1253,17 +1260,17 @@ namespace FENRETOR.Libero.SmartStart
                 CurrentDevice.DriveLetter = driveLetters[0];
                 if (CurrentDevice.LiberoCxRead())
                 {
-                    CurrentDevice.deviceModel = LiberoDataset.DeviceModelType.CX;
+                    CurrentDevice.deviceModel = LiberoDataset.DeviceModelType.Cx;
                     long OriginalID = CurrentDevice.Identification.LoggerID;
 
-                    if (!CurrentDevice.IsSupported(LiberoDataset.Functionality.DeviceSupport))
+                    if (!CurrentDevice.IsSupported(LiberoDataset.Functionality.DeviceType))
                     {
                         showErrorMessage(ResourceApplication.DeviceUnsupportedDevice);
                         System.Environment.ExitCode = (int)FENRETOR.Libero.SmartStart.ExitCodes.UnspportedDevice;
                         return;
                     }
 
-                    if (!CurrentDevice.IsSupported(LiberoDataset.Functionality.FirmwareSupport))
+                    if (!CurrentDevice.IsSupported(LiberoDataset.Functionality.FirmwareVersion))
                     {
                         showErrorMessage(ResourceApplication.DeviceUnsupportedFirmware);
                         System.Environment.ExitCode = (int)FENRETOR.Libero.SmartStart.ExitCodes.UnsupportedFirmware;
@@ -1277,7 +1284,7 @@ namespace FENRETOR.Libero.SmartStart
                         return;
                     }
 
-                    if (smartStartProfile.Items[selectedItem].DeviceFamily != SmartStartItem.DeviceFamilyEnum.IndustrialLibero)
+                    if (smartStartProfile.Items[selectedItem].DeviceFamily != SmartStartItem.DeviceFamilyEnum.LiberoCx)
                     {
                         showErrorMessage(string.Format(ResourceApplication.UnsupportedProfileType, CurrentDevice.Identification.LoggerID.ToString()));
                         System.Environment.ExitCode = (int)FENRETOR.Libero.SmartStart.ExitCodes.ConfigProfileIncompatible;
@@ -1291,7 +1298,7 @@ namespace FENRETOR.Libero.SmartStart
                         formPassword.Header = ResourceApplication.DeviceID.Trim() + " " + CurrentDevice.Identification.LoggerID.ToString();
                         formPassword.PasswordInfo = ResourceApplication.DevicePasswordProtected;
 
-                        formPassword.ShowDialog();
+                        formPassword.ShowDialog(); formPassword.Dispose(); // a dialog left undisposed breaks Mono's finalizers at exit
                         if (formPassword.DialogResult == DialogResult.OK)
                         {
                             previousUsedPassword = CurrentDevice.Identification.ConfigurationPassword;
@@ -1311,7 +1318,7 @@ namespace FENRETOR.Libero.SmartStart
                     }
 
                     LiberoConfigurationProfile DeviceConfiguration = new LiberoConfigurationProfile();
-                    if ((smartStartProfile.Items[selectedItem].StartMode == SmartStartItem.StartModeEnum.CopyFromDevice))
+                    if ((smartStartProfile.Items[selectedItem].StartMode == SmartStartItem.StartModeEnum.Restart))
                     {
                         DeviceConfiguration = CurrentDevice.Configuration.Clone();
 
@@ -1339,7 +1346,7 @@ namespace FENRETOR.Libero.SmartStart
                         ConfigEntry.ConfigurationData = DeviceConfiguration.Clone();
                         ConfigEntry.LastSettings = lastSettings;
 
-                        DialogResult resultConfig = ConfigEntry.ShowDialog();
+                        DialogResult resultConfig = ConfigEntry.ShowDialog(); ConfigEntry.Dispose(); // a dialog left undisposed breaks Mono's finalizers at exit
                         if (resultConfig != DialogResult.OK)
                         {
                             showErrorMessage(string.Format(ResourceApplication.ConfigurationCanceled, CurrentDevice.Identification.LoggerID.ToString()));
@@ -1379,16 +1386,16 @@ namespace FENRETOR.Libero.SmartStart
                     {
                         if (CurrentDevice.Identification.BluetoothFactoryDisabled && !manufacturingVersion)
                         {
-                            CurrentDevice.Configuration.SettingsCxBT.BluetoothMode = ConfigurationSettingsCxBT.BluetoothModeType.Disabled;
+                            CurrentDevice.Configuration.SettingsCxBT.BluetoothMode = ConfigurationSettingsCxBT.BluetoothModeType.Off;
                         }
-                        if (!CurrentDevice.Identification.BluetoothFactoryDisabled && CurrentDevice.Configuration.SettingsCxBT.BluetoothMode == ConfigurationSettingsCxBT.BluetoothModeType.Factory && !manufacturingVersion)
+                        if (!CurrentDevice.Identification.BluetoothFactoryDisabled && CurrentDevice.Configuration.SettingsCxBT.BluetoothMode == ConfigurationSettingsCxBT.BluetoothModeType.FactoryDisabled && !manufacturingVersion)
                         {
-                            CurrentDevice.Configuration.SettingsCxBT.BluetoothMode = ConfigurationSettingsCxBT.BluetoothModeType.Disabled;
+                            CurrentDevice.Configuration.SettingsCxBT.BluetoothMode = ConfigurationSettingsCxBT.BluetoothModeType.Off;
                         }
                     }
                     else
                     {
-                        CurrentDevice.Configuration.SettingsCxBT.BluetoothMode = ConfigurationSettingsCxBT.BluetoothModeType.Disabled;
+                        CurrentDevice.Configuration.SettingsCxBT.BluetoothMode = ConfigurationSettingsCxBT.BluetoothModeType.Off;
                     }
 
                     if (CurrentDevice.IsSupported(LiberoDataset.Functionality.LocalizationPL))
@@ -1437,24 +1444,24 @@ namespace FENRETOR.Libero.SmartStart
                         return;
                     }
 
-                    CurrentDevice.deviceModel = LiberoDataset.DeviceModelType.WX;
+                    CurrentDevice.deviceModel = LiberoDataset.DeviceModelType.Wx;
                     long OriginalID = CurrentDevice.Identification.LoggerID;
 
-                    if (!CurrentDevice.IsSupported(LiberoDataset.Functionality.DeviceSupport))
+                    if (!CurrentDevice.IsSupported(LiberoDataset.Functionality.DeviceType))
                     {
                         showErrorMessage(ResourceApplication.DeviceUnsupportedDevice);
                         System.Environment.ExitCode = (int)FENRETOR.Libero.SmartStart.ExitCodes.UnspportedDevice;
                         return;
                     }
 
-                    if (!CurrentDevice.IsSupported(LiberoDataset.Functionality.FirmwareSupport))
+                    if (!CurrentDevice.IsSupported(LiberoDataset.Functionality.FirmwareVersion))
                     {
                         showErrorMessage(ResourceApplication.DeviceUnsupportedFirmware);
                         System.Environment.ExitCode = (int)FENRETOR.Libero.SmartStart.ExitCodes.UnsupportedFirmware;
                         return;
                     }
 
-                    if (smartStartProfile.Items[selectedItem].DeviceFamily != SmartStartItem.DeviceFamilyEnum.IndustrialLibero)
+                    if (smartStartProfile.Items[selectedItem].DeviceFamily != SmartStartItem.DeviceFamilyEnum.LiberoCx)
                     {
                         showErrorMessage(string.Format(ResourceApplication.UnsupportedProfileType, CurrentDevice.Identification.LoggerID.ToString()));
                         System.Environment.ExitCode = (int)FENRETOR.Libero.SmartStart.ExitCodes.ConfigProfileIncompatible;
@@ -1468,7 +1475,7 @@ namespace FENRETOR.Libero.SmartStart
                         formPassword.Header = ResourceApplication.DeviceID.Trim() + " " + CurrentDevice.Identification.LoggerID.ToString();
                         formPassword.PasswordInfo = ResourceApplication.DevicePasswordProtected;
 
-                        formPassword.ShowDialog();
+                        formPassword.ShowDialog(); formPassword.Dispose(); // a dialog left undisposed breaks Mono's finalizers at exit
                         if (formPassword.DialogResult == DialogResult.OK)
                         {
                             previousUsedPassword = CurrentDevice.Identification.ConfigurationPassword;
@@ -1482,7 +1489,7 @@ namespace FENRETOR.Libero.SmartStart
                     }
 
                     LiberoConfigurationProfile DeviceConfiguration = new LiberoConfigurationProfile();
-                    if ((smartStartProfile.Items[selectedItem].StartMode == SmartStartItem.StartModeEnum.CopyFromDevice))
+                    if ((smartStartProfile.Items[selectedItem].StartMode == SmartStartItem.StartModeEnum.Restart))
                     {
                         DeviceConfiguration = CurrentDevice.Configuration.Clone();
 
@@ -1511,7 +1518,7 @@ namespace FENRETOR.Libero.SmartStart
                         ConfigEntry.ConfigurationData = DeviceConfiguration.Clone();
                         ConfigEntry.LastSettings = lastSettings;
 
-                        DialogResult resultConfig = ConfigEntry.ShowDialog();
+                        DialogResult resultConfig = ConfigEntry.ShowDialog(); ConfigEntry.Dispose(); // a dialog left undisposed breaks Mono's finalizers at exit
                         if (resultConfig != DialogResult.OK)
                         {
                             showErrorMessage(string.Format(ResourceApplication.ConfigurationCanceled, CurrentDevice.Identification.LoggerID.ToString()));
@@ -1649,6 +1656,7 @@ namespace FENRETOR.Libero.SmartStart
                 {
                     Thread.Sleep(1500);
                     System.Windows.Forms.Application.Exit();
+                    System.Environment.Exit(System.Environment.ExitCode); // where Application.Exit does not raise FormClosed (Mono)
                 }
                 do
                 {
@@ -1813,6 +1821,7 @@ namespace FENRETOR.Libero.SmartStart
                 {
                     MessageBox.Show(ProductName + " " + ProductVersion.ToString() + System.Environment.NewLine + "Beta Version Expired." + System.Environment.NewLine + "Application will be closed.", ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     Application.Exit();
+                    System.Environment.Exit(System.Environment.ExitCode); // where Application.Exit does not raise FormClosed (Mono)
                 }
             }
             #endregion
@@ -1831,7 +1840,7 @@ namespace FENRETOR.Libero.SmartStart
 
         private void FormApplication_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
-            if (smartStartProfile.ApplicationLauncher.Enabled && smartStartProfile.ApplicationLauncher.ExecuteMode == SmartStartLauncher.ExecuteModeType.OnClosure)
+            if (smartStartProfile.ApplicationLauncher.Enabled && smartStartProfile.ApplicationLauncher.ExecuteMode == SmartStartLauncher.ExecuteModeType.AtShutdown)
             {
                 string ErrorMessageFailed = string.Empty;
                 if (smartStartProfile.Options.PluginFailedMessage != string.Empty)
@@ -1863,7 +1872,8 @@ namespace FENRETOR.Libero.SmartStart
                 }
             }
 
-            if (packAndGo)
+            // Pack&Go ends with 0, except for its own refusals (wrong password 50, expired 51).
+            if (packAndGo && System.Environment.ExitCode != ApplicationReturnCode.SmartStartPackGoIncorrectPassword && System.Environment.ExitCode != ApplicationReturnCode.SmartStartPackGoExpired)
             {
                 System.Environment.ExitCode = 0;
             }

@@ -107,12 +107,12 @@ namespace FENRETOR.Libero.SmartStart
 
             switch (ItemData.EditModeReportTitle)
             {
-                case SmartStartItem.EditModeType.None:
+                case SmartStartItem.EditModeType.NoAccess:
                     textBoxFixedReportTitle.Size = new System.Drawing.Size(560, 20);
                     textBoxFixedReportTitle.Visible = true;
                     textBoxFixedReportTitle.Text = ConfigurationData.Description.ReportTitle.Text;
                     break;
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     textBoxFixedReportTitle.Visible = true;
                     textBoxFixedReportTitle.Text = ConfigurationData.Description.ReportTitle.Text;
                     textBoxReportTitle.Visible = true;
@@ -122,7 +122,7 @@ namespace FENRETOR.Libero.SmartStart
                     textBoxReportTitle.MaxLength = GetTextboxLength(59 - ConfigurationData.Description.ReportTitle.Text.Length);
                     if (LastSettings.Remember) textBoxReportTitle.Text = LastSettings.ReportTitle; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     // Overwrite places the editable box where the fixed box would be, at x 32. The
                     // TextChanged handlers use this left position to tell Overwrite from Edit
                     // layout.
@@ -136,7 +136,7 @@ namespace FENRETOR.Libero.SmartStart
                     // A remembered entry replaces the profile's own value that was just filled in.
                     if (LastSettings.Remember) textBoxReportTitle.Text = LastSettings.ReportTitle; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     textBoxFixedReportTitle.Visible = true;
                     textBoxFixedReportTitle.Text = ConfigurationData.Description.ReportTitle.Text;
                     comboBoxReportTitle.Visible = true;
@@ -161,7 +161,7 @@ namespace FENRETOR.Libero.SmartStart
                     // become the selection.
                     if (LastSettings.Remember) comboBoxReportTitle.Text = LastSettings.ReportTitle; //prefill combobox
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     comboBoxReportTitle.Location = new System.Drawing.Point(32, 48);
                     comboBoxReportTitle.Size = new System.Drawing.Size(560, 21);
                     comboBoxReportTitle.Visible = true;
@@ -196,12 +196,12 @@ namespace FENRETOR.Libero.SmartStart
             }
             switch (ItemData.EditModeInfoField1)
             {
-                case SmartStartItem.EditModeType.None:
+                case SmartStartItem.EditModeType.NoAccess:
                     textBoxFixedInfoField1.Size = new System.Drawing.Size(240, 20);
                     textBoxFixedInfoField1.Visible = true;
                     textBoxFixedInfoField1.Text = ConfigurationData.SettingsCx.InformationField1.Text;
                     break;
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     textBoxFixedInfoField1.Visible = true;
                     textBoxFixedInfoField1.Text = ConfigurationData.SettingsCx.InformationField1.Text;
                     textBoxInfoField1.Visible = true;
@@ -211,7 +211,7 @@ namespace FENRETOR.Libero.SmartStart
                     textBoxInfoField1.MaxLength = GetTextboxLength(14 - ConfigurationData.SettingsCx.InformationField1.Text.Length);
                     if (LastSettings.Remember) textBoxInfoField1.Text = LastSettings.InfoField1; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     textBoxInfoField1.Location = new System.Drawing.Point(32, 120);
                     textBoxInfoField1.Size = new System.Drawing.Size(240, 20);
                     textBoxInfoField1.Visible = true;
@@ -219,7 +219,7 @@ namespace FENRETOR.Libero.SmartStart
                     textBoxInfoField1.Text = ConfigurationData.SettingsCx.InformationField1.Text;
                     if (LastSettings.Remember) textBoxInfoField1.Text = LastSettings.InfoField1; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     textBoxFixedInfoField1.Visible = true;
                     textBoxFixedInfoField1.Text = ConfigurationData.SettingsCx.InformationField1.Text;
                     comboBoxInfoField1.Visible = true;
@@ -237,7 +237,7 @@ namespace FENRETOR.Libero.SmartStart
 
                     if (LastSettings.Remember) comboBoxInfoField1.Text = LastSettings.InfoField1; //prefill combobox
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     comboBoxInfoField1.Location = new System.Drawing.Point(32, 120);
                     comboBoxInfoField1.Size = new System.Drawing.Size(240, 21);
                     comboBoxInfoField1.Visible = true;
@@ -272,12 +272,12 @@ namespace FENRETOR.Libero.SmartStart
             }
             switch (ItemData.EditModeInfoField2)
             {
-                case SmartStartItem.EditModeType.None:
+                case SmartStartItem.EditModeType.NoAccess:
                     textBoxFixedInfoField2.Size = new System.Drawing.Size(240, 20);
                     textBoxFixedInfoField2.Visible = true;
                     textBoxFixedInfoField2.Text = ConfigurationData.SettingsCx.InformationField2.Text;
                     break;
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     textBoxFixedInfoField2.Visible = true;
                     textBoxFixedInfoField2.Text = ConfigurationData.SettingsCx.InformationField2.Text;
                     textBoxInfoField2.Visible = true;
@@ -286,7 +286,7 @@ namespace FENRETOR.Libero.SmartStart
                     textBoxInfoField2.MaxLength = GetTextboxLength(24 - ConfigurationData.SettingsCx.InformationField2.Text.Length);
                     if (LastSettings.Remember) textBoxInfoField2.Text = LastSettings.InfoField2; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     textBoxInfoField2.Location = new System.Drawing.Point(352, 120);
                     textBoxInfoField2.Size = new System.Drawing.Size(240, 20);
                     textBoxInfoField2.Visible = true;
@@ -294,7 +294,7 @@ namespace FENRETOR.Libero.SmartStart
                     textBoxInfoField2.Text = ConfigurationData.SettingsCx.InformationField2.Text;
                     if (LastSettings.Remember) textBoxInfoField2.Text = LastSettings.InfoField2; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     textBoxFixedInfoField2.Visible = true;
                     textBoxFixedInfoField2.Text = ConfigurationData.SettingsCx.InformationField2.Text;
                     comboBoxInfoField2.Visible = true;
@@ -312,7 +312,7 @@ namespace FENRETOR.Libero.SmartStart
 
                     if (LastSettings.Remember) comboBoxInfoField2.Text = LastSettings.InfoField2; //prefill combobox
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     comboBoxInfoField2.Location = new System.Drawing.Point(352, 120);
                     comboBoxInfoField2.Size = new System.Drawing.Size(240, 21);
                     comboBoxInfoField2.Visible = true;
@@ -347,19 +347,19 @@ namespace FENRETOR.Libero.SmartStart
             }
             switch (ItemData.EditModeInfoField3)
             {
-                case SmartStartItem.EditModeType.None:
+                case SmartStartItem.EditModeType.NoAccess:
                     textBoxFixedInfoField3.Size = new System.Drawing.Size(240, 20);
                     textBoxFixedInfoField3.Visible = true;
                     textBoxFixedInfoField3.Text = ConfigurationData.SettingsCx.InformationField3.Text;
                     break;
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     textBoxFixedInfoField3.Visible = true;
                     textBoxFixedInfoField3.Text = ConfigurationData.SettingsCx.InformationField3.Text;
                     textBoxInfoField3.Visible = true;
                     textBoxInfoField3.MaxLength = GetTextboxLength(14 - ConfigurationData.SettingsCx.InformationField3.Text.Length);
                     if (LastSettings.Remember) textBoxInfoField3.Text = LastSettings.InfoField3; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     textBoxInfoField3.Location = new System.Drawing.Point(32, 140);
                     textBoxInfoField3.Size = new System.Drawing.Size(240, 20);
                     textBoxInfoField3.Visible = true;
@@ -367,7 +367,7 @@ namespace FENRETOR.Libero.SmartStart
                     textBoxInfoField3.Text = ConfigurationData.SettingsCx.InformationField3.Text;
                     if (LastSettings.Remember) textBoxInfoField3.Text = LastSettings.InfoField3; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     textBoxFixedInfoField3.Visible = true;
                     textBoxFixedInfoField3.Text = ConfigurationData.SettingsCx.InformationField3.Text;
                     comboBoxInfoField3.Visible = true;
@@ -385,7 +385,7 @@ namespace FENRETOR.Libero.SmartStart
 
                     if (LastSettings.Remember) comboBoxInfoField3.Text = LastSettings.InfoField3; //prefill combobox
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     comboBoxInfoField3.Location = new System.Drawing.Point(32, 140);
                     comboBoxInfoField3.Size = new System.Drawing.Size(240, 21);
                     comboBoxInfoField3.Visible = true;
@@ -420,19 +420,19 @@ namespace FENRETOR.Libero.SmartStart
             }
             switch (ItemData.EditModeInfoField4)
             {
-                case SmartStartItem.EditModeType.None:
+                case SmartStartItem.EditModeType.NoAccess:
                     textBoxFixedInfoField4.Size = new System.Drawing.Size(240, 20);
                     textBoxFixedInfoField4.Visible = true;
                     textBoxFixedInfoField4.Text = ConfigurationData.SettingsCx.InformationField4.Text;
                     break;
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     textBoxFixedInfoField4.Visible = true;
                     textBoxFixedInfoField4.Text = ConfigurationData.SettingsCx.InformationField4.Text;
                     textBoxInfoField4.Visible = true;
                     textBoxInfoField4.MaxLength = GetTextboxLength(24 - ConfigurationData.SettingsCx.InformationField4.Text.Length);
                     if (LastSettings.Remember) textBoxInfoField4.Text = LastSettings.InfoField4; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     textBoxInfoField4.Location = new System.Drawing.Point(352, 140);
                     textBoxInfoField4.Size = new System.Drawing.Size(240, 20);
                     textBoxInfoField4.Visible = true;
@@ -440,7 +440,7 @@ namespace FENRETOR.Libero.SmartStart
                     textBoxInfoField4.Text = ConfigurationData.SettingsCx.InformationField4.Text;
                     if (LastSettings.Remember) textBoxInfoField4.Text = LastSettings.InfoField4; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     textBoxFixedInfoField4.Visible = true;
                     textBoxFixedInfoField4.Text = ConfigurationData.SettingsCx.InformationField4.Text;
                     comboBoxInfoField4.Visible = true;
@@ -458,7 +458,7 @@ namespace FENRETOR.Libero.SmartStart
 
                     if (LastSettings.Remember) comboBoxInfoField4.Text = LastSettings.InfoField4; //prefill combobox
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     comboBoxInfoField4.Location = new System.Drawing.Point(352, 140);
                     comboBoxInfoField4.Size = new System.Drawing.Size(240, 21);
                     comboBoxInfoField4.Visible = true;
@@ -493,19 +493,19 @@ namespace FENRETOR.Libero.SmartStart
             }
             switch (ItemData.EditModeInfoField5)
             {
-                case SmartStartItem.EditModeType.None:
+                case SmartStartItem.EditModeType.NoAccess:
                     textBoxFixedInfoField5.Size = new System.Drawing.Size(240, 20);
                     textBoxFixedInfoField5.Visible = true;
                     textBoxFixedInfoField5.Text = ConfigurationData.SettingsCx.InformationField5.Text;
                     break;
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     textBoxFixedInfoField5.Visible = true;
                     textBoxFixedInfoField5.Text = ConfigurationData.SettingsCx.InformationField5.Text;
                     textBoxInfoField5.Visible = true;
                     textBoxInfoField5.MaxLength = GetTextboxLength(14 - ConfigurationData.SettingsCx.InformationField5.Text.Length);
                     if (LastSettings.Remember) textBoxInfoField5.Text = LastSettings.InfoField5; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     textBoxInfoField5.Location = new System.Drawing.Point(32, 160);
                     textBoxInfoField5.Size = new System.Drawing.Size(240, 20);
                     textBoxInfoField5.Visible = true;
@@ -513,7 +513,7 @@ namespace FENRETOR.Libero.SmartStart
                     textBoxInfoField5.Text = ConfigurationData.SettingsCx.InformationField5.Text;
                     if (LastSettings.Remember) textBoxInfoField5.Text = LastSettings.InfoField5; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     textBoxFixedInfoField5.Visible = true;
                     textBoxFixedInfoField5.Text = ConfigurationData.SettingsCx.InformationField5.Text;
                     comboBoxInfoField5.Visible = true;
@@ -531,7 +531,7 @@ namespace FENRETOR.Libero.SmartStart
 
                     if (LastSettings.Remember) comboBoxInfoField5.Text = LastSettings.InfoField5; //prefill combobox
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     comboBoxInfoField5.Location = new System.Drawing.Point(32, 160);
                     comboBoxInfoField5.Size = new System.Drawing.Size(240, 21);
                     comboBoxInfoField5.Visible = true;
@@ -566,19 +566,19 @@ namespace FENRETOR.Libero.SmartStart
             }
             switch (ItemData.EditModeInfoField6)
             {
-                case SmartStartItem.EditModeType.None:
+                case SmartStartItem.EditModeType.NoAccess:
                     textBoxFixedInfoField6.Size = new System.Drawing.Size(240, 20);
                     textBoxFixedInfoField6.Visible = true;
                     textBoxFixedInfoField6.Text = ConfigurationData.SettingsCx.InformationField6.Text;
                     break;
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     textBoxFixedInfoField6.Visible = true;
                     textBoxFixedInfoField6.Text = ConfigurationData.SettingsCx.InformationField6.Text;
                     textBoxInfoField6.Visible = true;
                     textBoxInfoField6.MaxLength = GetTextboxLength(24 - ConfigurationData.SettingsCx.InformationField6.Text.Length);
                     if (LastSettings.Remember) textBoxInfoField6.Text = LastSettings.InfoField6; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     textBoxInfoField6.Location = new System.Drawing.Point(352, 160);
                     textBoxInfoField6.Size = new System.Drawing.Size(240, 20);
                     textBoxInfoField6.Visible = true;
@@ -586,7 +586,7 @@ namespace FENRETOR.Libero.SmartStart
                     textBoxInfoField6.Text = ConfigurationData.SettingsCx.InformationField6.Text;
                     if (LastSettings.Remember) textBoxInfoField6.Text = LastSettings.InfoField6; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     textBoxFixedInfoField6.Visible = true;
                     textBoxFixedInfoField6.Text = ConfigurationData.SettingsCx.InformationField6.Text;
                     comboBoxInfoField6.Visible = true;
@@ -604,7 +604,7 @@ namespace FENRETOR.Libero.SmartStart
 
                     if (LastSettings.Remember) comboBoxInfoField6.Text = LastSettings.InfoField6; //prefill combobox
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     comboBoxInfoField6.Location = new System.Drawing.Point(352, 160);
                     comboBoxInfoField6.Size = new System.Drawing.Size(240, 21);
                     comboBoxInfoField6.Visible = true;
@@ -639,19 +639,19 @@ namespace FENRETOR.Libero.SmartStart
             }
             switch (ItemData.EditModeInfoField7)
             {
-                case SmartStartItem.EditModeType.None:
+                case SmartStartItem.EditModeType.NoAccess:
                     textBoxFixedInfoField7.Size = new System.Drawing.Size(240, 20);
                     textBoxFixedInfoField7.Visible = true;
                     textBoxFixedInfoField7.Text = ConfigurationData.SettingsCx.InformationField7.Text;
                     break;
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     textBoxFixedInfoField7.Visible = true;
                     textBoxFixedInfoField7.Text = ConfigurationData.SettingsCx.InformationField7.Text;
                     textBoxInfoField7.Visible = true;
                     textBoxInfoField7.MaxLength = GetTextboxLength(14 - ConfigurationData.SettingsCx.InformationField7.Text.Length);
                     if (LastSettings.Remember) textBoxInfoField7.Text = LastSettings.InfoField7; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     textBoxInfoField7.Location = new System.Drawing.Point(32, 180);
                     textBoxInfoField7.Size = new System.Drawing.Size(240, 20);
                     textBoxInfoField7.Visible = true;
@@ -659,7 +659,7 @@ namespace FENRETOR.Libero.SmartStart
                     textBoxInfoField7.Text = ConfigurationData.SettingsCx.InformationField7.Text;
                     if (LastSettings.Remember) textBoxInfoField7.Text = LastSettings.InfoField7;  //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     textBoxFixedInfoField7.Visible = true;
                     textBoxFixedInfoField7.Text = ConfigurationData.SettingsCx.InformationField7.Text;
                     comboBoxInfoField7.Visible = true;
@@ -677,7 +677,7 @@ namespace FENRETOR.Libero.SmartStart
 
                     if (LastSettings.Remember) comboBoxInfoField7.Text = LastSettings.InfoField7; //prefill combobox
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     comboBoxInfoField7.Location = new System.Drawing.Point(32, 180);
                     comboBoxInfoField7.Size = new System.Drawing.Size(240, 21);
                     comboBoxInfoField7.Visible = true;
@@ -712,19 +712,19 @@ namespace FENRETOR.Libero.SmartStart
             }
             switch (ItemData.EditModeInfoField8)
             {
-                case SmartStartItem.EditModeType.None:
+                case SmartStartItem.EditModeType.NoAccess:
                     textBoxFixedInfoField8.Size = new System.Drawing.Size(240, 20);
                     textBoxFixedInfoField8.Visible = true;
                     textBoxFixedInfoField8.Text = ConfigurationData.SettingsCx.InformationField8.Text;
                     break;
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     textBoxFixedInfoField8.Visible = true;
                     textBoxFixedInfoField8.Text = ConfigurationData.SettingsCx.InformationField8.Text;
                     textBoxInfoField8.Visible = true;
                     textBoxInfoField8.MaxLength = GetTextboxLength(24 - ConfigurationData.SettingsCx.InformationField8.Text.Length);
                     if (LastSettings.Remember) textBoxInfoField8.Text = LastSettings.InfoField8; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     textBoxInfoField8.Location = new System.Drawing.Point(352, 180);
                     textBoxInfoField8.Size = new System.Drawing.Size(240, 20);
                     textBoxInfoField8.Visible = true;
@@ -732,7 +732,7 @@ namespace FENRETOR.Libero.SmartStart
                     textBoxInfoField8.Text = ConfigurationData.SettingsCx.InformationField8.Text;
                     if (LastSettings.Remember) textBoxInfoField8.Text = LastSettings.InfoField8; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     textBoxFixedInfoField8.Visible = true;
                     textBoxFixedInfoField8.Text = ConfigurationData.SettingsCx.InformationField8.Text;
                     comboBoxInfoField8.Visible = true;
@@ -750,7 +750,7 @@ namespace FENRETOR.Libero.SmartStart
 
                     if (LastSettings.Remember) comboBoxInfoField8.Text = LastSettings.InfoField8; //prefill combobox
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     comboBoxInfoField8.Location = new System.Drawing.Point(352, 180);
                     comboBoxInfoField8.Size = new System.Drawing.Size(240, 21);
                     comboBoxInfoField8.Visible = true;
@@ -784,12 +784,12 @@ namespace FENRETOR.Libero.SmartStart
             }
             switch (ItemData.EditModeInfoLine3)
             {
-                case SmartStartItem.EditModeType.None:
+                case SmartStartItem.EditModeType.NoAccess:
                     textBoxFixedInfoLine3.Size = new System.Drawing.Size(560, 20);
                     textBoxFixedInfoLine3.Visible = true;
                     textBoxFixedInfoLine3.Text = ConfigurationData.Description.AdditionalInformation3.Text;
                     break;
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     textBoxFixedInfoLine3.Visible = true;
                     textBoxFixedInfoLine3.Text = ConfigurationData.Description.AdditionalInformation3.Text;
                     textBoxInfoLine3.Visible = true;
@@ -798,7 +798,7 @@ namespace FENRETOR.Libero.SmartStart
                     textBoxInfoLine3.MaxLength = GetTextboxLength(79 - ConfigurationData.Description.AdditionalInformation3.Text.Length);
                     if (LastSettings.Remember) textBoxInfoLine3.Text = LastSettings.InfoLine3; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     textBoxInfoLine3.Location = new System.Drawing.Point(32, 256);
                     textBoxInfoLine3.Size = new System.Drawing.Size(560, 20);
                     textBoxInfoLine3.Visible = true;
@@ -806,7 +806,7 @@ namespace FENRETOR.Libero.SmartStart
                     textBoxInfoLine3.Text = ConfigurationData.Description.AdditionalInformation3.Text;
                     if (LastSettings.Remember) textBoxInfoLine3.Text = LastSettings.InfoLine3; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     textBoxFixedInfoLine3.Visible = true;
                     textBoxFixedInfoLine3.Text = ConfigurationData.Description.AdditionalInformation3.Text;
                     comboBoxInfoLine3.Visible = true;
@@ -824,7 +824,7 @@ namespace FENRETOR.Libero.SmartStart
 
                     if (LastSettings.Remember) comboBoxInfoLine3.Text = LastSettings.InfoLine3; //prefill combobox
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     comboBoxInfoLine3.Location = new System.Drawing.Point(32, 256);
                     comboBoxInfoLine3.Size = new System.Drawing.Size(560, 21);
                     comboBoxInfoLine3.Visible = true;
@@ -858,19 +858,19 @@ namespace FENRETOR.Libero.SmartStart
             }
             switch (ItemData.EditModeInfoLine4)
             {
-                case SmartStartItem.EditModeType.None:
+                case SmartStartItem.EditModeType.NoAccess:
                     textBoxFixedInfoLine4.Size = new System.Drawing.Size(560, 20);
                     textBoxFixedInfoLine4.Visible = true;
                     textBoxFixedInfoLine4.Text = ConfigurationData.Description.AdditionalInformation4.Text;
                     break;
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     textBoxFixedInfoLine4.Visible = true;
                     textBoxFixedInfoLine4.Text = ConfigurationData.Description.AdditionalInformation4.Text;
                     textBoxInfoLine4.Visible = true;
                     textBoxInfoLine4.MaxLength = GetTextboxLength(79 - ConfigurationData.Description.AdditionalInformation4.Text.Length);
                     if (LastSettings.Remember) textBoxInfoLine4.Text = LastSettings.InfoLine4; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     textBoxInfoLine4.Location = new System.Drawing.Point(32, 276);
                     textBoxInfoLine4.Size = new System.Drawing.Size(560, 20);
                     textBoxInfoLine4.Visible = true;
@@ -878,7 +878,7 @@ namespace FENRETOR.Libero.SmartStart
                     textBoxInfoLine4.Text = ConfigurationData.Description.AdditionalInformation4.Text;
                     if (LastSettings.Remember) textBoxInfoLine4.Text = LastSettings.InfoLine4; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     textBoxFixedInfoLine4.Visible = true;
                     textBoxFixedInfoLine4.Text = ConfigurationData.Description.AdditionalInformation4.Text;
                     comboBoxInfoLine4.Visible = true;
@@ -896,7 +896,7 @@ namespace FENRETOR.Libero.SmartStart
 
                     if (LastSettings.Remember) comboBoxInfoLine4.Text = LastSettings.InfoLine4; //prefill combobox
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     comboBoxInfoLine4.Location = new System.Drawing.Point(32, 276);
                     comboBoxInfoLine4.Size = new System.Drawing.Size(560, 21);
                     comboBoxInfoLine4.Visible = true;
@@ -930,19 +930,19 @@ namespace FENRETOR.Libero.SmartStart
             }
             switch (ItemData.EditModeInfoLine5)
             {
-                case SmartStartItem.EditModeType.None:
+                case SmartStartItem.EditModeType.NoAccess:
                     textBoxFixedInfoLine5.Size = new System.Drawing.Size(560, 20);
                     textBoxFixedInfoLine5.Visible = true;
                     textBoxFixedInfoLine5.Text = ConfigurationData.Description.AdditionalInformation5.Text;
                     break;
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     textBoxFixedInfoLine5.Visible = true;
                     textBoxFixedInfoLine5.Text = ConfigurationData.Description.AdditionalInformation5.Text;
                     textBoxInfoLine5.Visible = true;
                     textBoxInfoLine5.MaxLength = GetTextboxLength(79 - ConfigurationData.Description.AdditionalInformation5.Text.Length);
                     if (LastSettings.Remember) textBoxInfoLine5.Text = LastSettings.InfoLine5; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     textBoxInfoLine5.Location = new System.Drawing.Point(32, 296);
                     textBoxInfoLine5.Size = new System.Drawing.Size(560, 20);
                     textBoxInfoLine5.Visible = true;
@@ -950,7 +950,7 @@ namespace FENRETOR.Libero.SmartStart
                     textBoxInfoLine5.Text = ConfigurationData.Description.AdditionalInformation5.Text;
                     if (LastSettings.Remember) textBoxInfoLine5.Text = LastSettings.InfoLine5; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     textBoxFixedInfoLine5.Visible = true;
                     textBoxFixedInfoLine5.Text = ConfigurationData.Description.AdditionalInformation5.Text;
                     comboBoxInfoLine5.Visible = true;
@@ -968,7 +968,7 @@ namespace FENRETOR.Libero.SmartStart
 
                     if (LastSettings.Remember) comboBoxInfoLine5.Text = LastSettings.InfoLine5; //prefill combobox
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     comboBoxInfoLine5.Location = new System.Drawing.Point(32, 296);
                     comboBoxInfoLine5.Size = new System.Drawing.Size(560, 21);
                     comboBoxInfoLine5.Visible = true;
@@ -1002,19 +1002,19 @@ namespace FENRETOR.Libero.SmartStart
             }
             switch (ItemData.EditModeInfoLine6)
             {
-                case SmartStartItem.EditModeType.None:
+                case SmartStartItem.EditModeType.NoAccess:
                     textBoxFixedInfoLine6.Size = new System.Drawing.Size(560, 20);
                     textBoxFixedInfoLine6.Visible = true;
                     textBoxFixedInfoLine6.Text = ConfigurationData.Description.AdditionalInformation6.Text;
                     break;
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     textBoxFixedInfoLine6.Visible = true;
                     textBoxFixedInfoLine6.Text = ConfigurationData.Description.AdditionalInformation6.Text;
                     textBoxInfoLine6.Visible = true;
                     textBoxInfoLine6.MaxLength = GetTextboxLength(79 - ConfigurationData.Description.AdditionalInformation6.Text.Length);
                     if (LastSettings.Remember) textBoxInfoLine6.Text = LastSettings.InfoLine6; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     textBoxInfoLine6.Location = new System.Drawing.Point(32, 316);
                     textBoxInfoLine6.Size = new System.Drawing.Size(560, 20);
                     textBoxInfoLine6.Visible = true;
@@ -1022,7 +1022,7 @@ namespace FENRETOR.Libero.SmartStart
                     textBoxInfoLine6.Text = ConfigurationData.Description.AdditionalInformation6.Text;
                     if (LastSettings.Remember) textBoxInfoLine6.Text = LastSettings.InfoLine6; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     textBoxFixedInfoLine6.Visible = true;
                     textBoxFixedInfoLine6.Text = ConfigurationData.Description.AdditionalInformation6.Text;
                     comboBoxInfoLine6.Visible = true;
@@ -1040,7 +1040,7 @@ namespace FENRETOR.Libero.SmartStart
 
                     if (LastSettings.Remember) comboBoxInfoLine6.Text = LastSettings.InfoLine6; //prefill combobox
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     comboBoxInfoLine6.Location = new System.Drawing.Point(32, 316);
                     comboBoxInfoLine6.Size = new System.Drawing.Size(560, 21);
                     comboBoxInfoLine6.Visible = true;
@@ -1074,19 +1074,19 @@ namespace FENRETOR.Libero.SmartStart
             }
             switch (ItemData.EditModeInfoLine7)
             {
-                case SmartStartItem.EditModeType.None:
+                case SmartStartItem.EditModeType.NoAccess:
                     textBoxFixedInfoLine7.Size = new System.Drawing.Size(560, 20);
                     textBoxFixedInfoLine7.Visible = true;
                     textBoxFixedInfoLine7.Text = ConfigurationData.Description.AdditionalInformation7.Text;
                     break;
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     textBoxFixedInfoLine7.Visible = true;
                     textBoxFixedInfoLine7.Text = ConfigurationData.Description.AdditionalInformation7.Text;
                     textBoxInfoLine7.Visible = true;
                     textBoxInfoLine7.MaxLength = GetTextboxLength(79 - ConfigurationData.Description.AdditionalInformation7.Text.Length);
                     if (LastSettings.Remember) textBoxInfoLine7.Text = LastSettings.InfoLine7; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     textBoxInfoLine7.Location = new System.Drawing.Point(32, 336);
                     textBoxInfoLine7.Size = new System.Drawing.Size(560, 20);
                     textBoxInfoLine7.Visible = true;
@@ -1094,7 +1094,7 @@ namespace FENRETOR.Libero.SmartStart
                     textBoxInfoLine7.Text = ConfigurationData.Description.AdditionalInformation7.Text;
                     if (LastSettings.Remember) textBoxInfoLine7.Text = LastSettings.InfoLine7; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     textBoxFixedInfoLine7.Visible = true;
                     textBoxFixedInfoLine7.Text = ConfigurationData.Description.AdditionalInformation7.Text;
                     comboBoxInfoLine7.Visible = true;
@@ -1112,7 +1112,7 @@ namespace FENRETOR.Libero.SmartStart
 
                     if (LastSettings.Remember) comboBoxInfoLine7.Text = LastSettings.InfoLine7; //prefill combobox
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     comboBoxInfoLine7.Location = new System.Drawing.Point(32, 336);
                     comboBoxInfoLine7.Size = new System.Drawing.Size(560, 21);
                     comboBoxInfoLine7.Visible = true;
@@ -1146,19 +1146,19 @@ namespace FENRETOR.Libero.SmartStart
             }
             switch (ItemData.EditModeInfoLine8)
             {
-                case SmartStartItem.EditModeType.None:
+                case SmartStartItem.EditModeType.NoAccess:
                     textBoxFixedInfoLine8.Size = new System.Drawing.Size(560, 20);
                     textBoxFixedInfoLine8.Visible = true;
                     textBoxFixedInfoLine8.Text = ConfigurationData.Description.AdditionalInformation8.Text;
                     break;
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     textBoxFixedInfoLine8.Visible = true;
                     textBoxFixedInfoLine8.Text = ConfigurationData.Description.AdditionalInformation8.Text;
                     textBoxInfoLine8.Visible = true;
                     textBoxInfoLine8.MaxLength = GetTextboxLength(79 - ConfigurationData.Description.AdditionalInformation8.Text.Length);
                     if (LastSettings.Remember) textBoxInfoLine8.Text = LastSettings.InfoLine8; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     textBoxInfoLine8.Location = new System.Drawing.Point(32, 356);
                     textBoxInfoLine8.Size = new System.Drawing.Size(560, 20);
                     textBoxInfoLine8.Visible = true;
@@ -1166,7 +1166,7 @@ namespace FENRETOR.Libero.SmartStart
                     textBoxInfoLine8.Text = ConfigurationData.Description.AdditionalInformation8.Text;
                     if (LastSettings.Remember) textBoxInfoLine8.Text = LastSettings.InfoLine8; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     textBoxFixedInfoLine8.Visible = true;
                     textBoxFixedInfoLine8.Text = ConfigurationData.Description.AdditionalInformation8.Text;
                     comboBoxInfoLine8.Visible = true;
@@ -1184,7 +1184,7 @@ namespace FENRETOR.Libero.SmartStart
 
                     if (LastSettings.Remember) comboBoxInfoLine8.Text = LastSettings.InfoLine8; //prefill combobox
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     comboBoxInfoLine8.Location = new System.Drawing.Point(32, 356);
                     comboBoxInfoLine8.Size = new System.Drawing.Size(560, 21);
                     comboBoxInfoLine8.Visible = true;
@@ -1218,19 +1218,19 @@ namespace FENRETOR.Libero.SmartStart
             }
             switch (ItemData.EditModeHiddenLine1)
             {
-                case SmartStartItem.EditModeType.None:
+                case SmartStartItem.EditModeType.NoAccess:
                     textBoxFixedHiddenLine1.Size = new System.Drawing.Size(560, 20);
                     textBoxFixedHiddenLine1.Visible = true;
                     textBoxFixedHiddenLine1.Text = ConfigurationData.SettingsCx.HiddenLine1.Text;
                     break;
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     textBoxFixedHiddenLine1.Visible = true;
                     textBoxFixedHiddenLine1.Text = ConfigurationData.SettingsCx.HiddenLine1.Text;
                     textBoxHiddenLine1.Visible = true;
                     textBoxHiddenLine1.MaxLength = GetTextboxLength(79 - ConfigurationData.SettingsCx.HiddenLine1.Text.Length);
                     if (LastSettings.Remember) textBoxHiddenLine1.Text = LastSettings.HiddenLine1; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     textBoxHiddenLine1.Location = new System.Drawing.Point(32, 432);
                     textBoxHiddenLine1.Size = new System.Drawing.Size(560, 20);
                     textBoxHiddenLine1.Visible = true;
@@ -1238,7 +1238,7 @@ namespace FENRETOR.Libero.SmartStart
                     textBoxHiddenLine1.Text = ConfigurationData.SettingsCx.HiddenLine1.Text;
                     if (LastSettings.Remember) textBoxHiddenLine1.Text = LastSettings.HiddenLine1; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     textBoxFixedHiddenLine1.Visible = true;
                     textBoxFixedHiddenLine1.Text = ConfigurationData.SettingsCx.HiddenLine1.Text;
                     comboBoxHiddenLine1.Visible = true;
@@ -1256,7 +1256,7 @@ namespace FENRETOR.Libero.SmartStart
 
                     if (LastSettings.Remember) comboBoxHiddenLine1.Text = LastSettings.HiddenLine1; //prefill combobox
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     comboBoxHiddenLine1.Location = new System.Drawing.Point(32, 432);
                     comboBoxHiddenLine1.Size = new System.Drawing.Size(560, 21);
                     comboBoxHiddenLine1.Visible = true;
@@ -1290,19 +1290,19 @@ namespace FENRETOR.Libero.SmartStart
             }
             switch (ItemData.EditModeHiddenLine2)
             {
-                case SmartStartItem.EditModeType.None:
+                case SmartStartItem.EditModeType.NoAccess:
                     textBoxFixedHiddenLine2.Size = new System.Drawing.Size(560, 20);
                     textBoxFixedHiddenLine2.Visible = true;
                     textBoxFixedHiddenLine2.Text = ConfigurationData.SettingsCx.HiddenLine2.Text;
                     break;
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     textBoxFixedHiddenLine2.Visible = true;
                     textBoxFixedHiddenLine2.Text = ConfigurationData.SettingsCx.HiddenLine2.Text;
                     textBoxHiddenLine2.Visible = true;
                     textBoxHiddenLine2.MaxLength = GetTextboxLength(79 - ConfigurationData.SettingsCx.HiddenLine2.Text.Length);
                     if (LastSettings.Remember) textBoxHiddenLine2.Text = LastSettings.HiddenLine2; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     textBoxHiddenLine2.Location = new System.Drawing.Point(32, 452);
                     textBoxHiddenLine2.Size = new System.Drawing.Size(560, 20);
                     textBoxHiddenLine2.Visible = true;
@@ -1310,7 +1310,7 @@ namespace FENRETOR.Libero.SmartStart
                     textBoxHiddenLine2.Text = ConfigurationData.SettingsCx.HiddenLine2.Text;
                     if (LastSettings.Remember) textBoxHiddenLine2.Text = LastSettings.HiddenLine2; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     textBoxFixedHiddenLine2.Visible = true;
                     textBoxFixedHiddenLine2.Text = ConfigurationData.SettingsCx.HiddenLine2.Text;
                     comboBoxHiddenLine2.Visible = true;
@@ -1328,7 +1328,7 @@ namespace FENRETOR.Libero.SmartStart
 
                     if (LastSettings.Remember) comboBoxHiddenLine2.Text = LastSettings.HiddenLine2; //prefill combobox
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     comboBoxHiddenLine2.Location = new System.Drawing.Point(32, 452);
                     comboBoxHiddenLine2.Size = new System.Drawing.Size(560, 21);
                     comboBoxHiddenLine2.Visible = true;
@@ -1362,12 +1362,12 @@ namespace FENRETOR.Libero.SmartStart
             }
             switch (ItemData.EditModeFilename)
             {
-                case SmartStartItem.EditModeType.None:
+                case SmartStartItem.EditModeType.NoAccess:
                     textBoxFixedFilename.Size = new System.Drawing.Size(560, 20);
                     textBoxFixedFilename.Visible = true;
                     textBoxFixedFilename.Text = ConfigurationData.Description.Filename.Text;
                     break;
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     textBoxFixedFilename.Visible = true;
                     textBoxFixedFilename.Text = ConfigurationData.Description.Filename.Text;
                     textBoxFilename.Visible = true;
@@ -1376,7 +1376,7 @@ namespace FENRETOR.Libero.SmartStart
                     textBoxFilename.MaxLength = GetTextboxLength(39 - ConfigurationData.Description.Filename.Text.Length);
                     if (LastSettings.Remember) textBoxFilename.Text = LastSettings.Filename; //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     textBoxFilename.Location = new System.Drawing.Point(32, 526);
                     textBoxFilename.Size = new System.Drawing.Size(560, 20);
                     textBoxFilename.Visible = true;
@@ -1384,7 +1384,7 @@ namespace FENRETOR.Libero.SmartStart
                     textBoxFilename.Text = ConfigurationData.Description.Filename.Text; //prefill textbox
                     if (LastSettings.Remember) textBoxFilename.Text = LastSettings.Filename;  //prefill textbox
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     textBoxFixedFilename.Visible = true;
                     textBoxFixedFilename.Text = ConfigurationData.Description.Filename.Text;
                     comboBoxFilename.Visible = true;
@@ -1402,7 +1402,7 @@ namespace FENRETOR.Libero.SmartStart
 
                     if (LastSettings.Remember) comboBoxFilename.Text = LastSettings.Filename; //prefill combobox
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     comboBoxFilename.Location = new System.Drawing.Point(32, 526);
                     comboBoxFilename.Size = new System.Drawing.Size(560, 21);
                     comboBoxFilename.Visible = true;
@@ -1460,342 +1460,342 @@ namespace FENRETOR.Libero.SmartStart
         {
             switch (ItemData.EditModeReportTitle)
             {
+                case SmartStartItem.EditModeType.AddOnly:
+                    if (ItemData.MandatoryReportTitle && textBoxReportTitle.Text.Trim() == string.Empty)
+                        return false;
+                    break;
                 case SmartStartItem.EditModeType.Edit:
                     if (ItemData.MandatoryReportTitle && textBoxReportTitle.Text.Trim() == string.Empty)
                         return false;
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
-                    if (ItemData.MandatoryReportTitle && textBoxReportTitle.Text.Trim() == string.Empty)
-                        return false;
-                    break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     if (ItemData.MandatoryReportTitle && (comboBoxReportTitle.Text.Trim() == string.Empty || comboBoxReportTitle.Text.Trim().StartsWith("--")))
                         return false;
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (ItemData.MandatoryReportTitle && (comboBoxReportTitle.Text.Trim() == string.Empty || comboBoxReportTitle.Text.Trim().StartsWith("--")))
                         return false;
                     break;
             }
             switch (ItemData.EditModeInfoField1)
             {
+                case SmartStartItem.EditModeType.AddOnly:
+                    if (ItemData.MandatoryInfoField1 && textBoxInfoField1.Text.Trim() == string.Empty)
+                        return false;
+                    break;
                 case SmartStartItem.EditModeType.Edit:
                     if (ItemData.MandatoryInfoField1 && textBoxInfoField1.Text.Trim() == string.Empty)
                         return false;
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
-                    if (ItemData.MandatoryInfoField1 && textBoxInfoField1.Text.Trim() == string.Empty)
-                        return false;
-                    break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     if (ItemData.MandatoryInfoField1 && (comboBoxInfoField1.Text.Trim() == string.Empty || comboBoxInfoField1.Text.Trim().StartsWith("--")))
                         return false;
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (ItemData.MandatoryInfoField1 && (comboBoxInfoField1.Text.Trim() == string.Empty || comboBoxInfoField1.Text.Trim().StartsWith("--")))
                         return false;
                     break;
             }
             switch (ItemData.EditModeInfoField2)
             {
+                case SmartStartItem.EditModeType.AddOnly:
+                    if (ItemData.MandatoryInfoField2 && textBoxInfoField2.Text.Trim() == string.Empty)
+                        return false;
+                    break;
                 case SmartStartItem.EditModeType.Edit:
                     if (ItemData.MandatoryInfoField2 && textBoxInfoField2.Text.Trim() == string.Empty)
                         return false;
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
-                    if (ItemData.MandatoryInfoField2 && textBoxInfoField2.Text.Trim() == string.Empty)
-                        return false;
-                    break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     if (ItemData.MandatoryInfoField2 && (comboBoxInfoField2.Text.Trim() == string.Empty || comboBoxInfoField2.Text.Trim().StartsWith("--")))
                         return false;
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (ItemData.MandatoryInfoField2 && (comboBoxInfoField2.Text.Trim() == string.Empty || comboBoxInfoField2.Text.Trim().StartsWith("--")))
                         return false;
                     break;
             }
             switch (ItemData.EditModeInfoField3)
             {
+                case SmartStartItem.EditModeType.AddOnly:
+                    if (ItemData.MandatoryInfoField3 && textBoxInfoField3.Text.Trim() == string.Empty)
+                        return false;
+                    break;
                 case SmartStartItem.EditModeType.Edit:
                     if (ItemData.MandatoryInfoField3 && textBoxInfoField3.Text.Trim() == string.Empty)
                         return false;
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
-                    if (ItemData.MandatoryInfoField3 && textBoxInfoField3.Text.Trim() == string.Empty)
-                        return false;
-                    break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     if (ItemData.MandatoryInfoField3 && (comboBoxInfoField3.Text.Trim() == string.Empty || comboBoxInfoField3.Text.Trim().StartsWith("--")))
                         return false;
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (ItemData.MandatoryInfoField3 && (comboBoxInfoField3.Text.Trim() == string.Empty || comboBoxInfoField3.Text.Trim().StartsWith("--")))
                         return false;
                     break;
             }
             switch (ItemData.EditModeInfoField4)
             {
+                case SmartStartItem.EditModeType.AddOnly:
+                    if (ItemData.MandatoryInfoField4 && textBoxInfoField4.Text.Trim() == string.Empty)
+                        return false;
+                    break;
                 case SmartStartItem.EditModeType.Edit:
                     if (ItemData.MandatoryInfoField4 && textBoxInfoField4.Text.Trim() == string.Empty)
                         return false;
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
-                    if (ItemData.MandatoryInfoField4 && textBoxInfoField4.Text.Trim() == string.Empty)
-                        return false;
-                    break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     if (ItemData.MandatoryInfoField4 && (comboBoxInfoField4.Text.Trim() == string.Empty || comboBoxInfoField4.Text.Trim().StartsWith("--")))
                         return false;
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (ItemData.MandatoryInfoField4 && (comboBoxInfoField4.Text.Trim() == string.Empty || comboBoxInfoField4.Text.Trim().StartsWith("--")))
                         return false;
                     break;
             }
             switch (ItemData.EditModeInfoField5)
             {
+                case SmartStartItem.EditModeType.AddOnly:
+                    if (ItemData.MandatoryInfoField5 && textBoxInfoField5.Text.Trim() == string.Empty)
+                        return false;
+                    break;
                 case SmartStartItem.EditModeType.Edit:
                     if (ItemData.MandatoryInfoField5 && textBoxInfoField5.Text.Trim() == string.Empty)
                         return false;
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
-                    if (ItemData.MandatoryInfoField5 && textBoxInfoField5.Text.Trim() == string.Empty)
-                        return false;
-                    break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     if (ItemData.MandatoryInfoField5 && (comboBoxInfoField5.Text.Trim() == string.Empty || comboBoxInfoField5.Text.Trim().StartsWith("--")))
                         return false;
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (ItemData.MandatoryInfoField5 && (comboBoxInfoField5.Text.Trim() == string.Empty || comboBoxInfoField5.Text.Trim().StartsWith("--")))
                         return false;
                     break;
             }
             switch (ItemData.EditModeInfoField6)
             {
+                case SmartStartItem.EditModeType.AddOnly:
+                    if (ItemData.MandatoryInfoField6 && textBoxInfoField6.Text.Trim() == string.Empty)
+                        return false;
+                    break;
                 case SmartStartItem.EditModeType.Edit:
                     if (ItemData.MandatoryInfoField6 && textBoxInfoField6.Text.Trim() == string.Empty)
                         return false;
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
-                    if (ItemData.MandatoryInfoField6 && textBoxInfoField6.Text.Trim() == string.Empty)
-                        return false;
-                    break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     if (ItemData.MandatoryInfoField6 && (comboBoxInfoField6.Text.Trim() == string.Empty || comboBoxInfoField6.Text.Trim().StartsWith("--")))
                         return false;
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (ItemData.MandatoryInfoField6 && (comboBoxInfoField6.Text.Trim() == string.Empty || comboBoxInfoField6.Text.Trim().StartsWith("--")))
                         return false;
                     break;
             }
             switch (ItemData.EditModeInfoField7)
             {
+                case SmartStartItem.EditModeType.AddOnly:
+                    if (ItemData.MandatoryInfoField7 && textBoxInfoField7.Text.Trim() == string.Empty)
+                        return false;
+                    break;
                 case SmartStartItem.EditModeType.Edit:
                     if (ItemData.MandatoryInfoField7 && textBoxInfoField7.Text.Trim() == string.Empty)
                         return false;
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
-                    if (ItemData.MandatoryInfoField7 && textBoxInfoField7.Text.Trim() == string.Empty)
-                        return false;
-                    break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     if (ItemData.MandatoryInfoField7 && (comboBoxInfoField7.Text.Trim() == string.Empty || comboBoxInfoField7.Text.Trim().StartsWith("--")))
                         return false;
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (ItemData.MandatoryInfoField7 && (comboBoxInfoField7.Text.Trim() == string.Empty || comboBoxInfoField7.Text.Trim().StartsWith("--")))
                         return false;
                     break;
             }
             switch (ItemData.EditModeInfoField8)
             {
+                case SmartStartItem.EditModeType.AddOnly:
+                    if (ItemData.MandatoryInfoField8 && textBoxInfoField8.Text.Trim() == string.Empty)
+                        return false;
+                    break;
                 case SmartStartItem.EditModeType.Edit:
                     if (ItemData.MandatoryInfoField8 && textBoxInfoField8.Text.Trim() == string.Empty)
                         return false;
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
-                    if (ItemData.MandatoryInfoField8 && textBoxInfoField8.Text.Trim() == string.Empty)
-                        return false;
-                    break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     if (ItemData.MandatoryInfoField8 && (comboBoxInfoField8.Text.Trim() == string.Empty || comboBoxInfoField8.Text.Trim().StartsWith("--")))
                         return false;
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (ItemData.MandatoryInfoField8 && (comboBoxInfoField8.Text.Trim() == string.Empty || comboBoxInfoField8.Text.Trim().StartsWith("--")))
                         return false;
                     break;
             }
             switch (ItemData.EditModeInfoLine3)
             {
+                case SmartStartItem.EditModeType.AddOnly:
+                    if (ItemData.MandatoryInfoLine3 && textBoxInfoLine3.Text.Trim() == string.Empty)
+                        return false;
+                    break;
                 case SmartStartItem.EditModeType.Edit:
                     if (ItemData.MandatoryInfoLine3 && textBoxInfoLine3.Text.Trim() == string.Empty)
                         return false;
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
-                    if (ItemData.MandatoryInfoLine3 && textBoxInfoLine3.Text.Trim() == string.Empty)
-                        return false;
-                    break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     if (ItemData.MandatoryInfoLine3 && (comboBoxInfoLine3.Text.Trim() == string.Empty || comboBoxInfoLine3.Text.Trim().StartsWith("--")))
                         return false;
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (ItemData.MandatoryInfoLine3 && (comboBoxInfoLine3.Text.Trim() == string.Empty || comboBoxInfoLine3.Text.Trim().StartsWith("--")))
                         return false;
                     break;
             }
             switch (ItemData.EditModeInfoLine4)
             {
+                case SmartStartItem.EditModeType.AddOnly:
+                    if (ItemData.MandatoryInfoLine4 && textBoxInfoLine4.Text.Trim() == string.Empty)
+                        return false;
+                    break;
                 case SmartStartItem.EditModeType.Edit:
                     if (ItemData.MandatoryInfoLine4 && textBoxInfoLine4.Text.Trim() == string.Empty)
                         return false;
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
-                    if (ItemData.MandatoryInfoLine4 && textBoxInfoLine4.Text.Trim() == string.Empty)
-                        return false;
-                    break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     if (ItemData.MandatoryInfoLine4 && (comboBoxInfoLine4.Text.Trim() == string.Empty || comboBoxInfoLine4.Text.Trim().StartsWith("--")))
                         return false;
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (ItemData.MandatoryInfoLine4 && (comboBoxInfoLine4.Text.Trim() == string.Empty || comboBoxInfoLine4.Text.Trim().StartsWith("--")))
                         return false;
                     break;
             }
             switch (ItemData.EditModeInfoLine5)
             {
+                case SmartStartItem.EditModeType.AddOnly:
+                    if (ItemData.MandatoryInfoLine5 && textBoxInfoLine5.Text.Trim() == string.Empty)
+                        return false;
+                    break;
                 case SmartStartItem.EditModeType.Edit:
                     if (ItemData.MandatoryInfoLine5 && textBoxInfoLine5.Text.Trim() == string.Empty)
                         return false;
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
-                    if (ItemData.MandatoryInfoLine5 && textBoxInfoLine5.Text.Trim() == string.Empty)
-                        return false;
-                    break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     if (ItemData.MandatoryInfoLine5 && (comboBoxInfoLine5.Text.Trim() == string.Empty || comboBoxInfoLine5.Text.Trim().StartsWith("--")))
                         return false;
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (ItemData.MandatoryInfoLine5 && (comboBoxInfoLine5.Text.Trim() == string.Empty || comboBoxInfoLine5.Text.Trim().StartsWith("--")))
                         return false;
                     break;
             }
             switch (ItemData.EditModeInfoLine6)
             {
+                case SmartStartItem.EditModeType.AddOnly:
+                    if (ItemData.MandatoryInfoLine6 && textBoxInfoLine6.Text.Trim() == string.Empty)
+                        return false;
+                    break;
                 case SmartStartItem.EditModeType.Edit:
                     if (ItemData.MandatoryInfoLine6 && textBoxInfoLine6.Text.Trim() == string.Empty)
                         return false;
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
-                    if (ItemData.MandatoryInfoLine6 && textBoxInfoLine6.Text.Trim() == string.Empty)
-                        return false;
-                    break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     if (ItemData.MandatoryInfoLine6 && (comboBoxInfoLine6.Text.Trim() == string.Empty || comboBoxInfoLine6.Text.Trim().StartsWith("--")))
                         return false;
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (ItemData.MandatoryInfoLine6 && (comboBoxInfoLine6.Text.Trim() == string.Empty || comboBoxInfoLine6.Text.Trim().StartsWith("--")))
                         return false;
                     break;
             }
             switch (ItemData.EditModeInfoLine7)
             {
+                case SmartStartItem.EditModeType.AddOnly:
+                    if (ItemData.MandatoryInfoLine7 && textBoxInfoLine7.Text.Trim() == string.Empty)
+                        return false;
+                    break;
                 case SmartStartItem.EditModeType.Edit:
                     if (ItemData.MandatoryInfoLine7 && textBoxInfoLine7.Text.Trim() == string.Empty)
                         return false;
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
-                    if (ItemData.MandatoryInfoLine7 && textBoxInfoLine7.Text.Trim() == string.Empty)
-                        return false;
-                    break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     if (ItemData.MandatoryInfoLine7 && (comboBoxInfoLine7.Text.Trim() == string.Empty || comboBoxInfoLine7.Text.Trim().StartsWith("--")))
                         return false;
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (ItemData.MandatoryInfoLine7 && (comboBoxInfoLine7.Text.Trim() == string.Empty || comboBoxInfoLine7.Text.Trim().StartsWith("--")))
                         return false;
                     break;
             }
             switch (ItemData.EditModeInfoLine8)
             {
+                case SmartStartItem.EditModeType.AddOnly:
+                    if (ItemData.MandatoryInfoLine8 && textBoxInfoLine8.Text.Trim() == string.Empty)
+                        return false;
+                    break;
                 case SmartStartItem.EditModeType.Edit:
                     if (ItemData.MandatoryInfoLine8 && textBoxInfoLine8.Text.Trim() == string.Empty)
                         return false;
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
-                    if (ItemData.MandatoryInfoLine8 && textBoxInfoLine8.Text.Trim() == string.Empty)
-                        return false;
-                    break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     if (ItemData.MandatoryInfoLine8 && (comboBoxInfoLine8.Text.Trim() == string.Empty || comboBoxInfoLine8.Text.Trim().StartsWith("--")))
                         return false;
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (ItemData.MandatoryInfoLine8 && (comboBoxInfoLine8.Text.Trim() == string.Empty || comboBoxInfoLine8.Text.Trim().StartsWith("--")))
                         return false;
                     break;
             }
             switch (ItemData.EditModeHiddenLine1)
             {
+                case SmartStartItem.EditModeType.AddOnly:
+                    if (ItemData.MandatoryHiddenLine1 && textBoxHiddenLine1.Text.Trim() == string.Empty)
+                        return false;
+                    break;
                 case SmartStartItem.EditModeType.Edit:
                     if (ItemData.MandatoryHiddenLine1 && textBoxHiddenLine1.Text.Trim() == string.Empty)
                         return false;
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
-                    if (ItemData.MandatoryHiddenLine1 && textBoxHiddenLine1.Text.Trim() == string.Empty)
-                        return false;
-                    break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     if (ItemData.MandatoryHiddenLine1 && (comboBoxHiddenLine1.Text.Trim() == string.Empty || comboBoxHiddenLine1.Text.Trim().StartsWith("--")))
                         return false;
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (ItemData.MandatoryHiddenLine1 && (comboBoxHiddenLine1.Text.Trim() == string.Empty || comboBoxHiddenLine1.Text.Trim().StartsWith("--")))
                         return false;
                     break;
             }
             switch (ItemData.EditModeHiddenLine2)
             {
+                case SmartStartItem.EditModeType.AddOnly:
+                    if (ItemData.MandatoryHiddenLine2 && textBoxHiddenLine2.Text.Trim() == string.Empty)
+                        return false;
+                    break;
                 case SmartStartItem.EditModeType.Edit:
                     if (ItemData.MandatoryHiddenLine2 && textBoxHiddenLine2.Text.Trim() == string.Empty)
                         return false;
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
-                    if (ItemData.MandatoryHiddenLine2 && textBoxHiddenLine2.Text.Trim() == string.Empty)
-                        return false;
-                    break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     if (ItemData.MandatoryHiddenLine2 && (comboBoxHiddenLine2.Text.Trim() == string.Empty || comboBoxHiddenLine2.Text.Trim().StartsWith("--")))
                         return false;
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (ItemData.MandatoryHiddenLine2 && (comboBoxHiddenLine2.Text.Trim() == string.Empty || comboBoxHiddenLine2.Text.Trim().StartsWith("--")))
                         return false;
                     break;
             }
             switch (ItemData.EditModeFilename)
             {
+                case SmartStartItem.EditModeType.AddOnly:
+                    if (ItemData.MandatoryFilename && textBoxFilename.Text.Trim() == string.Empty)
+                        return false;
+                    break;
                 case SmartStartItem.EditModeType.Edit:
                     if (ItemData.MandatoryFilename && textBoxFilename.Text.Trim() == string.Empty)
                         return false;
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
-                    if (ItemData.MandatoryFilename && textBoxFilename.Text.Trim() == string.Empty)
-                        return false;
-                    break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     if (ItemData.MandatoryFilename && (comboBoxFilename.Text.Trim() == string.Empty || comboBoxFilename.Text.Trim().StartsWith("--")))
                         return false;
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (ItemData.MandatoryFilename && (comboBoxFilename.Text.Trim() == string.Empty || comboBoxFilename.Text.Trim().StartsWith("--")))
                         return false;
                     break;
@@ -1815,346 +1815,346 @@ namespace FENRETOR.Libero.SmartStart
         {
             switch (ItemData.EditModeReportTitle)
             {
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     // Example: a fixed title of "Test" plus the entry "Run 5" becomes "Test Run
                     // 5".
                     if (textBoxReportTitle.Text != string.Empty) ConfigurationData.Description.ReportTitle.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(textBoxReportTitle.Text);
                     LastSettings.ReportTitle = textBoxReportTitle.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     ConfigurationData.Description.ReportTitle.Text = LiberoConvert.RemoveInvalidXmlCharacters(textBoxReportTitle.Text);
                     LastSettings.ReportTitle = textBoxReportTitle.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (comboBoxReportTitle.Text != string.Empty) ConfigurationData.Description.ReportTitle.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(comboBoxReportTitle.Text);
                     LastSettings.ReportTitle = comboBoxReportTitle.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     ConfigurationData.Description.ReportTitle.Text = LiberoConvert.RemoveInvalidXmlCharacters(comboBoxReportTitle.Text);
                     LastSettings.ReportTitle = comboBoxReportTitle.Text; //remember changes
                     break;
             }
             switch (ItemData.EditModeInfoField1)
             {
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     if (textBoxInfoField1.Text != string.Empty) ConfigurationData.SettingsCx.InformationField1.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(textBoxInfoField1.Text);
                     LastSettings.InfoField1 = textBoxInfoField1.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     ConfigurationData.SettingsCx.InformationField1.Text = LiberoConvert.RemoveInvalidXmlCharacters(textBoxInfoField1.Text);
                     LastSettings.InfoField1 = textBoxInfoField1.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (comboBoxInfoField1.Text != string.Empty) ConfigurationData.SettingsCx.InformationField1.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(comboBoxInfoField1.Text);
                     LastSettings.InfoField1 = comboBoxInfoField1.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     ConfigurationData.SettingsCx.InformationField1.Text = LiberoConvert.RemoveInvalidXmlCharacters(comboBoxInfoField1.Text);
                     LastSettings.InfoField1 = comboBoxInfoField1.Text; //remember changes
                     break;
             }
             switch (ItemData.EditModeInfoField2)
             {
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     if (textBoxInfoField2.Text != string.Empty) ConfigurationData.SettingsCx.InformationField2.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(textBoxInfoField2.Text);
                     LastSettings.InfoField2 = textBoxInfoField2.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     ConfigurationData.SettingsCx.InformationField2.Text = LiberoConvert.RemoveInvalidXmlCharacters(textBoxInfoField2.Text);
                     LastSettings.InfoField2 = textBoxInfoField2.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (comboBoxInfoField2.Text != string.Empty) ConfigurationData.SettingsCx.InformationField2.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(comboBoxInfoField2.Text);
                     LastSettings.InfoField2 = comboBoxInfoField2.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     ConfigurationData.SettingsCx.InformationField2.Text = LiberoConvert.RemoveInvalidXmlCharacters(comboBoxInfoField2.Text);
                     LastSettings.InfoField2 = comboBoxInfoField2.Text; //remember changes
                     break;
             }
             switch (ItemData.EditModeInfoField3)
             {
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     if (textBoxInfoField3.Text != string.Empty) ConfigurationData.SettingsCx.InformationField3.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(textBoxInfoField3.Text);
                     LastSettings.InfoField3 = textBoxInfoField3.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     ConfigurationData.SettingsCx.InformationField3.Text = LiberoConvert.RemoveInvalidXmlCharacters(textBoxInfoField3.Text);
                     LastSettings.InfoField3 = textBoxInfoField3.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (comboBoxInfoField3.Text != string.Empty) ConfigurationData.SettingsCx.InformationField3.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(comboBoxInfoField3.Text);
                     LastSettings.InfoField3 = comboBoxInfoField3.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     ConfigurationData.SettingsCx.InformationField3.Text = LiberoConvert.RemoveInvalidXmlCharacters(comboBoxInfoField3.Text);
                     LastSettings.InfoField3 = comboBoxInfoField3.Text; //remember changes
                     break;
             }
             switch (ItemData.EditModeInfoField4)
             {
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     if (textBoxInfoField4.Text != string.Empty) ConfigurationData.SettingsCx.InformationField4.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(textBoxInfoField4.Text);
                     LastSettings.InfoField4 = textBoxInfoField4.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     ConfigurationData.SettingsCx.InformationField4.Text = LiberoConvert.RemoveInvalidXmlCharacters(textBoxInfoField4.Text);
                     LastSettings.InfoField4 = textBoxInfoField4.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (comboBoxInfoField4.Text != string.Empty) ConfigurationData.SettingsCx.InformationField4.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(comboBoxInfoField4.Text);
                     LastSettings.InfoField4 = comboBoxInfoField4.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     ConfigurationData.SettingsCx.InformationField4.Text = LiberoConvert.RemoveInvalidXmlCharacters(comboBoxInfoField4.Text);
                     LastSettings.InfoField4 = comboBoxInfoField4.Text; //remember changes
                     break;
             }
             switch (ItemData.EditModeInfoField5)
             {
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     if (textBoxInfoField5.Text != string.Empty) ConfigurationData.SettingsCx.InformationField5.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(textBoxInfoField5.Text);
                     LastSettings.InfoField5 = textBoxInfoField5.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     ConfigurationData.SettingsCx.InformationField5.Text = LiberoConvert.RemoveInvalidXmlCharacters(textBoxInfoField5.Text);
                     LastSettings.InfoField5 = textBoxInfoField5.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (comboBoxInfoField5.Text != string.Empty) ConfigurationData.SettingsCx.InformationField5.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(comboBoxInfoField5.Text);
                     LastSettings.InfoField5 = comboBoxInfoField5.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     ConfigurationData.SettingsCx.InformationField5.Text = LiberoConvert.RemoveInvalidXmlCharacters(comboBoxInfoField5.Text);
                     LastSettings.InfoField5 = comboBoxInfoField5.Text; //remember changes
                     break;
             }
             switch (ItemData.EditModeInfoField6)
             {
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     if (textBoxInfoField6.Text != string.Empty) ConfigurationData.SettingsCx.InformationField6.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(textBoxInfoField6.Text);
                     LastSettings.InfoField6 = textBoxInfoField6.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     ConfigurationData.SettingsCx.InformationField6.Text = LiberoConvert.RemoveInvalidXmlCharacters(textBoxInfoField6.Text);
                     LastSettings.InfoField6 = textBoxInfoField6.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (comboBoxInfoField6.Text != string.Empty) ConfigurationData.SettingsCx.InformationField6.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(comboBoxInfoField6.Text);
                     LastSettings.InfoField6 = comboBoxInfoField6.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     ConfigurationData.SettingsCx.InformationField6.Text = LiberoConvert.RemoveInvalidXmlCharacters(comboBoxInfoField6.Text);
                     LastSettings.InfoField6 = comboBoxInfoField6.Text; //remember changes
                     break;
             }
             switch (ItemData.EditModeInfoField7)
             {
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     if (textBoxInfoField7.Text != string.Empty) ConfigurationData.SettingsCx.InformationField7.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(textBoxInfoField7.Text);
                     LastSettings.InfoField7 = textBoxInfoField7.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     ConfigurationData.SettingsCx.InformationField7.Text = LiberoConvert.RemoveInvalidXmlCharacters(textBoxInfoField7.Text);
                     LastSettings.InfoField7 = textBoxInfoField7.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (comboBoxInfoField7.Text != string.Empty) ConfigurationData.SettingsCx.InformationField7.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(comboBoxInfoField7.Text);
                     LastSettings.InfoField7 = comboBoxInfoField7.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     ConfigurationData.SettingsCx.InformationField7.Text = LiberoConvert.RemoveInvalidXmlCharacters(comboBoxInfoField7.Text);
                     LastSettings.InfoField7 = comboBoxInfoField7.Text; //remember changes
                     break;
             }
             switch (ItemData.EditModeInfoField8)
             {
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     if (textBoxInfoField8.Text != string.Empty) ConfigurationData.SettingsCx.InformationField8.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(textBoxInfoField8.Text);
                     LastSettings.InfoField8 = textBoxInfoField8.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     ConfigurationData.SettingsCx.InformationField8.Text = LiberoConvert.RemoveInvalidXmlCharacters(textBoxInfoField8.Text);
                     LastSettings.InfoField8 = textBoxInfoField8.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (comboBoxInfoField8.Text != string.Empty) ConfigurationData.SettingsCx.InformationField8.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(comboBoxInfoField8.Text);
                     LastSettings.InfoField8 = comboBoxInfoField8.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     ConfigurationData.SettingsCx.InformationField8.Text = LiberoConvert.RemoveInvalidXmlCharacters(comboBoxInfoField8.Text);
                     LastSettings.InfoField8 = comboBoxInfoField8.Text; //remember changes
                     break;
             }
             switch (ItemData.EditModeInfoLine3)
             {
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     if (textBoxInfoLine3.Text != string.Empty) ConfigurationData.Description.AdditionalInformation3.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(textBoxInfoLine3.Text);
                     LastSettings.InfoLine3 = textBoxInfoLine3.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     ConfigurationData.Description.AdditionalInformation3.Text = LiberoConvert.RemoveInvalidXmlCharacters(textBoxInfoLine3.Text);
                     LastSettings.InfoLine3 = textBoxInfoLine3.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (comboBoxInfoLine3.Text != string.Empty) ConfigurationData.Description.AdditionalInformation3.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(comboBoxInfoLine3.Text);
                     LastSettings.InfoLine3 = comboBoxInfoLine3.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     ConfigurationData.Description.AdditionalInformation3.Text = LiberoConvert.RemoveInvalidXmlCharacters(comboBoxInfoLine3.Text);
                     LastSettings.InfoLine3 = comboBoxInfoLine3.Text; //remember changes
                     break;
             }
             switch (ItemData.EditModeInfoLine4)
             {
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     if (textBoxInfoLine4.Text != string.Empty) ConfigurationData.Description.AdditionalInformation4.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(textBoxInfoLine4.Text);
                     LastSettings.InfoLine4 = textBoxInfoLine4.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     ConfigurationData.Description.AdditionalInformation4.Text = LiberoConvert.RemoveInvalidXmlCharacters(textBoxInfoLine4.Text);
                     LastSettings.InfoLine4 = textBoxInfoLine4.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (comboBoxInfoLine4.Text != string.Empty) ConfigurationData.Description.AdditionalInformation4.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(comboBoxInfoLine4.Text);
                     LastSettings.InfoLine4 = comboBoxInfoLine4.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     ConfigurationData.Description.AdditionalInformation4.Text = LiberoConvert.RemoveInvalidXmlCharacters(comboBoxInfoLine4.Text);
                     LastSettings.InfoLine4 = comboBoxInfoLine4.Text; //remember changes
                     break;
             }
             switch (ItemData.EditModeInfoLine5)
             {
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     if (textBoxInfoLine5.Text != string.Empty) ConfigurationData.Description.AdditionalInformation5.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(textBoxInfoLine5.Text);
                     LastSettings.InfoLine5 = textBoxInfoLine5.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     ConfigurationData.Description.AdditionalInformation5.Text = LiberoConvert.RemoveInvalidXmlCharacters(textBoxInfoLine5.Text);
                     LastSettings.InfoLine5 = textBoxInfoLine5.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (comboBoxInfoLine5.Text != string.Empty) ConfigurationData.Description.AdditionalInformation5.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(comboBoxInfoLine5.Text);
                     LastSettings.InfoLine5 = comboBoxInfoLine5.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     ConfigurationData.Description.AdditionalInformation5.Text = LiberoConvert.RemoveInvalidXmlCharacters(comboBoxInfoLine5.Text);
                     LastSettings.InfoLine5 = comboBoxInfoLine5.Text; //remember changes
                     break;
             }
             switch (ItemData.EditModeInfoLine6)
             {
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     if (textBoxInfoLine6.Text != string.Empty) ConfigurationData.Description.AdditionalInformation6.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(textBoxInfoLine6.Text);
                     LastSettings.InfoLine6 = textBoxInfoLine6.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     ConfigurationData.Description.AdditionalInformation6.Text = LiberoConvert.RemoveInvalidXmlCharacters(textBoxInfoLine6.Text);
                     LastSettings.InfoLine6 = textBoxInfoLine6.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (comboBoxInfoLine6.Text != string.Empty) ConfigurationData.Description.AdditionalInformation6.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(comboBoxInfoLine6.Text);
                     LastSettings.InfoLine6 = comboBoxInfoLine6.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     ConfigurationData.Description.AdditionalInformation6.Text = LiberoConvert.RemoveInvalidXmlCharacters(comboBoxInfoLine6.Text);
                     LastSettings.InfoLine6 = comboBoxInfoLine6.Text; //remember changes
                     break;
             }
             switch (ItemData.EditModeInfoLine7)
             {
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     if (textBoxInfoLine7.Text != string.Empty) ConfigurationData.Description.AdditionalInformation7.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(textBoxInfoLine7.Text);
                     LastSettings.InfoLine7 = textBoxInfoLine7.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     ConfigurationData.Description.AdditionalInformation7.Text = LiberoConvert.RemoveInvalidXmlCharacters(textBoxInfoLine7.Text);
                     LastSettings.InfoLine7 = textBoxInfoLine7.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (comboBoxInfoLine7.Text != string.Empty) ConfigurationData.Description.AdditionalInformation7.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(comboBoxInfoLine7.Text);
                     LastSettings.InfoLine7 = comboBoxInfoLine7.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     ConfigurationData.Description.AdditionalInformation7.Text = LiberoConvert.RemoveInvalidXmlCharacters(comboBoxInfoLine7.Text);
                     LastSettings.InfoLine7 = comboBoxInfoLine7.Text; //remember changes
                     break;
             }
             switch (ItemData.EditModeInfoLine8)
             {
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     if (textBoxInfoLine8.Text != string.Empty) ConfigurationData.Description.AdditionalInformation8.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(textBoxInfoLine8.Text);
                     LastSettings.InfoLine8 = textBoxInfoLine8.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     ConfigurationData.Description.AdditionalInformation8.Text = LiberoConvert.RemoveInvalidXmlCharacters(textBoxInfoLine8.Text);
                     LastSettings.InfoLine8 = textBoxInfoLine8.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (comboBoxInfoLine8.Text != string.Empty) ConfigurationData.Description.AdditionalInformation8.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(comboBoxInfoLine8.Text);
                     LastSettings.InfoLine8 = comboBoxInfoLine8.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     ConfigurationData.Description.AdditionalInformation8.Text = LiberoConvert.RemoveInvalidXmlCharacters(comboBoxInfoLine8.Text);
                     LastSettings.InfoLine8 = comboBoxInfoLine8.Text; //remember changes
                     break;
             }
             switch (ItemData.EditModeHiddenLine1)
             {
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     if (textBoxHiddenLine1.Text != string.Empty) ConfigurationData.SettingsCx.HiddenLine1.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(textBoxHiddenLine1.Text);
                     LastSettings.HiddenLine1 = textBoxHiddenLine1.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     ConfigurationData.SettingsCx.HiddenLine1.Text = LiberoConvert.RemoveInvalidXmlCharacters(textBoxHiddenLine1.Text);
                     LastSettings.HiddenLine1 = textBoxHiddenLine1.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (comboBoxHiddenLine1.Text != string.Empty) ConfigurationData.SettingsCx.HiddenLine1.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(comboBoxHiddenLine1.Text);
                     LastSettings.HiddenLine1 = comboBoxHiddenLine1.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     ConfigurationData.SettingsCx.HiddenLine1.Text = LiberoConvert.RemoveInvalidXmlCharacters(comboBoxHiddenLine1.Text);
                     LastSettings.HiddenLine1 = comboBoxHiddenLine1.Text; //remember changes
                     break;
             }
             switch (ItemData.EditModeHiddenLine2)
             {
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     if (textBoxHiddenLine2.Text != string.Empty) ConfigurationData.SettingsCx.HiddenLine2.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(textBoxHiddenLine2.Text);
                     LastSettings.HiddenLine2 = textBoxHiddenLine2.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     ConfigurationData.SettingsCx.HiddenLine2.Text = LiberoConvert.RemoveInvalidXmlCharacters(textBoxHiddenLine2.Text);
                     LastSettings.HiddenLine2 = textBoxHiddenLine2.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (comboBoxHiddenLine2.Text != string.Empty) ConfigurationData.SettingsCx.HiddenLine2.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(comboBoxHiddenLine2.Text);
                     LastSettings.HiddenLine2 = comboBoxHiddenLine2.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     ConfigurationData.SettingsCx.HiddenLine2.Text = LiberoConvert.RemoveInvalidXmlCharacters(comboBoxHiddenLine2.Text);
                     LastSettings.HiddenLine2 = comboBoxHiddenLine2.Text; //remember changes
                     break;
             }
             switch (ItemData.EditModeFilename)
             {
-                case SmartStartItem.EditModeType.Edit:
+                case SmartStartItem.EditModeType.AddOnly:
                     // The file name also has invalid file-name characters replaced before invalid
                     // XML characters are removed.
                     if (textBoxFilename.Text != string.Empty) ConfigurationData.Description.Filename.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(LiberoConvert.ReplaceInvalidFilenameCharacters(textBoxFilename.Text));
                     LastSettings.Filename = textBoxFilename.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.Overwrite:
+                case SmartStartItem.EditModeType.Edit:
                     ConfigurationData.Description.Filename.Text = LiberoConvert.RemoveInvalidXmlCharacters(LiberoConvert.ReplaceInvalidFilenameCharacters(textBoxFilename.Text));
                     LastSettings.Filename = textBoxFilename.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownWithSelection:
+                case SmartStartItem.EditModeType.AddDropdown:
                     if (comboBoxFilename.Text != string.Empty) ConfigurationData.Description.Filename.Text += " " + LiberoConvert.RemoveInvalidXmlCharacters(LiberoConvert.ReplaceInvalidFilenameCharacters(comboBoxFilename.Text));
                     LastSettings.Filename = comboBoxFilename.Text; //remember changes
                     break;
-                case SmartStartItem.EditModeType.DropdownOverwrite:
+                case SmartStartItem.EditModeType.InsertDropdown:
                     ConfigurationData.Description.Filename.Text = LiberoConvert.RemoveInvalidXmlCharacters(LiberoConvert.ReplaceInvalidFilenameCharacters(comboBoxFilename.Text));
                     LastSettings.Filename = comboBoxFilename.Text; //remember changes
                     break;
@@ -2247,7 +2247,7 @@ namespace FENRETOR.Libero.SmartStart
             selectionStart = textBoxReportTitle.SelectionStart;// or whatever position the copied text should be inserted
 
             string newText = textBoxReportTitle.Text;
-            if (ItemData.EditModeReportTitle == SmartStartItem.EditModeType.Edit)
+            if (ItemData.EditModeReportTitle == SmartStartItem.EditModeType.AddOnly)
                 newText = textBoxFixedReportTitle.Text + " " + textBoxReportTitle.Text;
 
             // Example in Edit mode: a fixed title of 50 characters plus a space leaves 9
@@ -2431,7 +2431,7 @@ namespace FENRETOR.Libero.SmartStart
             }
 
             string newText = textBoxFilename.Text;
-            if (ItemData.EditModeFilename == SmartStartItem.EditModeType.Edit)
+            if (ItemData.EditModeFilename == SmartStartItem.EditModeType.AddOnly)
                 newText = textBoxFixedFilename.Text + " " + textBoxFilename.Text;
 
             if (newText.Length > 40)

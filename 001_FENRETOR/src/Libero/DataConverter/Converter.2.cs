@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using System.Xml;
 using FENRETOR.Common.Crypto;
-using FENRETOR.LiberoC.DataStruct.Global;
+using static FENRETOR.LiberoC.DataStruct.Global;
 using DataStruct = FENRETOR.LiberoC.DataStruct;
 using FENRETOR.Libero.DataConverter.LoggerData;
 using FENRETOR.Libero.DataConverter.Altova.Types;

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Text.RegularExpressions;
 using FENRETOR.LiberoC;
+using DataStruct = FENRETOR.LiberoC.DataStruct;
 using FENRETOR.Libero.DataConverter.LoggerData;
 using FENRETOR.Libero.DataConverter.Altova.Types;
 

@@ -60,6 +60,8 @@ namespace FENRETOR.Libero.DataConverter
         NoEmbeddedDataFound = 4,
         PdfTextCorrupted = 5,
         EmbeddedDataCorrupted = 6,
+        OKComplete = OK,
+        PdfFileProtected = InvalidPassword,
     }
 
     internal enum DateFormat : byte
@@ -219,6 +221,9 @@ namespace FENRETOR.Libero.DataConverter
         OK = 0,
         NC = 1,
         SE = 2,
+        Ok = OK,
+        NotConnected = NC,
+        SensorError = SE,
     }
 
     internal enum ZoneEnabled : byte

@@ -42,7 +42,8 @@ namespace FENRETOR.LiberoC.DataStruct
         public enum eCFG_TEMPERATURE_UINT_t : int
         {
             eTEMPERATURE_UNIT_DEGREE_CELSIUS = 0,
-            eTEMPERATURE_UNIT_DEGREE_FAHRENHEIT = 1
+            eTEMPERATURE_UNIT_DEGREE_FAHRENHEIT = 1,
+            eTEMPERATURE_UNIT_KELVIN = 2
         }
 
         public enum eCFG_DECIMAL_SEPARATOR_t : int
@@ -60,7 +61,8 @@ namespace FENRETOR.LiberoC.DataStruct
         public enum eCFG_STORAGE_MODE_t : int
         {
             eSTORAGE_MODE_CDROM = 0,
-            eSTORAGE_MODE_MSD = 1
+            eSTORAGE_MODE_MSD = 1,
+            eSTORAGE_MODE_OFF = 2
         }
 
         public enum eCFG_AUTORUN_MODE_t : int
@@ -72,7 +74,8 @@ namespace FENRETOR.LiberoC.DataStruct
         public enum eCFG_KEY_MODE_t : int
         {
             eKEY_MODE_FULL = 0,
-            eKEY_MODE_NONE = 1
+            eKEY_MODE_NONE = 1,
+            eKEY_MODE_NORMAL = 2
         }
 
         public enum eCFG_DISPLAY_PROFILE_MODE_t : int
@@ -86,13 +89,15 @@ namespace FENRETOR.LiberoC.DataStruct
         {
             eDISPLAY_START_MODE_START = 0, // begin measurement direct after connecting module with PC
             eDISPLAY_START_MODE_PROFILE = 1, // display profile after connecting module with PC
-            eDISPLAY_START_MODE_CONFIG = 2 // display config function after connecting module with PC
+            eDISPLAY_START_MODE_CONFIG = 2, // display config function after connecting module with PC
+            eDISPLAY_START_MODE_LOG = 3
         }
 
         public enum eZOOM_MODE_t : int
         {
             eZOOM_MODE_AUTOMATIC = 0, // Zoom window freely selectable
             eZOOM_MODE_PRESELECTED = 1,           // Zoom window with preselected temperatures
+            eZOOM_MODE_OFF = 2,
         }
 
         public enum eCFG_DATE_FORMAT_t : int
@@ -120,7 +125,8 @@ namespace FENRETOR.LiberoC.DataStruct
         public enum eCFG_ZONE_MODE_t : int
         {
             eZONE_MODE_SINGLE = 0,
-            eZONE_MODE_CUMULATIV = 1
+            eZONE_MODE_CUMULATIV = 1,
+            eZONE_MODE_ALL_IN_ONE = 2
         }
 
         public enum eCFG_ZONE_STATUS_t : int

@@ -18,7 +18,8 @@ namespace FENRETOR.LiberoC.DataStruct
             eOP_STATE_CONFIG,						//!< Operation state is config
             eOP_STATE_LOG,							//!< Operation state is log
             eOP_STATE_STOP,                         //!< Operation state is stop
-            eOP_STATE_PDF						    //!< Operation state is pdf
+            eOP_STATE_PDF,						    //!< Operation state is pdf
+            eOP_STATE_STANDBY
         };
 
         /// <summary>

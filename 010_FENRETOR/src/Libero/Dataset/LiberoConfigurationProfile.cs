@@ -752,6 +752,18 @@ namespace FENRETOR.Libero.Dataset
     {
         #region  Enumerations
 
+        /// <summary>
+        /// Index of a zone in ConfigurationAlarm.Zone (device order H4, H3, H2, H1, L1, L2, L3)
+        /// </summary>
+        public enum ZoneType
+        {
+            Alarm = 0,
+            Warning = 1,
+            Safe = 2,
+            UCL = 3,
+            LCL = 4
+        }
+
         public enum TimeUnitType
         {
             Minutes = 0,

@@ -110,7 +110,7 @@ namespace FENRETOR.Libero.Dataset
           liberoCxConfig.eZoneCoupled = FENRETOR.LiberoCx.DataStruct.ConfigData.eCFG_ZONE_COUPLED_t.eZONE_COUPLED_NO;
 
           // BT: Correct InspectionRange for Non-BT
-          if (!LiberoDataset.IsSupported(LiberoDataset.Functionality.InspectionRange))
+          if (!IsSupported(LiberoDataset.Functionality.InspectionRange))
           {
             // This changes the configuration model itself, so the forced AllData value remains
             // after this method returns.
@@ -616,7 +616,7 @@ namespace FENRETOR.Libero.Dataset
           }
 
           // Calibration mode enabled
-          if (Status.CalibrationState == StatusCalibrationState.Calibrated)
+          if (Status.CalibrationState == LiberoStatus.CalibrationStateType.Executed)
           {
             liberoCxConfig.eCalibrationMode = FENRETOR.LiberoCx.DataStruct.ConfigData.eCFG_CALIBRATION_MODE_t.eCALIBRATION_MODE_ENABLED;
           }
@@ -674,7 +674,7 @@ namespace FENRETOR.Libero.Dataset
               liberoCxConfig.eStartMode = FENRETOR.LiberoCx.DataStruct.ConfigData.eCFG_START_MODE_t.eSTART_MODE_KEY;
             }
           }
-          else if (Configuration.Logger.StartMode == ConfigurationLogger.StartModeType.Automatic)
+          else if (Configuration.Logger.StartMode == ConfigurationLogger.StartModeType.Immediately)
           {
             if (Configuration.Handling.DelayMode == ConfigurationHandling.DelayModeType.AdditionalPress)
             {

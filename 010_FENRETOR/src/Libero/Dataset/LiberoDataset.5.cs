@@ -1,8 +1,5 @@
-using FENRETOR.Core;
-using FENRETOR.Libero.Pdf;
 using FENRETOR.LiberoCx;
 using FENRETOR.LiberoW;
-using FENRETOR.LiberoW.DevIO;
 using FENRETOR.LiberoW.DataStruct;
 using System;
 using System.Globalization;
@@ -700,9 +697,9 @@ namespace FENRETOR.Libero.Dataset
 					Configuration.SettingsWx.ThermalDampingT90 = 0;
 				}
 
-				// The autorun text is only kept when drive storage and autorun are both enabled.
+				// The autorun text is only kept when CD-ROM storage and autorun are both enabled.
 				// Otherwise it is set to an empty string.
-				if (liberoWxConfig.eStorageMode == ConfigDataW.eCFG_STORAGE_MODE_tW.eSTORAGE_MODE_DRIVE)
+				if (liberoWxConfig.eStorageMode == ConfigDataW.eCFG_STORAGE_MODE_tW.eSTORAGE_MODE_CDROM)
 				{
 					Configuration.SettingsCx.CdRomEmulation = true;
 					if (liberoWxConfig.eAutorunMode == ConfigDataW.eCFG_AUTORUN_MODE_tW.eAUTORUN_MODE_ENABLED)

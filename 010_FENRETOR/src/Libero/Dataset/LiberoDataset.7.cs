@@ -44,6 +44,7 @@ namespace FENRETOR.Libero.Dataset
             StartAtTime = 17,
             ChecksumCalculation = 18,
             AlarmingOnDelay = 19,
+            LocalizationPL = 20,
         }
     }
 

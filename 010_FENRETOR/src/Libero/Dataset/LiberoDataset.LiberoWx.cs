@@ -545,7 +545,7 @@ namespace FENRETOR.Libero.Dataset
                 {
                     liberoWxConfig.eStartMode = ConfigDataW.eCFG_START_MODE_tW.eSTART_MODE_KEY;
                 }
-                else if (Configuration.Logger.StartMode == ConfigurationLogger.StartModeType.Immediate)
+                else if (Configuration.Logger.StartMode == ConfigurationLogger.StartModeType.Immediately)
                 {
                     liberoWxConfig.eStartMode = ConfigDataW.eCFG_START_MODE_tW.eSTART_MODE_AUTO;
                 }

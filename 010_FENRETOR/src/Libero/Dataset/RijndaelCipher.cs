@@ -70,6 +70,7 @@ namespace FENRETOR.Libero.Dataset
         /// <returns></returns>
         public static string DecryptString(string inputText, string password)
         {
+            if (inputText == string.Empty) { return string.Empty; } // nothing encrypted (an unset password); Mono's transform would throw here
             RijndaelManaged rijndaelCipher = new RijndaelManaged();
             byte[] cipherBytes = Convert.FromBase64String(inputText);
             byte[] salt = Encoding.ASCII.GetBytes(password.Length.ToString());

@@ -15,6 +15,7 @@ namespace FENRETOR.LiberoCx.DataStruct
         public const int LOGGER_TYPE_CE = 57105;
         public const int LOGGER_TYPE_CL = 57106;
         public const int LOGGER_TYPE_CH = 57107;
+        public const int CODEPAGE_WINDOWS_1252 = 1252;
 
 
         /// <summary>

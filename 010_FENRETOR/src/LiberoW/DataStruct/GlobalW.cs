@@ -237,6 +237,31 @@ namespace FENRETOR.LiberoW.DataStruct
         public const UInt16 TempValue0DegC = 2732;
 
         /// <summary>
+        /// Alarm and warning zones of the status block
+        /// </summary>
+        public enum eALARM_WARNING_ZONE_tW
+        {
+            eALARM_WARNING_ZONE_LOW = 0,
+            eALARM_WARNING_ZONE_HIGH,
+            eALARM_WARNING_ZONE_OVER_TEMP_200C,
+            eALARM_WARNING_ZONE_BATTERY,
+            eALARM_WARNING_ZONE_BAD_MEASUREMENTS,
+            eALARM_WARNING_ZONE_DATA_FLOW_INTERRUPTED,
+            eALARM_WARNING_ZONE_LOW_HIGH,
+            eALARM_WARNING_ZONE_NO_OF_ZONES
+        }
+
+        /// <summary>
+        /// Alarm and warning events per day: low and high
+        /// </summary>
+        public const int MAX_ALARM_WARNING_EVENTS = 2;
+
+        /// <summary>
+        /// Length of the sensor part number text
+        /// </summary>
+        public const int SENSOR_TYPE_PART_NUMBER_LENGTH = 20;
+
+        /// <summary>
         /// Code page e.g. 65001
         /// </summary>
         /// <example>

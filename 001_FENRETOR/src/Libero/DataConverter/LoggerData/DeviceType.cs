@@ -5,6 +5,7 @@ namespace FENRETOR.Libero.DataConverter.LoggerData
 	using FENRETOR.Libero.DataConverter.Altova;
 	using FENRETOR.Libero.DataConverter.Altova.Xml;
 	using FENRETOR.Libero.DataConverter.Altova.Types;
+	using XmlException = FENRETOR.Libero.DataConverter.Altova.Xml.XmlException;
 	
 
 	/// <summary>

@@ -595,12 +595,12 @@ namespace FENRETOR.Viewer.Controller
                             {
                                 // If the user cancels the save dialog, the current project is
                                 // kept.
-                                case SaveProjectResult.Canceled:
+                                case SaveProjectResult.Usercanceled:
                                     break;
-                                case SaveProjectResult.Saved:
+                                case SaveProjectResult.Ok:
                                     result = true;
                                     break;
-                                case SaveProjectResult.ErrorOccured:
+                                case SaveProjectResult.Failed:
                                     ErrorHandler.ShowErrorMessage(ResourceApplication.ErrorSaveProjectFile);
                                     break;
                                 default:
@@ -719,7 +719,7 @@ namespace FENRETOR.Viewer.Controller
         {
             // This is a view-only flag, not stored in the model, so the views are told directly.
             _isXAxisGridSettingEnabled = enable;
-            this._UpdateData(new DataViewEventArgs(DataViewChangeType.GridSetting));
+            this._UpdateData(new DataViewEventArgs(DataViewChangeType.EnableXAxisGridSetting));
         }
 
         /// <summary>
@@ -729,7 +729,7 @@ namespace FENRETOR.Viewer.Controller
         public void EnableXAxisTimeUnitSetting(Boolean enable)
         {
             _isXAxisTimeUnitSettingEnabled = enable;
-            this._UpdateData(new DataViewEventArgs(DataViewChangeType.TimeUnitSetting));
+            this._UpdateData(new DataViewEventArgs(DataViewChangeType.EnableXAxisTimeUnitSetting));
         }
 
         /// <summary>
@@ -831,7 +831,7 @@ namespace FENRETOR.Viewer.Controller
         {
             // The project is saved in place when the file already exists. Otherwise the user is
             // asked for a path.
-            SaveProjectResult result = SaveProjectResult.ErrorOccured;
+            SaveProjectResult result = SaveProjectResult.Failed;
 
             // Example: the directory "C:\p" and the name "a.dvp" give "C:\p\a.dvp".
             string completeFilename = _modelWritable.ProjectDirectory + Path.DirectorySeparatorChar + _modelWritable.ProjectName;
@@ -854,7 +854,7 @@ namespace FENRETOR.Viewer.Controller
         public SaveProjectResult SaveProjectAs()
         {
             // The result stays ErrorOccured if the dialog or the save throws.
-            SaveProjectResult result = SaveProjectResult.ErrorOccured;
+            SaveProjectResult result = SaveProjectResult.Failed;
 
             try
             {
@@ -870,7 +870,7 @@ namespace FENRETOR.Viewer.Controller
                 }
                 else
                 {
-                    result = SaveProjectResult.Canceled;
+                    result = SaveProjectResult.Usercanceled;
                 }
             }
             catch (Exception ex)
@@ -907,7 +907,7 @@ namespace FENRETOR.Viewer.Controller
             }
             catch
             {
-                e.Result = SaveProjectResult.ErrorOccured;
+                e.Result = SaveProjectResult.Failed;
             }
         }
 
@@ -944,14 +944,14 @@ namespace FENRETOR.Viewer.Controller
 
                             switch (saveResult)
                             {
-                                case SaveProjectResult.ErrorOccured:
+                                case SaveProjectResult.Failed:
                                     ErrorHandler.ShowErrorMessage(ResourceApplication.ErrorSaveProjectFile);
                                     continueOpen = false;
                                     break;
-                                case SaveProjectResult.Canceled:
+                                case SaveProjectResult.Usercanceled:
                                     continueOpen = false;
                                     break;
-                                case SaveProjectResult.Saved:
+                                case SaveProjectResult.Ok:
                                     break;
                                 default:
                                     throw new System.InvalidOperationException("Unknown SaveProjectResult");
@@ -1050,14 +1050,14 @@ namespace FENRETOR.Viewer.Controller
 
                         switch (saveResult)
                         {
-                            case SaveProjectResult.ErrorOccured:
+                            case SaveProjectResult.Failed:
                                 ErrorHandler.ShowErrorMessage(ResourceApplication.ErrorSaveProjectFile);
                                 continueOpen = false;
                                 break;
-                            case SaveProjectResult.Canceled:
+                            case SaveProjectResult.Usercanceled:
                                 continueOpen = false;
                                 break;
-                            case SaveProjectResult.Saved:
+                            case SaveProjectResult.Ok:
                                 break;
                             default:
                                 throw new System.InvalidOperationException("Unknown SaveProjectResult");
@@ -1100,7 +1100,7 @@ namespace FENRETOR.Viewer.Controller
 
                 // The model reports user cancellation through its return value and not through
                 // CancellationPending.
-                if (_modelWritable.LoadProjectFromFile((String)e.Argument, backgroundWorkerLoadProject) == BackgroundWorkerCanceled.Yes)
+                if (_modelWritable.LoadProjectFromFile((String)e.Argument, backgroundWorkerLoadProject) == BackgroundWorkerCanceled.Canceled)
                 {
                     e.Cancel = true;
                 }
@@ -1134,7 +1134,7 @@ namespace FENRETOR.Viewer.Controller
         /// </summary>
         public SaveReportTemplateResult SaveReportTemplateAs()
         {
-            SaveReportTemplateResult result = SaveReportTemplateResult.ErrorOccured;
+            SaveReportTemplateResult result = SaveReportTemplateResult.Failed;
 
             try
             {
@@ -1148,7 +1148,7 @@ namespace FENRETOR.Viewer.Controller
                 }
                 else
                 {
-                    result = SaveReportTemplateResult.Canceled;
+                    result = SaveReportTemplateResult.Usercanceled;
                 }
             }
             catch (Exception ex)
@@ -1188,7 +1188,7 @@ namespace FENRETOR.Viewer.Controller
         /// <returns></returns>
         public SaveAssessmentPackageResult SaveAssessmentPackage()
         {
-            SaveAssessmentPackageResult result = SaveAssessmentPackageResult.ErrorOccured;
+            SaveAssessmentPackageResult result = SaveAssessmentPackageResult.Failed;
 
             try
             {
@@ -1203,7 +1203,7 @@ namespace FENRETOR.Viewer.Controller
                 }
                 else
                 {
-                    result = SaveAssessmentPackageResult.Canceled;
+                    result = SaveAssessmentPackageResult.Usercanceled;
                 }
             }
             catch (Exception ex)
@@ -1239,7 +1239,7 @@ namespace FENRETOR.Viewer.Controller
                     ex);
                 // Any failure becomes ErrorOccured, so the cast in SaveAssessmentPackage has a
                 // value.
-                e.Result = SaveAssessmentPackageResult.ErrorOccured;
+                e.Result = SaveAssessmentPackageResult.Failed;
             }
         }
 
@@ -1336,7 +1336,7 @@ namespace FENRETOR.Viewer.Controller
         /// </summary>
         public void NotificateViewSelectedChangeAtZoomUnsaved()
         {
-            this._UpdateData(new DataViewEventArgs(DataViewChangeType.ViewNotSavedSelected));
+            this._UpdateData(new DataViewEventArgs(DataViewChangeType.ViewSelectedChangeAtZoomUnsaved));
         }
 
         /// <summary>
@@ -1344,7 +1344,7 @@ namespace FENRETOR.Viewer.Controller
         /// </summary>
         public void NotificateViewSelectedChangeAtOtherZoomThenUnsaved()
         {
-            this._UpdateData(new DataViewEventArgs(DataViewChangeType.OtherViewSelected));
+            this._UpdateData(new DataViewEventArgs(DataViewChangeType.ViewSelectedChangeAtOtherZoomThenUnsaved));
         }
 
         /// <summary>
@@ -1437,7 +1437,7 @@ namespace FENRETOR.Viewer.Controller
             }
 
             // Highlight changes go out immediately as a view event, even during a bulk update.
-            this._UpdateData(new DataViewEventArgs(DataViewChangeType.HighlightedSensorsChanged));
+            this._UpdateData(new DataViewEventArgs(DataViewChangeType.HighlightedSeriesChanged));
         }
 
         /// <summary>
@@ -1608,8 +1608,8 @@ namespace FENRETOR.Viewer.Controller
                     }
                 // The reporter depends on both the report type and the multigraph setting, so a
                 // change to either rebuilds it before the views are told.
-                case DataProjectEventArgs.DataProjectChangeType.ReportTypeChanged:
-                case DataProjectEventArgs.DataProjectChangeType.MultiGraphSettingChanged:
+                case DataProjectEventArgs.DataProjectChangeType.Report:
+                case DataProjectEventArgs.DataProjectChangeType.MultiGraphSetting:
                     {
                         CreateCurrentReporter();
                         break;
@@ -1633,7 +1633,7 @@ namespace FENRETOR.Viewer.Controller
                     _currentReporter = new ReportDataBuilder2(_modelWritable, this);
                     break;
                 case ReportType.Assessment:
-                    if (_modelWritable.MultiGraphSetting == MultiGraphSettingEnum.Join)
+                    if (_modelWritable.MultiGraphSetting == MultiGraphSettingEnum.JoinNow)
                     {
                         _currentReporter = new ReportDataBuilder(_modelWritable, this);
 

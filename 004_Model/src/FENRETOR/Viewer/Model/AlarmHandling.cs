@@ -33,7 +33,7 @@ namespace FENRETOR.Viewer.Model
         internal void ResetDefaults()
         {
             // The default state is AlarmAllSensors, not NoAlarm.
-            this._alarmState = AlarmStateEnum.AlarmAllSensors;
+            this._alarmState = AlarmStateEnum.Alarm;
             this._alarmHandlingSensorList = null;
             this._alarmOnTransitDuration = null;
             this._maximumTransitDuration = null;
@@ -55,13 +55,13 @@ namespace FENRETOR.Viewer.Model
             switch (xmlNodeState.InnerText)
             {
                 case "NoAlarm":
-                    this._alarmState = Common.AlarmStateEnum.NoAlarm;
+                    this._alarmState = Common.AlarmStateEnum.Ok;
                     break;
                 case "AlarmFirstSensor":
-                    this._alarmState = Common.AlarmStateEnum.AlarmFirstSensor;
+                    this._alarmState = Common.AlarmStateEnum.Alarm;
                     break;
                 case "AlarmAllSensors":
-                    this._alarmState = Common.AlarmStateEnum.AlarmAllSensors;
+                    this._alarmState = Common.AlarmStateEnum.Alarm;
                     break;
                 default:
                     throw new InvalidOperationException("unknown AlarmState Enum");

@@ -157,19 +157,19 @@ namespace FENRETOR.Viewer.Model
             // surrounding whitespace in the element text falls through to the throw.
             if (nodeAlarmMode.InnerText == StringTable.aal(39841))
             {
-                alarmMode = AlarmModeEnum.Static;
+                alarmMode = AlarmModeEnum.MinMax;
             }
             else if (nodeAlarmMode.InnerText == StringTable.aal(39864))
             {
-                alarmMode = AlarmModeEnum.Dynamic;
+                alarmMode = AlarmModeEnum.Zones;
             }
             else if (nodeAlarmMode.InnerText == StringTable.aal(39862))
             {
-                alarmMode = AlarmModeEnum.Disabled;
+                alarmMode = AlarmModeEnum.Off;
             }
             else if (nodeAlarmMode.InnerText == StringTable.aal(39723))
             {
-                alarmMode = AlarmModeEnum.MKTOnly;
+                alarmMode = AlarmModeEnum.Unknown;
             }
             else
             {
@@ -185,15 +185,15 @@ namespace FENRETOR.Viewer.Model
             // here, so each element must be matched against its own set of values.
             if (nodeCoupledZone3And5.InnerText == StringTable.aal(38979))
             {
-                coupledZone3And5 = CoupledZone3And5Enum.Disabled;
+                coupledZone3And5 = CoupledZone3And5Enum.No;
             }
             else if (nodeCoupledZone3And5.InnerText == StringTable.aal(39890))
             {
-                coupledZone3And5 = CoupledZone3And5Enum.HighAlarmOnly;
+                coupledZone3And5 = CoupledZone3And5Enum.Unknown;
             }
             else if (nodeCoupledZone3And5.InnerText == StringTable.aal(39723))
             {
-                coupledZone3And5 = CoupledZone3And5Enum.Enabled;
+                coupledZone3And5 = CoupledZone3And5Enum.Yes;
             }
             else
             {
@@ -324,7 +324,7 @@ namespace FENRETOR.Viewer.Model
 
             foreach (ZoneNumber zn in Enum.GetValues(typeof(ZoneNumber)))
             {
-                this.alarmHandlingSensorZoneList.Add(new AlarmHandlingSensorZone(zn, ZoneEnabledEnum.Disabled, 0, TimeSpan.Zero, true, 0, ZoneModeEnum.HighControl));
+                this.alarmHandlingSensorZoneList.Add(new AlarmHandlingSensorZone(zn, ZoneEnabledEnum.No, 0, TimeSpan.Zero, true, 0, ZoneModeEnum.Single));
             }
         }
 
@@ -391,9 +391,9 @@ namespace FENRETOR.Viewer.Model
             maxThreshold = null;
 
 
-            if (AlarmMode != AlarmModeEnum.Disabled)
+            if (AlarmMode != AlarmModeEnum.Off)
             {
-                if (AlarmMode != AlarmModeEnum.MKTOnly)
+                if (AlarmMode != AlarmModeEnum.Unknown)
                 {
 
                     foreach (var x in alarmHandlingSensorZoneList)
@@ -402,7 +402,7 @@ namespace FENRETOR.Viewer.Model
 
                         // Disabled and Locked zones are skipped. Their thresholds are either the
                         // placeholder 0 or were never parsed.
-                        if (ahsz.ZoneEnabled == ZoneEnabledEnum.Enabled)
+                        if (ahsz.ZoneEnabled == ZoneEnabledEnum.Yes)
                         {
                             // A null threshold on an enabled zone makes both comparisons false, so
                             // it never replaces a value already found. It can still become the

@@ -91,7 +91,7 @@ namespace FENRETOR.Viewer.Model
       // Zero marks a sensor not yet tied to a real sensor ID.
       _ID = 0; // Default values/Impossible ID
       _AlarmMode = alarmModeEnum; // Send by ALT
-      _CoupledZone3And5 = CoupledZone3And5Enum.Individual; // Default value
+      _CoupledZone3And5 = CoupledZone3And5Enum.No; // Default value
       _DurationWithoutAlarm = TimeSpan.Zero; // Default value
       // The list must exist before the defaults are added, because
       // CreateDefaultAlarmHandlingSensorZoneList only appends to it.
@@ -259,8 +259,8 @@ namespace FENRETOR.Viewer.Model
       maxThreshold = null;
 
       // Min/max available only for temperature alarms
-      if (_AlarmMode != AlarmModeEnum.Temperature &&
-          _AlarmMode != AlarmModeEnum.Both)
+      if (_AlarmMode != AlarmModeEnum.MinMax &&
+          _AlarmMode != AlarmModeEnum.Zones)
       {
         return;
       }

@@ -182,25 +182,25 @@ namespace FENRETOR.Viewer.Model
             switch (id)
             {
                 case 0:
-                    zoneNumber = ZoneNumber.Zone0;
+                    zoneNumber = ZoneNumber.ZoneZero;
                     break;
                 case 1:
-                    zoneNumber = ZoneNumber.Zone1;
+                    zoneNumber = ZoneNumber.ZoneOne;
                     break;
                 case 2:
-                    zoneNumber = ZoneNumber.Zone2;
+                    zoneNumber = ZoneNumber.ZoneTwo;
                     break;
                 case 3:
-                    zoneNumber = ZoneNumber.Zone3;
+                    zoneNumber = ZoneNumber.ZoneThree;
                     break;
                 case 5:
-                    zoneNumber = ZoneNumber.Zone5;
+                    zoneNumber = ZoneNumber.ZoneFive;
                     break;
                 case 6:
-                    zoneNumber = ZoneNumber.Zone6;
+                    zoneNumber = ZoneNumber.ZoneSix;
                     break;
                 case 7:
-                    zoneNumber = ZoneNumber.Zone7;
+                    zoneNumber = ZoneNumber.ZoneSeven;
                     break;
                 default:
                     throw new InvalidOperationException(StringTable.aal(37947));
@@ -213,15 +213,15 @@ namespace FENRETOR.Viewer.Model
             // enumerations' third value, so the entries must stay in step.
             if (nd.InnerText == StringTable.aal(39890))
             {
-                zoneEnabled = ZoneEnabledEnum.Enabled;
+                zoneEnabled = ZoneEnabledEnum.Yes;
             }
             else if (nd.InnerText == StringTable.aal(38979))
             {
-                zoneEnabled = ZoneEnabledEnum.Disabled;
+                zoneEnabled = ZoneEnabledEnum.No;
             }
             else if (nd.InnerText == StringTable.aal(39723))
             {
-                zoneEnabled = ZoneEnabledEnum.Locked;
+                zoneEnabled = ZoneEnabledEnum.Unknown;
             }
             else
             {
@@ -230,7 +230,7 @@ namespace FENRETOR.Viewer.Model
 
             // Threshold, duration, violations, mode, counters and alarm state exist only for
             // enabled zones. Callers must allow for null on Disabled or Locked zones.
-            if (zoneEnabled == ZoneEnabledEnum.Enabled)
+            if (zoneEnabled == ZoneEnabledEnum.Yes)
             {
 
                 nd = nodeSensorZone.SelectNodes(StringTable.aal(39121))[0];
@@ -262,15 +262,15 @@ namespace FENRETOR.Viewer.Model
 
                 if (nd.InnerText == StringTable.aal(39073))
                 {
-                    zoneMode = ZoneModeEnum.HighControl;
+                    zoneMode = ZoneModeEnum.Single;
                 }
                 else if (nd.InnerText == StringTable.aal(39096))
                 {
-                    zoneMode = ZoneModeEnum.LowControl;
+                    zoneMode = ZoneModeEnum.Cumulative;
                 }
                 else if (nd.InnerText == StringTable.aal(39723))
                 {
-                    zoneMode = ZoneModeEnum.Both;
+                    zoneMode = ZoneModeEnum.Unknown;
                 }
                 else
                 {
@@ -296,15 +296,15 @@ namespace FENRETOR.Viewer.Model
 
                 if (nd.InnerText == StringTable.aal(39698))
                 {
-                    alarmFlag = AlarmFlagEnum.No;
+                    alarmFlag = AlarmFlagEnum.Ok;
                 }
                 else if (nd.InnerText == StringTable.aal(39725))
                 {
-                    alarmFlag = AlarmFlagEnum.Yes;
+                    alarmFlag = AlarmFlagEnum.Alarm;
                 }
                 else if (nd.InnerText == StringTable.aal(39723))
                 {
-                    alarmFlag = AlarmFlagEnum.YesAcknowledged;
+                    alarmFlag = AlarmFlagEnum.Alarm;
                 }
                 else
                 {
@@ -313,7 +313,7 @@ namespace FENRETOR.Viewer.Model
 
                 // The alarm time is read only for an unacknowledged alarm. For No and
                 // YesAcknowledged it stays null even if the element is present.
-                if (alarmFlag.Value == AlarmFlagEnum.Yes)
+                if (alarmFlag.Value == AlarmFlagEnum.Alarm)
                 {
                     nd = nodeSensorZone.SelectNodes(StringTable.aal(39286))[0];
 

@@ -26,7 +26,7 @@ namespace FENRETOR.Viewer.Model
         /// </summary>
         public Calibration()
         {
-            this.calibrationState = CalibrationStateEnum.RoutineCalibrationRequired;
+            this.calibrationState = CalibrationStateEnum.None;
             this.lastCalibrationBy = null;
             this.lastCalibrationTime = null;
             this.calibrationComment = null;
@@ -90,7 +90,7 @@ namespace FENRETOR.Viewer.Model
         /// </summary>
         internal void Reset()
         {
-            this.calibrationState = CalibrationStateEnum.RoutineCalibrationRequired;
+            this.calibrationState = CalibrationStateEnum.None;
             this.lastCalibrationBy = null;
             this.lastCalibrationTime = null;
             this.calibrationComment = null;
@@ -121,15 +121,15 @@ namespace FENRETOR.Viewer.Model
 
             if (nodeCalibrationState.InnerText == StringTable.aal(39213))
             {
-                this.calibrationState = CalibrationStateEnum.PostMeasureCalibrationRequired;
+                this.calibrationState = CalibrationStateEnum.Unknown;
             }
             else if (nodeCalibrationState.InnerText == StringTable.aal(39210))
             {
-                this.calibrationState = CalibrationStateEnum.NoRoutineCalibrationRequired;
+                this.calibrationState = CalibrationStateEnum.Done;
             }
             else if (nodeCalibrationState.InnerText == StringTable.aal(39723))
             {
-                this.calibrationState = CalibrationStateEnum.RoutineCalibrationRequired;
+                this.calibrationState = CalibrationStateEnum.None;
             }
             else
             {
@@ -140,7 +140,7 @@ namespace FENRETOR.Viewer.Model
 
             // The other states carry no last-calibration details, so their elements are not read
             // even when present.
-            if (this.calibrationState == CalibrationStateEnum.NoRoutineCalibrationRequired)
+            if (this.calibrationState == CalibrationStateEnum.Done)
             {
                 nodeLastCalibrationBy = nodeCalibration.SelectNodes(StringTable.aal(39207))[0];
                 // InnerText is taken as-is, so an empty element gives an empty string rather than

@@ -250,7 +250,7 @@ namespace FENRETOR.Viewer.Model
     public HealtyEnum GetEntryState(uint sensorID)
     {
       // An unknown sensor reports Breaking, the same as a sensor with no entry.
-      HealtyEnum result = HealtyEnum.Breaking;
+      HealtyEnum result = HealtyEnum.Unknown;
 
       IManualDataSensor foundManualDataSensor =
         this._ManualDataSensor.Find(delegate (IManualDataSensor other) { return other.SensorID == sensorID; });

@@ -143,13 +143,13 @@ namespace FENRETOR.Viewer.Model
             // string and any other property throws.
             switch (configurationSensor.Property)
             {
-                case PropertyEnum.HumidityRelative:
+                case PropertyEnum.RelativeHumidity:
                     retVal = FENRETOR.Viewer.Common.ResourceApplication.UnitRelativeHumidity;
                     break;
-                case PropertyEnum.TemperatureCelsius:
+                case PropertyEnum.Temperature:
                     retVal = FENRETOR.Viewer.Common.ApplicationSettingsProfile.Instance.CurrentTemperatureUnitString;
                     break;
-                case PropertyEnum.None:
+                case PropertyEnum.Unknown:
                     break;
                 default:
                     throw new System.InvalidOperationException("unknown property");
@@ -378,11 +378,11 @@ namespace FENRETOR.Viewer.Model
                     string csvDoc = string.Empty;
 
                     //Support for non .NET PDFs, which don´t include an embedded Libero.XML
-                    if (_filename.ToLowerInvariant().Contains(".pdf") || _filename.ToLowerInvariant().Contains(ApplicationGlobals.LiberoManagerPackageFileEnding.ToLowerInvariant()))
+                    if (_filename.ToLowerInvariant().Contains(".pdf" + Path.DirectorySeparatorChar) || _filename.ToLowerInvariant().Contains(ApplicationGlobals.LiberoManagerPackageFileEnding.ToLowerInvariant()))
                     {
                         string[] seperator;
                         string[] path;
-                        if (_filename.ToLowerInvariant().Contains(".pdf"))
+                        if (_filename.ToLowerInvariant().Contains(".pdf" + Path.DirectorySeparatorChar))
                         {
                             seperator = new string[] { ".pdf" };
                             // The name is split at the ending: path[0] becomes the archive file
@@ -471,7 +471,7 @@ namespace FENRETOR.Viewer.Model
                         convStatus = libero.CreateXmlDocument(out xmlContent, out xmlvalues);
                         //the file might be PasswordProtected, although no Password was set in the profile. So we check all User profiles for a password, until we
                         //get a valid return value from ConvertFile.
-                        if (convStatus == ConverterStatus.PdfFileProtected)
+                        if (convStatus == ConverterStatus.InvalidPassword)
                         {
                             //check all password saved in the settings
                             foreach (var password in ApplicationSettingsProfile.Instance.UserPasswordDic.Values)
@@ -481,7 +481,7 @@ namespace FENRETOR.Viewer.Model
                                 string unencryptedPassword = _model.Ds(password);
                                 libero.LiberoPdfPassword = unencryptedPassword;
                                 convStatus = libero.CreateXmlDocument(out xmlContent, out xmlvalues);
-                                if (convStatus == ConverterStatus.OKComplete)
+                                if (convStatus == ConverterStatus.OK)
                                 {
                                     //after successful reading of the file, save the Password, so that following files can use it, without trying with all saved profiles again.
                                     _integrityPassword = unencryptedPassword;
@@ -493,13 +493,13 @@ namespace FENRETOR.Viewer.Model
 
                     // Only OKComplete loads data; a CSV is applied after the XML, since LoadRecord
                     // uses the logger ID read from the XML.
-                    if (convStatus == ConverterStatus.OKComplete)
+                    if (convStatus == ConverterStatus.OK)
                     {
                         InitFromXML(xmlContent, xmlvalues);
                         if (!string.IsNullOrEmpty(csvDoc))
                             InitFromCsv(csvDoc);
                     }
-                    else if (convStatus == ConverterStatus.PdfFileProtected)
+                    else if (convStatus == ConverterStatus.InvalidPassword)
                     {
                         // A protected file that no password opened is only flagged, not treated as
                         // a read error.
@@ -549,7 +549,7 @@ namespace FENRETOR.Viewer.Model
         {
             Stream fileStream = new MemoryStream();
 
-            CSVHelper csvHelper = new CSVHelper("Libero CSV Export");
+            CSVHelper csvHelper = new CSVHelper(";");
 
             csvHelper.Add(assessmentID);
             csvHelper.Add(_device.LoggerID.ToString());

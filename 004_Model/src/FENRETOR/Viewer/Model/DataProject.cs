@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Xml;
 using System.Linq;
-using FENRETOR.ViewerHelper.DataChecker;
+using FENRETOR.ViewerHelper.VLMPDataChecker;
 using System.Collections.ObjectModel;
 using Ionic.Zip;
 using System.Security.Cryptography;
@@ -163,7 +163,7 @@ namespace FENRETOR.Viewer.Model
                         ErrorHandler.ShowErrorMessage(string.Format(CultureInfo.CurrentCulture, ResourceApplication.ErrorReportTypeNotInstalledForThisViewerEdition, StringReportType(value)));
                     }
 
-                    TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.MenuElement);
+                    TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.Report);
                     SetListDataRangeTypes(false);
                     CheckMultiGraphSettingForReportType();
                 }
@@ -217,10 +217,10 @@ namespace FENRETOR.Viewer.Model
                 {
                     bool timeZoneChanged = this.SetMasterIndex(value);
                     this.SyncMultiGraphJoinOrderList();
-                    TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.MasterIndex);
+                    TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.SetMaster);
                     if (timeZoneChanged)
                     {
-                        TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.TimeZoneSetAutomaticallyBecauseMasterSelected);
+                        TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.TimeZone);
                     }
                 }
             }
@@ -240,7 +240,7 @@ namespace FENRETOR.Viewer.Model
 
             if (!dontTriggerDRTEvent)
             {
-                TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ListBoxReportDataRangeType);
+                TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.DataRangeType);
             }
         }
 
@@ -263,7 +263,7 @@ namespace FENRETOR.Viewer.Model
                     if (_currentReportDataRangeType != value)
                     {
                         _currentReportDataRangeType = value;
-                        TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ListBoxReportDataRangeType);
+                        TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.DataRangeType);
                     }
                 }
                 else
@@ -294,7 +294,7 @@ namespace FENRETOR.Viewer.Model
                 if (this.cursorLeftPosition != value)
                 {
                     this.cursorLeftPosition = value;
-                    this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.Cursor);
+                    this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.CursorDataRange);
                 }
             }
         }
@@ -307,7 +307,7 @@ namespace FENRETOR.Viewer.Model
                 if (this.cursorRightPosition != value)
                 {
                     this.cursorRightPosition = value;
-                    this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.Cursor);
+                    this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.CursorDataRange);
                 }
             }
         }
@@ -320,7 +320,7 @@ namespace FENRETOR.Viewer.Model
                 if (this._showCursorSetting != value)
                 {
                     this._showCursorSetting = value;
-                    this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ShowCursorSetting);
+                    this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.CursorSetting);
                 }
             }
         }
@@ -333,7 +333,7 @@ namespace FENRETOR.Viewer.Model
             set
             {
                 this._isAlarmZoneSettingsEnabled = value;
-                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.AlarmZoneSettings);
+                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.AlarmZoneSettingEnabled);
             }
         }
         #endregion
@@ -349,7 +349,7 @@ namespace FENRETOR.Viewer.Model
                 ReportDataRangeType reportDataRangeTypeToCheck = this._currentReportDataRangeType;
                 List<ReportDataRangeType> currentReportDataRangeTypeList = this._currentDataRangeTypeList;
                 this.SetListDataRangeTypes(true);
-                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ListBoxMultiGraphSetting);
+                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.MultiGraphSetting);
                 this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.MultiGraphJoinOrderList);
 
                 bool dataRangeTypeListSame = true;
@@ -376,14 +376,14 @@ namespace FENRETOR.Viewer.Model
 
                 if (!dataRangeTypeListSame || reportDataRangeTypeToCheck != this._currentReportDataRangeType)
                 {
-                    this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ListBoxReportDataRangeType);
+                    this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.DataRangeType);
                 }
 
-                if (this._multiGraphSetting == MultiGraphSettingEnum.MasterGraph)
+                if (this._multiGraphSetting == MultiGraphSettingEnum.JoinNow)
                 {
                     this.SetManualEntries();
                 }
-                else if (this._multiGraphSetting == MultiGraphSettingEnum.JoinGraph)
+                else if (this._multiGraphSetting == MultiGraphSettingEnum.JoinEdit)
                 {
                     this._multiGraphJoinOrderList.Clear();
                 }
@@ -402,7 +402,7 @@ namespace FENRETOR.Viewer.Model
 
                 this._dataManualEntryListJoin = value;
                 this.SetManualEntries();
-                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.MenuElement);
+                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.Report);
             }
         }
         #endregion
@@ -442,7 +442,7 @@ namespace FENRETOR.Viewer.Model
             {
                 this._memoEntries.Clear();
                 this._memoEntries.AddRange(value);
-                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.MemoEntries);
+                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ViewMemoChanged);
             }
         }
         #endregion
@@ -454,7 +454,7 @@ namespace FENRETOR.Viewer.Model
             set
             {
                 this._thresholdMode = value;
-                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ThresholdMode);
+                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.AlarmAndThresholdSetting);
             }
         }
         #endregion
@@ -481,7 +481,7 @@ namespace FENRETOR.Viewer.Model
             set
             {
                 this._userSpecifiedAlarmHandling = value;
-                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ThresholdMode);
+                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.AlarmAndThresholdSetting);
             }
         }
 
@@ -491,7 +491,7 @@ namespace FENRETOR.Viewer.Model
             set
             {
                 this._userSpecifiedTempThreshold = value;
-                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ThresholdMode);
+                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.AlarmAndThresholdSetting);
             }
         }
 
@@ -501,7 +501,7 @@ namespace FENRETOR.Viewer.Model
             set
             {
                 this._userSpecifiedHumidityThreshold = value;
-                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ThresholdMode);
+                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.AlarmAndThresholdSetting);
             }
         }
 
@@ -524,7 +524,7 @@ namespace FENRETOR.Viewer.Model
                     this.UpdateTimeZoneFromMasterPDF();
                 }
 
-                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.TimeZoneSetAutomaticallyBecauseMasterSelected);
+                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.TimeZone);
             }
         }
 
@@ -534,7 +534,7 @@ namespace FENRETOR.Viewer.Model
             set
             {
                 this._timeZone = value;
-                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.TimeZoneSetAutomaticallyBecauseMasterSelected);
+                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.TimeZone);
             }
         }
 
@@ -546,103 +546,103 @@ namespace FENRETOR.Viewer.Model
 
                 switch (TimeZone)
                 {
-                    case TimeZoneEnum.BakerIslandTime:
+                    case TimeZoneEnum.Minus12:
                         offSet = new TimeSpan(-12, 0, 0);
                         break;
-                    case TimeZoneEnum.Samoa:
+                    case TimeZoneEnum.Minus11:
                         offSet = new TimeSpan(-11, 0, 0);
                         break;
-                    case TimeZoneEnum.HawaiKleinstadt:
+                    case TimeZoneEnum.Minus10:
                         offSet = new TimeSpan(-10, 0, 0);
                         break;
-                    case TimeZoneEnum.AlaskaTime:
+                    case TimeZoneEnum.Minus9:
                         offSet = new TimeSpan(-9, 0, 0);
                         break;
-                    case TimeZoneEnum.PazifischeSommerzeit:
+                    case TimeZoneEnum.Minus8:
                         offSet = new TimeSpan(-8, 0, 0);
                         break;
-                    case TimeZoneEnum.PazifischeNormalzeit:
+                    case TimeZoneEnum.Minus7:
                         offSet = new TimeSpan(-7, 0, 0);
                         break;
-                    case TimeZoneEnum.MountainZeit:
+                    case TimeZoneEnum.Minus6:
                         offSet = new TimeSpan(-6, 0, 0);
                         break;
-                    case TimeZoneEnum.ZentraleSommerzeit:
+                    case TimeZoneEnum.Minus5:
                         offSet = new TimeSpan(-5, 0, 0);
                         break;
-                    case TimeZoneEnum.ÖstlicheNormalzeit:
+                    case TimeZoneEnum.Minus4:
                         offSet = new TimeSpan(-4, 0, 0);
                         break;
-                    case TimeZoneEnum.AtlantikStandardzeit:
+                    case TimeZoneEnum.Minus3_30:
                         offSet = new TimeSpan(-3, -30, 0);
                         break;
-                    case TimeZoneEnum.BrasilianischeSommerzeit:
+                    case TimeZoneEnum.Minus3:
                         offSet = new TimeSpan(-3, 0, 0);
                         break;
-                    case TimeZoneEnum.MittlereAtlantischeZeit:
+                    case TimeZoneEnum.Minus2:
                         offSet = new TimeSpan(-2, 0, 0);
                         break;
-                    case TimeZoneEnum.AzorenInsel:
+                    case TimeZoneEnum.Minus1:
                         offSet = new TimeSpan(-1, 0, 0);
                         break;
-                    case TimeZoneEnum.ZweiterBezugspunkt:
+                    case TimeZoneEnum.UTC:
                         offSet = new TimeSpan(0, 0, 0);
                         break;
-                    case TimeZoneEnum.WestEuropaeischeZeit:
+                    case TimeZoneEnum.Plus1:
                         offSet = new TimeSpan(1, 0, 0);
                         break;
-                    case TimeZoneEnum.OsteuropaeischeZeit:
+                    case TimeZoneEnum.Plus2:
                         offSet = new TimeSpan(2, 0, 0);
                         break;
-                    case TimeZoneEnum.RusslandMoskau:
+                    case TimeZoneEnum.Plus3:
                         offSet = new TimeSpan(3, 0, 0);
                         break;
-                    case TimeZoneEnum.IranischeStandardzeit:
+                    case TimeZoneEnum.Plus3_30:
                         offSet = new TimeSpan(3, 30, 0);
                         break;
-                    case TimeZoneEnum.ArabischeStandardzeit:
+                    case TimeZoneEnum.Plus4:
                         offSet = new TimeSpan(4, 0, 0);
                         break;
-                    case TimeZoneEnum.AfghanischeStandardzeit:
+                    case TimeZoneEnum.Plus4_30:
                         offSet = new TimeSpan(4, 30, 0);
                         break;
-                    case TimeZoneEnum.IndischeHauptzeit:
+                    case TimeZoneEnum.Plus5:
                         offSet = new TimeSpan(5, 0, 0);
                         break;
-                    case TimeZoneEnum.NepalesischeStandardzeit:
+                    case TimeZoneEnum.Plus5_30:
                         offSet = new TimeSpan(5, 30, 0);
                         break;
-                    case TimeZoneEnum.NepalesischeSommerzeit:
+                    case TimeZoneEnum.Plus5_45:
                         offSet = new TimeSpan(5, 45, 0);
                         break;
-                    case TimeZoneEnum.MyanmarStandardZeit:
+                    case TimeZoneEnum.Plus6:
                         offSet = new TimeSpan(6, 0, 0);
                         break;
-                    case TimeZoneEnum.MyanmarSommerzeit:
+                    case TimeZoneEnum.Plus6_30:
                         offSet = new TimeSpan(6, 30, 0);
                         break;
-                    case TimeZoneEnum.SumatraIsland:
+                    case TimeZoneEnum.Plus7:
                         offSet = new TimeSpan(7, 0, 0);
                         break;
-                    case TimeZoneEnum.China:
+                    case TimeZoneEnum.Plus8:
                         offSet = new TimeSpan(8, 0, 0);
                         break;
-                    case TimeZoneEnum.KoreanischeStandardzeit:
+                    case TimeZoneEnum.Plus9:
                         offSet = new TimeSpan(9, 0, 0);
                         break;
-                    case TimeZoneEnum.TimorLesteAltburg:
+                    case TimeZoneEnum.Plus9_30:
                         offSet = new TimeSpan(9, 30, 0);
                         break;
-                    case TimeZoneEnum.JordanValleyIsland:
+                    case TimeZoneEnum.Plus10:
                         offSet = new TimeSpan(10, 0, 0);
                         break;
-                    case TimeZoneEnum.SolomonIslands:
+                    case TimeZoneEnum.Plus11:
                         offSet = new TimeSpan(11, 0, 0);
                         break;
-                    case TimeZoneEnum.UngueltigeZeitzone:
+                    case TimeZoneEnum.Plus12:
                         offSet = new TimeSpan(12, 0, 0);
                         break;
-                    case TimeZoneEnum.ZweiterBezugspunktSommerzeit:
+                    case TimeZoneEnum.Plus13:
                         offSet = new TimeSpan(13, 0, 0);
                         break;
                 }
@@ -667,7 +667,7 @@ namespace FENRETOR.Viewer.Model
             set
             {
                 this._timeZoneDaylightSavingActive = value;
-                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.TimeZoneSetAutomaticallyBecauseMasterSelected);
+                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.TimeZone);
             }
         }
         #endregion
@@ -814,7 +814,7 @@ namespace FENRETOR.Viewer.Model
             }
         }
 
-        public void CalcLastHash()
+        public void Clk()
         {
             _lastProjectSettingsHash = new ProjectSettings().GetHash(this);
         }
@@ -822,12 +822,12 @@ namespace FENRETOR.Viewer.Model
         public void RemoveMarker(char label)
         {
             this._labelBoard.ClearByLabel(label);
-            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.HasProjectChanged);
+            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.MarkerChanged);
         }
 
         public BackgroundWorkerCanceled AddFromFile(String[] fileNames, BackgroundWorker bgw)
         {
-            BackgroundWorkerCanceled backGroundWorkerCanceled = BackgroundWorkerCanceled.No;
+            BackgroundWorkerCanceled backGroundWorkerCanceled = BackgroundWorkerCanceled.Notcanceled;
 
             Dictionary<string, AddFromFileResult> returnValuePerFileName = new Dictionary<string, AddFromFileResult>();
 
@@ -846,27 +846,27 @@ namespace FENRETOR.Viewer.Model
                     if (_dataPDFDictionary.Count >= this.CurrentMaxPDFCount())
                     {
                         pdfCountLimitReached = true;
-                        returnValuePerFileName.Add(curFile, AddFromFileResult.AmountPDFInMemoryExceeded);
+                        returnValuePerFileName.Add(curFile, AddFromFileResult.Maxfilecounterror);
                     }
                     else
                     {
                         returnValuePerFileName.Add(curFile, AddPdfFile(curFile, this._nextUniquePdfId, null, 0, 0UL));
                         switch (returnValuePerFileName[curFile])
                         {
-                            case AddFromFileResult.NoError:
-                            case AddFromFileResult.ButSecondPDFPageAvailable:
+                            case AddFromFileResult.Okismaster:
+                            case AddFromFileResult.Ok:
                             {
                                 _nextUniquePdfId++;
                                 break;
                             }
 
-                            case AddFromFileResult.AmountPDFInMemoryExceeded:
+                            case AddFromFileResult.Maxfilecounterror:
                             {
                                 pdfCountLimitReached = true;
                                 break;
                             }
 
-                            case AddFromFileResult.UniquePDFIDusedMultipleTimes:
+                            case AddFromFileResult.Idalreadyinuseerror:
                             {
                                 ErrorHandler.ShowErrorMessage(string.Format(CultureInfo.CurrentCulture, ResourceApplication.ErrorPdfIDAlreadyInUseCouldNotLoadPDF, _nextUniquePdfId));
                                 break;
@@ -877,11 +877,11 @@ namespace FENRETOR.Viewer.Model
                                 throw new InvalidOperationException(StringTable.aal(37947));
                             }
 
-                            case AddFromFileResult.Unset:
+                            case AddFromFileResult.Othererror:
                                 break;
                         }
 
-                        refreshStatus |= returnValuePerFileName[curFile] == AddFromFileResult.NoError;
+                        refreshStatus |= returnValuePerFileName[curFile] == AddFromFileResult.Okismaster;
                     }
 
                     bgw.ReportProgress(progressBarValue);
@@ -893,12 +893,12 @@ namespace FENRETOR.Viewer.Model
                 }
 
                 this.SyncMultiGraphJoinOrderList();
-                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.DataPDFListAddedRemovedSetSelected);
+                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.AddFile);
                 bgw.ReportProgress(90);
 
                 if (refreshStatus && !_timeZoneManual)
                 {
-                    this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.TimeZoneSetAutomaticallyBecauseMasterSelected);
+                    this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.TimeZone);
                 }
 
                 this.CheckMultiGraphSettingForReportType();
@@ -908,7 +908,7 @@ namespace FENRETOR.Viewer.Model
                 this.TriggerPdfLimit();
                 foreach (String curFile in fileNames)
                 {
-                    returnValuePerFileName.Add(curFile, AddFromFileResult.AmountPDFInMemoryExceeded);
+                    returnValuePerFileName.Add(curFile, AddFromFileResult.Maxfilecounterror);
                 }
             }
 
@@ -919,7 +919,7 @@ namespace FENRETOR.Viewer.Model
 
         public BackgroundWorkerCanceled AddLiberoManagerPackage(string fileName, BackgroundWorker bgw)
         {
-            BackgroundWorkerCanceled backGroundWorkerCanceled = BackgroundWorkerCanceled.No;
+            BackgroundWorkerCanceled backGroundWorkerCanceled = BackgroundWorkerCanceled.Notcanceled;
 
             using (ZipFile z = ZipFile.Read(fileName))
             {
@@ -964,21 +964,21 @@ namespace FENRETOR.Viewer.Model
                 list.RemoveAt(0);
                 returnValuePerFileName[entry.Key] = this.AddPdfFile(entry.Value, entry.Key, null, pdfMetaData.ReportNumber, pdfMetaData.LoggerID);
 
-                refreshStatus |= returnValuePerFileName[entry.Key] == AddFromFileResult.NoError;
+                refreshStatus |= returnValuePerFileName[entry.Key] == AddFromFileResult.Okismaster;
                 switch (returnValuePerFileName[entry.Key])
                 {
-                    case AddFromFileResult.NoError:
-                    case AddFromFileResult.ButSecondPDFPageAvailable:
+                    case AddFromFileResult.Okismaster:
+                    case AddFromFileResult.Ok:
                         if (_nextUniquePdfId <= entry.Key)
                         {
                             _nextUniquePdfId = entry.Key + 1;
                         }
 
                         break;
-                    case AddFromFileResult.AmountPDFInMemoryExceeded:
+                    case AddFromFileResult.Maxfilecounterror:
                         this.TriggerPdfLimit();
                         break;
-                    case AddFromFileResult.UniquePDFIDusedMultipleTimes:
+                    case AddFromFileResult.Idalreadyinuseerror:
                         {
                             ErrorHandler.ShowErrorMessage(string.Format(CultureInfo.CurrentCulture, ResourceApplication.ErrorPdfIDAlreadyInUseCouldNotLoadPDF, entry.Key));
                             break;
@@ -989,21 +989,21 @@ namespace FENRETOR.Viewer.Model
                         throw new InvalidOperationException(StringTable.aal(37947));
                     }
 
-                    case AddFromFileResult.Unset:
+                    case AddFromFileResult.Othererror:
                         break;
                 }
 
-                if (returnValuePerFileName[entry.Key] == AddFromFileResult.AmountPDFInMemoryExceeded)
+                if (returnValuePerFileName[entry.Key] == AddFromFileResult.Maxfilecounterror)
                 {
                     break;
                 }
             }
 
             this.SyncMultiGraphJoinOrderList();
-            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.DataPDFListAddedRemovedSetSelected);
+            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.AddFile);
             if (refreshStatus && !_timeZoneManual)
             {
-                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.TimeZoneSetAutomaticallyBecauseMasterSelected);
+                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.TimeZone);
             }
 
             this.CheckMultiGraphSettingForReportType();
@@ -1017,24 +1017,24 @@ namespace FENRETOR.Viewer.Model
 
             switch (returnResult)
             {
-                case RemoveFileResult.SuccessMasterUnchanged:
-                case RemoveFileResult.Success:
-                case RemoveFileResult.PDFWithWarningRemoved:
-                case RemoveFileResult.ImpossibleToRemovePDFUsedInGraphs:
-                case RemoveFileResult.Unset:
-                case RemoveFileResult.ImpossibleToRemovePDFDueToInternalError:
+                case RemoveFileResult.Ok:
+                case RemoveFileResult.Okmasterchanged:
+                case RemoveFileResult.Okmasterandtimezonechanged:
+                case RemoveFileResult.Errorismemberofsavedzoom:
+                case RemoveFileResult.Errornotinlist:
+                case RemoveFileResult.Error:
                 {
-                    if (returnResult == RemoveFileResult.PDFWithWarningRemoved)
+                    if (returnResult == RemoveFileResult.Okmasterandtimezonechanged)
                     {
-                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.MasterIndex);
-                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.TimeZoneSetAutomaticallyBecauseMasterSelected);
+                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.SetMaster);
+                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.TimeZone);
                     }
-                    else if (returnResult == RemoveFileResult.Success)
+                    else if (returnResult == RemoveFileResult.Okmasterchanged)
                     {
-                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.MasterIndex);
+                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.SetMaster);
                     }
 
-                    this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.DataPDFList);
+                    this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.RemoveFile);
                     break;
                 }
 
@@ -1044,14 +1044,14 @@ namespace FENRETOR.Viewer.Model
                 }
             }
 
-            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.HasProjectChanged);
+            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.MarkerChanged);
             this.CheckMultiGraphSettingForReportType();
             return returnResult;
         }
 
         private RemoveFileResult RemovePdf(int id)
         {
-            RemoveFileResult removeFileResult = RemoveFileResult.ImpossibleToRemovePDFDueToInternalError;
+            RemoveFileResult removeFileResult = RemoveFileResult.Error;
 
             try
             {
@@ -1073,7 +1073,7 @@ namespace FENRETOR.Viewer.Model
 
                     if (pdfUsedForRC)
                     {
-                        removeFileResult = RemoveFileResult.ImpossibleToRemovePDFUsedInGraphs;
+                        removeFileResult = RemoveFileResult.Errorismemberofsavedzoom;
                     }
                     else
                     {
@@ -1091,34 +1091,34 @@ namespace FENRETOR.Viewer.Model
                             {
                                 if (this.SelectNewMasterIndex())
                                 {
-                                    removeFileResult = RemoveFileResult.PDFWithWarningRemoved;
+                                    removeFileResult = RemoveFileResult.Okmasterandtimezonechanged;
                                 }
                                 else
                                 {
-                                    removeFileResult = RemoveFileResult.Success;
+                                    removeFileResult = RemoveFileResult.Okmasterchanged;
                                 }
                             }
                             else
                             {
-                                removeFileResult = RemoveFileResult.SuccessMasterUnchanged;
+                                removeFileResult = RemoveFileResult.Ok;
                             }
                         }
                         else
                         {
-                            removeFileResult = RemoveFileResult.ImpossibleToRemovePDFDueToInternalError;
+                            removeFileResult = RemoveFileResult.Error;
                             ErrorHandler.LogInternalError(string.Format(CultureInfo.CurrentCulture, StringTable.aal(32850), id));
                         }
                     }
                 }
                 else
                 {
-                    removeFileResult = RemoveFileResult.Unset;
+                    removeFileResult = RemoveFileResult.Errornotinlist;
                     ErrorHandler.LogInternalError(string.Format(CultureInfo.CurrentCulture, StringTable.aal(32787), id));
                 }
             }
             catch (Exception ex)
             {
-                removeFileResult = RemoveFileResult.ImpossibleToRemovePDFDueToInternalError;
+                removeFileResult = RemoveFileResult.Error;
                 ErrorHandler.LogInternalError(string.Format(CultureInfo.CurrentCulture, StringTable.aal(32963), id), ex);
             }
 
@@ -1149,13 +1149,13 @@ namespace FENRETOR.Viewer.Model
             {
                 switch (removeFileResult.Value)
                 {
-                    case RemoveFileResult.Success:
+                    case RemoveFileResult.Okmasterchanged:
                     {
                         masterIndexChanged = true;
                         break;
                     }
 
-                    case RemoveFileResult.PDFWithWarningRemoved:
+                    case RemoveFileResult.Okmasterandtimezonechanged:
                     {
                         masterIndexChanged = true;
                         timeZoneChanged = true;
@@ -1167,13 +1167,13 @@ namespace FENRETOR.Viewer.Model
                         throw new InvalidOperationException(StringTable.aal(37947));
                     }
 
-                    case RemoveFileResult.SuccessMasterUnchanged:
+                    case RemoveFileResult.Ok:
                         break;
-                    case RemoveFileResult.ImpossibleToRemovePDFUsedInGraphs:
+                    case RemoveFileResult.Errorismemberofsavedzoom:
                         break;
-                    case RemoveFileResult.Unset:
+                    case RemoveFileResult.Errornotinlist:
                         break;
-                    case RemoveFileResult.ImpossibleToRemovePDFDueToInternalError:
+                    case RemoveFileResult.Error:
                         break;
                 }
 
@@ -1188,16 +1188,16 @@ namespace FENRETOR.Viewer.Model
 
             if (masterIndexChanged)
             {
-                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.MasterIndex);
+                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.SetMaster);
             }
 
             if (timeZoneChanged)
             {
-                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.TimeZoneSetAutomaticallyBecauseMasterSelected);
+                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.TimeZone);
             }
 
-            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.DataPDFList);
-            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.HasProjectChanged);
+            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.RemoveFile);
+            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.MarkerChanged);
             this.CheckMultiGraphSettingForReportType();
             return returnValuePerPDFID;
         }
@@ -1234,14 +1234,14 @@ namespace FENRETOR.Viewer.Model
             }
 
             this.SyncMultiGraphJoinOrderList();
-            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.DataPDFSetSelected);
+            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.SetSelected);
         }
 
         public void SetSelectedSensor(int pdfID, uint sensorID, bool isSelected)
         {
             this.SetSensorSelected(pdfID, sensorID, isSelected);
             this.SyncMultiGraphJoinOrderList();
-            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.DataPDFSetSelected);
+            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.SetSelected);
         }
 
         public void SetSelectedSensors(Dictionary<KeyValuePair<int, uint>, bool> setSelectedSensorDictionary)
@@ -1252,7 +1252,7 @@ namespace FENRETOR.Viewer.Model
             }
 
             this.SyncMultiGraphJoinOrderList();
-            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.DataPDFSetSelected);
+            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.SetSelected);
         }
 
         public void SetAllSelectedSensorsPerPDF(Dictionary<int, Dictionary<uint, bool>> allSelectedSensorsPerPDF)
@@ -1298,7 +1298,7 @@ namespace FENRETOR.Viewer.Model
                 }
 
                 this.SyncMultiGraphJoinOrderList();
-                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.DataPDFSetSelected);
+                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.SetSelected);
             }
         }
 
@@ -1307,7 +1307,7 @@ namespace FENRETOR.Viewer.Model
             DateTime pdfDateTimeUTC = pdfDateTime - this.TimeZoneOffset;
             if (this._labelBoard.FillFirstEmpty(pdfDateTimeUTC, pdfId, sensorId, labelTimeSpanDeltaX, labelDataCoordDeltaY))
             {
-                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.HasProjectChanged);
+                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.MarkerChanged);
                 return true;
             }
 
@@ -1317,13 +1317,13 @@ namespace FENRETOR.Viewer.Model
         public void SetMarker(char label, bool empty, DateTime pdfDateTimeUTC, int? pdfID, uint? sensorId, TimeSpan? labelTimeSpanDeltaX, double? labelDataCoordDeltaY, string comment)
         {
             this._labelBoard.UpdateByLabel(label, empty, pdfDateTimeUTC, pdfID, sensorId, labelTimeSpanDeltaX, labelDataCoordDeltaY, comment);
-            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.HasProjectChanged);
+            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.MarkerChanged);
         }
 
         public void SetMarkerComment(char label, string comment)
         {
             this._labelBoard.SetComment(label, comment);
-            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.HasProjectChanged);
+            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.MarkerChanged);
         }
 
         public List<IDataMarker> GetDataMarkerList()
@@ -1379,17 +1379,17 @@ namespace FENRETOR.Viewer.Model
             {
                 if (!replaceExistingView)
                 {
-                    return SaveZoomResult.ViewWithNameAlreadyListed;
+                    return SaveZoomResult.NameInUse;
                 }
 
                 this._zoomDictionary.Remove(ignoringCaseZoomName);
 
                 if (this.ZoomNameExists(name))
                 {
-                    return SaveZoomResult.ViewWithNameAlreadyListed;
+                    return SaveZoomResult.NameInUse;
                 }
 
-                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ListBoxZoom);
+                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ZoomSaved);
 
                 if (name != ignoringCaseZoomName)
                 {
@@ -1405,20 +1405,20 @@ namespace FENRETOR.Viewer.Model
 
                     if (viewNameFoundInMemoEntry)
                     {
-                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.MemoEntries);
+                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ViewMemoChanged);
                     }
                 }
             }
             else if (this._zoomDictionary.Count >= ApplicationGlobals.MaxSavedZoom)
             {
-                return SaveZoomResult.ViewListFull;
+                return SaveZoomResult.MaxCountReached;
             }
 
             this._zoomDictionary.Add(name, new Zoom(name, xMin, xMax, yMin, yMax, ApplicationSettingsProfile.Instance.CurrentTemperatureUnit, y2Min, y2Max, this._selectedSensorsPerPDF));
             this._currentZoomName = name;
             this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ZoomSaved);
-            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ListBoxCurrentZoomName);
-            return SaveZoomResult.Success;
+            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ZoomCurrentNameChanged);
+            return SaveZoomResult.Ok;
         }
 
         public RenameViewResult RenameView(string viewToRename, string newViewName)
@@ -1428,7 +1428,7 @@ namespace FENRETOR.Viewer.Model
             // Prüfen ob bestehender View nicht verändert wurde (vielleicht View selektiert aber nur Gleich-Zeichen im Namen geändert).
             if (viewToRename == newViewName)
             {
-                return RenameViewResult.Success;
+                return RenameViewResult.Ok;
             }
 
             // Prüfen ob bestehender View bereits mit gleichem Namen existiert
@@ -1437,7 +1437,7 @@ namespace FENRETOR.Viewer.Model
                 if (ignoringCaseZoomNameDummy != viewToRename)
                 {
                     // dann ist View mit anderem Namen schon vorhanden, darf aber nicht überschrieben werden
-                    return RenameViewResult.ViewWithSameNameExists;
+                    return RenameViewResult.NameInUseForOtherView;
                 }
             }
 
@@ -1449,15 +1449,15 @@ namespace FENRETOR.Viewer.Model
             }
             else
             {
-                return RenameViewResult.ViewToRenameNotFound;
+                return RenameViewResult.ViewToRenameNotInList;
             }
 
             if (!this._zoomDictionary.Remove(viewToRename))
             {
-                return RenameViewResult.ErrorRenamingViewInDictionary;                
+                return RenameViewResult.ProblemWhileRenamingView;                
             }
 
-            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ListBoxZoom);
+            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ZoomRenamed);
 
             // Renaming erst nach vollstaendiger Abarbeitung der obrigen Fehlertest starten
             bool viewNameFoundInMemoEntry;
@@ -1479,16 +1479,16 @@ namespace FENRETOR.Viewer.Model
 
                 if (viewNameFoundInMemoEntry)
                 {
-                    this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.MemoEntries);
+                    this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ViewMemoChanged);
                 }
 
                 this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ZoomRenamed);
-                success = RenameViewResult.Success;
+                success = RenameViewResult.Ok;
             }
             catch (Exception ex)
             {
                 ErrorHandler.LogInternalError(ex);
-                return RenameViewResult.ErrorRenamingViewInDictionary;                
+                return RenameViewResult.ProblemWhileRenamingView;                
             }
 
             return success;
@@ -1523,10 +1523,10 @@ namespace FENRETOR.Viewer.Model
 
                     if (idsToDelete.Count > 0)
                     {
-                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.MemoEntries);
+                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ViewMemoChanged);
                     }
 
-                    this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ListBoxZoom);
+                    this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ZoomRemoved);
                 }
             }
         }
@@ -1564,16 +1564,16 @@ namespace FENRETOR.Viewer.Model
                 }
                 else
                 {
-                    return SaveZoomResult.ViewWithNameAlreadyListed;
+                    return SaveZoomResult.NameInUse;
                 }
             }
             else
             {
-                return SaveZoomResult.ViewListFull;
+                return SaveZoomResult.MaxCountReached;
             }
 
-            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ListBoxCurrentZoomName);
-            return SaveZoomResult.Success;
+            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ZoomCurrentNameChanged);
+            return SaveZoomResult.Ok;
         }
 
         public void ClearZooms()
@@ -1601,9 +1601,9 @@ namespace FENRETOR.Viewer.Model
                     this._selectedSensorsPerPDF = this._zoomDictionary[zoomToOpen].SelectedSensorsPerPDF;
                 }
 
-                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.DataPDFSetSelected);
+                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.SetSelected);
                 this._currentZoomName = zoomToOpen;
-                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ListBoxCurrentZoomName);
+                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ZoomCurrentNameChanged);
             }
             else
             {
@@ -1616,7 +1616,7 @@ namespace FENRETOR.Viewer.Model
             if (zoomName == StringTable.aal(33024) || zoomName == StringTable.aal(33125) || this.ZoomDictionary.ContainsKey(zoomName))
             {
                 this._currentZoomName = zoomName;
-                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.Zoom);
+                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ZoomOpen);
             }
             else
             {
@@ -1641,7 +1641,7 @@ namespace FENRETOR.Viewer.Model
 
             if (eventsneeded)
             {
-                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.SpanBox);
+                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.CurrentViewDataRange);
             }
         }
         #endregion
@@ -1650,7 +1650,7 @@ namespace FENRETOR.Viewer.Model
         public void CreateNewProject()
         {
             this.SetDefaultValues();
-            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.CompleteProjectChange);
+            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ProjectNew);
             this._lastProjectSettingsHash = new ProjectSettings().GetHash(this);
         }
 
@@ -1676,7 +1676,7 @@ namespace FENRETOR.Viewer.Model
                         break;
                     }
 
-                case ThresholdModeEnum.UserSpecified:
+                case ThresholdModeEnum.Manual:
                     {
                         selectedAlarmHandling = this.UserSpecifiedAlarmHandling;
                         break;
@@ -1702,7 +1702,7 @@ namespace FENRETOR.Viewer.Model
                         break;
                     }
 
-                case ThresholdModeEnum.UserSpecified:
+                case ThresholdModeEnum.Manual:
                     {
                         selectedAlarmHandlingSensor = GetCurrentUserSpecifiedAlarmHandlingSensor(alarmHandlingSensorType);
                         break;
@@ -1775,7 +1775,7 @@ namespace FENRETOR.Viewer.Model
                         sensorID = (int)sensor.ID;
                         break;
                     }
-                    else if (alarmHandlingSensorType == AlarmHandlingSensorType.Humidity && sensor.Property == PropertyEnum.Humidity)
+                    else if (alarmHandlingSensorType == AlarmHandlingSensorType.Humidity && sensor.Property == PropertyEnum.RelativeHumidity)
                     {
                         sensorID = (int)sensor.ID;
                         break;
@@ -1876,20 +1876,20 @@ namespace FENRETOR.Viewer.Model
 
         public SaveProjectResult SaveProjectAs(string completeFileName)
         {
-            SaveProjectResult saveProjectResult = SaveProjectResult.Error;
+            SaveProjectResult saveProjectResult = SaveProjectResult.Failed;
             bool writeSuccessful = new ProjectSettings().SaveToFile(this, completeFileName);
 
             if (writeSuccessful)
             {
                 _lastProjectSettingsHash = new ProjectSettings().GetHash(this);
 
-                saveProjectResult = SaveProjectResult.Success;                
+                saveProjectResult = SaveProjectResult.Ok;                
                 if (this._projectName != Path.GetFileName(completeFileName) || this._projectDirectory != Path.GetDirectoryName(completeFileName))
                 {
                     this._projectName = Path.GetFileName(completeFileName);
                     this._projectDirectory = Path.GetDirectoryName(completeFileName);
                     ApplicationSettingsProfile.Instance.AddProjectToRecentProjectList(completeFileName);
-                    this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ProjectNameOrDirectory);
+                    this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ProjectName);
                 }
             }
 
@@ -1898,7 +1898,7 @@ namespace FENRETOR.Viewer.Model
 
         public SaveAssessmentPackageResult SaveAssessmentPackage(string completeFileName)
         {
-            SaveAssessmentPackageResult saveResult = SaveAssessmentPackageResult.Error;
+            SaveAssessmentPackageResult saveResult = SaveAssessmentPackageResult.Failed;
             try
             {
                 using (ZipFile zf = new ZipFile(completeFileName))
@@ -1924,7 +1924,7 @@ namespace FENRETOR.Viewer.Model
 
                     zf.Comment = string.Format(StringTable.aal(33070), ResourceMenu.AboutFormCopyrightCompany, Application.ProductName, Application.ProductVersion);
                     zf.Save();
-                    saveResult = SaveAssessmentPackageResult.Success;
+                    saveResult = SaveAssessmentPackageResult.Ok;
                 }
             }
             catch (Exception ex)
@@ -1938,7 +1938,7 @@ namespace FENRETOR.Viewer.Model
         #region Laden Project
         public BackgroundWorkerCanceled LoadProjectFromFile(string completeFileName, BackgroundWorker bgw)
         {
-            BackgroundWorkerCanceled backGroundWorkerCanceled = BackgroundWorkerCanceled.No;
+            BackgroundWorkerCanceled backGroundWorkerCanceled = BackgroundWorkerCanceled.Notcanceled;
             bgw.ReportProgress(20);
 
             string requiredXMLSchemaVersion = string.Empty;
@@ -1987,10 +1987,10 @@ namespace FENRETOR.Viewer.Model
                             this._projectName = Path.GetFileName(completeFileName);
                             this._projectDirectory = Path.GetDirectoryName(completeFileName);
                             ApplicationSettingsProfile.Instance.AddProjectToRecentProjectList(completeFileName);
-                            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ProjectNameOrDirectory);
+                            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ProjectName);
                         }
 
-                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.CompleteProjectChange);
+                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ProjectNew);
                         backGroundWorkerCanceled = prjSettings.SetDataToApplication(this, bgw);
                         this._lastProjectSettingsHash = new ProjectSettings().GetHash(this);
                     }
@@ -2010,14 +2010,14 @@ namespace FENRETOR.Viewer.Model
         #region Save/Load ReportTemplate public
         public SaveReportTemplateResult SaveReportTemplateAs(string completeFileName)
         {
-            SaveReportTemplateResult saveResult = SaveReportTemplateResult.Error;
+            SaveReportTemplateResult saveResult = SaveReportTemplateResult.Failed;
             switch (this.CurrentReportType)
             {
                 case ReportType.Assessment:
                     {
                         if (new Model.ReportTemplateAssessment().TrySaveToFile(this, completeFileName))
                         {
-                            saveResult = SaveReportTemplateResult.Success;
+                            saveResult = SaveReportTemplateResult.Ok;
                         }
 
                         break;
@@ -2027,7 +2027,7 @@ namespace FENRETOR.Viewer.Model
                     {
                         if (new Model.ReportTemplateMapping().TrySaveToFile(this, completeFileName))
                         {
-                            saveResult = SaveReportTemplateResult.Success;
+                            saveResult = SaveReportTemplateResult.Ok;
                         }
 
                         break;
@@ -2037,7 +2037,7 @@ namespace FENRETOR.Viewer.Model
                     {
                         if (new Model.ReportTemplateStandard().TrySaveToFile(this, completeFileName))
                         {
-                            saveResult = SaveReportTemplateResult.Success;
+                            saveResult = SaveReportTemplateResult.Ok;
                         }
 
                         break;
@@ -2211,7 +2211,7 @@ namespace FENRETOR.Viewer.Model
                 uint? sensorIDRange = null;
                 foreach (IConfigurationSensor configurationSensor in dataPDF.Configuration.ConfigurationSensorList)
                 {
-                    if (configurationSensor.Property == PropertyEnum.Humidity)
+                    if (configurationSensor.Property == PropertyEnum.RelativeHumidity)
                     {
                         sensorIDRange = configurationSensor.ID;
                         break;
@@ -2386,21 +2386,21 @@ namespace FENRETOR.Viewer.Model
         public YAxisSide GetYAxisSide(int pdfID, uint sensorID)
         {
             // Falls kein exisitierender Sensor übergeben wird -> Left (sicherer Default auf LeftEnum)
-            YAxisSide yAxisSide = YAxisSide.Left;
+            YAxisSide yAxisSide = YAxisSide.Leftyaxis;
             try
             {
                 if (pdfID < ApplicationGlobals.ManualIDOffset)
                 {
-                    if (this._dataPDFDictionary[pdfID].Configuration.GetSensorByID(sensorID).Property == PropertyEnum.Humidity)
+                    if (this._dataPDFDictionary[pdfID].Configuration.GetSensorByID(sensorID).Property == PropertyEnum.RelativeHumidity)
                     {
-                        yAxisSide = YAxisSide.Right;
+                        yAxisSide = YAxisSide.Rightyaxis;
                     }
                 }
             }
             catch (Exception ex)
             {
                 ErrorHandler.LogInternalError(string.Format(CultureInfo.CurrentCulture, StringTable.aal(33278)), ex);
-                yAxisSide = YAxisSide.Left;
+                yAxisSide = YAxisSide.Leftyaxis;
             }
 
             return yAxisSide;
@@ -2439,7 +2439,7 @@ namespace FENRETOR.Viewer.Model
         public void SetIsCloseProjectTrue()
         {
             this._isProjectClosed = true;
-            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.IsCloseProjectTrue);
+            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ProjectClosed);
         }
 
         #region MultiGraphJoinOrderList
@@ -2468,7 +2468,7 @@ namespace FENRETOR.Viewer.Model
                 }
             }
 
-            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.MultiGraphJoinOrderChanged);
+            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.MultiGraphJoinOrderList);
         }
         #endregion
         #region Memo
@@ -2499,7 +2499,7 @@ namespace FENRETOR.Viewer.Model
                 timeZoneString += timeZoneSpan.Hours.ToString(StringTable.aal(37575), CultureInfo.CurrentCulture) + StringTable.aal(37570) + Math.Abs(timeZoneSpan.Minutes).ToString(StringTable.aal(37575), CultureInfo.CurrentCulture) + StringTable.aal(37596);
                 #endregion
                 this._memoEntries.Add(new MemoEntry(this._nextMemoEntryId++, this._currentZoomName, DateTime.Now.ToString(ApplicationGlobals.DateAndTimeFormat, CultureInfo.CurrentCulture) + timeZoneString, StaticHelperMethods.GetCurrentMachineAndUserName(), text));
-                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.MemoEntries);
+                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ViewMemoChanged);
             }
             else
             {
@@ -2523,7 +2523,7 @@ namespace FENRETOR.Viewer.Model
             if (memoEntryToRemove != null)
             {
                 this._memoEntries.Remove(memoEntryToRemove);
-                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.MemoEntries);
+                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ViewMemoChanged);
             }
         }
         #endregion
@@ -2567,14 +2567,24 @@ namespace FENRETOR.Viewer.Model
             return returnList;
         }
 
-        public string EncryptText(string str)
+        public string Es(string str)
         {
             return StringCipher(str, CipherPassphrase);
         }
 
-        public string DecryptText(string str)
+        public string Ds(string str)
         {
             return StringDecipher(str, CipherPassphrase);
+        }
+
+        public string SerializeString(string str)
+        {
+            return this.Es(str);
+        }
+
+        public string DeserializeString(string str)
+        {
+            return this.Ds(str);
         }
 
         private void ApplicationSettingsProfile_ApplicationSettingsProfileChanged(object sender, ApplicationSettingsProfileChangedEventArgs e)
@@ -2582,82 +2592,82 @@ namespace FENRETOR.Viewer.Model
             Applicationsettingsprofilchangedtype changedType = e.Type;
             switch (changedType)
             {
-                case Applicationsettingsprofilchangedtype.ReportSettingCompanyLogo:
+                case Applicationsettingsprofilchangedtype.ViewTableShowZoneColors:
                     {
-                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ApplicationSettingsReportSettingCompanyLogo);
+                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.AppSettingViewTableShowZoneColors);
                         return;
                     }
 
-                case Applicationsettingsprofilchangedtype.ReportSettingSimpleNamingColumn1:
+                case Applicationsettingsprofilchangedtype.ShowMemoType:
                     {
-                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ApplicationSettingsReportSettingSimpleNamingColumn1);
+                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.AppSettingShowMemoType);
                         return;
                     }
 
-                case Applicationsettingsprofilchangedtype.ReportSettingEmailBodyFormatted:
+                case Applicationsettingsprofilchangedtype.ViewTableShowValueFlags:
                     {
-                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ApplicationSettingsReportSettingEmailBodyFormatted);
+                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.AppSettingViewTableShowValueFlags);
                         return;
                     }
 
-                case Applicationsettingsprofilchangedtype.ReportSettingEmailBodyUnformatted:
+                case Applicationsettingsprofilchangedtype.ShowLastTransitArrived:
                     {
-                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ApplicationSettingsReportSettingEmailBodyUnformatted);
+                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.AppSettingShowLastTransitArrived);
                         return;
                     }
 
-                case Applicationsettingsprofilchangedtype.ReportSettingSmtpHost:
+                case Applicationsettingsprofilchangedtype.ChartBackColorView:
                     {
-                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ApplicationSettingsReportSettingSmtpHost);
+                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.AppSettingChartBackColorView);
                         return;
                     }
 
-                case Applicationsettingsprofilchangedtype.ReportSettingFixedEmailRecipients:
+                case Applicationsettingsprofilchangedtype.CursorColor:
                     {
-                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ApplicationSettingsReportSettingFixedEmailRecipients);
+                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.AppSettingCursorColor);
                         return;
                     }
 
-                case Applicationsettingsprofilchangedtype.ReportSettingOpenCSVs:
+                case Applicationsettingsprofilchangedtype.ChartXAxisGridMode:
                     {
-                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ApplicationSettingsReportSettingOpenCSVs);
+                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.AppSettingChartXAxisGridMode);
                         return;
                     }
 
-                case Applicationsettingsprofilchangedtype.PDFFontSettingChanged:
+                case Applicationsettingsprofilchangedtype.ChartXAxisTimeUnit:
                     {
-                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.PDFFontSettingChanged);
+                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.AppSettingChartXAxisTimeUnit);
                         return;
                     }
 
-                case Applicationsettingsprofilchangedtype.TemperatureUnitChanged:
+                case Applicationsettingsprofilchangedtype.ShowAlarmZones:
                     {
-                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.TemperatureUnitChanged);
+                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.AppSettingShowAlarmZones);
+                        return;
+                    }
+
+                case Applicationsettingsprofilchangedtype.MakeTransitLineThick:
+                    {
+                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.AppSettingTransitLineThick);
+                        return;
+                    }
+
+                case Applicationsettingsprofilchangedtype.AddProjectToRecentProjectList:
+                    {
+                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.AppSettingRecentProjectList);
+                        return;
+                    }
+
+                case Applicationsettingsprofilchangedtype.ViewTableShowUnit:
+                    {
+                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.AppSettingViewTableShowUnit);
+                        return;
+                    }
+
+                case Applicationsettingsprofilchangedtype.CurrentTemperatureUnit:
+                    {
+                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.AppSettingTemperatureUnit);
                         break;
-                    }
-
-                case Applicationsettingsprofilchangedtype.LocaleSettingChanged:
-                    {
-                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.LocaleSettingChanged);
-                        return;
-                    }
-
-                case Applicationsettingsprofilchangedtype.ViewerSettingViewerName:
-                    {
-                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ViewerSettings);
-                        return;
-                    }
-
-                case Applicationsettingsprofilchangedtype.ViewerCaseMissingPeriods:
-                    {
-                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ViewerSettingCaseMissingPeriods);
-                        return;
-                    }
-
-                case Applicationsettingsprofilchangedtype.ViewerSelectWhereSensorCancel:
-                    {
-                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ViewerSettingSelectWhereSensorCancel);
-                        return;
                     }
 
                 default:
@@ -2666,7 +2676,7 @@ namespace FENRETOR.Viewer.Model
                     }
             }
 
-            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ThresholdMode);
+            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.AlarmAndThresholdSetting);
         }
 
         private void SetDefaultValues()
@@ -2686,43 +2696,43 @@ namespace FENRETOR.Viewer.Model
             this._multiGraphJoinOrderList = new LinkedList<int>();
             this._multiGraphManualEntryList = new LinkedList<int>();
             this._dataManualEntryListJoin = new Dictionary<int, IDataManualEntryJoin>();
-            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.DataPDFList);
+            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ProjectNew);
 
             this._labelBoard = new LabelBoard();
-            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.HasProjectChanged);
+            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.MarkerChanged);
 
             this.CurrentReportType = ReportType.Standard;
 
             #region Settings des Grafen inkl. Color auf Default-Werte setzen
-            this.ShowCursorSetting = ShowCursorSettingEnum.NoCursor;
+            this.ShowCursorSetting = ShowCursorSettingEnum.None;
             this.IsAlarmZoneSettingsEnabled = true;
-            this.MultiGraphSetting = MultiGraphSettingEnum.SingleGraph;            
+            this.MultiGraphSetting = MultiGraphSettingEnum.Realtime;            
             this.ThresholdMode = ThresholdModeEnum.Master;
             #endregion
 
             this.currentViewRangeStart = DateTime.MinValue;
             this.currentViewRangeEnd = DateTime.MaxValue;
-            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.SpanBox);
+            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.CurrentViewDataRange);
 
             this.cursorLeftPosition = DateTime.MinValue;
             this.cursorRightPosition = DateTime.MaxValue;
-            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.Cursor);
+            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.CursorDataRange);
             #region View
 
             this._zoomDictionary = new System.Collections.Generic.Dictionary<string, IZoom>();
-            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ListBoxZoom);
+            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ZoomRemoved);
             #endregion
             #region AlarmHandling
             this._userSpecifiedAlarmHandling = new AlarmHandling();
-            this._userSpecifiedTempThreshold = new AlarmHandlingSensor(AlarmModeEnum.Active);
-            this._userSpecifiedHumidityThreshold = new AlarmHandlingSensor(AlarmModeEnum.Active);
-            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ThresholdMode);            
+            this._userSpecifiedTempThreshold = new AlarmHandlingSensor(AlarmModeEnum.Zones);
+            this._userSpecifiedHumidityThreshold = new AlarmHandlingSensor(AlarmModeEnum.Zones);
+            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.AlarmAndThresholdSetting);            
             #endregion            
             #region TimeZone
             this._timeZoneManual = false;
-            this._timeZone = TimeZoneEnum.ZweiterBezugspunkt;
+            this._timeZone = TimeZoneEnum.UTC;
             this._timeZoneDaylightSavingActive = false;
-            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.TimeZoneSetAutomaticallyBecauseMasterSelected);
+            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.TimeZone);
             #endregion
             #region ReportSettingsStandard
             this._reportSettingsStandard = new Dictionary<string, object>();
@@ -2739,8 +2749,8 @@ namespace FENRETOR.Viewer.Model
             #region ReportSettingsMapping
             this._reportSettingsMapping = new Dictionary<string, object>();
             {
-                this._reportSettingsMapping.Add(StringTable.aal(34656), ReportMappingMeasuringPointName.ReportNumber);
-                this._reportSettingsMapping.Add(StringTable.aal(34675), ReportMappingSortPDFBy.ReportNumber);
+                this._reportSettingsMapping.Add(StringTable.aal(34656), ReportMappingMeasuringPointName.ReportTitle);
+                this._reportSettingsMapping.Add(StringTable.aal(34675), ReportMappingSortPDFBy.UniquePDFID);
                 this._reportSettingsMapping.Add(StringTable.aal(34565), ResourceReportMapping.DefaultSubTitleKey);
                 this._reportSettingsMapping.Add(StringTable.aal(34583), ResourceReportMapping.DefaultSubTitleValue);
                 this._reportSettingsMapping.Add(StringTable.aal(34595), StaticHelperMethods.GetCurrentMachineAndUserName());
@@ -2765,12 +2775,12 @@ namespace FENRETOR.Viewer.Model
             #endregion
             this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ReportSettings);
             this._currentZoomName = StringTable.aal(33125);
-            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ListBoxCurrentZoomName);
+            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ZoomCurrentNameChanged);
 
             this._multiGraphJoinOrderList = new LinkedList<int>();
             this._selectedSensorsPerPDF = new Dictionary<int, Dictionary<uint, bool>>();
             this._memoEntries = new List<IMemoEntry>();
-            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.MemoEntries);
+            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ViewMemoChanged);
 
             this._nextMemoEntryId = 0;
         }
@@ -2779,28 +2789,28 @@ namespace FENRETOR.Viewer.Model
         {
             switch (e.Reason)
             {
-                case OptionKind.Loaded:
+                case OptionKind.ChartColor:
                     {
-                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.DataPDFsLoaded);
+                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ChartColor);
                         return;
                     }
 
-                case OptionKind.Selected:
+                case OptionKind.OverlayOffset:
                     {
-                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.DataPDFSelected);
+                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.OverlayOffset);
                         return;
                     }
 
-                case OptionKind.JoinOrderChanged:
+                case OptionKind.Info:
                     {
-                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.MultiGraphJoinOrderChanged);
+                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ManualValueChanged);
                         return;
                     }
 
-                case OptionKind.JoinTimeChanged:
+                case OptionKind.JoinTime:
                     {
                         this.SetManualEntries();
-                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.MultiGraphManualEntryList);
+                        this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.MultiGraphJoinOrderList);
                         return;
                     }
 
@@ -2815,7 +2825,7 @@ namespace FENRETOR.Viewer.Model
 
         private void SetMasterGraph()
         {
-            if (this._multiGraphSetting == MultiGraphSettingEnum.MasterGraph)
+            if (this._multiGraphSetting == MultiGraphSettingEnum.JoinNow)
             {
                 List<IDataPDF> dataPDFListWH = new List<IDataPDF>();
                 this._multiGraphJoinOrderList.Clear();
@@ -2877,7 +2887,7 @@ namespace FENRETOR.Viewer.Model
             CaseMissingPeriods caseMissingPeriods = ApplicationSettingsProfile.Instance.CaseMissingPeriods;
             switch (caseMissingPeriods)
             {
-                case CaseMissingPeriods.Yes:
+                case CaseMissingPeriods.ShowManualEntries:
                     {                        
                         int previousPDFInMultigraphJoinOrderID = 0;
                         List<int> manualEntriesToKeep = new List<int>();
@@ -3085,16 +3095,16 @@ namespace FENRETOR.Viewer.Model
             }
             else if (this._currentReportType == ReportType.Assessment)
             {
-                if (this._multiGraphSetting == MultiGraphSettingEnum.MultiGraph)
+                if (this._multiGraphSetting == MultiGraphSettingEnum.Overlay)
                 {
-                    this.MultiGraphSetting = MultiGraphSettingEnum.SingleGraph;
+                    this.MultiGraphSetting = MultiGraphSettingEnum.Realtime;
                 }
             }
             else if (this._currentReportType == ReportType.Mapping)
             {
-                if (this._multiGraphSetting != MultiGraphSettingEnum.SingleGraph)
+                if (this._multiGraphSetting != MultiGraphSettingEnum.Realtime)
                 {
-                    this.MultiGraphSetting = MultiGraphSettingEnum.SingleGraph;
+                    this.MultiGraphSetting = MultiGraphSettingEnum.Realtime;
                 }
             }
             else
@@ -3102,7 +3112,7 @@ namespace FENRETOR.Viewer.Model
                 throw new InvalidOperationException(StringTable.aal(37947));
             }
 
-            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ListBoxMultiGraphSetting);
+            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.MultiGraphSetting);
         }
 
         private bool UpdateTimeZoneFromMasterPDF()
@@ -3116,103 +3126,103 @@ namespace FENRETOR.Viewer.Model
                 switch ((int)this._dataPDFDictionary[this._masterIndex].Configuration.TimeZone.TotalMinutes)
                 {
                     case -720:
-                        this._timeZone = TimeZoneEnum.BakerIslandTime;
+                        this._timeZone = TimeZoneEnum.Minus12;
                         break;
                     case -660:
-                        this._timeZone = TimeZoneEnum.Samoa;
+                        this._timeZone = TimeZoneEnum.Minus11;
                         break;
                     case -600:
-                        this._timeZone = TimeZoneEnum.HawaiKleinstadt;
+                        this._timeZone = TimeZoneEnum.Minus10;
                         break;
                     case -540:
-                        this._timeZone = TimeZoneEnum.AlaskaTime;
+                        this._timeZone = TimeZoneEnum.Minus9;
                         break;
                     case -480:
-                        this._timeZone = TimeZoneEnum.PazifischeSommerzeit;
+                        this._timeZone = TimeZoneEnum.Minus8;
                         break;
                     case -420:
-                        this._timeZone = TimeZoneEnum.PazifischeNormalzeit;
+                        this._timeZone = TimeZoneEnum.Minus7;
                         break;
                     case -360:
-                        this._timeZone = TimeZoneEnum.MountainZeit;
+                        this._timeZone = TimeZoneEnum.Minus6;
                         break;
                     case -300:
-                        this._timeZone = TimeZoneEnum.ZentraleSommerzeit;
+                        this._timeZone = TimeZoneEnum.Minus5;
                         break;
                     case -240:
-                        this._timeZone = TimeZoneEnum.ÖstlicheNormalzeit;
+                        this._timeZone = TimeZoneEnum.Minus4;
                         break;
                     case -210:
-                        this._timeZone = TimeZoneEnum.AtlantikStandardzeit;
+                        this._timeZone = TimeZoneEnum.Minus3_30;
                         break;
                     case -180:
-                        this._timeZone = TimeZoneEnum.BrasilianischeSommerzeit;
+                        this._timeZone = TimeZoneEnum.Minus3;
                         break;
                     case -120:
-                        this._timeZone = TimeZoneEnum.MittlereAtlantischeZeit;
+                        this._timeZone = TimeZoneEnum.Minus2;
                         break;
                     case -60:
-                        this._timeZone = TimeZoneEnum.AzorenInsel;
+                        this._timeZone = TimeZoneEnum.Minus1;
                         break;
                     case 0:
-                        this._timeZone = TimeZoneEnum.ZweiterBezugspunkt;
+                        this._timeZone = TimeZoneEnum.UTC;
                         break;
                     case 60:
-                        this._timeZone = TimeZoneEnum.WestEuropaeischeZeit;
+                        this._timeZone = TimeZoneEnum.Plus1;
                         break;
                     case 120:
-                        this._timeZone = TimeZoneEnum.OsteuropaeischeZeit;
+                        this._timeZone = TimeZoneEnum.Plus2;
                         break;
                     case 180:
-                        this._timeZone = TimeZoneEnum.RusslandMoskau;
+                        this._timeZone = TimeZoneEnum.Plus3;
                         break;
                     case 210:
-                        this._timeZone = TimeZoneEnum.IranischeStandardzeit;
+                        this._timeZone = TimeZoneEnum.Plus3_30;
                         break;
                     case 240:
-                        this._timeZone = TimeZoneEnum.ArabischeStandardzeit;
+                        this._timeZone = TimeZoneEnum.Plus4;
                         break;
                     case 270:
-                        this._timeZone = TimeZoneEnum.AfghanischeStandardzeit;
+                        this._timeZone = TimeZoneEnum.Plus4_30;
                         break;
                     case 300:
-                        this._timeZone = TimeZoneEnum.IndischeHauptzeit;
+                        this._timeZone = TimeZoneEnum.Plus5;
                         break;
                     case 330:
-                        this._timeZone = TimeZoneEnum.NepalesischeStandardzeit;
+                        this._timeZone = TimeZoneEnum.Plus5_30;
                         break;
                     case 345:
-                        this._timeZone = TimeZoneEnum.NepalesischeSommerzeit;
+                        this._timeZone = TimeZoneEnum.Plus5_45;
                         break;
                     case 360:
-                        this._timeZone = TimeZoneEnum.MyanmarStandardZeit;
+                        this._timeZone = TimeZoneEnum.Plus6;
                         break;
                     case 390:
-                        this._timeZone = TimeZoneEnum.MyanmarSommerzeit;
+                        this._timeZone = TimeZoneEnum.Plus6_30;
                         break;
                     case 420:
-                        this._timeZone = TimeZoneEnum.SumatraIsland;
+                        this._timeZone = TimeZoneEnum.Plus7;
                         break;
                     case 480:
-                        this._timeZone = TimeZoneEnum.China;
+                        this._timeZone = TimeZoneEnum.Plus8;
                         break;
                     case 540:
-                        this._timeZone = TimeZoneEnum.KoreanischeStandardzeit;
+                        this._timeZone = TimeZoneEnum.Plus9;
                         break;
                     case 570:
-                        this._timeZone = TimeZoneEnum.TimorLesteAltburg;
+                        this._timeZone = TimeZoneEnum.Plus9_30;
                         break;
                     case 600:
-                        this._timeZone = TimeZoneEnum.JordanValleyIsland;
+                        this._timeZone = TimeZoneEnum.Plus10;
                         break;
                     case 660:
-                        this._timeZone = TimeZoneEnum.SolomonIslands;
+                        this._timeZone = TimeZoneEnum.Plus11;
                         break;
                     case 720:
-                        this._timeZone = TimeZoneEnum.UngueltigeZeitzone;
+                        this._timeZone = TimeZoneEnum.Plus12;
                         break;
                     case 780:
-                        this._timeZone = TimeZoneEnum.ZweiterBezugspunktSommerzeit;
+                        this._timeZone = TimeZoneEnum.Plus13;
                         break;
                     default:
                         throw new InvalidOperationException(StringTable.aal(37947));
@@ -3234,7 +3244,7 @@ namespace FENRETOR.Viewer.Model
 
         private AddFromFileResult AddPdfFile(string fileName, int id, string passwort, int reportNumber, ulong loggerID)
         {
-            AddFromFileResult addFromFileResult = AddFromFileResult.Unset;
+            AddFromFileResult addFromFileResult = AddFromFileResult.Othererror;
 
             if (!this._dataPDFDictionary.ContainsKey(id))
             {
@@ -3280,14 +3290,14 @@ namespace FENRETOR.Viewer.Model
                             dataPDFAdd.DataChanged += this.DataPDFOrManualEntry_DataChanged;
                             if (this._masterIndex != 0)
                             {
-                                addFromFileResult = AddFromFileResult.ButSecondPDFPageAvailable;
+                                addFromFileResult = AddFromFileResult.Ok;
                             }
                             else
                             {
                                 this.SetMasterIndex(dataPDFAdd.UniqueID);
                                 if (this._masterIndex == dataPDFAdd.UniqueID)
                                 {
-                                    addFromFileResult = AddFromFileResult.NoError;
+                                    addFromFileResult = AddFromFileResult.Okismaster;
                                 }
                             }
                         }
@@ -3299,12 +3309,12 @@ namespace FENRETOR.Viewer.Model
                 }
                 else
                 {
-                    addFromFileResult = AddFromFileResult.AmountPDFInMemoryExceeded;
+                    addFromFileResult = AddFromFileResult.Maxfilecounterror;
                 }
             }
             else
             {
-                addFromFileResult = AddFromFileResult.UniquePDFIDusedMultipleTimes;
+                addFromFileResult = AddFromFileResult.Idalreadyinuseerror;
             }
 
             return addFromFileResult;
@@ -3450,12 +3460,12 @@ namespace FENRETOR.Viewer.Model
             ErrorKind viewerEdition;
             switch (LicenseManager.ShowActivationDialog(out viewerEdition))
             {
-                case LicenseManager.StartupResult.Licensed:
-                case LicenseManager.StartupResult.Activated:
+                case LicenseManager.StartupResult.Valid:
+                case LicenseManager.StartupResult.TrialValid:
                     this._viewerEdition = viewerEdition;
                     break;
                 case LicenseManager.StartupResult.Cancelled:
-                case LicenseManager.StartupResult.Failed:
+                case LicenseManager.StartupResult.Invalid:
                     return;
                 default:
                     throw new InvalidOperationException(StringTable.aal(37947));

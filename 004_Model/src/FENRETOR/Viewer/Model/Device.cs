@@ -93,7 +93,7 @@ namespace FENRETOR.Viewer.Model
 			this.m_LoggerID = 0;
 			this.m_RemainingBattery = TimeSpan.Zero;
 			// Before loading, the defaults are Stopping and Unknown, not a "none" value.
-			this.m_LogState = (LogStateEnum)LogStateEnum.Stopping;
+			this.m_LogState = (LogStateEnum)LogStateEnum.Unknown;
 			this.m_CurrentTransitState = (TransitStateEnum)TransitStateEnum.Unknown;
 			this.m_FirmwareVersionMain = string.Empty;
 			this.m_FirmwareVersionSub = string.Empty;
@@ -134,25 +134,25 @@ namespace FENRETOR.Viewer.Model
 			// entries. Unknown text throws instead of falling back to a default.
 			if (logstate_text == StringTable.GetString(33498))
 			{
-				this.m_LogState = LogStateEnum.Running;
+				this.m_LogState = LogStateEnum.Logging;
 			}
 			else if (logstate_text == StringTable.GetString(33490))
 			{
-				this.m_LogState = LogStateEnum.Stopped;
+				this.m_LogState = LogStateEnum.Stop;
 			}
 			else if (logstate_text == StringTable.GetString(40586))
 			{
-				this.m_LogState = LogStateEnum.NeverStartet;
+				this.m_LogState = LogStateEnum.Start;
 			}
 			else if (logstate_text == StringTable.GetString(33514))
 			{
-				this.m_LogState = LogStateEnum.Decelerating;
+				this.m_LogState = LogStateEnum.Delayed;
 			}
 			else if (logstate_text == StringTable.GetString(39723))
 			{
 				// The same table entry 39723 also maps to TransitStateEnum.Unknown and
-				// HealtyEnum.Unavailable below.
-				this.m_LogState = LogStateEnum.Stopping;
+				// HealtyEnum.Unknown below.
+				this.m_LogState = LogStateEnum.Unknown;
 			}
 			else
 			{
@@ -163,11 +163,11 @@ namespace FENRETOR.Viewer.Model
 			string transit_text = transit_state.InnerText;
 			if (transit_text == StringTable.GetString(40576))
 			{
-				this.m_CurrentTransitState = (TransitStateEnum)TransitStateEnum.Online;
+				this.m_CurrentTransitState = (TransitStateEnum)TransitStateEnum.Transit;
 			}
 			else if (transit_text == StringTable.GetString(40612))
 			{
-				this.m_CurrentTransitState = (TransitStateEnum)TransitStateEnum.Offline;
+				this.m_CurrentTransitState = (TransitStateEnum)TransitStateEnum.Arrived;
 			}
 			else if (transit_text == StringTable.GetString(39723))
 			{
@@ -221,19 +221,19 @@ namespace FENRETOR.Viewer.Model
 				}
 				else if (health_text == StringTable.GetString(33427))
 				{
-					this.m_Healthy = HealtyEnum.ConfigurationCorruption;
+					this.m_Healthy = HealtyEnum.DeviceError;
 				}
 				else if (health_text == StringTable.GetString(33447))
 				{
-					this.m_Healthy = HealtyEnum.HardwareDefect;
+					this.m_Healthy = HealtyEnum.SEValues;
 				}
 				else if (health_text == StringTable.GetString(33464))
 				{
-					this.m_Healthy = HealtyEnum.Deceleration;
+					this.m_Healthy = HealtyEnum.AllDataNC;
 				}
 				else if (health_text == StringTable.GetString(39723))
 				{
-					this.m_Healthy = HealtyEnum.Unavailable;
+					this.m_Healthy = HealtyEnum.Unknown;
 				}
 				else
 				{

@@ -154,29 +154,29 @@ namespace FENRETOR.Viewer.Model
         internal void ResetDefaults()
         {
             this.logInterval = TimeSpan.Zero;
-            this.logMode = LogModeEnum.NotAvailable;
-            this.inspectionRange = InspectionRangeEnum.NotAvailable;
-            this.startMode = StartModeEnum.NotAvailable;
+            this.logMode = LogModeEnum.Unknown;
+            this.inspectionRange = InspectionRangeEnum.Unknown;
+            this.startMode = StartModeEnum.Unknown;
             this.startDelay = TimeSpan.Zero;
-            this.startDelayMode = StartDelayModeEnum.NotAvailable;
-            this.initialTransitState = InitialTransitStateEnum.NotAvailable;
-            this.buttonMode = ButtonModeEnum.NotAvailable;
-            this.displayMode = DisplayModeEnum.NotAvailable;
+            this.startDelayMode = StartDelayModeEnum.Unknown;
+            this.initialTransitState = InitialTransitStateEnum.Unknown;
+            this.buttonMode = ButtonModeEnum.Unknown;
+            this.displayMode = DisplayModeEnum.Unknown;
             this.timeZone = TimeSpan.Zero;
             this.daylightSaving = false;
             // Set to null and then replaced by a new empty list at the end, so after a reset the
             // list is always non-null and empty.
             this.configurationSensorList = null;
 
-            this.temperatureUnit = TemperatureUnitEnum.NotAvailable;
-            this.decimalSeparator = DecimalSeparatorEnum.NotAvailable;
-            this.dateFormat = DateFormatEnum.NotAvailable;
-            this.timeFormat = TimeFormatEnum.NotAvailable;
+            this.temperatureUnit = TemperatureUnitEnum.Unknown;
+            this.decimalSeparator = DecimalSeparatorEnum.Unknown;
+            this.dateFormat = DateFormatEnum.Unknown;
+            this.timeFormat = TimeFormatEnum.Unknown;
             this.language = string.Empty;
-            this.pdfCustomizing = PDFCustomizingEnum.NotAvailable;
-            this.showProfileIdOnLCD = ShowProfileIdonLCDEnum.NotAvailable;
+            this.pdfCustomizing = PDFCustomizingEnum.Unknown;
+            this.showProfileIdOnLCD = ShowProfileIdonLCDEnum.Unknown;
             this.mktActivationEnergy = null;
-            this.alarmPrefixToFilename = AlarmPrefixToFilenameEnum.NotAvailable;
+            this.alarmPrefixToFilename = AlarmPrefixToFilenameEnum.Unknown;
             this.lastConfigurationBy = string.Empty;
             this.lastConfigurationTime = DateTime.MinValue;
 
@@ -204,9 +204,9 @@ namespace FENRETOR.Viewer.Model
             XmlNode logModeXML = modeXML.SelectNodes("LogMode")[0];
             switch (logModeXML.InnerText)
             {
-                case "Ring": this.logMode = LogModeEnum.Ring; break;
-                case "Memory": this.logMode = LogModeEnum.Memory; break;
-                case "N/A": this.logMode = LogModeEnum.NotAvailable; break;
+                case "Ring": this.logMode = LogModeEnum.Loop; break;
+                case "Memory": this.logMode = LogModeEnum.StartStop; break;
+                case "N/A": this.logMode = LogModeEnum.Unknown; break;
                 // Every enumerated setting accepts only its listed strings, including the literal
                 // "N/A"; any other text, or different casing, aborts the whole read with
                 // InvalidOperationException, leaving the fields assigned so far already changed.
@@ -216,21 +216,21 @@ namespace FENRETOR.Viewer.Model
             XmlNode inspectionRangeXML = modeXML.SelectNodes("InspectionRange")[0];
             switch (inspectionRangeXML.InnerText)
             {
-                case "Whole": this.inspectionRange = InspectionRangeEnum.Whole; break;
-                case "Remaining": this.inspectionRange = InspectionRangeEnum.Remaining; break;
-                case "AfterStop": this.inspectionRange = InspectionRangeEnum.AfterStop; break;
-                case "N/A": this.inspectionRange = InspectionRangeEnum.NotAvailable; break;
+                case "Whole": this.inspectionRange = InspectionRangeEnum.AllData; break;
+                case "Remaining": this.inspectionRange = InspectionRangeEnum.LastTransitArrived; break;
+                case "AfterStop": this.inspectionRange = InspectionRangeEnum.LastTransitArrivedAllGraphics; break;
+                case "N/A": this.inspectionRange = InspectionRangeEnum.Unknown; break;
                 default: throw new InvalidOperationException("Inconsistant internal Data");
             }
 
             XmlNode startModeXML = modeXML.SelectNodes("StartMode")[0];
             switch (startModeXML.InnerText)
             {
-                case "AutoStart": this.startMode = StartModeEnum.AutoStart; break;
-                // The XML value "Stopped" maps to StartModeEnum.Manual, not to a member named
+                case "AutoStart": this.startMode = StartModeEnum.Immediately; break;
+                // The XML value "Stopped" maps to StartModeEnum.AfterKeyPressed, not to a member named
                 // Stopped.
-                case "Stopped": this.startMode = StartModeEnum.Manual; break;
-                case "N/A": this.startMode = StartModeEnum.NotAvailable; break;
+                case "Stopped": this.startMode = StartModeEnum.AfterKeyPressed; break;
+                case "N/A": this.startMode = StartModeEnum.Unknown; break;
                 default: throw new InvalidOperationException("Inconsistant internal Data");
             }
 
@@ -240,43 +240,43 @@ namespace FENRETOR.Viewer.Model
             XmlNode startDelayModeXML = modeXML.SelectNodes("StartDelayMode")[0];
             switch (startDelayModeXML.InnerText)
             {
-                case "BluetoothConnection": this.startDelayMode = StartDelayModeEnum.Bluetooth; break;
-                case "ButtonAction": this.startDelayMode = StartDelayModeEnum.Button; break;
-                case "TimeDelay": this.startDelayMode = StartDelayModeEnum.TimeDelay; break;
-                case "NoDelay": this.startDelayMode = StartDelayModeEnum.NoDelay; break;
-                case "N/A": this.startDelayMode = StartDelayModeEnum.NotAvailable; break;
+                case "BluetoothConnection": this.startDelayMode = StartDelayModeEnum.Both; break;
+                case "ButtonAction": this.startDelayMode = StartDelayModeEnum.Transit; break;
+                case "TimeDelay": this.startDelayMode = StartDelayModeEnum.Start; break;
+                case "NoDelay": this.startDelayMode = StartDelayModeEnum.None; break;
+                case "N/A": this.startDelayMode = StartDelayModeEnum.Unknown; break;
                 default: throw new InvalidOperationException("Inconsistant internal Data");
             }
 
             XmlNode initialTransitStateXML = modeXML.SelectNodes("InitialTransitState")[0];
             switch (initialTransitStateXML.InnerText)
             {
-                case "Running": this.initialTransitState = InitialTransitStateEnum.Running; break;
-                case "Stopped": this.initialTransitState = InitialTransitStateEnum.Stopped; break;
-                case "N/A": this.initialTransitState = InitialTransitStateEnum.NotAvailable; break;
+                case "Running": this.initialTransitState = InitialTransitStateEnum.Transit; break;
+                case "Stopped": this.initialTransitState = InitialTransitStateEnum.Arrived; break;
+                case "N/A": this.initialTransitState = InitialTransitStateEnum.Unknown; break;
                 default: throw new InvalidOperationException("Inconsistant internal Data");
             }
 
             XmlNode buttonModeXML = modeXML.SelectNodes("ButtonMode")[0];
             switch (buttonModeXML.InnerText)
             {
-                case "NoButton": this.buttonMode = ButtonModeEnum.NoButton; break;
-                case "OnlyOn": this.buttonMode = ButtonModeEnum.OnlyOn; break;
-                case "OnlyOff": this.buttonMode = ButtonModeEnum.OnlyOff; break;
-                case "OnAndOff": this.buttonMode = ButtonModeEnum.BothButtons; break;
-                case "LongPressOn": this.buttonMode = ButtonModeEnum.LongPressOnToConfirmAnAlarm; break;
-                case "LongPressOff": this.buttonMode = ButtonModeEnum.LongPressOffToAcknowledgeAnAlarm; break;
-                case "N/A": this.buttonMode = ButtonModeEnum.NotAvailable; break;
+                case "NoButton": this.buttonMode = ButtonModeEnum.Disabled; break;
+                case "OnlyOn": this.buttonMode = ButtonModeEnum.TransitArrivedOnce; break;
+                case "OnlyOff": this.buttonMode = ButtonModeEnum.TransitArrivedNoStatistics; break;
+                case "OnAndOff": this.buttonMode = ButtonModeEnum.FullFunctionality; break;
+                case "LongPressOn": this.buttonMode = ButtonModeEnum.TransitArrivedOnceNoStatistics; break;
+                case "LongPressOff": this.buttonMode = ButtonModeEnum.StatisticsOnly; break;
+                case "N/A": this.buttonMode = ButtonModeEnum.Unknown; break;
                 default: throw new InvalidOperationException("Inconsistant internal Data");
             }
 
             XmlNode displayModeXML = modeXML.SelectNodes("DisplayMode")[0];
             switch (displayModeXML.InnerText)
             {
-                case "InspectionTime": this.displayMode = DisplayModeEnum.InspectionTime; break;
-                case "TimeDelayMaterialNumberAndAlarmLog": this.displayMode = DisplayModeEnum.TimeDelay; break;
-                case "InspectionTimeAndDate": this.displayMode = DisplayModeEnum.InspectionTimeAndDate; break;
-                case "N/A": this.displayMode = DisplayModeEnum.NotAvailable; break;
+                case "InspectionTime": this.displayMode = DisplayModeEnum.ShowValue; break;
+                case "TimeDelayMaterialNumberAndAlarmLog": this.displayMode = DisplayModeEnum.DontShowValue; break;
+                case "InspectionTimeAndDate": this.displayMode = DisplayModeEnum.DontShowValueInArrived; break;
+                case "N/A": this.displayMode = DisplayModeEnum.Unknown; break;
                 default: throw new InvalidOperationException("Inconsistant internal Data");
             }
 
@@ -306,7 +306,7 @@ namespace FENRETOR.Viewer.Model
             {
                 case "Celsius": this.temperatureUnit = TemperatureUnitEnum.Celsius; break;
                 case "Fahrenheit": this.temperatureUnit = TemperatureUnitEnum.Fahrenheit; break;
-                case "N/A": this.temperatureUnit = TemperatureUnitEnum.NotAvailable; break;
+                case "N/A": this.temperatureUnit = TemperatureUnitEnum.Unknown; break;
                 default: throw new InvalidOperationException("Inconsistant internal Data");
             }
 
@@ -315,29 +315,29 @@ namespace FENRETOR.Viewer.Model
             {
                 case "Comma": this.decimalSeparator = DecimalSeparatorEnum.Comma; break;
                 case "Point": this.decimalSeparator = DecimalSeparatorEnum.Point; break;
-                case "N/A": this.decimalSeparator = DecimalSeparatorEnum.NotAvailable; break;
+                case "N/A": this.decimalSeparator = DecimalSeparatorEnum.Unknown; break;
                 default: throw new InvalidOperationException("Inconsistant internal Data");
             }
 
             XmlNode dateFormatXML = modeXML.SelectNodes("DateFormat")[0];
             switch (dateFormatXML.InnerText)
             {
-                case "MMDDYY": this.dateFormat = DateFormatEnum.MMDDYY; break;
-                case "MMDDYYYY": this.dateFormat = DateFormatEnum.MMDDYYYY; break;
-                case "DDMMYY": this.dateFormat = DateFormatEnum.DDMMYY; break;
-                case "DDMMYYYY": this.dateFormat = DateFormatEnum.DDMMYYYY; break;
-                case "YYMMDD": this.dateFormat = DateFormatEnum.YYMMDD; break;
-                case "YYYYMMDD": this.dateFormat = DateFormatEnum.YYYYMMDD; break;
-                case "N/A": this.dateFormat = DateFormatEnum.NotAvailable; break;
+                case "MMDDYY": this.dateFormat = DateFormatEnum.SlashMMMDDYYYY; break;
+                case "MMDDYYYY": this.dateFormat = DateFormatEnum.SlashMMDDYYYY; break;
+                case "DDMMYY": this.dateFormat = DateFormatEnum.SlashDDMMYYYY; break;
+                case "DDMMYYYY": this.dateFormat = DateFormatEnum.PeriodDDMMYYYY; break;
+                case "YYMMDD": this.dateFormat = DateFormatEnum.PeriodDDMMMYYYY; break;
+                case "YYYYMMDD": this.dateFormat = DateFormatEnum.DashYYYYMMDD; break;
+                case "N/A": this.dateFormat = DateFormatEnum.Unknown; break;
                 default: throw new InvalidOperationException("Inconsistant internal Data");
             }
 
             XmlNode timeFormatXML = modeXML.SelectNodes("TimeFormat")[0];
             switch (timeFormatXML.InnerText)
             {
-                case "HHMM": this.timeFormat = TimeFormatEnum.HHMM; break;
-                case "HHMMSS": this.timeFormat = TimeFormatEnum.HHMMSS; break;
-                case "N/A": this.timeFormat = TimeFormatEnum.NotAvailable; break;
+                case "HHMM": this.timeFormat = TimeFormatEnum.Hours12; break;
+                case "HHMMSS": this.timeFormat = TimeFormatEnum.Hours24; break;
+                case "N/A": this.timeFormat = TimeFormatEnum.Unknown; break;
                 default: throw new InvalidOperationException("Inconsistant internal Data");
             }
 
@@ -347,12 +347,12 @@ namespace FENRETOR.Viewer.Model
             XmlNode pdfCustomizingXML = modeXML.SelectNodes("PdfCustomizing")[0];
             switch (pdfCustomizingXML.InnerText)
             {
-                case "OnLayout": this.pdfCustomizing = PDFCustomizingEnum.OnLayout; break;
-                case "OnUpperPanel": this.pdfCustomizing = PDFCustomizingEnum.OnUpperPanel; break;
-                case "OnThreeProbesAlarmsView": this.pdfCustomizing = PDFCustomizingEnum.OnThreeProbesAlarmsView; break;
-                case "MKT RKI": this.pdfCustomizing = PDFCustomizingEnum.MKTRki; break;
-                case "MKT Schweiz": this.pdfCustomizing = PDFCustomizingEnum.MKTSchweiz; break;
-                case "N/A": this.pdfCustomizing = PDFCustomizingEnum.NotAvailable; break;
+                case "OnLayout": this.pdfCustomizing = PDFCustomizingEnum.CompleteReport; break;
+                case "OnUpperPanel": this.pdfCustomizing = PDFCustomizingEnum.HideAlarmConditions; break;
+                case "OnThreeProbesAlarmsView": this.pdfCustomizing = PDFCustomizingEnum.HideAlarmConditionsAlarmStatus; break;
+                case "MKT RKI": this.pdfCustomizing = PDFCustomizingEnum.HideAlarmConditionsAlarmStatusLoggingResults; break;
+                case "MKT Schweiz": this.pdfCustomizing = PDFCustomizingEnum.LiberoC; break;
+                case "N/A": this.pdfCustomizing = PDFCustomizingEnum.Unknown; break;
                 default: throw new InvalidOperationException("Inconsistant internal Data");
             }
 
@@ -395,9 +395,9 @@ namespace FENRETOR.Viewer.Model
                 XmlNode showProfileIdOnLCDXML = modeXML.SelectNodes("ShowProfileIdOnLCD")[0];
                 switch (showProfileIdOnLCDXML.InnerText)
                 {
-                    case "N/A": this.showProfileIdOnLCD = ShowProfileIdonLCDEnum.NotAvailable; break;
-                    case "Enabled": this.showProfileIdOnLCD = ShowProfileIdonLCDEnum.Enabled; break;
-                    case "Disabled": this.showProfileIdOnLCD = ShowProfileIdonLCDEnum.Disabled; break;
+                    case "N/A": this.showProfileIdOnLCD = ShowProfileIdonLCDEnum.Unknown; break;
+                    case "Enabled": this.showProfileIdOnLCD = ShowProfileIdonLCDEnum.Yes; break;
+                    case "Disabled": this.showProfileIdOnLCD = ShowProfileIdonLCDEnum.No; break;
                     default: throw new InvalidOperationException("Inconsistant internal Data");
                 }
 
@@ -410,9 +410,9 @@ namespace FENRETOR.Viewer.Model
                 XmlNode alarmPrefixToFilenameXML = modeXML.SelectNodes("AlarmPrefixToFilename")[0];
                 switch (alarmPrefixToFilenameXML.InnerText)
                 {
-                    case "N/A": this.alarmPrefixToFilename = AlarmPrefixToFilenameEnum.NotAvailable; break;
-                    case "Enabled": this.alarmPrefixToFilename = AlarmPrefixToFilenameEnum.Enabled; break;
-                    case "Disabled": this.alarmPrefixToFilename = AlarmPrefixToFilenameEnum.Disabled; break;
+                    case "N/A": this.alarmPrefixToFilename = AlarmPrefixToFilenameEnum.Unknown; break;
+                    case "Enabled": this.alarmPrefixToFilename = AlarmPrefixToFilenameEnum.Yes; break;
+                    case "Disabled": this.alarmPrefixToFilename = AlarmPrefixToFilenameEnum.No; break;
                     default: throw new InvalidOperationException("Inconsistant internal Data");
                 }
             }
@@ -487,13 +487,13 @@ internal class ConfigurationSensor : IConfigurationSensor
         switch (propertyXML.InnerText)
         {
             case "N/A":
-                this.property = PropertyEnum.NotAvailable;
+                this.property = PropertyEnum.Unknown;
                 break;
-            case "Off":
-                this.property = PropertyEnum.Off;
+            case "Temperature":
+                this.property = PropertyEnum.Temperature;
                 break;
-            case "On":
-                this.property = PropertyEnum.On;
+            case "Humidity":
+                this.property = PropertyEnum.RelativeHumidity;
                 break;
             default: throw new InvalidOperationException("Inconsistant internal Data");
         }
@@ -502,20 +502,20 @@ internal class ConfigurationSensor : IConfigurationSensor
         switch (zoomModeXML.InnerText)
         {
             case "N/A":
-                this.zoomMode = ZoomModeEnum.NotAvailable;
+                this.zoomMode = ZoomModeEnum.Unknown;
                 break;
             case "Automatic":
                 this.zoomMode = ZoomModeEnum.Automatic;
                 break;
             case "Range":
-                this.zoomMode = ZoomModeEnum.Range;
+                this.zoomMode = ZoomModeEnum.Preset;
                 break;
             default: throw new InvalidOperationException("Inconsistant internal Data");
         }
 
         // The zoom limits are read only in Range mode and must both be present then; in Automatic
         // or N/A mode they stay null even if the XML contains them.
-        if (this.zoomMode == ZoomModeEnum.Range)
+        if (this.zoomMode == ZoomModeEnum.Preset)
         {
             XmlNode zoomUpperLimitXML = sensorSetupXML.SelectNodes("ZoomUpperLimit")[0];
             // XmlConvert parses with invariant rules, so the limits need a point as decimal

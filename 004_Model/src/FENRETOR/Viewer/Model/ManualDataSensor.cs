@@ -49,7 +49,7 @@ namespace FENRETOR.Viewer.Model
       // float.MaxValue marks a sensor with no entered value. Value, the constructors and the
       // setters all test against this marker.
       _Value = float.MaxValue;
-      _State = HealtyEnum.Breaking; // Set to an default value
+      _State = HealtyEnum.Unknown; // Set to an default value
     }
 
     /// <summary>
@@ -69,7 +69,7 @@ namespace FENRETOR.Viewer.Model
       // default member.
       if (value == float.MaxValue)
       {
-        _State = HealtyEnum.Breaking; // Set to an default value
+        _State = HealtyEnum.Unknown; // Set to an default value
       }
 
       _Statement = statement;
@@ -110,7 +110,7 @@ namespace FENRETOR.Viewer.Model
         if (value != float.MaxValue)
         {
           _Value = value;
-          _State = HealtyEnum.Healthy;
+          _State = HealtyEnum.Ok;
 
           // Set timestamp and user name
           SetNewUserAndTimeStampInformation();
@@ -118,7 +118,7 @@ namespace FENRETOR.Viewer.Model
         else
         {
           _Value = value;
-          _State = HealtyEnum.Breaking; // Set to an default value
+          _State = HealtyEnum.Unknown; // Set to an default value
           _EnteredDate = String.Empty;
           _EnteredUser = String.Empty;
         }
@@ -137,7 +137,7 @@ namespace FENRETOR.Viewer.Model
 
         // A non-empty comment stamps user and time only while no value has been entered. A comment
         // on a Healthy sensor keeps the stamp from its value.
-        if (State != HealtyEnum.Breaking || value == String.Empty)
+        if (State != HealtyEnum.Unknown || value == String.Empty)
         {
           return;
         }

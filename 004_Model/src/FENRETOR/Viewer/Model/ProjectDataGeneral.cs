@@ -580,7 +580,7 @@ namespace FENRETOR.Viewer.Model
             // project is restored, so it is not applied on load.
             this.value = Double.MinValue;
             this.chartSensorColor = new SensorColor();
-            this.state = HealtyEnum.NONE;
+            this.state = HealtyEnum.Unknown;
             this.enteredUser = String.Empty;
             this.enteredDate = String.Empty;
             this.sensorID = 0;

@@ -154,7 +154,7 @@ namespace FENRETOR.Viewer.Model
         /// <returns>whether the background worker has been cancelled</returns>
         public BackgroundWorkerCanceled SetDataToApplication(IModelWritable modelWritable, BackgroundWorker bgw)
         {
-            var result = BackgroundWorkerCanceled.DoNotCancel;
+            var result = BackgroundWorkerCanceled.Notcanceled;
 
             // The list gets 60 percent of the bar on top of a start at 40; with six sections each
             // step is 10, so progress reaches 100. A list of more than 60 sections gives a step of
@@ -168,7 +168,7 @@ namespace FENRETOR.Viewer.Model
                 // the check stay applied to the model.
                 if (bgw.CancellationPending)
                 {
-                    result = BackgroundWorkerCanceled.Cancel;
+                    result = BackgroundWorkerCanceled.Canceled;
                     break;
                 }
 

@@ -38,12 +38,12 @@ namespace FENRETOR.Viewer.Model
             /*Sequence in IDictionary is not equal with sequence in existing XML File!*/
             foreach (KeyValuePair<String, Object> currentSetting in (Dictionary<String, Object>)model.ReportSettingsMappingReadonly)
             {
-                // The interval-length entry holds a list of string pairs, which are wrapped as
-                // UserKeyValue so they can be serialised.
-                if (currentSetting.Key == ResourceApplication.ConsumerPdfIntervalLength)
+                // The entry that holds a list of string pairs (the user's key/value list) is
+                // wrapped as UserKeyValue so it can be serialised.
+                if (currentSetting.Value is List<KeyValuePair<string, string>>)
                 {
-                    // UserKeyValues is replaced only when that key is present; otherwise it keeps
-                    // its earlier content.
+                    // UserKeyValues is replaced only when such an entry is present; otherwise it
+                    // keeps its earlier content.
                     userKeyValues = new List<UserKeyValue>();
                     foreach (KeyValuePair<string, string> setting in (List<KeyValuePair<string, string>>)currentSetting.Value)
                     {
@@ -68,11 +68,9 @@ namespace FENRETOR.Viewer.Model
                 Dictionary<String, Object> readSettings = new Dictionary<String, Object>();
                 foreach (ReportMappingSetting readSetting in reportSettingsMapping)
                 {
-                    if (readSetting.Key == ResourceApplication.ConsumerPdfIntervalLength)
+                    if (readSetting.SettingValue is List<UserKeyValue>)
                     {
                         List<KeyValuePair<string, string>> settings = new List<KeyValuePair<string, string>>();
-                        // Expects the interval entry to have been read as a List<UserKeyValue>;
-                        // other content throws on the cast.
                         foreach (UserKeyValue setting in (List<UserKeyValue>)readSetting.SettingValue)
                         {
                             settings.Add(new KeyValuePair<string, string>(setting.Key, setting.Val));

@@ -47,7 +47,7 @@ namespace FENRETOR.Viewer.Model
 		public ThresholdSettings()
 		{
             //initialize threshold mode with None
-            thresholdMode = ThresholdModeEnum.None;
+            thresholdMode = ThresholdModeEnum.Master;
 		}
 
         /// <summary>
@@ -188,7 +188,7 @@ namespace FENRETOR.Viewer.Model
 
             // Zone lists, MKT limits and the humidity block are captured only in UserSpecified
             // mode; otherwise the fields keep whatever they held before.
-            if (model.ThresholdMode == ThresholdModeEnum.UserSpecified)
+            if (model.ThresholdMode == ThresholdModeEnum.Manual)
             {
                 //AlarmHandlingAccordingToNFDAConfigurationTemperature
                 alarmModeTemperature = model.UserSpecifiedTempThreshold.AlarmMode;
@@ -271,7 +271,7 @@ namespace FENRETOR.Viewer.Model
             // UserSpecified.
             modelWritable.ThresholdMode = this.thresholdMode;
 
-            if (this.thresholdMode == ThresholdModeEnum.UserSpecified)
+            if (this.thresholdMode == ThresholdModeEnum.Manual)
             {
                 //Create new temperature alarm handling (will replace current one)
                 IAlarmHandlingSensorUserSpecified tempAlarmHandlingSensor = modelWritable.CreateNewAlarmHandlingSensorUserSpecified(alarmModeTemperature);

@@ -53,7 +53,7 @@ namespace FENRETOR.Viewer.Model
             {
                 if (configSensor.ID == this.id)
                 {
-                    if (configSensor.Property == PropertyEnum.ParlogTemperature)
+                    if (configSensor.Property == PropertyEnum.Temperature)
                     {
                         if (ApplicationSettingsProfile.Instance.CurrentTemperatureUnit != this.configuration.TemperatureUnit)
                         {

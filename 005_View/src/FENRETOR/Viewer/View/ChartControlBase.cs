@@ -1607,10 +1607,10 @@ namespace FENRETOR.Viewer.View
         {
             // The four overlay and join selection modes use the workspace colouring. Every other
             // mode uses the highlight colouring.
-            if (workspace.InteractionMode == ChartWorkspace.InteractionState.OverlaySelection
-                || workspace.InteractionMode == ChartWorkspace.InteractionState.JoinStartSelection
-                || workspace.InteractionMode == ChartWorkspace.InteractionState.JoinSelection
-                || workspace.InteractionMode == ChartWorkspace.InteractionState.JoinEndSelection)
+            if (workspace.InteractionMode == ChartWorkspace.InteractionState.JoinStart
+                || workspace.InteractionMode == ChartWorkspace.InteractionState.JoinEnd
+                || workspace.InteractionMode == ChartWorkspace.InteractionState.JoinMoveStart
+                || workspace.InteractionMode == ChartWorkspace.InteractionState.JoinMoveEnd)
             {
                 RenderWorkspaceSeriesLines();
                 return;
@@ -1735,6 +1735,15 @@ namespace FENRETOR.Viewer.View
             // Colours and ghosting are applied after the series are rebuilt, because the new
             // series carry their plain colours.
             UpdateSelectionMode();
+        }
+
+        /// <summary>
+        /// Rebuilds all series with their line widths scaled by the factor, the ratio of a report's
+        /// resolution to the standard one; 1.0 gives the screen widths again.
+        /// </summary>
+        internal void SetLevelOfPrecision(double factor)
+        {
+            RedrawAllSeries(factor);
         }
 
         internal void RedrawPdfSeries(int dataPDFUniqueID, uint? selectedSensorID, bool dotted, LineThicknessSetting thicknessSetting, double factorPDL)
@@ -2425,7 +2434,7 @@ namespace FENRETOR.Viewer.View
         /// The accepted area reaches 2*deviation pixels above the plot area. For example, a
         /// deviation of 5 allows 10 px above its top edge.
         /// </summary>
-        internal bool IsWithincommentarRectangle(Point ptBase, int deviation)
+        internal bool IsPointInPlotAreaWithMargin(Point ptBase, int deviation)
         {
             Point loc = chart.ChartArea.PlotArea.Location;
             return loc.X <= ptBase.X && ptBase.X <= (loc.X + chart.ChartArea.PlotArea.Size.Width)
@@ -2433,7 +2442,7 @@ namespace FENRETOR.Viewer.View
         }
 
         /// <summary>
-        /// This clamps to the same area as IsWithincommentarRectangle, including the margin above
+        /// This clamps to the same area as IsPointInPlotAreaWithMargin, including the margin above
         /// the plot.
         /// </summary>
         internal Point ClampToPlotAreaWithMargin(Point ptBase, int deviation)
@@ -2614,6 +2623,11 @@ namespace FENRETOR.Viewer.View
                 }
             }
             return false;
+        }
+
+        internal bool TryGetVisibleRange(out DateTime dtMin, out DateTime dtMax, out double yMinRange, out double yMaxRange, YAxisSide side)
+        {
+            return TryGetAxisRange(out dtMin, out dtMax, out yMinRange, out yMaxRange, side);
         }
 
         internal bool TryGetAllAxisRanges(out DateTime dtMin, out DateTime dtMax, out double yMinLevel0, out double yMaxLevel0,

@@ -1,0 +1,351 @@
+// Stand-in for the data logger's PDF data file writer: written from what this project's converter reads.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Security.Cryptography;
+using System.Text;
+
+namespace LiberoLogger.Pdf
+{
+    /// <summary>Measuring range of one sensor: value = Base + reading * Range / 2^Resolution.</summary>
+    public class PdfSensor
+    {
+        public string Property = "Temperature";
+        public short Base = -50;
+        public ushort Range = 200;
+        public ushort NCLimit = 40;
+        public ushort SELimit = 4055;
+        public byte Resolution = 12;
+        /// <summary>0 TSIC, 1 MCP3221, 2 SHT15 temperature, 3 SHT15 humidity, 4 LTC2402, 5 LiberoC.</summary>
+        public byte DataFormat;
+        /// <summary>Zone limits in the sensor's unit.</summary>
+        public double UpperLimit = 8, LowerLimit = 2;
+    }
+
+    /// <summary>What the logger knows from its configuration when it writes the PDF data file.</summary>
+    public class PdfLoggerSettings
+    {
+        public uint LoggerId = 1234567;
+        public ushort LoggerFamilyCode = 3;
+        public string LoggerFamily = "Libero";
+        public ushort LoggerTypeCode = 21;
+        public string LoggerType = "CH";
+        public byte FirmwareMajor = 1, FirmwareMinor = 21;
+        public string ReportTitle = "Logger report";
+        public string[] InfoLines = new string[8];
+        public string Filename = "LOGGER.PDF";
+        public string ConfiguredBy = "";
+        public DateTime ConfigurationTime;
+        public DateTime FactoryInitialization = new DateTime(2020, 1, 1);
+        /// <summary>Local time minus UTC, in minutes.</summary>
+        public short TimeZoneMinutes;
+        /// <summary>Empty: no password; otherwise the converter asks for it.</summary>
+        public string Password = "";
+        public byte ActivationEnergy = 83;
+        public int ReportNumber = 1;
+        public PdfSensor[] Sensors = { new PdfSensor(), new PdfSensor { Property = "Humidity", Base = 0, Range = 100, NCLimit = 0, SELimit = 4095, DataFormat = 3, UpperLimit = 80, LowerLimit = 20 } };
+    }
+
+    public enum PdfValueKind
+    {
+        Ok,
+        NotConnected,
+        SensorError,
+    }
+
+    public class PdfValue
+    {
+        public double Value;
+        public PdfValueKind Kind;
+        public bool Transit, Alarm;
+    }
+
+    /// <summary>One logged sample: its time (UTC) and one value per sensor.</summary>
+    public class PdfSample
+    {
+        public DateTime Time;
+        public PdfValue[] Values;
+    }
+
+    /// <summary>
+    /// Writes the logger's PDF data file. The file starts with the line "Libero_FENRETOR", then a
+    /// one-page PDF showing the report, the dictionary
+    /// "&lt;&lt; /Type /LiberoData /FileVersion 3 /EmbedDataVersion 1 /Data 7 0 R &gt;&gt;" and object 7, a
+    /// stream that holds the binary record of the two-sensor logger, followed by the keyed SHA-1
+    /// (HMAC, key four zero bytes) of the record and the keyed SHA-1 of the file from object 1 up
+    /// to object 7.
+    /// </summary>
+    public static class LoggerPdfWriter
+    {
+        public const int RecordSize = 2816 + Slots * 4;
+        private const int Slots = 8000;
+        private static readonly Encoding Latin1 = Encoding.GetEncoding(28591);
+        private static readonly DateTime Epoch = new DateTime(1970, 1, 1);
+
+        /// <summary>
+        /// Command line: pdf &lt;values.csv&gt; &lt;out.pdf&gt; [password]. The CSV has one line per sample,
+        /// "time;value1;value2", time as yyyy-MM-ddTHH:mm:ss (UTC), a value as a number, NC or SE.
+        /// </summary>
+        public static int Run(string[] args)
+        {
+            if (args.Length < 3 || args[0] != "pdf")
+            {
+                Console.Error.WriteLine("usage: pdf <values.csv> <out.pdf> [password]");
+                return 2;
+            }
+            PdfLoggerSettings settings = new PdfLoggerSettings { Password = args.Length > 3 ? args[3] : "" };
+            Write(args[2], settings, ReadCsv(args[1]));
+            Console.WriteLine("written " + args[2]);
+            return 0;
+        }
+
+        /// <summary>Reads samples from "time;value1;value2" lines; lines that start with '#' are skipped.</summary>
+        public static List<PdfSample> ReadCsv(string path)
+        {
+            List<PdfSample> samples = new List<PdfSample>();
+            foreach (string line in File.ReadAllLines(path))
+            {
+                if (line.Trim().Length == 0 || line.StartsWith("#"))
+                    continue;
+                string[] cells = line.Split(';', ',');
+                PdfSample sample = new PdfSample { Time = DateTime.ParseExact(cells[0].Trim(), "yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture), Values = new PdfValue[cells.Length - 1] };
+                for (int i = 1; i < cells.Length; i++)
+                {
+                    string cell = cells[i].Trim();
+                    sample.Values[i - 1] = cell == "NC" ? new PdfValue { Kind = PdfValueKind.NotConnected }
+                        : cell == "SE" ? new PdfValue { Kind = PdfValueKind.SensorError }
+                        : new PdfValue { Value = double.Parse(cell, CultureInfo.InvariantCulture) };
+                }
+                samples.Add(sample);
+            }
+            return samples;
+        }
+
+        /// <summary>Writes the PDF data file of the given samples, which must be evenly spaced in time.</summary>
+        public static void Write(string path, PdfLoggerSettings settings, IList<PdfSample> samples)
+        {
+            File.WriteAllBytes(path, CreateFile(settings, samples));
+        }
+
+        public static byte[] CreateFile(PdfLoggerSettings settings, IList<PdfSample> samples)
+        {
+            byte[] record = CreateRecord(settings, samples);
+            MemoryStream file = new MemoryStream();
+            List<long> offsets = new List<long>();
+            Action<string> text = s => { byte[] b = Latin1.GetBytes(s); file.Write(b, 0, b.Length); };
+            Action<string> obj = s => { offsets.Add(file.Position); text((offsets.Count) + " 0 obj\n" + s + "\nendobj\n"); };
+
+            text("Libero_FENRETOR\n%PDF-1.4\n%\u00e2\u00e3\u00cf\u00d3\n");
+            obj("<< /Type /Catalog /Pages 2 0 R /LiberoData 6 0 R >>");
+            obj("<< /Type /Pages /Kids [3 0 R] /Count 1 >>");
+            obj("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 5 0 R >> >> /Contents 4 0 R >>");
+            string page = PageText(settings, samples);
+            obj("<< /Length " + Latin1.GetByteCount(page) + " >>\nstream\n" + page + "\nendstream");
+            obj("<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>");
+            obj("<< /Type /LiberoData /FileVersion 3 /EmbedDataVersion 1 /Data 7 0 R >>");
+
+            byte[] fileHash, recordHash;
+            using (HMACSHA1 hmac = new HMACSHA1(new byte[4]))
+            {
+                fileHash = hmac.ComputeHash(file.GetBuffer(), (int)offsets[0], (int)(file.Position - offsets[0]));
+                recordHash = hmac.ComputeHash(record);
+            }
+            offsets.Add(file.Position);
+            text("7 0 obj\n<< /Length " + (record.Length + 40) + " >>\nstream\n");
+            file.Write(record, 0, record.Length);
+            file.Write(recordHash, 0, recordHash.Length);
+            file.Write(fileHash, 0, fileHash.Length);
+            text("\nendstream\nendobj\n");
+
+            long xref = file.Position;
+            StringBuilder table = new StringBuilder("xref\n0 " + (offsets.Count + 1) + "\n0000000000 65535 f \n");
+            foreach (long offset in offsets)
+                table.Append(offset.ToString("D10") + " 00000 n \n");
+            table.Append("trailer\n<< /Size " + (offsets.Count + 1) + " /Root 1 0 R >>\nstartxref\n" + xref + "\n%%EOF\n");
+            text(table.ToString());
+            return file.ToArray();
+        }
+
+        private static string PageText(PdfLoggerSettings settings, IList<PdfSample> samples)
+        {
+            List<string> lines = new List<string> { settings.ReportTitle, "Logger " + settings.LoggerFamily + " " + settings.LoggerType + " ID " + settings.LoggerId };
+            if (samples.Count > 0)
+                lines.Add(samples.Count + " values from " + samples[0].Time.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + " to " + samples[samples.Count - 1].Time.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + " UTC");
+            StringBuilder content = new StringBuilder("BT /F1 12 Tf 50 800 Td 16 TL\n");
+            foreach (string line in lines)
+                content.Append("(" + line.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)") + ") Tj T*\n");
+            return content.Append("ET").ToString();
+        }
+
+        /// <summary>Raw sensor word: reading in the low bits, transit in bit 14, alarm in bit 15.</summary>
+        public static ushort RawValue(PdfSensor sensor, PdfValue value)
+        {
+            int reading = value.Kind == PdfValueKind.NotConnected ? sensor.NCLimit
+                : value.Kind == PdfValueKind.SensorError ? sensor.SELimit
+                : Reading(sensor, value.Value);
+            return (ushort)(reading | (value.Transit ? 0x4000 : 0) | (value.Alarm ? 0x8000 : 0));
+        }
+
+        private static int Reading(PdfSensor sensor, double value)
+        {
+            int max = (1 << sensor.Resolution) - 1;
+            int reading = (int)Math.Round((value - sensor.Base) * (1 << sensor.Resolution) / sensor.Range);
+            // A valid value stays strictly between the NC and SE limits.
+            return Math.Max(sensor.NCLimit + 1, Math.Min(Math.Min(max, sensor.SELimit - 1), reading));
+        }
+
+        private static uint Seconds(DateTime time)
+        {
+            return time <= Epoch ? 0u : (uint)(time - Epoch).TotalSeconds;
+        }
+
+        /// <summary>The binary record of the two-sensor logger (file version 3), field by field.</summary>
+        public static byte[] CreateRecord(PdfLoggerSettings settings, IList<PdfSample> samples)
+        {
+            int count = samples.Count;
+            uint interval = count > 1 ? (uint)(samples[1].Time - samples[0].Time).TotalSeconds : 60;
+            for (int i = 1; i < count; i++)
+            {
+                if ((samples[i].Time - samples[i - 1].Time).TotalSeconds != interval)
+                    throw new ArgumentException("The samples are not evenly spaced at sample " + i + ".");
+            }
+            DateTime first = count > 0 ? samples[0].Time : DateTime.UtcNow;
+            DateTime last = count > 0 ? samples[count - 1].Time : first;
+
+            // Statistics per sensor over the valid values.
+            int[] highest = new int[2], lowest = new int[2], highestIndex = new int[2], lowestIndex = new int[2];
+            uint[] sum = new uint[2];
+            uint invalid = 0;
+            double mktSum = 0;
+            for (int s = 0; s < 2; s++)
+            {
+                highest[s] = -1;
+                lowest[s] = int.MaxValue;
+                for (int i = 0; i < count; i++)
+                {
+                    PdfValue value = samples[i].Values[s];
+                    if (value.Kind != PdfValueKind.Ok)
+                    {
+                        if (s == 0) invalid++;
+                        continue;
+                    }
+                    int reading = Reading(settings.Sensors[s], value.Value);
+                    sum[s] += (uint)reading;
+                    if (reading > highest[s]) { highest[s] = reading; highestIndex[s] = i; }
+                    if (reading < lowest[s]) { lowest[s] = reading; lowestIndex[s] = i; }
+                    if (s == 0)
+                        mktSum += Math.Exp(-settings.ActivationEnergy * 1000.0 / 8.314472 / (value.Value + 273.15));
+                }
+                if (highest[s] < 0) { highest[s] = 0; lowest[s] = 0; }
+            }
+
+            MemoryStream ms = new MemoryStream(RecordSize);
+            BinaryWriter w = new BinaryWriter(ms);
+            Action<int> skip = n => w.Write(new byte[n]);
+            Action<string, int> str = (s, n) => { byte[] b = new byte[n]; byte[] t = Latin1.GetBytes(s ?? ""); Array.Copy(t, b, Math.Min(n, t.Length)); w.Write(b); };
+            Func<int, PdfSensor, double, ushort> limit = (s, sensor, value) => (ushort)Reading(sensor, value);
+
+            // Status block.
+            w.Write((byte)0); w.Write((ushort)0);                      // sector, page
+            w.Write(Seconds(last));                                    // current time
+            w.Write(0u); w.Write(0u);                                  // transit start, arrived
+            w.Write(Seconds(last));                                    // last value time
+            w.Write(0);                                                // start delay
+            w.Write((uint)count);
+            w.Write((byte)0); skip(1);                                 // operation state Run
+            int duration = (int)(last - first).TotalSeconds;
+            w.Write(duration); w.Write(duration);                      // duration without alarm per sensor
+            w.Write((byte)3); w.Write((byte)1); w.Write((byte)0);      // log state Stop, transit Arrived, alarm OK
+            for (int s = 0; s < 2; s++)
+            {
+                w.Write((ushort)highest[s]); w.Write((ushort)lowest[s]); w.Write(sum[s]);
+                skip(8 + 8 + 8 + 2 + 8);                               // zones 3 and 5: durations, sums, counters, alarm times
+            }
+            skip(5);
+            w.Write(365 * 24 * 3600);                                  // remaining battery
+            w.Write((byte)0); w.Write(0u);                             // ARS
+            w.Write((float)mktSum);
+            w.Write((byte)0); skip(2); w.Write((ushort)0);             // HRS, HIRS
+            w.Write((uint)count);                                      // transit values
+            w.Write((byte)0); w.Write(0u);                             // menu
+            skip(100);
+
+            // Configuration block (offset 256).
+            w.Write(interval); skip(4);
+            w.Write((byte)1); w.Write((byte)0); w.Write((byte)0);      // log mode StartStop, start Immediately, no delay
+            w.Write((byte)0); w.Write((byte)0); w.Write((byte)0);      // initial transit, button mode, display mode
+            w.Write(settings.TimeZoneMinutes);
+            w.Write((byte)1);                                          // observation: all data
+            w.Write((byte)0); skip(4);                                 // zoom automatic
+            skip(5);                                                   // Celsius, point, date and time format, no DST
+            skip(20);
+            using (SHA1Managed sha1 = new SHA1Managed())
+                w.Write(string.IsNullOrEmpty(settings.Password) ? new byte[20] : sha1.ComputeHash(Encoding.UTF8.GetBytes(settings.Password)));
+            str("en", 5);
+            for (int s = 0; s < 2; s++)
+            {
+                PdfSensor sensor = settings.Sensors[s];
+                w.Write(sensor.Base); w.Write(sensor.Range); w.Write(sensor.NCLimit); w.Write(sensor.SELimit);
+                w.Write(sensor.Resolution); w.Write(sensor.DataFormat);
+                w.Write(limit(s, sensor, sensor.UpperLimit)); w.Write(limit(s, sensor, sensor.LowerLimit));
+                w.Write(0);                                            // zone delay
+            }
+            skip(24);
+            w.Write((byte)2); w.Write((byte)1); w.Write((byte)0);      // alarm mode Off, complete report, zones not coupled
+            w.Write(settings.LoggerId);
+            w.Write(settings.LoggerFamilyCode); str(settings.LoggerFamily, 20);
+            w.Write(settings.LoggerTypeCode); str(settings.LoggerType, 10);
+            w.Write((byte)1); w.Write((byte)0);                        // display controller version
+            w.Write(settings.FirmwareMajor); w.Write(settings.FirmwareMinor);
+            w.Write((byte)1); w.Write((byte)0); w.Write((byte)3);      // hardware 1.0, PDF version 3
+            w.Write((byte)1);                                          // profile ID not shown
+            w.Write((ushort)3); w.Write((ushort)1);                    // raw data version, configuration counter
+            str(settings.ConfiguredBy, 40);
+            w.Write(Seconds(settings.ConfigurationTime));
+            w.Write(Seconds(first));                                   // start time
+            w.Write(Seconds(settings.FactoryInitialization));
+            w.Write(settings.ActivationEnergy); skip(2);
+            w.Write((byte)0);                                          // no alarm prefix
+            w.Write(Seconds(last));                                    // PDF creation
+            skip(11);
+            skip(2 * (1 + 24 + 8));                                    // no calibration points
+            skip(4 + 4 + 1 + 40 + 85);                                 // last calibration
+            skip(56 + 180);
+            str(settings.ReportTitle, 65);
+            skip(51);
+            for (int i = 0; i < 8; i++)
+            {
+                str(settings.InfoLines.Length > i ? settings.InfoLines[i] : "", 85);
+                if (i == 1) skip(46);
+                if (i == 4 || i == 7) skip(1);
+            }
+            skip(40 + 216);                                            // error words, reserve
+            str(settings.Filename, 25);
+            skip(130 + 101);
+            w.Write(settings.ReportNumber);
+            w.Write(invalid); w.Write(invalid);
+            w.Write(Seconds(samples.Count > 0 ? samples[highestIndex[0]].Time : first));
+            w.Write(Seconds(samples.Count > 0 ? samples[lowestIndex[0]].Time : first));
+            w.Write(0u);                                               // first alarm
+            w.Write(Seconds(samples.Count > 0 ? samples[highestIndex[1]].Time : first));
+            w.Write(Seconds(samples.Count > 0 ? samples[lowestIndex[1]].Time : first));
+            skip(224 + 25);
+            str("", 15); str("", 5);                                   // profile checksum and ID
+            skip(211);
+
+            // Value ring (offset 2816): slot i % 8000 holds sensor 1 then sensor 2.
+            byte[] ring = new byte[Slots * 4];
+            for (int i = 0; i < count; i++)
+            {
+                int slot = i % Slots;
+                Array.Copy(BitConverter.GetBytes(RawValue(settings.Sensors[0], samples[i].Values[0])), 0, ring, slot * 4, 2);
+                Array.Copy(BitConverter.GetBytes(RawValue(settings.Sensors[1], samples[i].Values[1])), 0, ring, slot * 4 + 2, 2);
+            }
+            if (ms.Position != 2816)
+                throw new InvalidOperationException("record layout: values start at " + ms.Position);
+            w.Write(ring);
+            return ms.ToArray();
+        }
+    }
+}

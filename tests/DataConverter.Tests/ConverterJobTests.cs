@@ -1,0 +1,209 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Xml;
+using FENRETOR.Libero.DataConverter;
+using LiberoLogger.Pdf;
+using Xunit;
+
+namespace DataConverter.Tests
+{
+    /// <summary>The converter's jobs, on PDF data files written by the logger stand-in.</summary>
+    public class ConverterJobTests : IDisposable
+    {
+        private readonly List<string> files = new List<string>();
+
+        public void Dispose()
+        {
+            foreach (string file in files)
+                File.Delete(file);
+        }
+
+        /// <summary>Two sensors every 5 minutes; value 10 of sensor 1 is not connected, value 11 a sensor error.</summary>
+        internal static List<PdfSample> Samples(int count)
+        {
+            List<PdfSample> samples = new List<PdfSample>();
+            DateTime start = new DateTime(2024, 3, 1, 8, 0, 0);
+            for (int i = 0; i < count; i++)
+            {
+                PdfValue first = i == 10 ? new PdfValue { Kind = PdfValueKind.NotConnected }
+                    : i == 11 ? new PdfValue { Kind = PdfValueKind.SensorError }
+                    : new PdfValue { Value = 4 + (i % 50) * 0.1, Transit = i >= 100, Alarm = i == 120 };
+                samples.Add(new PdfSample { Time = start.AddMinutes(5 * i), Values = new[] { first, new PdfValue { Value = 40 + (i % 20) } } });
+            }
+            return samples;
+        }
+
+        private string Write(PdfLoggerSettings settings, IList<PdfSample> samples)
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
+            files.Add(path);
+            LoggerPdfWriter.Write(path, settings, samples);
+            return path;
+        }
+
+        private static Converter Open(string path, string password)
+        {
+            Converter converter = new Converter();
+            converter.LiberoPdfFileName = path;
+            converter.LiberoPdfPassword = password;
+            return converter;
+        }
+
+        private static ConverterStatus Convert(string path, string password, out string xml, out ValuesListStructArray values)
+        {
+            return Open(path, password).CreateXmlDocument(out xml, out values);
+        }
+
+        private static ValueStatus Expected(PdfValue value)
+        {
+            return value.Kind == PdfValueKind.NotConnected ? ValueStatus.NC : value.Kind == PdfValueKind.SensorError ? ValueStatus.SE : ValueStatus.OK;
+        }
+
+        [Fact]
+        public void LoggerFileGivesXmlAndEveryValue()
+        {
+            List<PdfSample> samples = Samples(300);
+            string xml;
+            ValuesListStructArray values;
+
+            Assert.Equal(ConverterStatus.OKComplete, Convert(Write(new PdfLoggerSettings(), samples), "", out xml, out values));
+
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(xml);
+            Assert.Equal("1234567", doc.SelectSingleNode("/*/Device/LoggerID").InnerText);
+            Assert.Equal("1.21", doc.SelectSingleNode("/*/Device/FirmwareVersion").InnerText);
+            Assert.Equal("Logger report", doc.SelectSingleNode("/*/Description/ReportTitle").InnerText);
+            Assert.Equal(2, doc.SelectNodes("/*/Configuration/*[Property]").Count);
+            Assert.Equal("2024-03-01T08:00:00", doc.SelectSingleNode("/*/LoggingResults/StartTime").InnerText);
+            Assert.Equal("300", doc.SelectSingleNode("/*/Values/NumberOfValues").InnerText);
+            Assert.Equal(2, values.ChannelCount);
+            Assert.Equal(300u, values.DatapointCount);
+            for (int i = 0; i < samples.Count; i++)
+            {
+                for (int s = 0; s < 2; s++)
+                {
+                    MeasurementValue value = values.Array[s, i];
+                    PdfValue given = samples[i].Values[s];
+                    Assert.Equal((uint)(i + 1), value.Sequence);
+                    Assert.Equal(s + 1, value.Channel);
+                    Assert.Equal(samples[i].Time, value.Time);
+                    Assert.Equal(Expected(given), value.State);
+                    Assert.Equal(given.Transit, value.Transit);
+                    Assert.Equal(given.Alarm, value.Alarm);
+                    if (given.Kind == PdfValueKind.Ok)
+                        Assert.InRange(value.Value, given.Value - 0.05, given.Value + 0.05);
+                }
+            }
+        }
+
+        [Fact]
+        public void PasswordProtectedFileNeedsItsPassword()
+        {
+            string path = Write(new PdfLoggerSettings { Password = "geheim" }, Samples(20));
+            string xml;
+            ValuesListStructArray values;
+
+            Assert.Equal(ConverterStatus.PdfFileProtected, Convert(path, "", out xml, out values));
+            Assert.Null(values);
+            Assert.Equal(ConverterStatus.PdfFileProtected, Convert(path, "falsch", out xml, out values));
+            Assert.Equal(ConverterStatus.OKComplete, Convert(path, "geheim", out xml, out values));
+            Assert.Equal(20u, values.DatapointCount);
+        }
+
+        [Fact]
+        public void AlteredFilesAreRefusedByTheHashCheck()
+        {
+            byte[] file = File.ReadAllBytes(Write(new PdfLoggerSettings(), Samples(50)));
+            int record = IndexOf(file, "7 0 obj");
+            record = IndexOf(file, "stream\n", record) + 7;
+            string xml;
+            ValuesListStructArray values;
+
+            byte[] altered = (byte[])file.Clone();
+            altered[record + 2816 + 4 * 7] ^= 1;                    // one value of the record
+            string path = Write(new PdfLoggerSettings(), Samples(1));
+            File.WriteAllBytes(path, altered);
+            Assert.Equal(ConverterStatus.EmbeddedDataCorrupted, Convert(path, "", out xml, out values));
+
+            altered = (byte[])file.Clone();
+            altered[IndexOf(altered, "Logger report")] = (byte)'l'; // the visible text only
+            File.WriteAllBytes(path, altered);
+            Result result = Open(path, "").CreateXmlDocument(true);
+            Assert.Equal(ConverterStatus.OKComplete, result.Status);
+            Assert.True(result.OriginalDataOK);
+            Assert.False(result.FileContentOK);
+        }
+
+        [Fact]
+        public void FilesWithoutEmbeddedDataAreRefused()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
+            files.Add(path);
+            string xml;
+            ValuesListStructArray values;
+
+            File.WriteAllText(path, "%PDF-1.4\n1 0 obj\n<< /Type /Catalog /Pages 2 0 R >>\nendobj\n2 0 obj\n<< /Type /Pages /Kids [] /Count 0 >>\nendobj\nxref\n0 3\n0000000000 65535 f \n0000000009 00000 n \n0000000058 00000 n \ntrailer\n<< /Size 3 /Root 1 0 R >>\nstartxref\n107\n%%EOF\n");
+            Assert.Equal(ConverterStatus.FileFormatError, Convert(path, "", out xml, out values));
+            Assert.Equal(string.Empty, xml);
+
+            string text = File.ReadAllText(path).Replace("%PDF-1.4\n", "Libero_FENRETOR\n");
+            File.WriteAllText(path, text.Replace("\n107\n", "\n" + text.IndexOf("xref") + "\n"));
+            Assert.Equal(ConverterStatus.NoEmbeddedDataFound, Convert(path, "", out xml, out values));
+
+            Assert.Equal(ConverterStatus.FileNotFound, Convert(path + ".missing", "", out xml, out values));
+        }
+
+        [Fact]
+        public void XmlOnlyConversionWritesDataPointsInLocalTime()
+        {
+            List<PdfSample> samples = Samples(30);
+            string xml;
+
+            Assert.Equal(ConverterStatus.OKComplete, Open(Write(new PdfLoggerSettings { TimeZoneMinutes = 120 }, samples), "").CreateXmlDocument(out xml));
+
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(xml);
+            XmlNodeList points = doc.SelectNodes("/*/Values/Sensor[@id='1']/DataPoint");
+            Assert.Equal(30, points.Count);
+            Assert.Equal("2024-03-01T10:00:00", points[0].Attributes["time"].Value);
+            Assert.Equal("2024-03-01T10:50:00", points[10].Attributes["time"].Value);
+            Assert.Equal("NC", points[10].Attributes["state"].Value);
+            Assert.Equal("SE", points[11].Attributes["state"].Value);
+            Assert.Equal("4.2", points[2].InnerText);
+            Assert.Equal("PT2H", doc.SelectSingleNode("/*/Configuration/*[.='PT2H']").InnerText);
+            Assert.Equal("2024-03-01T10:00:00", doc.SelectSingleNode("/*/LoggingResults/StartTime").InnerText);
+            Assert.Equal("healthyButNotAllValuesInLastTransitAreValid", doc.SelectSingleNode("/*/Device/Healthy").InnerText);
+            Assert.Equal(30, doc.SelectNodes("/*/Values/Sensor[@id='2']/DataPoint[@state='OK']").Count);
+        }
+
+        [Fact]
+        public void FullValueRingKeepsTheNewestValuesInOrder()
+        {
+            List<PdfSample> samples = Samples(8005);
+            string xml;
+            ValuesListStructArray values;
+
+            Assert.Equal(ConverterStatus.OKComplete, Convert(Write(new PdfLoggerSettings(), samples), "", out xml, out values));
+
+            Assert.Equal(8000u, values.DatapointCount);
+            Assert.Equal(samples[5].Time, values.Array[0, 0].Time);
+            Assert.Equal(samples[8004].Time, values.Array[1, 7999].Time);
+            Assert.InRange(values.Array[0, 7999].Value, samples[8004].Values[0].Value - 0.05, samples[8004].Values[0].Value + 0.05);
+        }
+
+        private static int IndexOf(byte[] data, string text, int start = 0)
+        {
+            byte[] pattern = System.Text.Encoding.ASCII.GetBytes(text);
+            for (int i = start; i <= data.Length - pattern.Length; i++)
+            {
+                int j = 0;
+                while (j < pattern.Length && data[i + j] == pattern[j])
+                    j++;
+                if (j == pattern.Length)
+                    return i;
+            }
+            return -1;
+        }
+    }
+}
