@@ -145,7 +145,18 @@ namespace FENRETOR.Viewer.Common
     MinMax,
     Zones,
     Off,
-    Unknown
+    Unknown,
+    // Other spellings used by the views.
+    Single = MinMax,
+    Multi = Zones,
+    None = Off,
+    AllZonesInRange = MinMax,
+    ZonesAverageInRange = Zones,
+    Disabled = Off,
+    SingleLevel = MinMax,
+    MultiLevel = Zones,
+    Threshold = MinMax,
+    Zone = Zones
   }
 
   public enum AlarmPrefixToFilenameEnum

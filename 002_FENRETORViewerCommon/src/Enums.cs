@@ -114,7 +114,10 @@ namespace FENRETOR.Viewer.Common
     public enum ReportDataRangeType
     {
         CurrentChart = 0,
-        Cursors = 1
+        Cursors = 1,
+        // Other spellings used by the views.
+        CURRENT_CHART = CurrentChart,
+        VISIBLE_AXIS = Cursors
     }
 
     public enum ReportMappingMeasuringPointName
@@ -167,7 +170,8 @@ namespace FENRETOR.Viewer.Common
         Comment5 = CommentRow5,
         Comment6 = CommentRow6,
         Comment7 = CommentRow7,
-        Comment8 = CommentRow8
+        Comment8 = CommentRow8,
+        LiberoDefault = UniquePDFID
     }
     public enum ReportType
     {
@@ -223,7 +227,12 @@ namespace FENRETOR.Viewer.Common
     {
         None = 0,
         One = 1,
-        Two = 2
+        Two = 2,
+        // Other spellings used by the views.
+        NoCursor = None,
+        OneCursor = One,
+        TwoCursors = Two,
+        TwoCursorsColored = Two
     }
 
     public enum ShowMemoType
@@ -285,7 +294,13 @@ namespace FENRETOR.Viewer.Common
         /// <summary>
         /// Threshold Mode: User defined
         /// </summary>
-        Manual = 1
+        Manual = 1,
+        // Other spellings used by the views.
+        Files = Master,
+        UserSpecified = Manual,
+        Logger = Master,
+        Device = Master,
+        Global = Manual
     }
 
     public enum TimeFormatEnum

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.FormattedLinkLabel;
 using Infragistics.Win.Misc;
+using Appearance = Infragistics.Win.Appearance;
 
 namespace FENRETOR.Viewer.View
 {

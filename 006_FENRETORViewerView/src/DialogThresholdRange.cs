@@ -4,6 +4,7 @@ using System.Drawing;
 using FENRETOR.Viewer.Common;
 using System.Collections.Generic;
 using Infragistics.Win;
+using ToolTip = System.Windows.Forms.ToolTip;
 
 namespace FENRETOR.Viewer.View
 {

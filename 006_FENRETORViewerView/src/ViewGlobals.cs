@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using FENRETOR.Viewer.Common;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using Appearance = Infragistics.Win.Appearance;
 
 namespace FENRETOR.Viewer.View
 {

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 using FENRETOR.Viewer.Common;
 

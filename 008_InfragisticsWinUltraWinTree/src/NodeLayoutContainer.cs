@@ -167,7 +167,7 @@ namespace Infragistics.Win.UltraWinTree
 
                 if (layoutColumnSet != null)
                 {
-                    BorderStyle columnBorderStyle = column.SettingsResolved.BorderStyleColumnHeader;
+                    UIElementBorderStyle columnBorderStyle = column.SettingsResolved.BorderStyleColumnHeader;
 
                     // Adjacent borders are merged only when the column set allows it for this
                     // border style.
@@ -226,7 +226,7 @@ namespace Infragistics.Win.UltraWinTree
 
 				if (layoutColumnSet != null)
 				{
-					BorderStyle columnBorderStyle = column.SettingsResolved.BorderStyleCell;
+					UIElementBorderStyle columnBorderStyle = column.SettingsResolved.BorderStyleCell;
 
 					if (layoutColumnSet.CanMergeAdjacentBorders(columnBorderStyle))
 						AdjustRectForBorderSides(ref rect, item, this.containerRect);
@@ -443,7 +443,7 @@ namespace Infragistics.Win.UltraWinTree
 
                 if (layoutColumnSet != null)
                 {
-                    BorderStyle columnBorderStyle = column.SettingsResolved.BorderStyleColumnHeader;
+                    UIElementBorderStyle columnBorderStyle = column.SettingsResolved.BorderStyleColumnHeader;
 
                     if (layoutColumnSet.CanMergeAdjacentBorders(columnBorderStyle))
                         NodeLayoutContainer.AdjustRectForBorderSides(ref rect, item, this.containerRect);

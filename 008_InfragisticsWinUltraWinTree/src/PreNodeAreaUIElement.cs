@@ -263,7 +263,7 @@ namespace Infragistics.Win.UltraWinTree
 		{
 			get
 			{
-				return Border3DSide.None;
+				return (Border3DSide)0;
 			}
 		}
 	}

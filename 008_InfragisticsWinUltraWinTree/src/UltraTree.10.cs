@@ -241,7 +241,7 @@ namespace Infragistics.Win.UltraWinTree
 			{
 				if ( this.labelEditNode == null )
 				{
-					if ( this.HasUnmanagedCodeRights )
+					if ( UltraTree.HasUnmanagedCodeRights )
 						this.labelEditNode = new LabelEditNode( this );
 					else
 						this.labelEditNode = new LabelEditNodeBase( this );

@@ -93,7 +93,7 @@ namespace Infragistics.Win.UltraWinTree
 			flag = AppearancePropFlags.BorderColor;
 			if ((requestedProps & flag) == flag && !appData.HasPropertyBeenSet(flag))
 			{
-				appData.BorderColor = this.defaultBorderColor;
+				appData.BorderColor = UltraTree.defaultBorderColor;
                 requestedProps = requestedProps & ~flag;
             }
 
@@ -175,7 +175,7 @@ namespace Infragistics.Win.UltraWinTree
 				if (null == this.nodes)
 				{
 					this.nodes = new TreeNodesCollection(this, null);
-					this.nodes.SubObjectPropChanged += new Infragistics.Shared.PropChangeEventHandler(this.SubObjectPropChangeHandler);
+					this.nodes.SubObjectPropChanged += new Infragistics.Shared.SubObjectPropChangeEventHandler(this.SubObjectPropChangeHandler);
 				}
 
                 return this.nodes;
@@ -200,13 +200,13 @@ namespace Infragistics.Win.UltraWinTree
                     // The old handler is detached before the swap, so the previous collection
                     // stops forwarding property changes into this control.
                     if ( null != this.nodes )
-						this.nodes.SubObjectPropChanged -= new Infragistics.Shared.PropChangeEventHandler(this.SubObjectPropChangeHandler);
+						this.nodes.SubObjectPropChanged -= new Infragistics.Shared.SubObjectPropChangeEventHandler(this.SubObjectPropChangeHandler);
 
 					this.nodes = newNodes;
 
 					if ( null != this.nodes )
 					{
-						this.nodes.SubObjectPropChanged += new Infragistics.Shared.PropChangeEventHandler(this.SubObjectPropChangeHandler);
+						this.nodes.SubObjectPropChanged += new Infragistics.Shared.SubObjectPropChangeEventHandler(this.SubObjectPropChangeHandler);
 						this.nodes.InitControl( this );
 					}
 
@@ -687,7 +687,7 @@ namespace Infragistics.Win.UltraWinTree
 				if ( null == this.overrideObj )
 				{					
 					this.overrideObj = new Override( this );
-					this.overrideObj.SubObjectPropChanged += new Infragistics.Shared.PropChangeEventHandler(this.SubObjectPropChangeHandler);
+					this.overrideObj.SubObjectPropChanged += new Infragistics.Shared.SubObjectPropChangeEventHandler(this.SubObjectPropChangeHandler);
 				}
 
 				return this.overrideObj;
@@ -697,13 +697,13 @@ namespace Infragistics.Win.UltraWinTree
 				if ( this.overrideObj != value )
 				{
 					if ( null != this.overrideObj )
-						this.overrideObj.SubObjectPropChanged -= new Infragistics.Shared.PropChangeEventHandler(this.SubObjectPropChangeHandler);
+						this.overrideObj.SubObjectPropChanged -= new Infragistics.Shared.SubObjectPropChangeEventHandler(this.SubObjectPropChangeHandler);
 
 					this.overrideObj = value;
 
 					if ( null != this.overrideObj )
 					{
-						this.overrideObj.SubObjectPropChanged += new Infragistics.Shared.PropChangeEventHandler(this.SubObjectPropChangeHandler);
+						this.overrideObj.SubObjectPropChanged += new Infragistics.Shared.SubObjectPropChangeEventHandler(this.SubObjectPropChangeHandler);
 						this.overrideObj.InitControl( this );
 					}
 
@@ -955,7 +955,7 @@ namespace Infragistics.Win.UltraWinTree
 						else
 							nDistanceFromViewableArea = MouseLoc.X - r.Right;
 
-						nTimerInterval = this.GetDragScrollTimerIntervalHorz(nDistanceFromViewableArea);
+						nTimerInterval = UltraTree.GetDragScrollTimerIntervalHorz(nDistanceFromViewableArea);
 						return true;
 					}
 				}

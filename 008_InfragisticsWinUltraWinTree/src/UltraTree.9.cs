@@ -147,12 +147,12 @@ namespace Infragistics.Win.UltraWinTree
 				//
 				if (this.IsVerticalScrollShown && clientPoint.Y >= 0 && 
 					clientPoint.Y < all.Height  / 2 &&
-					clientPoint.Y < all.Top + this.autoDragScrollThreshold)
+					clientPoint.Y < all.Top + UltraTree.autoDragScrollThreshold)
 				{
 					this.ScrollbarControl.ScrollVertical(ScrollEventType.SmallDecrement);
 				}
 				else if (this.IsVerticalScrollShown && clientPoint.Y <= all.Bottom && 
-						 clientPoint.Y > all.Bottom - this.autoDragScrollThreshold)
+						 clientPoint.Y > all.Bottom - UltraTree.autoDragScrollThreshold)
 				{
 					this.ScrollbarControl.ScrollVertical(ScrollEventType.SmallIncrement);					
 				}
@@ -160,11 +160,11 @@ namespace Infragistics.Win.UltraWinTree
 				if (this.IsHorizontalScrollShown)
 				{
 					if (clientPoint.X >= 0 && clientPoint.X < all.Width / 2 &&
-						clientPoint.X < all.Left + this.autoDragScrollThreshold)
+						clientPoint.X < all.Left + UltraTree.autoDragScrollThreshold)
 					{
 						this.ScrollbarControl.ScrollHorizontal(ScrollEventType.SmallDecrement);
 					}
-					else if (clientPoint.X < all.Right && clientPoint.X > all.Right - this.autoDragScrollThreshold)
+					else if (clientPoint.X < all.Right && clientPoint.X > all.Right - UltraTree.autoDragScrollThreshold)
 					{
 						this.ScrollbarControl.ScrollHorizontal(ScrollEventType.SmallIncrement);
 					}
@@ -446,7 +446,7 @@ namespace Infragistics.Win.UltraWinTree
 							this.ScrollbarControl.HorizontalScroll.ScrollBarLook = this.scrollbarLook;
 						// Cache off the return value of the getter because it is slow.
 						ScrollBarLook cachedScrollbarLook = this.scrollbarLook;
-						cachedScrollbarLook.SubObjectPropChanged += new PropChangedEventHandler( this.SubObjectPropChangeHandler );
+						cachedScrollbarLook.SubObjectPropChanged += new SubObjectPropChangeEventHandler( this.SubObjectPropChangeHandler );
 						cachedScrollbarLook.InitializeAppearances( this.Appearances );
 					}
 				}
@@ -463,7 +463,7 @@ namespace Infragistics.Win.UltraWinTree
 				// Unhooks the old look so it stops pushing its changes into this control. Removal
 				// by a new delegate works because delegates compare by target and method.
 				if ( null != this.scrollbarLook )
-					this.scrollbarLook.SubObjectPropChanged -= new PropChangedEventHandler( this.SubObjectPropChangeHandler );
+					this.scrollbarLook.SubObjectPropChanged -= new SubObjectPropChangeEventHandler( this.SubObjectPropChangeHandler );
 
 				this.scrollbarLook = value;
 
@@ -479,7 +479,7 @@ namespace Infragistics.Win.UltraWinTree
 				{
 					// Cache off the return value of the getter because it is slow.
 					ScrollBarLook cachedScrollbarLook = this.scrollbarLook;
-					cachedScrollbarLook.SubObjectPropChanged += new PropChangedEventHandler( this.SubObjectPropChangeHandler );
+					cachedScrollbarLook.SubObjectPropChanged += new SubObjectPropChangeEventHandler( this.SubObjectPropChangeHandler );
 					cachedScrollbarLook.InitializeAppearances( this.Appearances );
 				}
 

@@ -296,7 +296,7 @@ namespace Infragistics.Win.UltraWinTree
 				if (this.leftImages == null)
 				{
 					this.leftImages = new ImagesCollection(5);
-					this.leftImages.SubObjectPropChanged += new PropChangeEventHandler(SubObjectPropChangeHandler);
+					this.leftImages.SubObjectPropChanged += new SubObjectPropChangeEventHandler(SubObjectPropChangeHandler);
 				}
 				
 				return this.leftImages;
@@ -398,7 +398,7 @@ namespace Infragistics.Win.UltraWinTree
 				if (this.rightImages == null)
 				{
 					this.rightImages = new ImagesCollection(5);
-					this.rightImages.SubObjectPropChanged += new PropChangeEventHandler(SubObjectPropChangeHandler);
+					this.rightImages.SubObjectPropChanged += new SubObjectPropChangeEventHandler(SubObjectPropChangeHandler);
 				}
 				
 				return this.rightImages;

@@ -646,6 +646,7 @@ namespace Infragistics.Win.UltraWinTree
 					break;
 
 				case NodeColumnRelationship.Data:
+				{
 					
 					// SSP 11/25/05
 					// Simplified the logic making it similar to the display columns where if 
@@ -689,6 +690,7 @@ namespace Infragistics.Win.UltraWinTree
 					this.cachedDataColumnSet = toReturn;
 					this.dataColumnSetVersion = tvers;
 					
+				}
 					break;
 			}
 

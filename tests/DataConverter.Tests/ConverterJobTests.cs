@@ -173,6 +173,9 @@ namespace DataConverter.Tests
             Assert.Equal("4.2", points[2].InnerText);
             Assert.Equal("PT2H", doc.SelectSingleNode("/*/Configuration/*[.='PT2H']").InnerText);
             Assert.Equal("2024-03-01T10:00:00", doc.SelectSingleNode("/*/LoggingResults/StartTime").InnerText);
+            // Unset times (0 in the record) are left out.
+            Assert.Null(doc.SelectSingleNode("/*/LoggingResults/TransitStart"));
+            Assert.Equal("false", doc.SelectSingleNode("/*/LoggingResults/IsTransitStarted").InnerText);
             Assert.Equal("healthyButNotAllValuesInLastTransitAreValid", doc.SelectSingleNode("/*/Device/Healthy").InnerText);
             Assert.Equal(30, doc.SelectNodes("/*/Values/Sensor[@id='2']/DataPoint[@state='OK']").Count);
         }

@@ -17,7 +17,7 @@ namespace DataConverter.Tests
             PdfLoggerSettings settings = new PdfLoggerSettings();
             // Steps of 0.125 and 0.390625, so these values come back exactly.
             settings.Sensors[0] = new PdfSensor { Base = -40, Range = 128, Resolution = 10, NCLimit = 5, SELimit = 1000 };
-            settings.Sensors[1] = new PdfSensor { Property = "Humidity", Base = 0, Range = 100, Resolution = 8, NCLimit = 0, SELimit = 255 };
+            settings.Sensors[1] = new PdfSensor { Base = 0, Range = 100, Resolution = 8, NCLimit = 0, SELimit = 255 };
             double[,] given = { { -40 + 0.125 * 6, 0 }, { 0, 50 }, { 23.5, 98.4375 }, { 84.875, 0.390625 } };
             List<PdfSample> samples = new List<PdfSample>();
             for (int i = 0; i < given.GetLength(0); i++)

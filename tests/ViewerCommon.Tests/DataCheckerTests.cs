@@ -4,7 +4,7 @@ using Xunit;
 
 // The data checker's verdicts on an assessment package entry (the PDF and its CSV), made as the model
 // writes them: id, logger id, report number, comment, hash of the PDF, then the hash of that CSV.
-public class DataCheckerTests
+public class DataCheckerTests : System.IDisposable
 {
     private readonly string dir = Path.Combine(Path.GetTempPath(), "vlmp-" + Path.GetRandomFileName());
 
@@ -37,6 +37,11 @@ public class DataCheckerTests
         {
             csvHelper.GetCSVStream('"').CopyTo(file);
         }
+    }
+
+    public void Dispose()
+    {
+        Directory.Delete(dir, true);
     }
 
     [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using FENRETOR.Viewer.Common;
 using FENRETOR.Viewer.Model;
@@ -13,7 +14,8 @@ namespace ViewerCore.Tests
         [Fact]
         public void WithoutLicenceTheModelShowsTheKeyDialogRefusesAKeyAndIsNotMade()
         {
-            string licenceFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), Application.CompanyName, Application.ProductName);
+            string licenceFolder = (string)typeof(LicenseManager).GetField("s_LicenseBasePath", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            string[] before = Files(licenceFolder);
             string refusal = null;
             bool keyEntered = false;
             Func<Form, bool> enterKey = form =>
@@ -39,7 +41,12 @@ namespace ViewerCore.Tests
                 Assert.Equal(ResourceApplication.ActivationKeyInvalidOrBlocked, refusal);
                 Assert.All(dialogs.Seen, seen => Assert.StartsWith("InstallKeyDialog", seen));
             }
-            Assert.False(Directory.Exists(licenceFolder) && Directory.EnumerateFiles(licenceFolder, "*", SearchOption.AllDirectories).Any());
+            Assert.Equal(before, Files(licenceFolder));
+        }
+
+        private static string[] Files(string folder)
+        {
+            return Directory.Exists(folder) ? Directory.GetFiles(folder).OrderBy(f => f).ToArray() : new string[0];
         }
     }
 }

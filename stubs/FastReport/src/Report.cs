@@ -181,16 +181,35 @@ namespace FastReport
                 };
                 document.PrintPage += (sender, e) =>
                 {
-                    // Device pixels; the graphics starts at the printable area, so the paper's corner lies at minus the
-                    // hard margin (hundredths of an inch).
-                    e.Graphics.PageUnit = GraphicsUnit.Pixel;
-                    float scale = e.Graphics.DpiX / 25.4f;
-                    var origin = new PointF(-e.PageSettings.HardMarginX / 100f * e.Graphics.DpiX, -e.PageSettings.HardMarginY / 100f * e.Graphics.DpiY);
-                    toPrint[index].Draw(e.Graphics, origin, scale);
+                    PrintPage(e, toPrint[index]);
                     index++;
                     e.HasMorePages = index <= last;
                 };
                 document.Print();
+            }
+        }
+
+        /// <summary>
+        /// Prints a page as a picture of up to 300 dpi: the same drawing as the preview, whatever the printer's graphics
+        /// does with text. The graphics starts at the printable area, so the paper's corner lies at minus the hard margin.
+        /// </summary>
+        private static void PrintPage(PrintPageEventArgs e, PreparedPage page)
+        {
+            float dpi = Math.Min(300f, e.Graphics.DpiX);
+            using (var bitmap = new Bitmap((int)Math.Ceiling(page.Width / 25.4f * dpi), (int)Math.Ceiling(page.Height / 25.4f * dpi)))
+            {
+                bitmap.SetResolution(dpi, dpi);
+                using (Graphics g = Graphics.FromImage(bitmap))
+                {
+                    g.Clear(Color.White);
+                    g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+                    g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+                    page.Draw(g, PointF.Empty, dpi / 25.4f);
+                }
+
+                // Display units: hundredths of an inch.
+                e.Graphics.PageUnit = GraphicsUnit.Display;
+                e.Graphics.DrawImage(bitmap, new RectangleF(-e.PageSettings.HardMarginX, -e.PageSettings.HardMarginY, page.Width / 25.4f * 100f, page.Height / 25.4f * 100f));
             }
         }
 

@@ -8,10 +8,9 @@ using System.Text;
 
 namespace LiberoLogger.Pdf
 {
-    /// <summary>Measuring range of one sensor: value = Base + reading * Range / 2^Resolution.</summary>
+    /// <summary>Measuring range of one sensor (sensor 1 temperature, sensor 2 humidity): value = Base + reading * Range / 2^Resolution.</summary>
     public class PdfSensor
     {
-        public string Property = "Temperature";
         public short Base = -50;
         public ushort Range = 200;
         public ushort NCLimit = 40;
@@ -44,7 +43,7 @@ namespace LiberoLogger.Pdf
         public string Password = "";
         public byte ActivationEnergy = 83;
         public int ReportNumber = 1;
-        public PdfSensor[] Sensors = { new PdfSensor(), new PdfSensor { Property = "Humidity", Base = 0, Range = 100, NCLimit = 0, SELimit = 4095, DataFormat = 3, UpperLimit = 80, LowerLimit = 20 } };
+        public PdfSensor[] Sensors = { new PdfSensor(), new PdfSensor { Base = 0, Range = 100, NCLimit = 0, SELimit = 4095, DataFormat = 3, UpperLimit = 80, LowerLimit = 20 } };
     }
 
     public enum PdfValueKind
@@ -70,7 +69,7 @@ namespace LiberoLogger.Pdf
 
     /// <summary>
     /// Writes the logger's PDF data file. The file starts with the line "Libero_FENRETOR", then a
-    /// one-page PDF showing the report, the dictionary
+    /// one-page PDF showing the report (encrypted with the logger's password when it has one), the dictionary
     /// "&lt;&lt; /Type /LiberoData /FileVersion 3 /EmbedDataVersion 1 /Data 7 0 R &gt;&gt;" and object 7, a
     /// stream that holds the binary record of the two-sensor logger, followed by the keyed SHA-1
     /// (HMAC, key four zero bytes) of the record and the keyed SHA-1 of the file from object 1 up
@@ -131,17 +130,22 @@ namespace LiberoLogger.Pdf
         public static byte[] CreateFile(PdfLoggerSettings settings, IList<PdfSample> samples)
         {
             byte[] record = CreateRecord(settings, samples);
+            bool encrypted = !string.IsNullOrEmpty(settings.Password);
+            byte[] id = MD5.Create().ComputeHash(record);
+            PdfSecurity security = encrypted ? new PdfSecurity(settings.Password, id) : null;
             MemoryStream file = new MemoryStream();
             List<long> offsets = new List<long>();
             Action<string> text = s => { byte[] b = Latin1.GetBytes(s); file.Write(b, 0, b.Length); };
             Action<string> obj = s => { offsets.Add(file.Position); text((offsets.Count) + " 0 obj\n" + s + "\nendobj\n"); };
 
-            text("Libero_FENRETOR\n%PDF-1.4\n%\u00e2\u00e3\u00cf\u00d3\n");
+            text("Libero_FENRETOR\n%PDF-1.5\n%\u00e2\u00e3\u00cf\u00d3\n");
             obj("<< /Type /Catalog /Pages 2 0 R /LiberoData 6 0 R >>");
             obj("<< /Type /Pages /Kids [3 0 R] /Count 1 >>");
             obj("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 5 0 R >> >> /Contents 4 0 R >>");
-            string page = PageText(settings, samples);
-            obj("<< /Length " + Latin1.GetByteCount(page) + " >>\nstream\n" + page + "\nendstream");
+            byte[] page = Latin1.GetBytes(PageText(settings, samples));
+            if (encrypted)
+                page = security.Encrypt(4, page);
+            obj("<< /Length " + page.Length + " >>\nstream\n" + Latin1.GetString(page) + "\nendstream");
             obj("<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>");
             obj("<< /Type /LiberoData /FileVersion 3 /EmbedDataVersion 1 /Data 7 0 R >>");
 
@@ -151,20 +155,124 @@ namespace LiberoLogger.Pdf
                 fileHash = hmac.ComputeHash(file.GetBuffer(), (int)offsets[0], (int)(file.Position - offsets[0]));
                 recordHash = hmac.ComputeHash(record);
             }
+            // The record is never encrypted: with a password it passes the identity crypt filter.
             offsets.Add(file.Position);
-            text("7 0 obj\n<< /Length " + (record.Length + 40) + " >>\nstream\n");
+            text("7 0 obj\n<< /Length " + (record.Length + 40) + (encrypted ? " /Filter [/Crypt] /DecodeParms [<< /Name /Identity >>]" : "") + " >>\nstream\n");
             file.Write(record, 0, record.Length);
             file.Write(recordHash, 0, recordHash.Length);
             file.Write(fileHash, 0, fileHash.Length);
             text("\nendstream\nendobj\n");
+            if (encrypted)
+                obj(security.Dictionary());
 
             long xref = file.Position;
             StringBuilder table = new StringBuilder("xref\n0 " + (offsets.Count + 1) + "\n0000000000 65535 f \n");
             foreach (long offset in offsets)
                 table.Append(offset.ToString("D10") + " 00000 n \n");
-            table.Append("trailer\n<< /Size " + (offsets.Count + 1) + " /Root 1 0 R >>\nstartxref\n" + xref + "\n%%EOF\n");
+            table.Append("trailer\n<< /Size " + (offsets.Count + 1) + " /Root 1 0 R /ID [<" + Hex(id) + "> <" + Hex(id) + ">]" + (encrypted ? " /Encrypt " + offsets.Count + " 0 R" : "") + " >>\nstartxref\n" + xref + "\n%%EOF\n");
             text(table.ToString());
             return file.ToArray();
+        }
+
+        private static string Hex(byte[] data)
+        {
+            return BitConverter.ToString(data).Replace("-", "");
+        }
+
+        /// <summary>
+        /// The standard security handler, revision 4 with 128-bit RC4: the user password opens the
+        /// file, and the owner password is the same.
+        /// </summary>
+        private class PdfSecurity
+        {
+            private const int Permissions = -4;
+            private static readonly byte[] Padding =
+            {
+                0x28, 0xBF, 0x4E, 0x5E, 0x4E, 0x75, 0x8A, 0x41, 0x64, 0x00, 0x4E, 0x56, 0xFF, 0xFA, 0x01, 0x08,
+                0x2E, 0x2E, 0x00, 0xB6, 0xD0, 0x68, 0x3E, 0x80, 0x2F, 0x0C, 0xA9, 0xFE, 0x64, 0x53, 0x69, 0x7A,
+            };
+            private readonly byte[] key, owner, user;
+
+            public PdfSecurity(string password, byte[] id)
+            {
+                byte[] padded = Pad(password);
+                MD5 md5 = MD5.Create();
+                byte[] ownerKey = md5.ComputeHash(padded);
+                for (int i = 0; i < 50; i++)
+                    ownerKey = md5.ComputeHash(ownerKey);
+                owner = RC4Rounds(ownerKey, padded);
+
+                byte[] input = Concat(padded, owner, BitConverter.GetBytes(Permissions), id);
+                key = md5.ComputeHash(input);
+                for (int i = 0; i < 50; i++)
+                    key = md5.ComputeHash(key);
+
+                user = Concat(RC4Rounds(key, md5.ComputeHash(Concat(Padding, id))), new byte[16]);
+            }
+
+            public string Dictionary()
+            {
+                return "<< /Filter /Standard /V 4 /R 4 /Length 128 /CF << /StdCF << /Type /CryptFilter /CFM /V2 /Length 16 /AuthEvent /DocOpen >> >> /StmF /StdCF /StrF /StdCF /O <" + Hex(owner) + "> /U <" + Hex(user) + "> /P " + Permissions + " >>";
+            }
+
+            public byte[] Encrypt(int objectNumber, byte[] data)
+            {
+                byte[] objectKey = MD5.Create().ComputeHash(Concat(key, new[] { (byte)objectNumber, (byte)(objectNumber >> 8), (byte)(objectNumber >> 16), (byte)0, (byte)0 }));
+                return RC4(objectKey, data);
+            }
+
+            private static byte[] Pad(string password)
+            {
+                byte[] padded = new byte[32];
+                byte[] text = Latin1.GetBytes(password);
+                int length = Math.Min(32, text.Length);
+                Array.Copy(text, padded, length);
+                Array.Copy(Padding, 0, padded, length, 32 - length);
+                return padded;
+            }
+
+            /// <summary>RC4 with the key, then 19 times with the key XORed with the round number.</summary>
+            private static byte[] RC4Rounds(byte[] key, byte[] data)
+            {
+                byte[] result = RC4(key, data);
+                for (int round = 1; round <= 19; round++)
+                {
+                    byte[] roundKey = new byte[key.Length];
+                    for (int i = 0; i < key.Length; i++)
+                        roundKey[i] = (byte)(key[i] ^ round);
+                    result = RC4(roundKey, result);
+                }
+                return result;
+            }
+
+            private static byte[] RC4(byte[] key, byte[] data)
+            {
+                byte[] state = new byte[256];
+                for (int i = 0; i < 256; i++)
+                    state[i] = (byte)i;
+                for (int i = 0, j = 0; i < 256; i++)
+                {
+                    j = (j + state[i] + key[i % key.Length]) & 255;
+                    byte swap = state[i]; state[i] = state[j]; state[j] = swap;
+                }
+                byte[] result = new byte[data.Length];
+                for (int n = 0, i = 0, j = 0; n < data.Length; n++)
+                {
+                    i = (i + 1) & 255;
+                    j = (j + state[i]) & 255;
+                    byte swap = state[i]; state[i] = state[j]; state[j] = swap;
+                    result[n] = (byte)(data[n] ^ state[(state[i] + state[j]) & 255]);
+                }
+                return result;
+            }
+
+            private static byte[] Concat(params byte[][] parts)
+            {
+                MemoryStream joined = new MemoryStream();
+                foreach (byte[] part in parts)
+                    joined.Write(part, 0, part.Length);
+                return joined.ToArray();
+            }
         }
 
         private static string PageText(PdfLoggerSettings settings, IList<PdfSample> samples)
@@ -244,7 +352,6 @@ namespace LiberoLogger.Pdf
             BinaryWriter w = new BinaryWriter(ms);
             Action<int> skip = n => w.Write(new byte[n]);
             Action<string, int> str = (s, n) => { byte[] b = new byte[n]; byte[] t = Latin1.GetBytes(s ?? ""); Array.Copy(t, b, Math.Min(n, t.Length)); w.Write(b); };
-            Func<int, PdfSensor, double, ushort> limit = (s, sensor, value) => (ushort)Reading(sensor, value);
 
             // Status block.
             w.Write((byte)0); w.Write((ushort)0);                      // sector, page
@@ -288,7 +395,7 @@ namespace LiberoLogger.Pdf
                 PdfSensor sensor = settings.Sensors[s];
                 w.Write(sensor.Base); w.Write(sensor.Range); w.Write(sensor.NCLimit); w.Write(sensor.SELimit);
                 w.Write(sensor.Resolution); w.Write(sensor.DataFormat);
-                w.Write(limit(s, sensor, sensor.UpperLimit)); w.Write(limit(s, sensor, sensor.LowerLimit));
+                w.Write((ushort)Reading(sensor, sensor.UpperLimit)); w.Write((ushort)Reading(sensor, sensor.LowerLimit));
                 w.Write(0);                                            // zone delay
             }
             skip(24);

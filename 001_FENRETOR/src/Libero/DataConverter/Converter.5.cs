@@ -15,7 +15,7 @@ namespace FENRETOR.Libero.DataConverter
 	/// "&lt;&lt; /Type /LiberoData /FileVersion f /EmbedDataVersion e /Data n 0 R &gt;&gt;", and object n
 	/// is a stream that holds the binary record, then the keyed SHA-1 (HMAC) of the record and the
 	/// keyed SHA-1 of the file from its first object up to object n. The key is FSKey as four
-	/// little-endian bytes.
+	/// little-endian bytes: 0 unless the record layout sets it before the check.
 	/// </summary>
 	public partial class Converter : ILiberoDataConverter
 	{

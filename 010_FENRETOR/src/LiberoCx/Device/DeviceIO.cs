@@ -227,6 +227,7 @@ namespace FENRETOR.LiberoCx.Device
                 throw new IOException("FILE_WRITE");
             }
 
+            FENRETOR.Libero.Dataset.LiberoCxWxDrives.DriveFileWritten?.Invoke(filename);
             return;
         }
 

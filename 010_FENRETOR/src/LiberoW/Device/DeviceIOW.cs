@@ -255,6 +255,7 @@ namespace FENRETOR.LiberoW.Device
             {
                 throw new Exception("FILE_WRITE");
             }
+            FENRETOR.Libero.Dataset.LiberoCxWxDrives.DriveFileWritten?.Invoke(filename);
         }
 
         /// <summary>

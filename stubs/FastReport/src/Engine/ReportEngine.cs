@@ -139,6 +139,14 @@ namespace FastReport.Engine
                     this.PrintBand(band.Header);
                 }
 
+                // A row that goes to a new page takes the header with it.
+                if (i > 0 && band.Header != null && this.IsVisible(band.Header)
+                    && this.currentY + this.Layout(band).Height > this.freeBottom && this.dataOnPage)
+                {
+                    this.NewPage();
+                    this.PrintBand(band.Header);
+                }
+
                 this.PrintBand(band);
                 this.dataOnPage = true;
 

@@ -98,7 +98,7 @@ namespace Infragistics.Win
 		public void SetElementsChanged() { this.InternalSetElementsChanged(); }
 
 		/// <summary>The adjustable element (for example a column edge) under the point, if any.</summary>
-		public UIElement AdjustableElementFromPoint( Point point )
+		public UIElement AdjustableElementFromPoint( Point point, UIElementInputType inputType )
 		{
 			for ( UIElement e = this.ElementFromPoint( point ); e != null; e = e.Parent )
 			{

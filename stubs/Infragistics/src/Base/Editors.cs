@@ -347,7 +347,31 @@ namespace Infragistics.Win
 			return size;
 		}
 
-		public virtual AccessibleObject CreateAccessibilityInstance( AccessibleObject parent, EmbeddableUIElementBase element ) { return null; }
+		/// <summary>An accessible object for the editor's value in its owner.</summary>
+		public virtual AccessibleObject CreateAccessibilityInstance( AccessibleObject parent, EmbeddableEditorOwnerBase owner, object ownerContext )
+		{
+			return new EditorAccessibleObject( parent, this, owner, ownerContext );
+		}
+
+		private class EditorAccessibleObject : AccessibleObject
+		{
+			private AccessibleObject parent;
+			private EmbeddableEditorBase editor;
+			private EmbeddableEditorOwnerBase owner;
+			private object ownerContext;
+
+			public EditorAccessibleObject( AccessibleObject parent, EmbeddableEditorBase editor, EmbeddableEditorOwnerBase owner, object ownerContext )
+			{
+				this.parent = parent;
+				this.editor = editor;
+				this.owner = owner;
+				this.ownerContext = ownerContext;
+			}
+
+			public override AccessibleObject Parent { get { return this.parent; } }
+			public override AccessibleRole Role { get { return AccessibleRole.Text; } }
+			public override string Value { get { return this.editor.DataValueToText( this.owner.GetValue( this.ownerContext ), this.owner, this.ownerContext ); } }
+		}
 
 		/// <summary>Puts the element into edit mode: a text box over it holding the owner's value.</summary>
 		public bool EnterEditMode( EmbeddableUIElementBase element )

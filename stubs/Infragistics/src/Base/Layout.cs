@@ -357,21 +357,21 @@ namespace Infragistics.Win.Layout
 		public void DragMove( Point point ) { }
 
 		/// <summary>Drops the item at the cell under the point: its origin moves there and overlapped items move aside.</summary>
-		public void DragEnd( Point point )
+		public bool DragEnd( Point point )
 		{
 			if ( this.dragElements == null || !this.manager.IsDropAreaValid( point ) )
-				return;
+				return false;
 			ILayoutItem target = null;
 			UIElement[] elements = this.manager.GetLayoutItemElementsFromPoint( point );
 			if ( elements != null && elements.Length > 0 )
 				target = this.manager.GetLayoutItemFromElement( elements[ 0 ] );
 			if ( target == null || target == this.manager.ItemBeingDragged )
-				return;
+				return false;
 			Hashtable gcs = this.manager.GetResolvedGCs();
 			GridBagConstraint targetGc = gcs[ target ] as GridBagConstraint;
 			GridBagConstraint dragGc = gcs[ this.manager.ItemBeingDragged ] as GridBagConstraint;
 			if ( targetGc == null || dragGc == null )
-				return;
+				return false;
 			int x = targetGc.OriginX, y = targetGc.OriginY;
 			targetGc.OriginX = dragGc.OriginX;
 			targetGc.OriginY = dragGc.OriginY;
@@ -379,6 +379,7 @@ namespace Infragistics.Win.Layout
 			dragGc.OriginY = y;
 			this.manager.SetResolvedGCs( gcs, null );
 			this.dragElements = null;
+			return true;
 		}
 
 		public bool DragSpanStart( bool horizontal, bool headersInSeparateArea, bool isHeader, bool isLabelOnly, bool isLabelSideways )

@@ -17,8 +17,6 @@ namespace Infragistics.Win
 	public enum ToolTipImage { Default = 0, None, Info, Warning, Error, Custom }
 	public enum ToolTipBorderStyle { Default = 0, System, None, Solid }
 
-	public delegate void PropChangedEventHandler( object sender, Infragistics.Shared.PropChangeInfo propChange );
-
 	public static class Utilities
 	{
 		public static bool CanAssert { get { return true; } }
@@ -44,14 +42,27 @@ namespace Infragistics.Win
 			return IsActiveFormRelated( control, checkMdi );
 		}
 
-		public static IComponent FindContainedComponentByName( IContainer container, string name )
+		public static Component FindContainedComponentByName( IContainer container, string name )
 		{
 			if ( container == null || name == null )
 				return null;
 			foreach ( IComponent component in container.Components )
 				if ( component.Site != null && component.Site.Name == name )
-					return component;
+					return component as Component;
 			return null;
+		}
+
+		public static Component FindContainedComponentByName( Control container, string name )
+		{
+			if ( container == null || name == null )
+				return null;
+			if ( container.Site != null && container.Site.Container != null )
+			{
+				Component found = FindContainedComponentByName( container.Site.Container, name );
+				if ( found != null )
+					return found;
+			}
+			return FindContainedControlByName( container, name );
 		}
 
 		public static Control FindContainedControlByName( Control container, string name )
@@ -211,6 +222,8 @@ namespace Infragistics.Win
 		public bool UseAppStyling { get; set; }
 		public bool TopMost { get; set; }
 		public int RightMargin { get; set; }
+		public int AutoPopDelay { get { return this.tip.AutoPopDelay; } set { this.tip.AutoPopDelay = value; } }
+		public int InitialDelay { get { return this.tip.InitialDelay; } set { this.tip.InitialDelay = value; } }
 
 		public void SetMargin( int left, int top, int right, int bottom ) { this.RightMargin = right; }
 

@@ -7,7 +7,6 @@ using System.Runtime.Serialization;
 namespace Infragistics.Shared
 {
 	public delegate void SubObjectPropChangeEventHandler( PropChangeInfo propChange );
-	public delegate void PropChangeEventHandler( object sender, PropChangeInfo propChange );
 
 	/// <summary>A change notification: the object that changed, the property id and the change that triggered it.</summary>
 	public class PropChangeInfo
@@ -157,12 +156,12 @@ namespace Infragistics.Shared
 		{
 		}
 
-		protected void NotifyPropChange( Enum propId )
+		public void NotifyPropChange( Enum propId )
 		{
 			this.NotifyPropChange( propId, null );
 		}
 
-		protected virtual void NotifyPropChange( Enum propId, PropChangeInfo trigger )
+		public virtual void NotifyPropChange( Enum propId, PropChangeInfo trigger )
 		{
 			SubObjectPropChangeEventHandler handler = this.subObjectPropChanged;
 			if ( handler != null )
@@ -597,16 +596,16 @@ namespace Infragistics.Shared
 	public class UltraPropertyPageAttribute : Attribute
 	{
 		private string tabCaption;
-		private Type pageType;
+		private string pageTypeName;
 
-		public UltraPropertyPageAttribute( string tabCaption, Type pageType )
+		public UltraPropertyPageAttribute( string tabCaption, string pageTypeName )
 		{
 			this.tabCaption = tabCaption;
-			this.pageType = pageType;
+			this.pageTypeName = pageTypeName;
 		}
 
 		public virtual string TabCaption { get { return this.tabCaption; } }
-		public Type PageType { get { return this.pageType; } }
+		public string PageTypeName { get { return this.pageTypeName; } }
 	}
 
 	/// <summary>Design-time "About" editor placeholder type named by an Editor attribute.</summary>

@@ -5,14 +5,12 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Infragistics.Shared;
+using Border3DSide = System.Windows.Forms.Border3DSide;
 
 namespace Infragistics.Win
 {
 	public enum UIElementBorderStyle { Default = 0, None, Solid, Inset, Raised, InsetSoft, RaisedSoft, Dotted, Dashed, Etched, Rounded1, Rounded1Etched, Rounded4, Rounded4Thick, TwoColor, WindowsVista, RoundedSolid }
 
-	/// <summary>Sides of an element on which a border is drawn.</summary>
-	[Flags]
-	public enum Border3DSide { None = 0, Left = 1, Top = 2, Right = 4, Bottom = 8, Middle = 0x800, All = Left | Top | Right | Bottom | Middle }
 
 	public enum HeaderStyle { Default = 0, Standard, XPThemed, WindowsXPCommand, UltraFlat, WindowsVista }
 	public enum UIElementButtonStyle { Default = 0, Flat, Button, Button3D, UltraFlatPanel, WindowsXPCommandButtonEtched }
@@ -95,7 +93,7 @@ namespace Infragistics.Win
 		public UIElementsCollection( int capacity ) { this.list = new ArrayList( capacity ); }
 
 		public int Count { get { return this.list.Count; } }
-		public UIElement this[ int index ] { get { return (UIElement)this.list[ index ]; } }
+		public UIElement this[ int index ] { get { return (UIElement)this.list[ index ]; } set { this.list[ index ] = value; } }
 		public void Add( UIElement element ) { this.list.Add( element ); }
 		public void Insert( int index, UIElement element ) { this.list.Insert( index, element ); }
 		public void Remove( UIElement element ) { this.list.Remove( element ); }
@@ -244,7 +242,7 @@ namespace Infragistics.Win
 			for ( int i = 0; i < elements.Count; i++ )
 			{
 				UIElement element = elements[ i ];
-				if ( element != null && element.GetType() == type )
+				if ( element != null && element.GetType() == type && !element.Disposed )
 				{
 					if ( remove )
 						elements.RemoveAt( i );
@@ -254,7 +252,7 @@ namespace Infragistics.Win
 			return null;
 		}
 
-		public static UIElement ExtractExistingElement( UIElementsCollection elements, Type type, object context, bool remove )
+		public static UIElement ExtractExistingElement( UIElementsCollection elements, Type type, bool remove, object context )
 		{
 			if ( elements == null )
 				return null;
@@ -400,12 +398,30 @@ namespace Infragistics.Win
 			return this;
 		}
 
-		public bool HitTest( Point point ) { return this.Rect.Contains( point ); }
+		/// <summary>The accessible object of the element at the screen point (the nearest accessible element up from it).</summary>
+		public AccessibleObject HitTest( int x, int y )
+		{
+			Control c = this.Control;
+			if ( c == null )
+				return null;
+			Point client = c.PointToClient( new Point( x, y ) );
+			for ( UIElement e = this.ElementFromPoint( client ); e != null; e = e.parent )
+				if ( e.IsAccessibleElement && e.AccessibilityInstance != null )
+					return e.AccessibilityInstance;
+			return null;
+		}
 
-		public UIElement Navigate( AccessibleNavigation navdir ) { return this.Navigate( navdir, new Type[] { this.GetType() } ); }
+		public AccessibleObject Navigate( AccessibleNavigation navdir ) { return this.Navigate( navdir, new Type[] { this.GetType() } ); }
 
-		/// <summary>The sibling-like element of one of the types lying in the direction given, found among the parent's descendants.</summary>
-		public UIElement Navigate( AccessibleNavigation navdir, Type[] types )
+		/// <summary>The accessible object of the element of one of the types lying in the direction given.</summary>
+		public AccessibleObject Navigate( AccessibleNavigation navdir, Type[] types )
+		{
+			UIElement element = this.NavigateElement( navdir, types );
+			return element == null ? null : element.AccessibilityInstance;
+		}
+
+		/// <summary>The element of one of the types lying in the direction given, found among the control's elements.</summary>
+		public UIElement NavigateElement( AccessibleNavigation navdir, Type[] types )
 		{
 			UIElement root = this.ControlElement;
 			if ( root == null )
@@ -719,7 +735,7 @@ namespace Infragistics.Win
 			return pen;
 		}
 
-		public Size GetGlyphSize( GlyphType glyphType ) { return new Size( 13, 13 ); }
+		public static Size GetGlyphSize( GlyphType glyphType, UIElement element ) { return new Size( 13, 13 ); }
 
 		public void DrawFocusRectangle( Rectangle rect )
 		{
@@ -749,7 +765,7 @@ namespace Infragistics.Win
 				case UIElementBorderStyle.Etched:
 					{
 						Border3DStyle s3 = style == UIElementBorderStyle.Inset ? Border3DStyle.Sunken : style == UIElementBorderStyle.Raised ? Border3DStyle.Raised : style == UIElementBorderStyle.InsetSoft ? Border3DStyle.SunkenInner : style == UIElementBorderStyle.RaisedSoft ? Border3DStyle.RaisedInner : Border3DStyle.Etched;
-						ControlPaint.DrawBorder3D( g, rect, s3, (System.Windows.Forms.Border3DSide)( (int)sides & 0x80F ) );
+						ControlPaint.DrawBorder3D( g, rect, s3, sides );
 						return;
 					}
 			}

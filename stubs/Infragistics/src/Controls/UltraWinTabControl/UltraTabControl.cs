@@ -304,12 +304,17 @@ namespace Infragistics.Win.UltraWinTabControl
 
         internal UltraTabSharedControlsPage SharedControlsPageIfCreated => this.sharedControlsPage;
 
+        /// <summary>Between BeginInit and EndInit the designer code sets the control up; pages are arranged at EndInit.</summary>
+        internal bool Initializing { get; private set; }
+
         void ISupportInitialize.BeginInit()
         {
+            this.Initializing = true;
         }
 
         void ISupportInitialize.EndInit()
         {
+            this.Initializing = false;
             this.OnTabsChanged();
         }
 
@@ -544,8 +549,15 @@ namespace Infragistics.Win.UltraWinTabControl
     /// <summary>Tabs whose pages are shown below the headers.</summary>
     public class UltraTabControl : UltraTabControlBase
     {
+        private readonly Dictionary<Control, Rectangle> designedBounds = new Dictionary<Control, Rectangle>();
+        private Size designedPageSize;
+
         protected override void OnSelectionApplied()
         {
+            if (this.Initializing)
+            {
+                return;
+            }
             UltraTabPageControl selectedPage = this.SelectedTab?.TabPage;
             foreach (UltraTab tab in this.Tabs)
             {
@@ -564,12 +576,18 @@ namespace Infragistics.Win.UltraWinTabControl
                 // The shared controls move onto the page that is shown.
                 foreach (Control shared in this.SharedControlList)
                 {
+                    if (!this.designedBounds.ContainsKey(shared))
+                    {
+                        this.designedBounds[shared] = shared.Bounds;
+                        this.designedPageSize = this.SharedControlsPage.Size;
+                    }
                     if (shared.Parent != selectedPage)
                     {
                         selectedPage.Controls.Add(shared);
                     }
                     shared.BringToFront();
                 }
+                this.PlaceSharedControls(selectedPage);
                 selectedPage.Visible = true;
                 selectedPage.BringToFront();
             }
@@ -585,6 +603,24 @@ namespace Infragistics.Win.UltraWinTabControl
             if (selectedPage != null)
             {
                 selectedPage.Bounds = content;
+                this.PlaceSharedControls(selectedPage);
+            }
+        }
+
+        /// <summary>Shared controls designed in the lower half of the shared page keep their distance to the page's bottom.</summary>
+        private void PlaceSharedControls(UltraTabPageControl page)
+        {
+            foreach (KeyValuePair<Control, Rectangle> entry in this.designedBounds)
+            {
+                if (entry.Key.Parent != page)
+                {
+                    continue;
+                }
+                Rectangle designed = entry.Value;
+                int top = designed.Bottom > this.designedPageSize.Height / 2
+                    ? page.Height - (this.designedPageSize.Height - designed.Top)
+                    : designed.Top;
+                entry.Key.Location = new Point(designed.X, Math.Max(0, top));
             }
         }
     }

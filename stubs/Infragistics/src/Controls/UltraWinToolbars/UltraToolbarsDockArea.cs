@@ -20,6 +20,7 @@ namespace Infragistics.Win.UltraWinToolbars
         private const int NormalToolHeight = 23;
 
         private readonly Dictionary<string, List<Control>> toolControls = new Dictionary<string, List<Control>>();
+        private readonly System.Windows.Forms.ToolTip toolTip = new System.Windows.Forms.ToolTip();
         private UltraToolbarsManager toolbarsManager;
         private DockedPosition dockedPosition;
         private bool dirty = true;
@@ -423,6 +424,7 @@ namespace Infragistics.Win.UltraWinToolbars
             bool imageOnly = shared.DisplayStyle == ToolDisplayStyle.ImageOnlyOnToolbars;
             control.Enabled = shared.Enabled;
             control.Visible = shared.Visible;
+            this.toolTip.SetToolTip(control, shared.ToolTipText);
             view.Updating = true;
             try
             {
@@ -630,6 +632,7 @@ namespace Infragistics.Win.UltraWinToolbars
             if (disposing)
             {
                 this.toolbarsManager?.Unregister(this);
+                this.toolTip.Dispose();
             }
             base.Dispose(disposing);
         }
