@@ -621,6 +621,12 @@ namespace FENRETOR.Viewer.Common {
             }
         }
         
+        public static string ErrorViewNameInUse {
+            get {
+                return ResourceManager.GetString("ErrorViewNameInUse", resourceCulture);
+            }
+        }
+        
         public static string ErrorZoomToOpenNotInList {
             get {
                 return ResourceManager.GetString("ErrorZoomToOpenNotInList", resourceCulture);

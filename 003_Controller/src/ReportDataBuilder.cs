@@ -57,35 +57,27 @@ internal class ReportDataBuilder : ReportBase
 		//get the legend data
 		DataSet objLegendResult = _legendUserControlJoin.BuildReport(_reportWriterTemperatureJoin.missingValuesDeclined, _reportWriterTemperatureJoin.missingValuesAccepted);
 
-		// The result is a new dataset built from copies, so later changes do not reach the tables
-		// of the two source reports.
-		DataSet tempResDs = new DataSet();
+		// The result is the assessment report's data set, extended by the join tables built below
+		// in the join order of the model.
+		DataSet tempResDs = objResult;
 
 		// If either source dataset is null, the whole method returns null and nothing is cleared.
 		if (objResult != null && objLegendResult != null)
 		{
-			//copy the multi graph line into temdataset
-			tempResDs.Tables.Add(objResult.Tables[ResourceReportAssessment.TableMultiGraphJoinLineTable].Copy());
-			//change the table name
-			tempResDs.Tables[ResourceReportAssessment.TableMultiGraphJoinLineTable].TableName = ResourceReportAssessment.GraphLegendJoin;
-			//create the manual entry columns in the right format for the graph part
-			tempResDs.Tables[ResourceReportAssessment.GraphLegendJoin].Columns.Add(ResourceReportAssessment.GraphDataSetColID);
-			// These columns are added as untyped string columns on the copied line table, so the
-			// manual entry rows below can fill them.
-			tempResDs.Tables[ResourceReportAssessment.GraphLegendJoin].Columns.Add(ResourceReportAssessment.GraphDataSetColSensorID);
-			tempResDs.Tables[ResourceReportAssessment.GraphLegendJoin].Columns.Add(ResourceReportAssessment.GraphDataSetColValue);
-			tempResDs.Tables[ResourceReportAssessment.GraphLegendJoin].Columns.Add(ResourceReportAssessment.GraphDataSetColUnit);
-			tempResDs.Tables[ResourceReportAssessment.GraphLegendJoin].Columns.Add(ResourceReportAssessment.GraphDataSetColStatement);
-			tempResDs.Tables[ResourceReportAssessment.GraphLegendJoin].Columns.Add(ResourceReportAssessment.GraphDataSetColEntered_by);
+			//create the graph legend table with the manual entry columns in the right format for the graph part
+			DataTable legendJoin = tempResDs.Tables.Add(ResourceReportAssessment.GraphLegendJoin);
+			legendJoin.Columns.Add(ResourceReportAssessment.GraphDataSetColGraphIndex);
+			legendJoin.Columns.Add(ResourceReportAssessment.GraphDataSetColID);
+			legendJoin.Columns.Add(ResourceReportAssessment.GraphDataSetColSensorID);
+			legendJoin.Columns.Add(ResourceReportAssessment.GraphDataSetColValue);
+			legendJoin.Columns.Add(ResourceReportAssessment.GraphDataSetColUnit);
+			legendJoin.Columns.Add(ResourceReportAssessment.GraphDataSetColStatement);
+			legendJoin.Columns.Add(ResourceReportAssessment.GraphDataSetColEntered_by);
 
-			//copy some infos
-			tempResDs.Tables.Add(objLegendResult.Tables[ResourceReportAssessment.TableInformation].Copy());
-			tempResDs.Tables.Add(objLegendResult.Tables[ResourceReportAssessment.TableGeneral].Copy());
-			tempResDs.Tables.Add(objLegendResult.Tables[ResourceReportAssessment.TableHeaderTexts].Copy());
-			tempResDs.Tables.Add(objLegendResult.Tables[ResourceReportAssessment.TableHeaderLogos].Copy());
-			tempResDs.Tables.Add(objLegendResult.Tables[ResourceReportAssessment.TableHeaderBorders].Copy());
-			tempResDs.Tables.Add(objLegendResult.Tables[ResourceReportAssessment.TableMultiGraphJoinDetails].Copy());
-			tempResDs.Tables.Add(objLegendResult.Tables[ResourceReportAssessment.TableJoinSources].Copy());
+			//copy the join statistics, the joined files and manual entries of the legend
+			tempResDs.Tables.Add(objLegendResult.Tables["StatisticsJoin"].Copy());
+			tempResDs.Tables.Add(objLegendResult.Tables["UsedPdfInReport"].Copy());
+			tempResDs.Tables.Add(objLegendResult.Tables["UsedManEntriesInReport"].Copy());
 
 			//create a new datatable for the manual entry sections
 			DataTable dt = new DataTable(ResourceReportAssessment.GraphLegendJoinDetails);
@@ -98,29 +90,18 @@ internal class ReportDataBuilder : ReportBase
             dt.Columns.Add(ResourceReportAssessment.GraphDataSetColColor, typeof(Byte[]));
 			dt.Columns.Add(ResourceReportAssessment.GraphDataSetColSensorColorID, typeof(String));
 
-			//at this moment we assume that there is only one graph displayed in the join report
-			//so we only join the graph displayed data in the table like specified in the design-documentation
-			if (tempResDs.Tables[ResourceReportAssessment.GraphLegendJoin].Rows.Count > 0)
+			//the files are joined in the join order of the model
 			{
-				//the stop time is taken from the last graph line
-				_gstrStopTime = objResult.Tables[ResourceReportAssessment.TableMultiGraphJoinLineTable].Rows[objResult.Tables[ResourceReportAssessment.TableMultiGraphJoinLineTable].Rows.Count - 1][ResourceReportAssessment.GraphDataSetColStopTime].ToString();
-
 				foreach (int intLoggerFileIndex in _model.MultiGraphJoinOrderList)
 				{
-					// The same formatted index is the key of the graph line row looked up below,
-					// so both must use the same format and culture.
 					string _intLoggerGraphIndex = intLoggerFileIndex.ToString(ResourceReportAssessment.IndexFormat, CultureInfo.CurrentCulture);
-					
-					// The composite key is the join ID of the first information row plus the
-					// formatted index; a missing row is logged below and that logger is skipped.
-					object[] objKeyValuesMultiJoin = new object[] { tempResDs.Tables[ResourceReportAssessment.TableInformation].Rows[0][ResourceReportAssessment.GraphDataSetColJoinID], _intLoggerGraphIndex };
-					DataRow objRow = tempResDs.Tables[ResourceReportAssessment.TableMultiGraphJoinDetails].Rows.Find(objKeyValuesMultiJoin);
+					IDataPDF objRow;
 
-
-					if (objRow != null)
+					if (_model.DataPDFDictionary.TryGetValue(intLoggerFileIndex, out objRow))
 					{
-						//get the logger index from the keytable
-						Int32 intLoggerIndex = Convert.ToInt32(objRow[ResourceReportAssessment.GraphDataSetColSensorColorID].ToString());
+						Int32 intLoggerIndex = intLoggerFileIndex;
+						//the stop time is taken from the last file joined
+						_gstrStopTime = objRow.JoinEndTime.ToString(ApplicationGlobals.DateAndTimeFormat, CultureInfo.CurrentCulture);
 
 						IDataPDF ddpdf;
 						// A logger without loaded PDF data adds neither source rows, nor manual
@@ -140,26 +121,16 @@ internal class ReportDataBuilder : ReportBase
                                     // Logger rows mark the Sensor column as not applicable; manual
                                     // rows below do the reverse with FilePath and LoggerFile.
                                     dt.Rows.Add(new object[] { 
-									    objRow[ResourceReportAssessment.GraphDataSetColFilePath],//FilePath
-									    objRow[ResourceReportAssessment.GraphDataSetColLoggerFile],//LoggerFile
+									    ddpdf.FileName,//FilePath
+									    ddpdf.Description.FileName,//LoggerFile
 									    ResourceReportAssessment.NotApplicable,//Sensor
 									    sConfig.ID.ToString(CultureInfo.InvariantCulture),//SensorID
 									    ddpdf.JoinStartTime.ToString(ApplicationGlobals.DateAndTimeFormat, CultureInfo.CurrentCulture),//StartTime
 									    ddpdf.JoinEndTime.ToString(ApplicationGlobals.DateAndTimeFormat, CultureInfo.CurrentCulture),//EndTime
 									    ReportGetPictureInByte(ddpdf.GetChartColor(sConfig.ID)),//Color
-									    objRow[ResourceReportAssessment.GraphDataSetColSensorColorID]});
+									    _intLoggerGraphIndex});
                                 }
 							}
-							//move the graph line to the end so the lines follow the join order
-							DataRow objMultiGraphOldDataRow = tempResDs.Tables[ResourceReportAssessment.GraphLegendJoin].Rows.Find(_intLoggerGraphIndex);
-							//create the new row
-							DataRow objMultiGraphNewDataRow = tempResDs.Tables[ResourceReportAssessment.GraphLegendJoin].NewRow();
-							//copy the data
-							objMultiGraphNewDataRow.ItemArray = objMultiGraphOldDataRow.ItemArray;
-							//remove old line
-							tempResDs.Tables[ResourceReportAssessment.GraphLegendJoin].Rows.Remove(objMultiGraphOldDataRow);
-							//go the new line
-							tempResDs.Tables[ResourceReportAssessment.GraphLegendJoin].Rows.Add(objMultiGraphNewDataRow);
 
 							//join manual entry in this section so we are sure the next section is the correct graph section
 							int intManualIndex = intLoggerIndex + ApplicationGlobals.ManualIDOffset;
@@ -235,7 +206,7 @@ internal class ReportDataBuilder : ReportBase
 					}
 					else
 					{
-						ErrorHandler.LogInternalError(String.Format(ResourceReportAssessment.ErrorManualEntryFormat, objKeyValuesMultiJoin[1]));
+						ErrorHandler.LogInternalError(String.Format(ResourceReportAssessment.ErrorManualEntryFormat, _intLoggerGraphIndex));
 					}
 				}
 			}
@@ -258,7 +229,6 @@ internal class ReportDataBuilder : ReportBase
             }
             this._dicSensorStatus.Clear();
 
-			objResult = tempResDs;
 		}
 		else
 		{
@@ -419,8 +389,8 @@ internal class ReportDataBuilder : ReportBase
 
 		objTmpReturnValue.Add(ResourceReportAssessment.ResourceXls_EnteredBy, ResourceReportAssessment.SourceManualEntryEnteredBy);
 
-		// The stop time is set only by BuildReportDataSet; calling this first, or when no graph
-		// lines exist, stores null or the previous build's value.
+		// The stop time is set only by BuildReportDataSet; calling this first, or when no file
+		// is joined, stores null or the previous build's value.
 		objTmpReturnValue.Add(ResourceReportAssessment.ResourceXls_StopTime, _gstrStopTime);
 
 		return objTmpReturnValue;

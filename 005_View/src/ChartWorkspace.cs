@@ -316,7 +316,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
                         {
                             case AlarmModeEnum.Zone:
                             case AlarmModeEnum.Off:
-                            case AlarmModeEnum.NoAlarm:
+                            case AlarmModeEnum.Unknown:
                                 break;
                             case AlarmModeEnum.Threshold:
                                 chartHeight -= ApplicationGlobals.ReportAssessmentChartHightDetailSectionTemperatureThresholdsWithHumidity;
@@ -333,7 +333,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
                         switch (this.m_Model.GetCurrentAlarmHandlingSensor(AlarmHandlingSensorType.Temperature).AlarmMode)
                         {
                             case AlarmModeEnum.Off:
-                            case AlarmModeEnum.NoAlarm:
+                            case AlarmModeEnum.Unknown:
                                 chartHeight -= ApplicationGlobals.ReportAssessmentChartHightDetailSectionTemperatureOff;
                                 break;
                             case AlarmModeEnum.Threshold:
@@ -380,7 +380,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
                         {
                             chartHeight -= ApplicationGlobals.ReportAssessmentChartHightDetailSectionAproval;
                         }
-                        if (this.m_Model.MultiGraphSetting == MultiGraphSettingEnum.Join)
+                        if (this.m_Model.MultiGraphSetting == MultiGraphSettingEnum.JoinNow)
                         {
                             chartHeight += ApplicationGlobals.ReportAssessmentChartHightDetailSectionSourceFile;
                             chartHeight -= ApplicationGlobals.ReportAssessmentChartHightDetailSectionSourceFileJoinTitle;
@@ -480,12 +480,12 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         }
         // Lines are thin unless sensors are highlighted: one highlighted sensor gets standard
         // thickness.
-        LineThicknessSetting lineThicknessSetting = LineThicknessSetting.Thin;
+        LineThicknessSetting lineThicknessSetting = LineThicknessSetting.MakeBothYAxisLineThin;
         if (highlightSensors)
         {
             if (sensorId.HasValue)
             {
-                lineThicknessSetting = LineThicknessSetting.Standard;
+                lineThicknessSetting = LineThicknessSetting.LookAtMakeTransitLineThickSetting;
             }
         }
         // With no single sensor given, a highlighted file whose selected sensors include both
@@ -513,11 +513,11 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
             if (isTemperatureSelected && isHumiditySelected)
             {
                 this.m_MarkLineThicknessInTitles = true;
-                lineThicknessSetting = LineThicknessSetting.Thick;
+                lineThicknessSetting = LineThicknessSetting.MakeLeftYAxisLineWideForReport;
             }
             else
             {
-                lineThicknessSetting = LineThicknessSetting.Standard;
+                lineThicknessSetting = LineThicknessSetting.LookAtMakeTransitLineThickSetting;
             }
         }
 
@@ -2380,7 +2380,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         int bottom = plotArea.Bottom;
         int y = 0;
 
-        IAlarmHandlingSensorZone zone0 = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.High3);
+        IAlarmHandlingSensorZone zone0 = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneZero);
         if (zone0 != null && zone0.ZoneEnabled == ZoneEnabledEnum.Enabled && zone0.Threshold.HasValue
             && this.m_Chart.TryGetCoordForAxis(isTemperature, zone0.Threshold.Value, ref y) && top < y && bottom > y)
         {
@@ -2391,7 +2391,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
             this.DrawThresholdArrow(e, true, new Point(left, y), brush);
         }
 
-        IAlarmHandlingSensorZone zone1 = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.High2);
+        IAlarmHandlingSensorZone zone1 = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneOne);
         if (zone1 != null && zone1.ZoneEnabled == ZoneEnabledEnum.Enabled && zone1.Threshold.HasValue
             && this.m_Chart.TryGetCoordForAxis(isTemperature, zone1.Threshold.Value, ref y) && top < y && bottom > y)
         {
@@ -2402,7 +2402,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
             this.DrawThresholdArrow(e, true, new Point(left, y), brush);
         }
 
-        IAlarmHandlingSensorZone zone2 = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.High1);
+        IAlarmHandlingSensorZone zone2 = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneTwo);
         if (zone2 != null && zone2.ZoneEnabled == ZoneEnabledEnum.Enabled && zone2.Threshold.HasValue
             && this.m_Chart.TryGetCoordForAxis(isTemperature, zone2.Threshold.Value, ref y) && top < y && bottom > y)
         {
@@ -2413,7 +2413,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
             this.DrawThresholdArrow(e, true, new Point(left, y), brush);
         }
 
-        IAlarmHandlingSensorZone zone3 = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.UpperThreshold);
+        IAlarmHandlingSensorZone zone3 = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree);
         // Upper and lower thresholds are drawn without checking ZoneEnabled. A missing one is
         // logged rather than skipped silently.
         if (zone3 != null && zone3.Threshold.HasValue)
@@ -2432,7 +2432,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
             ErrorHandler.LogInternalError(DynamicProxyLoader.LookupString(28967));
         }
 
-        IAlarmHandlingSensorZone zone4 = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.LowerThreshold);
+        IAlarmHandlingSensorZone zone4 = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneFive);
         if (zone4 != null && zone4.Threshold.HasValue)
         {
             if (this.m_Chart.TryGetCoordForAxis(isTemperature, zone4.Threshold.Value, ref y) && top < y && bottom > y)
@@ -2449,7 +2449,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
             ErrorHandler.LogInternalError(DynamicProxyLoader.LookupString(29134));
         }
 
-        IAlarmHandlingSensorZone zone5 = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Low1);
+        IAlarmHandlingSensorZone zone5 = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneSix);
         if (zone5 != null && zone5.ZoneEnabled == ZoneEnabledEnum.Enabled && zone5.Threshold.HasValue
             && this.m_Chart.TryGetCoordForAxis(isTemperature, zone5.Threshold.Value, ref y) && top < y && bottom > y)
         {
@@ -2460,7 +2460,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
             this.DrawThresholdArrow(e, true, new Point(left, y), brush);
         }
 
-        IAlarmHandlingSensorZone zone6 = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Low2);
+        IAlarmHandlingSensorZone zone6 = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneSeven);
         if (zone6 != null && zone6.ZoneEnabled == ZoneEnabledEnum.Enabled && zone6.Threshold.HasValue
             && this.m_Chart.TryGetCoordForAxis(isTemperature, zone6.Threshold.Value, ref y) && top < y && bottom > y)
         {
@@ -2498,7 +2498,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         pen.DashStyle = DashStyle.Custom;
         pen.DashPattern = new float[] { 10f, 5f };
 
-        IAlarmHandlingSensorZone upperZone = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.UpperThreshold);
+        IAlarmHandlingSensorZone upperZone = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree);
         if (upperZone != null && upperZone.Threshold.HasValue)
         {
             if (this.m_Chart.TryGetCoordForAxis(isTemperature, upperZone.Threshold.Value, ref y) && top < y && bottom > y)
@@ -2512,7 +2512,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
             ErrorHandler.LogInternalError(DynamicProxyLoader.LookupString(30325));
         }
 
-        IAlarmHandlingSensorZone lowerZone = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.LowerThreshold);
+        IAlarmHandlingSensorZone lowerZone = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneFive);
         if (lowerZone == null || !lowerZone.Threshold.HasValue)
         {
             ErrorHandler.LogInternalError(DynamicProxyLoader.LookupString(30225));
@@ -2637,7 +2637,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         this.SuspendLayout();
         switch (this.m_Model.MultiGraphSetting)
         {
-            case MultiGraphSettingEnum.Join:
+            case MultiGraphSettingEnum.JoinNow:
                 this.LegendTable = ChartFactory.Create(Stage.First, this.m_Model, this.m_Controller, this);
                 this.ChartControl = ChartFactory.Create(Stage.First, this.m_Model, this.m_Controller, this.m_LegendTable, this);
                 break;
@@ -2645,7 +2645,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
                 this.LegendTable = ChartFactory.Create(Stage.Second, this.m_Model, this.m_Controller, this);
                 this.ChartControl = ChartFactory.Create(Stage.Second, this.m_Model, this.m_Controller, this.m_LegendTable, this);
                 break;
-            case MultiGraphSettingEnum.Separate:
+            case MultiGraphSettingEnum.Realtime:
             default:
                 this.LegendTable = ChartFactory.Create(Stage.First, this.m_Model, this.m_Controller, this);
                 this.ChartControl = ChartFactory.Create(Stage.First, this.m_Model, this.m_Controller, this.m_LegendTable, this);
@@ -2741,7 +2741,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         {
             this.m_Chart.RebuildSeries();
         }
-        if (this.m_Model.ThresholdMode == ThresholdModeEnum.Standard)
+        if (this.m_Model.ThresholdMode == ThresholdModeEnum.Master)
         {
             this.m_Chart.ApplyThresholdMode();
         }
@@ -2761,7 +2761,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
         this.SuspendLayout();
         this.m_LegendTable.PruneHighlights();
-        if (this.m_Model.MultiGraphSetting == MultiGraphSettingEnum.Join)
+        if (this.m_Model.MultiGraphSetting == MultiGraphSettingEnum.JoinNow)
         {
             this.m_Chart.RedrawAllSeries(1d);
         }
@@ -2783,7 +2783,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
     {
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
         this.SuspendLayout();
-        if (this.m_Model.ThresholdMode == ThresholdModeEnum.Standard)
+        if (this.m_Model.ThresholdMode == ThresholdModeEnum.Master)
         {
             this.m_Chart.ApplyThresholdMode();
         }
@@ -3088,15 +3088,15 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
     /// </summary>
     private void OnPictureBoxPaint(object sender, PaintEventArgs e)
     {
-        if (ApplicationSettingsProfile.Instance.ShowAlarmZones == ShowAlarmZonesEnum.TemperatureOnAndHumidityOnTop)
+        if (ApplicationSettingsProfile.Instance.ShowAlarmZones == ShowAlarmZonesEnum.Lines)
         {
             this.DrawTemperatureAlarmZones(e, false);
         }
-        else if (ApplicationSettingsProfile.Instance.ShowAlarmZones == ShowAlarmZonesEnum.TemperatureOnTopHumidityBackgroundVertical)
+        else if (ApplicationSettingsProfile.Instance.ShowAlarmZones == ShowAlarmZonesEnum.Fill)
         {
             this.DrawTemperatureAlarmZones(e, true);
         }
-        if (ApplicationSettingsProfile.Instance.ShowAlarmZones == ShowAlarmZonesEnum.TemperatureOnAndHumidityOnTop || ApplicationSettingsProfile.Instance.ShowAlarmZones == ShowAlarmZonesEnum.TemperatureOnTopHumidityBackgroundVertical)
+        if (ApplicationSettingsProfile.Instance.ShowAlarmZones == ShowAlarmZonesEnum.Lines || ApplicationSettingsProfile.Instance.ShowAlarmZones == ShowAlarmZonesEnum.Fill)
         {
             this.DrawHumidityAlarmZones(e);
         }

@@ -190,9 +190,9 @@ class CursorFileTableBuilder : LegendTablePanel
             if (!isShowFileForCurrentZoom) continue;
 
             string yAxisLorRDesiredString = string.Empty;
-            // Only PropertyEnum.Right puts the sensor on the right axis; every other Property
+            // Only PropertyEnum.RelativeHumidity puts the sensor on the right axis; every other Property
             // value falls to the left axis label.
-            if (PropertyEnum.Right == configurationSensor.Property) yAxisLorRDesiredString = ResourceApplication.ViewChartLegendYRight; else yAxisLorRDesiredString = ResourceApplication.ViewChartLegendYLeft;
+            if (PropertyEnum.RelativeHumidity == configurationSensor.Property) yAxisLorRDesiredString = ResourceApplication.ViewChartLegendYRight; else yAxisLorRDesiredString = ResourceApplication.ViewChartLegendYLeft;
 
             string InfoLine1 = string.Empty;
             string InfoLine2 = string.Empty;
@@ -688,7 +688,7 @@ class CursorFileTableBuilder : LegendTablePanel
 
             // The right three are hidden explicitly, so switching from True to this setting does
             // not leave the right cursor columns showing.
-            case ShowCursorSettingEnum.RawValueLeft:
+            case ShowCursorSettingEnum.One:
                 // show cursor x values
                 fileTableColumns[DynamicProxyLoader.LookupString(31069)].Hidden = false;
                 fileTableColumns[DynamicProxyLoader.LookupString(31026)].Hidden = false;
@@ -698,7 +698,7 @@ class CursorFileTableBuilder : LegendTablePanel
                 fileTableColumns[DynamicProxyLoader.LookupString(31144)].Hidden = true;
                 break;
 
-            case ShowCursorSettingEnum.True:
+            case ShowCursorSettingEnum.Two:
                 fileTableColumns[DynamicProxyLoader.LookupString(31069)].Hidden = false;
                 fileTableColumns[DynamicProxyLoader.LookupString(31026)].Hidden = false;
                 fileTableColumns[DynamicProxyLoader.LookupString(30989)].Hidden = false;

@@ -39,6 +39,11 @@ class CursorLine : IStyledItem
         set { brush = value; }
     }
 
+    event EventHandler IStyledItem.Changed { add { ValueChanged += value; } remove { ValueChanged -= value; } }
+    double? IStyledItem.Opacity { get { return Position; } set { Position = value; } }
+    Brush IStyledItem.Fill { get { return Brush; } set { Brush = value; } }
+    void IStyledItem.DrawLine(PaintEventArgs e, Point from, Point to) { Draw(e, from, to); }
+
     public void Draw(PaintEventArgs args, Point start, Point end)
     {
 

@@ -375,8 +375,8 @@ internal class DataTableView : UserControl
         int numberOfColumns = 0;
         switch (this.model.MultiGraphSetting)
         {
-            case MultiGraphSettingEnum.Individual:
-            case MultiGraphSettingEnum.Overlay:
+            case MultiGraphSettingEnum.Realtime:
+            case MultiGraphSettingEnum.JoinEdit:
                 {
                     numberOfColumns = this.SetupIndividualOverlayColumns(DataColumnKind.DateTimeColumn);
                     ChartLayout spreadsheetRowInformation;
@@ -393,7 +393,7 @@ internal class DataTableView : UserControl
 
                     break;
                 }
-            case MultiGraphSettingEnum.Join:
+            case MultiGraphSettingEnum.JoinNow:
                 {
                     this.SetupJoinColumns();
 
@@ -415,7 +415,7 @@ internal class DataTableView : UserControl
 
                     break;
                 }
-            case MultiGraphSettingEnum.TimeSpan:
+            case MultiGraphSettingEnum.Overlay:
                 {
                     numberOfColumns = this.SetupIndividualOverlayColumns(DataColumnKind.TimeSpanColumn);
                     ChartLayout spreadsheetRowInformation;
@@ -449,7 +449,7 @@ internal class DataTableView : UserControl
     private void UpdateControlState()
     {
         // Only individual graphs may use another range than all data
-        if (this.model.MultiGraphSetting != MultiGraphSettingEnum.Individual)
+        if (this.model.MultiGraphSetting != MultiGraphSettingEnum.Realtime)
         {
             this.rangeType = RangeMode.AllData;
         }
@@ -461,7 +461,7 @@ internal class DataTableView : UserControl
 
     private void EnableRadioButtons()
     {
-        if (this.model.MultiGraphSetting == MultiGraphSettingEnum.Individual)
+        if (this.model.MultiGraphSetting == MultiGraphSettingEnum.Realtime)
         {
             this.allDataRadioButton.Enabled = true;
             this.currentViewRadioButton.Enabled = true;
@@ -920,7 +920,7 @@ internal class DataTableView : UserControl
                         long offset = 0;
                         // For elapsed time, each recording is shifted so its first sample lands on
                         // the base time, then moved by its own overlay offset.
-                        if (this.model.MultiGraphSetting == MultiGraphSettingEnum.TimeSpan)
+                        if (this.model.MultiGraphSetting == MultiGraphSettingEnum.Overlay)
                         {
                             // Adjust time to 00:00:00.000 start
                             offset = startBase - currentList[0].Time.Ticks;
@@ -1058,7 +1058,7 @@ internal class DataTableView : UserControl
 
                 // Calculate timebase offset for current dataPDF
                 long joinOffset = 0;
-                if (this.model.MultiGraphSetting == MultiGraphSettingEnum.TimeSpan)
+                if (this.model.MultiGraphSetting == MultiGraphSettingEnum.Overlay)
                 {
                     // Correct for timebase difference
                     foreach (uint uniqueLotKey in rows[dataPDFID].Keys)
@@ -1843,8 +1843,8 @@ internal class DataTableView : UserControl
     {
         if (alarmHandlingSensor != null)
         {
-            if (alarmHandlingSensor.AlarmMode == AlarmModeEnum.Standard ||
-                alarmHandlingSensor.AlarmMode == AlarmModeEnum.ContinuousMeasuring)
+            if (alarmHandlingSensor.AlarmMode == AlarmModeEnum.Zones ||
+                alarmHandlingSensor.AlarmMode == AlarmModeEnum.MinMax)
             {
                 try
                 {
@@ -1892,7 +1892,7 @@ internal class DataTableView : UserControl
                     }
 
                     // ... Zone four
-                    alarmHandlingSensorZone = alarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneFour);
+                    alarmHandlingSensorZone = alarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneZero);
                     if (alarmHandlingSensorZone != null && alarmHandlingSensorZone.ZoneEnabled == ZoneEnabledEnum.Enabled && alarmHandlingSensorZone.Threshold != null)
                     {
                         this.temperatureDictionary.Add(alarmHandlingSensorZone.Threshold.Value, ApplicationSettingsProfile.Instance.AlarmZoneColors[3]);
@@ -1957,14 +1957,14 @@ internal class DataTableView : UserControl
         this.humidityDictionary = new Dictionary<double, Color>();
         if (alarmHandlingSensor != null)
         {
-            if (alarmHandlingSensor.AlarmMode == AlarmModeEnum.Standard)
+            if (alarmHandlingSensor.AlarmMode == AlarmModeEnum.Zones)
             {
                 try
                 {
                     // OBS: THIS DEPENDS ON CORRECT ENUM VALUES!
                     // Iterate over alarm handling sensor's zones...
                     // ... Zone four
-                    IAlarmHandlingSensorZone alarmHandlingSensorZone = alarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneFour);
+                    IAlarmHandlingSensorZone alarmHandlingSensorZone = alarmHandlingSensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree);
                     if (alarmHandlingSensorZone != null && alarmHandlingSensorZone.Threshold != null)
                     {
                         this.humidityDictionary.Add(alarmHandlingSensorZone.Threshold.Value, ApplicationSettingsProfile.Instance.AlarmZoneColorHumidity[0]);
@@ -2127,10 +2127,10 @@ internal class DataTableView : UserControl
                             {
                                 // Off and manual alarm modes produce no temperature colours.
                                 case AlarmModeEnum.Off:
-                                case AlarmModeEnum.Manual:
+                                case AlarmModeEnum.Unknown:
                                     break;
-                                case AlarmModeEnum.Standard:
-                                case AlarmModeEnum.ContinuousMeasuring:
+                                case AlarmModeEnum.Zones:
+                                case AlarmModeEnum.MinMax:
                                     this.HandleAlarmTemperatureLimitIsolated(alarmHandlingSensor);
                                     break;
                                 default:
@@ -2144,13 +2144,13 @@ internal class DataTableView : UserControl
                         {
                             switch (alarmHandlingSensorHumidity.AlarmMode)
                             {
-                                case AlarmModeEnum.Standard:
+                                case AlarmModeEnum.Zones:
                                     this.HandleAlarmHumidityLimitIndividual(alarmHandlingSensorHumidity);
                                     break;
                                 // Only standard mode colours humidity.
-                                case AlarmModeEnum.ContinuousMeasuring:
+                                case AlarmModeEnum.MinMax:
                                 case AlarmModeEnum.Off:
-                                case AlarmModeEnum.Manual:
+                                case AlarmModeEnum.Unknown:
                                     break;
                                 default:
                                     throw new InvalidOperationException(DynamicProxyLoader.LookupString(27210));

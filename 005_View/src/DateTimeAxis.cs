@@ -279,7 +279,7 @@ internal class DateTimeAxis : ChartControlBase
         // of a day.
         switch (ApplicationSettingsProfile.Instance.ChartXAxisGridMode)
         {
-            case ChartXAxisGridModeEnum.Automatic:
+            case ChartXAxisGridModeEnum.Automatically:
                 {
                     chart.ChartArea.AxisX.AutoMajor = true;
                     break;
@@ -289,20 +289,19 @@ internal class DateTimeAxis : ChartControlBase
                     chart.ChartArea.AxisX.UnitMajor = TimeSpan.FromDays(1).TotalDays;
                     break;
                 }
-            case ChartXAxisGridModeEnum.HalfDay:
+            case ChartXAxisGridModeEnum.TwelveHour:
                 {
                     chart.ChartArea.AxisX.UnitMajor = TimeSpan.FromDays(1).TotalDays / 2;
                     break;
                 }
-            case ChartXAxisGridModeEnum.QuarterDay:
+            case ChartXAxisGridModeEnum.SixHour:
                 {
                     chart.ChartArea.AxisX.UnitMajor = TimeSpan.FromDays(1).TotalDays / 4;
                     break;
                 }
-            case ChartXAxisGridModeEnum.EightDay:
+            case ChartXAxisGridModeEnum.ThreeHour:
                 {
-                    // Despite the mode name, this sets one eighth of a day, that is 3 hours or
-                    // 0.125.
+                    // One eighth of a day, that is 3 hours or 0.125.
                     chart.ChartArea.AxisX.UnitMajor = TimeSpan.FromDays(1).TotalDays / 8;
                     break;
                 }

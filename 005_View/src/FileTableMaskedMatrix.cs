@@ -318,8 +318,8 @@ class CursorTableBuilder : LegendTablePanel
             string LmCustomLine18 = string.Empty;
             string LmCustomLine19 = string.Empty;
 
-            // Any sensor property other than RightYAxis is listed on the left axis.
-            if (sensor.Property == PropertyEnum.RightYAxis)
+            // Any sensor property other than RelativeHumidity is listed on the left axis.
+            if (sensor.Property == PropertyEnum.RelativeHumidity)
                 m_currentYAxisState = ResourceApplication.ViewChartLegendYRight;
             else
                 m_currentYAxisState = ResourceApplication.ViewChartLegendYLeft;
@@ -777,7 +777,7 @@ class CursorTableBuilder : LegendTablePanel
                     fileTableColumns[FileDescriptionColumns.RightCursorTransitColumnName].Hidden = true;
                 }
                 break;
-            case ShowCursorSettingEnum.ValueOnly:
+            case ShowCursorSettingEnum.One:
                 {
                     fileTableColumns[FileDescriptionColumns.LeftCursorDateTimeColumnName].Hidden = false;
                     fileTableColumns[FileDescriptionColumns.LeftCursorValueColumnName].Hidden = false;
@@ -787,7 +787,7 @@ class CursorTableBuilder : LegendTablePanel
                     fileTableColumns[FileDescriptionColumns.RightCursorTransitColumnName].Hidden = true;
                 }
                 break;
-            case ShowCursorSettingEnum.DateTimeAndValue:
+            case ShowCursorSettingEnum.Two:
                 {
                     fileTableColumns[FileDescriptionColumns.LeftCursorDateTimeColumnName].Hidden = false;
                     fileTableColumns[FileDescriptionColumns.LeftCursorValueColumnName].Hidden = false;

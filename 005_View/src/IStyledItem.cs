@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Windows.Forms;
 
 /// <summary>
 /// A chart item whose opacity and fill can be set, raising Changed for observers.
@@ -11,4 +12,6 @@ internal interface IStyledItem
     double? Opacity { get; set; }
 
     Brush Fill { get; set; }
+
+    void DrawLine(PaintEventArgs e, Point from, Point to);
 }

@@ -104,7 +104,7 @@ abstract class LegendTablePanel : UserControl
         // In EditJoin mode the rows follow Model.MultiGraphJoinOrderList, so the table shows the
         // join order. In every other mode they follow the enumeration order of DataPDFDictionary,
         // and manual entries are never added.
-        if (Model.MultiGraphSetting == MultiGraphSettingEnum.EditJoin)
+        if (Model.MultiGraphSetting == MultiGraphSettingEnum.JoinNow)
         {
             foreach (var uniqueID in Model.MultiGraphJoinOrderList)
             {
@@ -462,7 +462,7 @@ abstract class LegendTablePanel : UserControl
             if (this._hiddenColumnsIfSingle.Contains(col.Key))
                 continue;
             if (this._hiddenColumnsIfMulti.Contains(col.Key) &&
-                (this.Model.MultiGraphSetting == MultiGraphSettingEnum.None || this.Model.MultiGraphSetting == MultiGraphSettingEnum.Preview))
+                (this.Model.MultiGraphSetting == MultiGraphSettingEnum.Realtime || this.Model.MultiGraphSetting == MultiGraphSettingEnum.Overlay))
                 continue;
             var hiddenColumns = ApplicationSettingsProfile.Instance.ViewLegendHiddenColumns;
             // A column missing from the settings dictionary is shown.
@@ -582,9 +582,9 @@ abstract class LegendTablePanel : UserControl
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameFileName].Width = ViewGlobals.CalcWithFromGivenWithAndString(300, ResourceApplication.LiberoFileColumnFileName, this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameFileName].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameReportTitle, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Title]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameReportTitle, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnReportTitle]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameReportTitle].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameReportTitle].Width = ViewGlobals.CalcWithFromGivenWithAndString(300, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Title], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameReportTitle].Width = ViewGlobals.CalcWithFromGivenWithAndString(300, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnReportTitle], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameReportTitle].CellActivation = Activation.NoEdit;
 
         this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameUnit, ResourceApplication.LiberoFileColumnUnit);
@@ -663,9 +663,9 @@ abstract class LegendTablePanel : UserControl
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameRightCursorTransit].CellActivation = Activation.NoEdit;
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameRightCursorTransit].Hidden = true;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameReportTitleFromReport, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.MoviewReportTitle]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameReportTitleFromReport, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnConfiguredFileName]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameReportTitleFromReport].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameReportTitleFromReport].Width = ViewGlobals.CalcWithFromGivenWithAndString(300, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.MoviewReportTitle], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameReportTitleFromReport].Width = ViewGlobals.CalcWithFromGivenWithAndString(300, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnConfiguredFileName], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameReportTitleFromReport].CellActivation = Activation.NoEdit;
 
         this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine1OrgRepNo, ResourceApplication.LiberoFileColumnOriginalRepNo);
@@ -678,298 +678,298 @@ abstract class LegendTablePanel : UserControl
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLoggerID].Width = ViewGlobals.CalcWithFromGivenWithAndString(150, ResourceApplication.LiberoFileColumnLoggerID, this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLoggerID].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine1, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Line1]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine1, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine1]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Line1], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine1], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine2, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Line2]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine2, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine2]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine2].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine2].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Line2], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine2].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine2], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine2].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine3, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Line3]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine3, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine3]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine3].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine3].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Line3], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine3].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine3], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine3].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine4, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Line4]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine4, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine4]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine4].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine4].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Line4], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine4].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine4], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine4].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine5, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Line5]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine5, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine5]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine5].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine5].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Line5], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine5].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine5], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine5].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine6, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Line6]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine6, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine6]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine6].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine6].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Line6], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine6].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine6], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine6].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine7, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Line7]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine7, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine7]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine7].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine7].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Line7], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine7].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine7], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine7].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine8, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Line8]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine8, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine8]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine8].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine8].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Line8], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine8].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine8], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine8].CellActivation = Activation.NoEdit;
 
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField1, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Field1]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField1, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField1]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Field1], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField1], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField2, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Field2]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField2, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField2]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField2].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField2].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Field2], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField2].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField2], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField2].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField3, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Field3]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField3, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField3]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField3].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField3].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Field3], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField3].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField3], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField3].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField4, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Field4]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField4, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField4]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField4].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField4].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Field4], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField4].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField4], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField4].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField5, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Field5]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField5, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField5]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField5].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField5].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Field5], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField5].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField5], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField5].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField6, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Field6]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField6, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField6]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField6].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField6].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Field6], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField6].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField6], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField6].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField7, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Field7]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField7, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField7]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField7].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField7].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Field7], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField7].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField7], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField7].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField8, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Field8]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField8, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField8]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField8].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField8].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Field8], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField8].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField8], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField8].CellActivation = Activation.NoEdit;
 
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameHiddenField1, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.HiddenLine1]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameHiddenField1, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnHiddenInfoLine1]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameHiddenField1].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameHiddenField1].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.HiddenLine1], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameHiddenField1].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnHiddenInfoLine1], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameHiddenField1].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameHiddenField2, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.HiddenLine2]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameHiddenField2, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnHiddenInfoLine2]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameHiddenField2].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameHiddenField2].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.HiddenLine2], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameHiddenField2].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnHiddenInfoLine2], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameHiddenField2].CellActivation = Activation.NoEdit;
 
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine1LMReportTitle, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMReportTitle]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine1LMReportTitle, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmReportTitle]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMReportTitle].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMReportTitle].Width = ViewGlobals.CalcWithFromGivenWithAndString(300, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMReportTitle], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMReportTitle].Width = ViewGlobals.CalcWithFromGivenWithAndString(300, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmReportTitle], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMReportTitle].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine2LMReportFileName, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMReportFileName]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine2LMReportFileName, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmConfiguredFileName]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine2LMReportFileName].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine2LMReportFileName].Width = ViewGlobals.CalcWithFromGivenWithAndString(300, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMReportFileName], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine2LMReportFileName].Width = ViewGlobals.CalcWithFromGivenWithAndString(300, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmConfiguredFileName], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine2LMReportFileName].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine1LMLine1, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMLine1]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine1LMLine1, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoLine1]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine1].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine1].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMLine1], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine1].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoLine1], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine1].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine1LMLine2, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMLine2]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine1LMLine2, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoLine2]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine2].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine2].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMLine2], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine2].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoLine2], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine2].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine1LMLine3, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMLine3]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine1LMLine3, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoLine3]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine3].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine3].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMLine3], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine3].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoLine3], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine3].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine1LMLine4, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMLine4]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine1LMLine4, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoLine4]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine4].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine4].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMLine4], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine4].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoLine4], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine4].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine1LMLine5, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMLine5]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine1LMLine5, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoLine5]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine5].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine5].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMLine5], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine5].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoLine5], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine5].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine1LMLine6, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMLine6]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine1LMLine6, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoLine6]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine6].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine6].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMLine6], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine6].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoLine6], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine6].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine1LMLine7, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMLine7]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine1LMLine7, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoLine7]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine7].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine7].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMLine7], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine7].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoLine7], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine7].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine1LMLine8, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMLine8]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLine1LMLine8, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoLine8]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine8].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine8].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMLine8], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine8].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoLine8], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLine1LMLine8].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField1LMField1, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMField1]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField1LMField1, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoField1]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField1].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField1].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMField1], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField1].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoField1], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField1].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField1LMField2, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMField2]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField1LMField2, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoField2]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField2].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField2].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMField2], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField2].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoField2], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField2].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField1LMField3, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMField3]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField1LMField3, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoField3]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField3].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField3].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMField3], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField3].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoField3], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField3].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField1LMField4, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMField4]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField1LMField4, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoField4]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField4].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField4].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMField4], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField4].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoField4], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField4].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField1LMField5, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMField5]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField1LMField5, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoField5]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField5].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField5].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMField5], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField5].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoField5], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField5].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField1LMField6, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMField6]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField1LMField6, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoField6]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField6].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField6].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMField6], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField6].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoField6], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField6].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField1LMField7, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMField7]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField1LMField7, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoField7]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField7].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField7].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMField7], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField7].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoField7], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField7].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField1LMField8, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMField8]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameField1LMField8, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoField8]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField8].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField8].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMField8], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField8].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmInfoField8], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameField1LMField8].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameHiddenField1LMHiddenField1, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMHiddenLine1]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameHiddenField1LMHiddenField1, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmHiddenInfoLine1]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameHiddenField1LMHiddenField1].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameHiddenField1LMHiddenField1].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMHiddenLine1], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameHiddenField1LMHiddenField1].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmHiddenInfoLine1], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameHiddenField1LMHiddenField1].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameHiddenField2LMHiddenField2, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMHiddenLine2]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameHiddenField2LMHiddenField2, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmHiddenInfoLine2]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameHiddenField2LMHiddenField2].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameHiddenField2LMHiddenField2].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMHiddenLine2], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameHiddenField2LMHiddenField2].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmHiddenInfoLine2], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameHiddenField2LMHiddenField2].CellActivation = Activation.NoEdit;
 
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine1, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine1]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine1, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine1]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine1].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine1].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine1], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine1].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine1], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine1].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine2, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine2]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine2, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine2]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine2].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine2].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine2], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine2].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine2], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine2].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine3, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine3]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine3, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine3]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine3].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine3].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine3], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine3].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine3], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine3].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine4, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine4]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine4, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine4]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine4].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine4].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine4], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine4].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine4], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine4].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine5, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine5]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine5, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine5]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine5].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine5].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine5], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine5].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine5], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine5].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine6, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine6]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine6, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine6]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine6].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine6].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine6], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine6].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine6], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine6].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine7, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine7]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine7, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine7]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine7].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine7].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine7], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine7].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine7], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine7].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine8, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine8]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine8, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine8]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine8].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine8].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine8], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine8].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine8], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine8].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine9, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine9]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine9, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine9]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine9].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine9].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine9], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine9].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine9], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine9].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine10, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine10]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine10, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine10]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine10].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine10].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine10], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine10].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine10], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine10].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine11, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine11]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine11, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine11]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine11].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine11].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine11], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine11].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine11], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine11].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine12, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine12]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine12, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine12]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine12].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine12].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine12], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine12].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine12], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine12].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine13, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine13]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine13, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine13]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine13].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine13].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine13], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine13].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine13], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine13].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine14, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine14]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine14, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine14]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine14].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine14].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine14], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine14].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine14], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine14].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine15, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine15]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine15, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine15]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine15].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine15].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine15], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine15].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine15], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine15].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine16, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine16]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine16, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine16]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine16].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine16].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine16], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine16].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine16], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine16].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine17, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine17]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine17, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine17]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine17].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine17].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine17], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine17].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine17], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine17].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine18, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine18]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine18, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine18]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine18].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine18].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine18], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine18].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine18], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine18].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine19, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine19]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine19, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine19]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine19].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine19].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine19], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine19].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine19], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine19].CellActivation = Activation.NoEdit;
 
-        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine20, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine20]);
+        this.Grid.DisplayLayout.Bands[0].Columns.Add(ViewGlobals.TBVColumnNameLMCustomLine20, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine20]);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine20].DataType = typeof(String);
-        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine20].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCustomLine20], this.Grid.Font);
+        this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine20].Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmCustomLine20], this.Grid.Font);
         this.Grid.DisplayLayout.Bands[0].Columns[ViewGlobals.TBVColumnNameLMCustomLine20].CellActivation = Activation.NoEdit;
         #endregion
 
@@ -1131,7 +1131,7 @@ abstract class LegendTablePanel : UserControl
             if (this._hiddenColumnsIfSingle.Contains(col.Key))
                 continue;
             if (this._hiddenColumnsIfMulti.Contains(col.Key) &&
-                (this.Model.MultiGraphSetting == MultiGraphSettingEnum.None || this.Model.MultiGraphSetting == MultiGraphSettingEnum.Preview))
+                (this.Model.MultiGraphSetting == MultiGraphSettingEnum.Realtime || this.Model.MultiGraphSetting == MultiGraphSettingEnum.Overlay))
                 continue;
             if (col.Hidden)
             {
@@ -1222,7 +1222,7 @@ abstract class LegendTablePanel : UserControl
 
     private void ButtonExpandUnexpandLegend_Click(object sender, EventArgs e)
     {
-        if (this.Model.MultiGraphSetting == MultiGraphSettingEnum.EditLSetOnly)
+        if (this.Model.MultiGraphSetting == MultiGraphSettingEnum.JoinEdit)
         {
             // Joining needs at least 2 files and at most ApplicationGlobals.MaxFilesForJoin.
             // Outside that range the mode does not change and a warning is shown.
@@ -1236,12 +1236,12 @@ abstract class LegendTablePanel : UserControl
                 ErrorHandler.ShowWarningMessage(string.Format(ResourceApplication.WarningMoreThanMaxPDFActive, ApplicationGlobals.MaxFilesForJoin));
                 return;
             }
-            this._controller.ChangeMultiGraphSetting(MultiGraphSettingEnum.EditJoin);
+            this._controller.ChangeMultiGraphSetting(MultiGraphSettingEnum.JoinNow);
             return;
         }
-        if (this.Model.MultiGraphSetting == MultiGraphSettingEnum.EditJoin)
+        if (this.Model.MultiGraphSetting == MultiGraphSettingEnum.JoinNow)
         {
-            this._controller.ChangeMultiGraphSetting(MultiGraphSettingEnum.EditLSetOnly);
+            this._controller.ChangeMultiGraphSetting(MultiGraphSettingEnum.JoinEdit);
             return;
         }
         // Only EditLSetOnly and EditJoin have a toggle target. The button is hidden in other
@@ -1330,7 +1330,7 @@ abstract class LegendTablePanel : UserControl
 
             // A row is green as the Move target only in Preview mode. If _multigraphthreeID is
             // still set in another mode, the row falls through to the later checks.
-            if (this.Model.MultiGraphSetting == MultiGraphSettingEnum.Preview && this._multigraphthreeID != null && this._multigraphthreeID == tableUniqueID)
+            if (this.Model.MultiGraphSetting == MultiGraphSettingEnum.Overlay && this._multigraphthreeID != null && this._multigraphthreeID == tableUniqueID)
             {
                 row.Cells[ViewGlobals.TBVColumnNameHighlight].ButtonAppearance.Image = ResourceApplication.fenretorVIEWER_Table_HighlightOff;
                 row.Cells[ViewGlobals.TBVColumnNameMove].ButtonAppearance.BackColor = Color.LimeGreen;
@@ -1339,7 +1339,7 @@ abstract class LegendTablePanel : UserControl
             }
             // For the start-time target the start button is white and the end button green. The
             // end-time target below uses the opposite colours.
-            if (this.Model.MultiGraphSetting == MultiGraphSettingEnum.EditLSetOnly && this._multigraphlsetID != null && this._multigraphlsetID == tableUniqueID)
+            if (this.Model.MultiGraphSetting == MultiGraphSettingEnum.JoinEdit && this._multigraphlsetID != null && this._multigraphlsetID == tableUniqueID)
             {
                 row.Cells[ViewGlobals.TBVColumnNameHighlight].ButtonAppearance.Image = ResourceApplication.fenretorVIEWER_Table_HighlightOff;
                 row.Cells[ViewGlobals.TBVColumnNameMoveStartTimeGraph].ButtonAppearance.BackColor = Color.White;
@@ -1347,7 +1347,7 @@ abstract class LegendTablePanel : UserControl
                 row.Appearance.BackColor = Color.LimeGreen;
                 continue;
             }
-            if (this.Model.MultiGraphSetting == MultiGraphSettingEnum.EditLSetOnly && this._multigraphlseteID != null && this._multigraphlseteID == tableUniqueID)
+            if (this.Model.MultiGraphSetting == MultiGraphSettingEnum.JoinEdit && this._multigraphlseteID != null && this._multigraphlseteID == tableUniqueID)
             {
                 row.Cells[ViewGlobals.TBVColumnNameHighlight].ButtonAppearance.Image = ResourceApplication.fenretorVIEWER_Table_HighlightOff;
                 row.Cells[ViewGlobals.TBVColumnNameMoveEndTimeGraph].ButtonAppearance.BackColor = Color.White;
@@ -1358,11 +1358,11 @@ abstract class LegendTablePanel : UserControl
             if (this._highlightedSeriesDict.ContainsKey(tableUniqueID) && this._highlightedSeriesDict[tableUniqueID].Contains(tableSensorID))
             {
                 row.Cells[ViewGlobals.TBVColumnNameHighlight].ButtonAppearance.Image = ResourceApplication.fenretorVIEWER_Table_HighlightOn;
-                if (this.Model.MultiGraphSetting == MultiGraphSettingEnum.Preview)
+                if (this.Model.MultiGraphSetting == MultiGraphSettingEnum.Overlay)
                 {
                     row.Cells[ViewGlobals.TBVColumnNameMove].ButtonAppearance.BackColor = Color.White;
                 }
-                else if (this.Model.MultiGraphSetting == MultiGraphSettingEnum.EditLSetOnly)
+                else if (this.Model.MultiGraphSetting == MultiGraphSettingEnum.JoinEdit)
                 {
                     row.Cells[ViewGlobals.TBVColumnNameMoveStartTimeGraph].ButtonAppearance.BackColor = Color.White;
                     row.Cells[ViewGlobals.TBVColumnNameMoveEndTimeGraph].ButtonAppearance.BackColor = Color.White;
@@ -1370,7 +1370,7 @@ abstract class LegendTablePanel : UserControl
                 row.Appearance.BackColor = ViewGlobals.SensorHighlightingBackColor;
                 continue;
             }
-            if (this.Model.MultiGraphSetting == MultiGraphSettingEnum.EditJoin &&
+            if (this.Model.MultiGraphSetting == MultiGraphSettingEnum.JoinNow &&
                 this._manualJoinedPointsUniqueID != null && this._manualJoinedPointsSensorID != null &&
                 this._manualJoinedPointsUniqueID == tableUniqueID && this._manualJoinedPointsSensorID == tableSensorID)
             {
@@ -1381,11 +1381,11 @@ abstract class LegendTablePanel : UserControl
 
             row.Cells[ViewGlobals.TBVColumnNameHighlight].ButtonAppearance.Image = ResourceApplication.fenretorVIEWER_Table_HighlightOff;
             row.Appearance.BackColor = Color.White;
-            if (this.Model.MultiGraphSetting == MultiGraphSettingEnum.Preview)
+            if (this.Model.MultiGraphSetting == MultiGraphSettingEnum.Overlay)
             {
                 row.Cells[ViewGlobals.TBVColumnNameMove].ButtonAppearance.BackColor = Color.White;
             }
-            else if (this.Model.MultiGraphSetting == MultiGraphSettingEnum.EditLSetOnly)
+            else if (this.Model.MultiGraphSetting == MultiGraphSettingEnum.JoinEdit)
             {
                 row.Cells[ViewGlobals.TBVColumnNameMoveStartTimeGraph].ButtonAppearance.BackColor = Color.White;
                 row.Cells[ViewGlobals.TBVColumnNameMoveEndTimeGraph].ButtonAppearance.BackColor = Color.White;
@@ -1591,7 +1591,7 @@ abstract class LegendTablePanel : UserControl
                 {
                     this._highlightedSeriesDict.Clear();
                     this._multigraphthreeID = cellFileID;
-                    this.ModeChanged(ChartWorkspace.InteractionState.MoveGraph);
+                    this.ModeChanged(ChartWorkspace.InteractionState.JoinMoveStart);
                 }
                 else if ((int)this._multigraphthreeID == cellFileID)
                 {
@@ -1601,7 +1601,7 @@ abstract class LegendTablePanel : UserControl
                 else
                 {
                     this._multigraphthreeID = cellFileID;
-                    this.ModeChanged(ChartWorkspace.InteractionState.MoveGraph);
+                    this.ModeChanged(ChartWorkspace.InteractionState.JoinMoveStart);
                 }
                 this.UpdateHighlighting();
                 break;
@@ -1614,7 +1614,7 @@ abstract class LegendTablePanel : UserControl
                     this._multigraphlsetID = cellFileID;
 
                     this._multigraphlseteID = null;
-                    this.ModeChanged(ChartWorkspace.InteractionState.SetStartTime);
+                    this.ModeChanged(ChartWorkspace.InteractionState.JoinStart);
                 }
                 else if ((int)this._multigraphlsetID == cellFileID)
                 {
@@ -1624,7 +1624,7 @@ abstract class LegendTablePanel : UserControl
                 else
                 {
                     this._multigraphlsetID = cellFileID;
-                    this.ModeChanged(ChartWorkspace.InteractionState.SetStartTime);
+                    this.ModeChanged(ChartWorkspace.InteractionState.JoinStart);
                 }
                 this.UpdateHighlighting();
                 break;
@@ -1637,7 +1637,7 @@ abstract class LegendTablePanel : UserControl
                     this._multigraphlseteID = cellFileID;
 
                     this._multigraphlsetID = null;
-                    this.ModeChanged(ChartWorkspace.InteractionState.SetEndTime);
+                    this.ModeChanged(ChartWorkspace.InteractionState.JoinEnd);
                 }
                 else if ((int)this._multigraphlseteID == cellFileID)
                 {
@@ -1647,7 +1647,7 @@ abstract class LegendTablePanel : UserControl
                 else
                 {
                     this._multigraphlseteID = cellFileID;
-                    this.ModeChanged(ChartWorkspace.InteractionState.SetEndTime);
+                    this.ModeChanged(ChartWorkspace.InteractionState.JoinEnd);
                 }
                 this.UpdateHighlighting();
                 break;
@@ -1684,11 +1684,11 @@ abstract class LegendTablePanel : UserControl
     {
         switch (this.Model.MultiGraphSetting)
         {
-            case MultiGraphSettingEnum.EditLSetOnly:
+            case MultiGraphSettingEnum.JoinEdit:
                 ButtonExpandUnexpandLegend.Image = ResourceApplication.elproviewer_table_joinPreview;
                 ButtonExpandUnexpandLegend.Text = ResourceApplication.ViewChartLegendTogglePreview;
                 break;
-            case MultiGraphSettingEnum.EditJoin:
+            case MultiGraphSettingEnum.JoinNow:
                 ButtonExpandUnexpandLegend.Image = ResourceApplication.elproviewer_table_joinEditing;
                 ButtonExpandUnexpandLegend.Text = ResourceApplication.ViewChartLegendToggleEditing;
                 break;
@@ -1700,13 +1700,13 @@ abstract class LegendTablePanel : UserControl
         var cols = Grid.DisplayLayout.Bands[0].Columns;
         switch (this.Model.MultiGraphSetting)
         {
-            case MultiGraphSettingEnum.EditJoin:
+            case MultiGraphSettingEnum.JoinNow:
                 cols[ViewGlobals.TBVColumnNameMove].Hidden = true;
                 cols[ViewGlobals.TBVColumnNameUp].Hidden = true;
                 cols[ViewGlobals.TBVColumnNameDown].Hidden = true;
-                // With the Interpolate setting for missing periods, the manual value and comment
+                // With the DoNotConsider setting for missing periods, the manual value and comment
                 // columns are hidden in EditJoin mode.
-                if (ApplicationSettingsProfile.Instance.CaseMissingPeriods == CaseMissingPeriods.Interpolate)
+                if (ApplicationSettingsProfile.Instance.CaseMissingPeriods == CaseMissingPeriods.DoNotConsider)
                 {
                     cols[ViewGlobals.TBVColumnNameManualValue].Hidden = true;
                     cols[ViewGlobals.TBVColumnNameCommentButton].Hidden = true;
@@ -1725,7 +1725,7 @@ abstract class LegendTablePanel : UserControl
                 ButtonExpandUnexpandLegend.Visible = true;
 
                 break;
-            case MultiGraphSettingEnum.EditLSetOnly:
+            case MultiGraphSettingEnum.JoinEdit:
                 cols[ViewGlobals.TBVColumnNameMove].Hidden = true;
                 cols[ViewGlobals.TBVColumnNameUp].Hidden = true;
                 cols[ViewGlobals.TBVColumnNameDown].Hidden = true;
@@ -1740,7 +1740,7 @@ abstract class LegendTablePanel : UserControl
                 ButtonExpandUnexpandLegend.Visible = true;
 
                 break;
-            case MultiGraphSettingEnum.Preview:
+            case MultiGraphSettingEnum.Overlay:
                 cols[ViewGlobals.TBVColumnNameMove].Hidden = false;
                 cols[ViewGlobals.TBVColumnNameUp].Hidden = true;
                 cols[ViewGlobals.TBVColumnNameDown].Hidden = true;
@@ -1775,7 +1775,7 @@ abstract class LegendTablePanel : UserControl
     {
         switch (this.Model.MultiGraphSetting)
         {
-            case MultiGraphSettingEnum.EditJoin:
+            case MultiGraphSettingEnum.JoinNow:
                 // In EditJoin mode a header click selects and does not sort, so the rows stay in
                 // the order set by the join.
                 Grid.DisplayLayout.Override.HeaderClickAction = HeaderClickAction.Select;

@@ -42,6 +42,10 @@ class LineMarker : IStyledItem
         set { gridBrush = value; }
     }
 
+    event EventHandler IStyledItem.Changed { add { ValueChanged += value; } remove { ValueChanged -= value; } }
+    double? IStyledItem.Opacity { get { return Limit; } set { Limit = value; } }
+    Brush IStyledItem.Fill { get { return LineBrush; } set { LineBrush = value; } }
+
     public void DrawLine(PaintEventArgs e, Point pointFrom, Point pointTo)
     {
         // A new Pen is created on every call and is not disposed here.

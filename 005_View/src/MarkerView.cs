@@ -125,7 +125,7 @@ class MarkerView : UserControl
                 delw.Width = ViewGlobals.CalcWithFromGivenWithAndString(60,
                                                                         ResourceApplication.ViewMarkerDelete,
                                                                         dataGrid.Font);
-                delw.Style = ColumnStyle.Button;
+                delw.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Button;
                 delw.ButtonDisplayStyle = ButtonDisplayStyle.Always;
                 delw.CellButtonAppearance.Image = ResourceApplication.fenretorVIEWER_Table_DeleteMarker;
                 delw.CellButtonAppearance.ImageHAlign = HAlign.Center;

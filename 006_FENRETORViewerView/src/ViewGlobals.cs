@@ -74,6 +74,97 @@ namespace FENRETOR.Viewer.View
         /// The minimum width of a button in a tab header bottom.
         /// </summary>
         public const int BottomTabHeaderButtonMinWith = 120;
+
+        /// <summary>
+        ///     The column keys of the legend table; the keys hidden by default are those of <see cref="ApplicationGlobals.HiddenColumnsArray" />.
+        /// </summary>
+        public const string TBVColumnNameColor = "colColor";
+        public const string TBVColumnNameCommentButton = "colCommentButton";
+        public const string TBVColumnNameDown = "colDown";
+        public const string TBVColumnNameUp = "colUp";
+        public const string TBVColumnNameMove = "colMove";
+        public const string TBVColumnNameHighlight = "colHighlightButton";
+        public const string TBVColumnNameFileName = "colFileName";
+        public const string TBVColumnNameLoggerID = "colLoggerID";
+        public const string TBVColumnNameSensorID = "colSensorID";
+        public const string TBVColumnNameUniqueID = "colUniqueID";
+        public const string TBVColumnNameUnit = "colUnit";
+        public const string TBVColumnNameManualValue = "colManualValue";
+        public const string TBVColumnNameLeftRightAxis = "colLeftRightAxis";
+        public const string TBVColumnNameLeftCursorValue = "colLeftCursorValue";
+        public const string TBVColumnNameLeftCursorTransit = "colLeftCursorTransit";
+        public const string TBVColumnNameRightCursorValue = "colRightCursorValue";
+        public const string TBVColumnNameRightCursorTransit = "colRightCursorTransit";
+        public const string TBVColumnNameMoveStartTimeGraph = "colSetST";
+        public const string TBVColumnNameMoveEndTimeGraph = "colSetET";
+        public const string TBVColumnNameMoveStartTimeReal = "colStartTime";
+        public const string TBVColumnNameMoveEndTimeReal = "colEndTime";
+        public const string TBVColumnNameReportTitle = "colReportTitle";
+        public const string TBVColumnNameReportTitleFromReport = "colReportTitleFromReport";
+        public const string TBVColumnNameLine1 = "colLine1";
+        public const string TBVColumnNameField1 = "colField1";
+        public const string TBVColumnNameLine1LMLine1 = "colLMLine1";
+        public const string TBVColumnNameField1LMField1 = "colLMField1";
+        public const string TBVColumnNameLine2 = "colLine2";
+        public const string TBVColumnNameField2 = "colField2";
+        public const string TBVColumnNameLine1LMLine2 = "colLMLine2";
+        public const string TBVColumnNameField1LMField2 = "colLMField2";
+        public const string TBVColumnNameLine3 = "colLine3";
+        public const string TBVColumnNameField3 = "colField3";
+        public const string TBVColumnNameLine1LMLine3 = "colLMLine3";
+        public const string TBVColumnNameField1LMField3 = "colLMField3";
+        public const string TBVColumnNameLine4 = "colLine4";
+        public const string TBVColumnNameField4 = "colField4";
+        public const string TBVColumnNameLine1LMLine4 = "colLMLine4";
+        public const string TBVColumnNameField1LMField4 = "colLMField4";
+        public const string TBVColumnNameLine5 = "colLine5";
+        public const string TBVColumnNameField5 = "colField5";
+        public const string TBVColumnNameLine1LMLine5 = "colLMLine5";
+        public const string TBVColumnNameField1LMField5 = "colLMField5";
+        public const string TBVColumnNameLine6 = "colLine6";
+        public const string TBVColumnNameField6 = "colField6";
+        public const string TBVColumnNameLine1LMLine6 = "colLMLine6";
+        public const string TBVColumnNameField1LMField6 = "colLMField6";
+        public const string TBVColumnNameLine7 = "colLine7";
+        public const string TBVColumnNameField7 = "colField7";
+        public const string TBVColumnNameLine1LMLine7 = "colLMLine7";
+        public const string TBVColumnNameField1LMField7 = "colLMField7";
+        public const string TBVColumnNameLine8 = "colLine8";
+        public const string TBVColumnNameField8 = "colField8";
+        public const string TBVColumnNameLine1LMLine8 = "colLMLine8";
+        public const string TBVColumnNameField1LMField8 = "colLMField8";
+        public const string TBVColumnNameLine1LMReportTitle = "colLMReportTitle";
+        public const string TBVColumnNameLine1OrgRepNo = "colOrgRepNo";
+        public const string TBVColumnNameLine2LMReportFileName = "colLMReportFileName";
+        public const string TBVColumnNameHiddenField1 = "colHiddenField1";
+        public const string TBVColumnNameHiddenField2 = "colHiddenField2";
+        public const string TBVColumnNameHiddenField1LMHiddenField1 = "colLMHiddenField1";
+        public const string TBVColumnNameHiddenField2LMHiddenField2 = "colLMHiddenField2";
+        public const string TBVColumnNameLMCustomLine1 = "colLMCustomLine1";
+        public const string TBVColumnNameLMCustomLine2 = "colLMCustomLine2";
+        public const string TBVColumnNameLMCustomLine3 = "colLMCustomLine3";
+        public const string TBVColumnNameLMCustomLine4 = "colLMCustomLine4";
+        public const string TBVColumnNameLMCustomLine5 = "colLMCustomLine5";
+        public const string TBVColumnNameLMCustomLine6 = "colLMCustomLine6";
+        public const string TBVColumnNameLMCustomLine7 = "colLMCustomLine7";
+        public const string TBVColumnNameLMCustomLine8 = "colLMCustomLine8";
+        public const string TBVColumnNameLMCustomLine9 = "colLMCustomLine9";
+        public const string TBVColumnNameLMCustomLine10 = "colLMCustomLine10";
+        public const string TBVColumnNameLMCustomLine11 = "colLMCustomLine11";
+        public const string TBVColumnNameLMCustomLine12 = "colLMCustomLine12";
+        public const string TBVColumnNameLMCustomLine13 = "colLMCustomLine13";
+        public const string TBVColumnNameLMCustomLine14 = "colLMCustomLine14";
+        public const string TBVColumnNameLMCustomLine15 = "colLMCustomLine15";
+        public const string TBVColumnNameLMCustomLine16 = "colLMCustomLine16";
+        public const string TBVColumnNameLMCustomLine17 = "colLMCustomLine17";
+        public const string TBVColumnNameLMCustomLine18 = "colLMCustomLine18";
+        public const string TBVColumnNameLMCustomLine19 = "colLMCustomLine19";
+        public const string TBVColumnNameLMCustomLine20 = "colLMCustomLine20";
+
+        /// <summary>
+        ///     The internal name of the view showing all data.
+        /// </summary>
+        public const string ZoomNameAllData = ApplicationGlobals.ZoomNameAllData;
         #endregion
 
         #region Static Fields

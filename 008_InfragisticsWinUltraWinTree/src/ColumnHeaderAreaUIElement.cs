@@ -106,10 +106,10 @@ namespace Infragistics.Win.UltraWinTree
 		/// <summary>
 		/// Overridden. Returns the border sides for the element. No sides are returned.
 		/// </summary>
-		public override Infragistics.Win.Border3DSide BorderSides
+		public override Border3DSide BorderSides
 		{
 			// No border sides are drawn for this area.
-			get { return (Infragistics.Win.Border3DSide)0; }
+			get { return (Border3DSide)0; }
 		}
 
 		/// <summary>

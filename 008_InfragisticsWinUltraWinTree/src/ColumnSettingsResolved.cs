@@ -333,6 +333,12 @@ namespace Infragistics.Win.UltraWinTree
 			return this.IsCellEnabled( cell == null ? null : cell.Node );
 		}
 
+		internal bool IsCellReadOnly( UltraTreeNode node )
+		{
+			AllowCellEdit edit = this.AllowCellEdit;
+			return edit == AllowCellEdit.ActivateOnly || edit == AllowCellEdit.ReadOnly || edit == AllowCellEdit.Disabled;
+		}
+
 		internal bool IsCellReadOnly( UltraTreeNodeCell cell )
 		{
 			AllowCellEdit edit = this.AllowCellEdit;

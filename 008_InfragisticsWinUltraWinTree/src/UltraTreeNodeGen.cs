@@ -898,7 +898,7 @@ namespace Infragistics.Win.UltraWinTree
                     this.overrideObj = new Override( this.owningControl );
 
                     // hook up the events
-                    this.overrideObj.SubObjectPropChanged  += new PropChangeEventHandler (this.SubObjectPropChangeHandler);
+                    this.overrideObj.SubObjectPropChanged  += new SubObjectPropChangeEventHandler (this.SubObjectPropChangeHandler);
                 }
                 return this.overrideObj; 
             }
@@ -909,12 +909,12 @@ namespace Infragistics.Win.UltraWinTree
                     // The handler is moved from the old override to the new one, so that property
                     // changes on a replaced override no longer reach this node.
                     if ( null != this.overrideObj )
-                        this.overrideObj.SubObjectPropChanged -= new PropChangeEventHandler(this.SubObjectPropChangeHandler);
+                        this.overrideObj.SubObjectPropChanged -= new SubObjectPropChangeEventHandler(this.SubObjectPropChangeHandler);
 
                     this.overrideObj = value;
 
                     if ( null != this.overrideObj  )
-                        this.overrideObj.SubObjectPropChanged += new PropChangeEventHandler (this.SubObjectPropChangeHandler);
+                        this.overrideObj.SubObjectPropChanged += new SubObjectPropChangeEventHandler (this.SubObjectPropChangeHandler);
 
                     base.NotifyPropChange( PropertyIds.Override );
                 }

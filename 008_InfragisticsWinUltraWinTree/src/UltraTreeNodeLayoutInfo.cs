@@ -450,18 +450,32 @@ namespace Infragistics.Win.UltraWinTree
 		}
 	}
 
-	/// <summary>Design-time editor of the tree's nodes: holds the tree while the nodes are edited.</summary>
-	internal class NodePropertyEditor : IDisposable
+	/// <summary>Design-time dialog of the tree's nodes: lists the tree's nodes, indented by level.</summary>
+	internal class NodePropertyEditor : Form
 	{
 		private UltraTree tree;
 
 		internal NodePropertyEditor( UltraTree tree )
 		{
 			this.tree = tree;
+			this.Text = "Nodes";
+			ListBox list = new ListBox();
+			list.Dock = DockStyle.Fill;
+			if ( tree != null )
+				this.AddNodes( list, tree.Nodes, 0 );
+			this.Controls.Add( list );
+		}
+
+		private void AddNodes( ListBox list, TreeNodesCollection nodes, int level )
+		{
+			foreach ( UltraTreeNode node in nodes )
+			{
+				list.Items.Add( new string( ' ', level * 2 ) + node.Text );
+				if ( node.HasNodes )
+					this.AddNodes( list, node.Nodes, level + 1 );
+			}
 		}
 
 		internal UltraTree Tree { get { return this.tree; } }
-
-		public void Dispose() { this.tree = null; }
 	}
 }

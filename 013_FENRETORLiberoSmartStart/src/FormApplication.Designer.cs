@@ -165,8 +165,8 @@ namespace FENRETOR.Libero.SmartStart
                 formPassword.Header = this.Text;
                 formPassword.PasswordInfo = ResourceApplication.ApplicationPasswordProtected;
 
-                formPassword.ShowDialog(); formPassword.Dispose(); // a dialog left undisposed breaks Mono's finalizers at exit
-                if (formPassword.DialogResult != DialogResult.OK)
+                DialogResult resultPassword = formPassword.ShowDialog(); formPassword.Dispose(); // a dialog left undisposed breaks Mono's finalizers at exit
+                if (resultPassword != DialogResult.OK)
                 {
                     System.Environment.ExitCode = 50;
                     System.Windows.Forms.Application.Exit();
@@ -1298,8 +1298,8 @@ namespace FENRETOR.Libero.SmartStart
                         formPassword.Header = ResourceApplication.DeviceID.Trim() + " " + CurrentDevice.Identification.LoggerID.ToString();
                         formPassword.PasswordInfo = ResourceApplication.DevicePasswordProtected;
 
-                        formPassword.ShowDialog(); formPassword.Dispose(); // a dialog left undisposed breaks Mono's finalizers at exit
-                        if (formPassword.DialogResult == DialogResult.OK)
+                        DialogResult resultPassword = formPassword.ShowDialog(); formPassword.Dispose(); // a dialog left undisposed breaks Mono's finalizers at exit
+                        if (resultPassword == DialogResult.OK)
                         {
                             previousUsedPassword = CurrentDevice.Identification.ConfigurationPassword;
                         }
@@ -1475,8 +1475,8 @@ namespace FENRETOR.Libero.SmartStart
                         formPassword.Header = ResourceApplication.DeviceID.Trim() + " " + CurrentDevice.Identification.LoggerID.ToString();
                         formPassword.PasswordInfo = ResourceApplication.DevicePasswordProtected;
 
-                        formPassword.ShowDialog(); formPassword.Dispose(); // a dialog left undisposed breaks Mono's finalizers at exit
-                        if (formPassword.DialogResult == DialogResult.OK)
+                        DialogResult resultPassword = formPassword.ShowDialog(); formPassword.Dispose(); // a dialog left undisposed breaks Mono's finalizers at exit
+                        if (resultPassword == DialogResult.OK)
                         {
                             previousUsedPassword = CurrentDevice.Identification.ConfigurationPassword;
                         }

@@ -33,8 +33,8 @@ namespace FENRETOR.Libero.SmartStart
             // Only a close started by the user, such as the close box or Alt+F4, asks for
             // confirmation. A close after the Cancel button was confirmed skips the second prompt.
             // Closes for other reasons, and a DialogResult set by ApplyAndExit, also pass through
-            // without a prompt.
-            if (e.CloseReason == CloseReason.UserClosing && cancelButtonClicked == false)
+            // without a prompt (Mono reports the latter as UserClosing too).
+            if (e.CloseReason == CloseReason.UserClosing && cancelButtonClicked == false && this.DialogResult != System.Windows.Forms.DialogResult.OK)
             {
                 DialogResult dialogResult = MessageBox.Show(ResourceApplication.CancelConfirmation,
                     ResourceApplication.Configuration, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -56,11 +56,11 @@ namespace FENRETOR.Libero.SmartStart
         /// <summary>
         /// Builds the dialog from ItemData for every field: the report title, info fields 1 to 8,
         /// info lines 3 to 8, hidden lines 1 and 2, and the file name. Each field's edit mode
-        /// decides which controls show. None shows only the read-only fixed box, widened to the
-        /// full row. Edit shows the fixed box plus a text box whose text is appended to the fixed
-        /// value. Overwrite moves the text box over the fixed box's place and replaces the value.
-        /// DropdownWithSelection shows the fixed box plus a combo box whose choice is appended.
-        /// DropdownOverwrite moves the combo box into the fixed box's place and replaces the value.
+        /// decides which controls show. NoAccess shows only the read-only fixed box, widened to the
+        /// full row. AddOnly shows the fixed box plus a text box whose text is appended to the fixed
+        /// value. Edit moves the text box over the fixed box's place and replaces the value.
+        /// AddDropdown shows the fixed box plus a combo box whose choice is appended.
+        /// InsertDropdown moves the combo box into the fixed box's place and replaces the value.
         /// </summary>
         private void ApplyDataToForm()
         {
@@ -123,13 +123,13 @@ namespace FENRETOR.Libero.SmartStart
                     if (LastSettings.Remember) textBoxReportTitle.Text = LastSettings.ReportTitle; //prefill textbox
                     break;
                 case SmartStartItem.EditModeType.Edit:
-                    // Overwrite places the editable box where the fixed box would be, at x 32. The
-                    // TextChanged handlers use this left position to tell Overwrite from Edit
+                    // Edit places the editable box where the fixed box would be, at x 32. The
+                    // TextChanged handlers use this left position to tell Edit from AddOnly
                     // layout.
                     textBoxReportTitle.Location = new System.Drawing.Point(32, 48);
                     textBoxReportTitle.Size = new System.Drawing.Size(560, 20);
                     textBoxReportTitle.Visible = true;
-                    // In Overwrite the whole value is typed anew, so the full 60 characters are
+                    // In Edit the whole value is typed anew, so the full 60 characters are
                     // allowed.
                     textBoxReportTitle.MaxLength = 60;
                     textBoxReportTitle.Text = ConfigurationData.Description.ReportTitle.Text; //prefill textbox
@@ -1453,7 +1453,7 @@ namespace FENRETOR.Libero.SmartStart
         /// <summary>
         /// Returns false at the first mandatory field left empty. Whitespace alone counts as empty.
         /// For dropdown modes, an entry starting with "--" also counts as empty, which lets a list
-        /// begin with a prompt entry. Fields in mode None are never checked, because they take no
+        /// begin with a prompt entry. Fields in mode NoAccess are never checked, because they take no
         /// input.
         /// </summary>
         private bool CheckMandatory()
@@ -1805,9 +1805,9 @@ namespace FENRETOR.Libero.SmartStart
         }
         /// <summary>
         /// Writes the entered values into ConfigurationData and records the raw entries in
-        /// LastSettings. Edit and DropdownWithSelection append a space and the entry to the fixed
+        /// LastSettings. AddOnly and AddDropdown append a space and the entry to the fixed
         /// value, but only if the entry is not empty. This way an empty addition leaves the fixed
-        /// value without a trailing space. Overwrite modes replace the value, even with an empty
+        /// value without a trailing space. Edit and InsertDropdown replace the value, even with an empty
         /// entry. Values written to the profile have invalid XML characters removed. LastSettings
         /// keeps the text as typed, so the form refills with what the user entered.
         /// </summary>
@@ -2239,7 +2239,7 @@ namespace FENRETOR.Libero.SmartStart
 
         /// <summary>
         /// Keeps the title within 60 characters, counting the fixed part and the joining space in
-        /// Edit mode. Text that would be too long, such as a paste, is undone.
+        /// AddOnly mode. Text that would be too long, such as a paste, is undone.
         /// </summary>
         private void textBoxReportTitle_TextChanged(object sender, EventArgs e)
         {
@@ -2250,7 +2250,7 @@ namespace FENRETOR.Libero.SmartStart
             if (ItemData.EditModeReportTitle == SmartStartItem.EditModeType.AddOnly)
                 newText = textBoxFixedReportTitle.Text + " " + textBoxReportTitle.Text;
 
-            // Example in Edit mode: a fixed title of 50 characters plus a space leaves 9
+            // Example in AddOnly mode: a fixed title of 50 characters plus a space leaves 9
             // characters for the entry.
             if (newText.Length > 60)
             {                    //anything longer than 60 chars is not valid
@@ -2310,7 +2310,7 @@ namespace FENRETOR.Libero.SmartStart
             }
 
             string newText = ((TextBox)sender).Text;
-            // Overwrite mode moves these boxes to x 32, so a box further right than 100 is in Edit
+            // Edit mode moves these boxes to x 32, so a box further right than 100 is in AddOnly
             // layout. Only then does the fixed text count toward the 80-character limit.
             if (((TextBox)sender).Location.X > 100)
                 newText = FixedContent + " " + ((TextBox)sender).Text;
@@ -2388,8 +2388,8 @@ namespace FENRETOR.Libero.SmartStart
             }
 
             string newText = ((TextBox)sender).Text;
-            // Overwrite moves odd fields to x 32 and even fields to x 352. Both fall at or below
-            // their boundary, so only Edit layout counts the fixed text and the space.
+            // Edit moves odd fields to x 32 and even fields to x 352. Both fall at or below
+            // their boundary, so only AddOnly layout counts the fixed text and the space.
             if (((TextBox)sender).Location.X > boundaryWidth)
                 newText = FixedContent + " " + ((TextBox)sender).Text;
 

@@ -100,8 +100,9 @@ namespace FENRETOR.Libero.SmartStart
         private void FormEnterPassword_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing the window by hand always reports Cancel, so a manual close never counts as
-            // a correct password.
-            if (e.CloseReason == CloseReason.UserClosing)
+            // a correct password. Mono reports the close after an accepted password (DialogResult
+            // OK) as UserClosing too, so that one is kept.
+            if (e.CloseReason == CloseReason.UserClosing && this.DialogResult != DialogResult.OK)
             {
                 this.DialogResult = DialogResult.Cancel;
             }

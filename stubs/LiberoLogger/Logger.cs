@@ -104,13 +104,16 @@ namespace LiberoLogger
 
         void Save()
         {
-            File.WriteAllLines(Path.Combine(Folder, StateFile), new[]
+            // Written aside and then put in place, so that a reader never sees half a state.
+            string state = Path.Combine(Folder, StateFile), next = state + ".new";
+            File.WriteAllLines(next, new[]
             {
                 "Model=" + Model, "LoggerType=" + LoggerType, "Firmware=" + Firmware, "LoggerId=" + LoggerId,
                 "BatteryDays=" + BatteryDays, "ClockOffset=" + ClockOffset, "ConfigurationTime=" + ConfigurationTime,
                 "ProgrammingCounter=" + ProgrammingCounter, "CalibrationDate=" + CalibrationDate,
                 "TimeZoneMinutes=" + TimeZoneMinutes, "ErrorCount=" + ErrorCount
             });
+            if (File.Exists(state)) { File.Replace(next, state, null); } else { File.Move(next, state); }
         }
 
         /// <summary>The 24 characters of the device id that follow "UID: " in edx.if.</summary>

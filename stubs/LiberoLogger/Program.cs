@@ -20,7 +20,7 @@ namespace LiberoLogger
                 Logger.Plug(args[1], wx ? "Wx" : "Cx",
                     int.Parse(Option(args, "--type", wx ? "57201" : "57105"), CultureInfo.InvariantCulture),
                     Option(args, "--firmware", wx ? "6.50" : "9.12"),
-                    long.Parse(Option(args, "--id", wx ? "20000001" : "12345678"), CultureInfo.InvariantCulture),
+                    long.Parse(Option(args, "--id", wx ? "20000042" : "12345678"), CultureInfo.InvariantCulture),
                     int.Parse(Option(args, "--battery", "400"), CultureInfo.InvariantCulture),
                     Option(args, "--password", string.Empty));
                 return 0;

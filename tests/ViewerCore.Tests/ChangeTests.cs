@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using FENRETOR.Viewer.Common;
 using Xunit;
@@ -72,6 +74,57 @@ namespace ViewerCore.Tests
 
                 v.Controller.RemoveMarker(marker.Label);
                 Assert.DoesNotContain(v.Model.GetDataMarkerList(), m => !m.Empty);
+            }
+        }
+
+        [Fact]
+        public void ViewsAreSavedRenamedAndDeleted()
+        {
+            using (Viewer v = new Viewer())
+            {
+                DateTime start = new DateTime(2026, 1, 1);
+                Assert.Equal(SaveZoomResult.Ok, v.Controller.SaveCurrentZoom("Week 1", start, start.AddDays(7), 0, 30, 0, 100, false));
+                Assert.Equal(SaveZoomResult.NameInUse, v.Controller.SaveCurrentZoom("week 1", start, start.AddDays(2), 0, 30, 0, 100, false));
+                Assert.Equal(RenameViewResult.Ok, v.Controller.RenameView("Week 1", "Arrival"));
+                Assert.Equal(new[] { "Arrival" }, v.Model.ZoomDictionary.Keys);
+
+                v.Controller.DeleteZoom("Arrival");
+
+                Assert.Empty(v.Model.ZoomDictionary);
+                Assert.Equal(new[] { DataProjectEventArgs.DataProjectChangeType.ZoomSaved, DataProjectEventArgs.DataProjectChangeType.ZoomRenamed, DataProjectEventArgs.DataProjectChangeType.ZoomRemoved },
+                    v.Changes.Where(c => c == DataProjectEventArgs.DataProjectChangeType.ZoomSaved || c == DataProjectEventArgs.DataProjectChangeType.ZoomRenamed || c == DataProjectEventArgs.DataProjectChangeType.ZoomRemoved).ToArray());
+            }
+        }
+
+        [Fact]
+        public void ChartColourOfASensorIsSet()
+        {
+            using (Viewer v = new Viewer())
+            {
+                Recording.AddTo(v, 1);
+
+                v.Controller.SetChartColor(1, 2, Color.Teal);
+
+                Assert.Equal(Color.Teal, ((IModel)v.Model).DataPDFDictionary[1].GetChartColor(2));
+                Assert.Contains(DataProjectEventArgs.DataProjectChangeType.ChartColor, v.Changes);
+            }
+        }
+
+        [Fact]
+        public void FilesAreRemovedBehindTheProgressDialog()
+        {
+            using (Viewer v = new Viewer(ErrorKind.Professional))
+            using (Dialogs dialogs = new Dialogs())
+            {
+                Recording.AddTo(v, 1);
+                Recording.AddTo(v, 2);
+
+                Dictionary<int, RemoveFileResult> removed = v.Controller.RemovePDF(new List<int> { 2, 1 });
+
+                Assert.Equal(new[] { 1, 2 }, removed.Keys.OrderBy(k => k));
+                Assert.Empty(((IModel)v.Model).DataPDFDictionary);
+                Assert.Contains(DataProjectEventArgs.DataProjectChangeType.RemoveFile, v.Changes);
+                Assert.Empty(dialogs.Seen);
             }
         }
     }

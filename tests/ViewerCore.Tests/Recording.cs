@@ -26,7 +26,7 @@ namespace ViewerCore.Tests
 
             // A file name of blanks leaves the reading to the converter's output given below.
             DataPDF pdf = new DataPDF(v.Model, " ", id, null, 0, 0);
-            Viewer.Call(pdf, "InitFromXML", File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "recording.xml")), values);
+            Viewer.Call(pdf, "InitFromXML", File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(Recording).Assembly.Location), "recording.xml")), values);
             Viewer.Set(pdf, "_joinStartTime", Viewer.Call(pdf, "CalcStartTime_Base"));
             Viewer.Set(pdf, "_joinEndTime", Viewer.Call(pdf, "CalcEndTime_Base"));
             Viewer.Set(pdf, "_joinStartTimeMin", Viewer.Call(pdf, "CalcStartTime"));
@@ -34,7 +34,9 @@ namespace ViewerCore.Tests
 
             ((System.Collections.IDictionary)Viewer.Get(v.Model, "_dataPDFDictionary")).Add(id, pdf);
             Viewer.Call(v.Model, "SetPdfSelected", id, true);
+            pdf.DataChanged += (EventHandler<DataChangedEventArgs>)Delegate.CreateDelegate(typeof(EventHandler<DataChangedEventArgs>), v.Model, "DataPDFOrManualEntry_DataChanged");
             Viewer.Call(v.Model, "SetMasterIndex", id);
+            Viewer.Call(v.Model, "SyncMultiGraphJoinOrderList");
             return pdf;
         }
     }

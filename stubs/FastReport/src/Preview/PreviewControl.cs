@@ -80,12 +80,6 @@ namespace FastReport.Preview
             }
         }
 
-        /// <summary>Index of the page shown, 0-based.</summary>
-        internal int PageIndex
-        {
-            get { return this.pageView.PageIndex; }
-        }
-
         private int PageCount
         {
             get { return this.report == null ? 0 : this.report.PreparedPages.Count; }

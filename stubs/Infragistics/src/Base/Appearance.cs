@@ -91,6 +91,7 @@ namespace Infragistics.Win
 		public DefaultableBoolean Strikeout { get { return this.strikeout; } set { this.strikeout = value; } }
 		public string Name { get { return this.name; } set { this.name = value; } }
 		public float SizeInPoints { get { return this.sizeInPoints; } set { this.sizeInPoints = value; } }
+		public string BoldAsString { get { return this.bold.ToString(); } set { this.bold = (DefaultableBoolean)Enum.Parse( typeof( DefaultableBoolean ), value ); } }
 
 		public bool ShouldSerialize()
 		{
@@ -132,6 +133,14 @@ namespace Infragistics.Win
 		public void Reset() { this.bold = this.italic = this.underline = this.strikeout = 0; this.name = null; this.sizeInPoints = 0; }
 	}
 
+	/// <summary>Margins of a stretched background image that keep their size.</summary>
+	[Serializable]
+	public struct ImageBackgroundStretchMargins
+	{
+		public ImageBackgroundStretchMargins( int left, int top, int right, int bottom ) { this.Left = left; this.Top = top; this.Right = right; this.Bottom = bottom; }
+		public int Left, Top, Right, Bottom;
+	}
+
 	/// <summary>Resolved appearance values of one element, with a bit per value that has been set.</summary>
 	public struct AppearanceData
 	{
@@ -143,7 +152,7 @@ namespace Infragistics.Win
 		private HAlign imageHAlign, textHAlign;
 		private VAlign imageVAlign, textVAlign;
 		private FontData fontData;
-		private Alpha alphaLevelAlpha, borderAlpha, foregroundAlpha, imageAlpha, backColorAlpha, themedElementAlpha, imageBackgroundAlpha;
+		private Alpha borderAlpha, foregroundAlpha, imageAlpha, backColorAlpha, themedElementAlpha, imageBackgroundAlpha;
 		private short alphaLevel;
 		private DefaultableBoolean hostRightToLeft;
 		private TextTrimming textTrimming;
@@ -170,7 +179,6 @@ namespace Infragistics.Win
 		public HAlign TextHAlign { get { return this.textHAlign; } set { this.textHAlign = value; this.Set( AppearancePropFlags.TextHAlign ); } }
 		public VAlign TextVAlign { get { return this.textVAlign; } set { this.textVAlign = value; this.Set( AppearancePropFlags.TextVAlign ); } }
 		public TextTrimming TextTrimming { get { return this.textTrimming; } set { this.textTrimming = value; this.Set( AppearancePropFlags.TextTrimming ); } }
-		public Alpha AlphaLevelMode { get { return this.alphaLevelAlpha; } }
 		public short AlphaLevel { get { return this.alphaLevel; } set { this.alphaLevel = value; this.Set( AppearancePropFlags.AlphaLevel ); } }
 		public Alpha BorderAlpha { get { return this.borderAlpha; } set { this.borderAlpha = value; this.Set( AppearancePropFlags.BorderAlpha ); } }
 		public Alpha ForegroundAlpha { get { return this.foregroundAlpha; } set { this.foregroundAlpha = value; this.Set( AppearancePropFlags.ForegroundAlpha ); } }
@@ -191,6 +199,17 @@ namespace Infragistics.Win
 		}
 
 		public bool HasFontData { get { return this.fontData != null && this.fontData.ShouldSerialize(); } }
+
+		internal AppearanceData CloneData()
+		{
+			AppearanceData copy = this;
+			if ( this.fontData != null )
+			{
+				copy.fontData = new FontData();
+				this.fontData.MergeInto( copy.fontData );
+			}
+			return copy;
+		}
 
 		public Font CreateFont( Font baseFont )
 		{
@@ -282,6 +301,8 @@ namespace Infragistics.Win
 		private ImageBackgroundOrigin imageBackgroundOrigin;
 		private System.Windows.Forms.Cursor cursor;
 		private UIElementBorderStyle borderStyle;
+		private GradientAlignment backGradientAlignment;
+		private ImageBackgroundStretchMargins stretchMargins;
 
 		public Appearance() { }
 		public Appearance( string key ) : base( key ) { }
@@ -347,6 +368,20 @@ namespace Infragistics.Win
 		public System.Windows.Forms.Cursor Cursor { get { return this.cursor; } set { this.cursor = value; this.Changed( AppearancePropIds.Cursor ); } }
 		public UIElementBorderStyle BorderStyle { get { return this.borderStyle; } set { this.borderStyle = value; this.Changed( AppearancePropIds.Appearance ); } }
 		public Image BackgroundImage { get { return this.ImageBackground; } set { this.ImageBackground = value; } }
+		public Alpha BackColorAlpha { get { return this.data.BackColorAlpha; } set { this.data.BackColorAlpha = value; this.Changed( AppearancePropIds.AlphaLevel ); } }
+		public Alpha ThemedElementAlpha { get { return this.data.ThemedElementAlpha; } set { this.data.ThemedElementAlpha = value; this.Changed( AppearancePropIds.AlphaLevel ); } }
+		public GradientAlignment BackGradientAlignment { get { return this.backGradientAlignment; } set { this.backGradientAlignment = value; this.Changed( AppearancePropIds.BackGradientStyle ); } }
+		public ImageBackgroundStretchMargins ImageBackgroundStretchMargins { get { return this.stretchMargins; } set { this.stretchMargins = value; this.Changed( AppearancePropIds.ImageBackground ); } }
+		public string TextHAlignAsString { get { return this.TextHAlign.ToString(); } set { this.TextHAlign = (HAlign)Enum.Parse( typeof( HAlign ), value ); } }
+		/// <summary>Names the sub-objects (such as "FontData|") whose resources the designer applies; kept as given.</summary>
+		public string ForceApplyResources { get; set; }
+
+		public object Clone()
+		{
+			Appearance copy = (Appearance)this.MemberwiseClone();
+			copy.data = this.data.CloneData();
+			return copy;
+		}
 
 		public override FontData FontData
 		{
@@ -419,8 +454,6 @@ namespace Infragistics.Win
 		}
 
 		public void Initialize( IImageListProvider imageListProvider ) { this.imageListProvider = imageListProvider; }
-
-		public IImageListProvider ImageListProvider { get { return this.imageListProvider; } }
 
 		public override bool IsReadOnly { get { return false; } }
 

@@ -35,7 +35,6 @@ namespace Infragistics.Win
 		private IUltraControl ultraControl;
 		private UIElement lastElementEntered;
 		private UIElement captureElement;
-		private ISelectableItem mouseDownItem;
 		private ISelectionManager mouseDownManager;
 
 		protected ControlUIElementBase( Control control, IUltraControl ultraControl ) : base( null )
@@ -91,13 +90,11 @@ namespace Infragistics.Win
 			return false;
 		}
 
-		public bool GetGlyphInfoInternal( GlyphType glyphType, out GlyphInfoBase glyphInfo ) { return this.GetGlyphInfo( glyphType, out glyphInfo ); }
-
 		protected virtual void InternalSetElementsChanged() { this.DirtyChildElements( true ); }
 
-		public void SetElementsChanged() { this.InternalSetElementsChanged(); }
-
 		/// <summary>The adjustable element (for example a column edge) under the point, if any.</summary>
+		public UIElement AdjustableElementFromPoint( Point point ) { return this.AdjustableElementFromPoint( point, UIElementInputType.MouseDown ); }
+
 		public UIElement AdjustableElementFromPoint( Point point, UIElementInputType inputType )
 		{
 			for ( UIElement e = this.ElementFromPoint( point ); e != null; e = e.Parent )
@@ -128,8 +125,8 @@ namespace Infragistics.Win
 			{
 				if ( !mappings.IsActionAllowed( mapping.ActionCode, state ) )
 					continue;
-				if ( this.PerformKeyAction( mapping.ActionCode, e.Shift, e.Control ) || true )
-					performed = true;
+				this.PerformKeyAction( mapping.ActionCode, e.Shift, e.Control );
+				performed = true;
 			}
 			return performed;
 		}
@@ -267,7 +264,6 @@ namespace Infragistics.Win
 				return;
 			if ( strategy.OnMouseDown( item, shift, ctrl, ref info ) )
 			{
-				this.mouseDownItem = item;
 				this.mouseDownManager = manager;
 			}
 		}
@@ -291,7 +287,6 @@ namespace Infragistics.Win
 			{
 				ISelectionManager manager = this.mouseDownManager;
 				this.mouseDownManager = null;
-				this.mouseDownItem = null;
 				MouseMessageInfo info = new MouseMessageInfo( e );
 				manager.OnMouseUp( ref info );
 			}

@@ -237,8 +237,6 @@ namespace Infragistics.Win
 
 		protected EmbeddableEditorBase( EmbeddableEditorOwnerBase defaultOwner ) { this.defaultOwner = defaultOwner; }
 
-		public EmbeddableEditorOwnerBase DefaultOwner { get { return this.defaultOwner; } }
-
 		public bool Disposed { get { return this.disposed; } }
 
 		public virtual void Dispose()
@@ -336,6 +334,14 @@ namespace Infragistics.Win
 		}
 
 		/// <summary>The size the value needs: its text measured with the owner control's font.</summary>
+		public Size GetSize( EmbeddableEditorOwnerBase owner, object ownerContext, bool valueOnly, bool includeBorders, bool includeEditElements, int maxWidth )
+		{
+			Size size = this.GetSize( owner, ownerContext, valueOnly, includeBorders, includeEditElements );
+			if ( maxWidth > 0 && size.Width > maxWidth )
+				size.Width = maxWidth;
+			return size;
+		}
+
 		public virtual Size GetSize( EmbeddableEditorOwnerBase owner, object ownerContext, bool valueOnly, bool includeBorders, bool includeEditElements )
 		{
 			Control c = owner == null ? null : owner.GetControl( ownerContext );

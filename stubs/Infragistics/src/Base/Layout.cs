@@ -129,16 +129,11 @@ namespace Infragistics.Win.Layout
 	public class GridBagLayoutItemDimensionsCollection
 	{
 		private Hashtable table = new Hashtable();
-		private int[] columnWidths = new int[ 0 ];
-		private int[] rowHeights = new int[ 0 ];
 
 		internal void Set( ILayoutItem item, GridBagLayoutItemDimensions dims ) { this.table[ item ] = dims; }
-		internal void SetGrid( int[] widths, int[] heights ) { this.columnWidths = widths; this.rowHeights = heights; }
 
 		public bool Exists( ILayoutItem item ) { return item != null && this.table.ContainsKey( item ); }
 		public GridBagLayoutItemDimensions this[ ILayoutItem item ] { get { return (GridBagLayoutItemDimensions)this.table[ item ]; } }
-		public int[] ColumnWidths { get { return this.columnWidths; } }
-		public int[] RowHeights { get { return this.rowHeights; } }
 	}
 
 	/// <summary>
@@ -256,11 +251,6 @@ namespace Infragistics.Win.Layout
 			return new Size( Sum( widths ), Sum( heights ) );
 		}
 
-		public Size CalculateMinimumSize( ILayoutContainer container, object containerContext )
-		{
-			return this.CalculatePreferredSize( container, containerContext );
-		}
-
 		/// <summary>Computes the rectangle of each item within the container's bounds.</summary>
 		public GridBagLayoutItemDimensionsCollection GetLayoutItemDimensions( ILayoutContainer container, object containerContext )
 		{
@@ -278,7 +268,6 @@ namespace Infragistics.Win.Layout
 			ys[ 0 ] = bounds.Y;
 			for ( int i = 0; i < heights.Length; i++ ) ys[ i + 1 ] = ys[ i ] + heights[ i ];
 			GridBagLayoutItemDimensionsCollection result = new GridBagLayoutItemDimensionsCollection();
-			result.SetGrid( widths, heights );
 			foreach ( Placed p in placed )
 			{
 				Rectangle r = Rectangle.FromLTRB( xs[ p.X ], ys[ p.Y ], xs[ p.X + p.SX ], ys[ p.Y + p.SY ] );

@@ -45,7 +45,6 @@ namespace Infragistics.Shared
 			this.minorVersion = minorVersion;
 		}
 
-		public string RegistryPath { get { return this.registryPath; } }
 	}
 
 	[AttributeUsage( AttributeTargets.Class )]

@@ -213,7 +213,6 @@ namespace Infragistics.Win
 		public ToolTip( Control owner ) { this.owner = owner; }
 
 		public string ToolTipText { get; set; }
-		public Image ToolTipImage_Custom { get; set; }
 		public Image CustomToolTipImage { get; set; }
 		public ToolTipImage ToolTipImage { get; set; }
 		public ToolTipBorderStyle BorderStyle { get; set; }
@@ -353,6 +352,11 @@ namespace Infragistics.Win.UltraMessageBox
 		public static DialogResult Show( string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon )
 		{
 			return MessageBox.Show( text, caption, buttons, icon );
+		}
+
+		public static DialogResult Show( IWin32Window owner, string text, string caption, MessageBoxButtons buttons )
+		{
+			return MessageBox.Show( owner, text, caption, buttons );
 		}
 
 		public static DialogResult Show( IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon )

@@ -589,7 +589,6 @@ namespace Infragistics.Shared
 			return this.customized.TryGetValue( name, out value ) ? value : null;
 		}
 
-		public void ResetAllCustomizedStrings() { this.customized.Clear(); }
 	}
 
 	[AttributeUsage( AttributeTargets.Class, AllowMultiple = true )]
@@ -604,8 +603,12 @@ namespace Infragistics.Shared
 			this.pageTypeName = pageTypeName;
 		}
 
+		public UltraPropertyPageAttribute( string tabCaption, Type pageType )
+			: this( tabCaption, pageType == null ? null : pageType.AssemblyQualifiedName )
+		{
+		}
+
 		public virtual string TabCaption { get { return this.tabCaption; } }
-		public string PageTypeName { get { return this.pageTypeName; } }
 	}
 
 	/// <summary>Design-time "About" editor placeholder type named by an Editor attribute.</summary>

@@ -67,7 +67,8 @@ namespace Infragistics.Win
 
 	public abstract class GlyphInfoBase
 	{
-		public abstract Size DefaultGlyphSize { get; }
+		/// <summary>The size of a check box or option button glyph.</summary>
+		public static Size DefaultGlyphSize { get { return new Size( 13, 13 ); } }
 	}
 
 	public interface IInkProvider
@@ -154,7 +155,13 @@ namespace Infragistics.Win
 		public object PrimaryContext
 		{
 			get { return this.primaryContext; }
-			set { this.primaryContext = value; }
+			set
+			{
+				if ( this.primaryContext == value )
+					return;
+				this.primaryContext = value;
+				this.childElementsDirty = true;
+			}
 		}
 
 		public virtual Rectangle Rect
@@ -205,10 +212,15 @@ namespace Infragistics.Win
 
 		public virtual Region Region { get { return null; } }
 
+		private bool disabled;
+
 		public virtual bool Enabled
 		{
+			set { this.disabled = !value; }
 			get
 			{
+				if ( this.disabled )
+					return false;
 				if ( this.parent != null )
 					return this.parent.Enabled;
 				Control c = this.Control;
@@ -294,6 +306,11 @@ namespace Infragistics.Win
 			{
 				this.childElementsDirty = false;
 				this.PositionChildElements();
+				// Reused children may now stand for other items or places: they lay themselves out again.
+				if ( this.childElementsCollection != null )
+					foreach ( UIElement child in this.childElementsCollection )
+						if ( child != null )
+							child.childElementsDirty = true;
 			}
 			if ( recursive && this.childElementsCollection != null )
 			{
@@ -319,6 +336,9 @@ namespace Infragistics.Win
 				return this.primaryContext;
 			if ( checkParentElementContexts && this.parent != null )
 				return this.parent.GetContext( type, true );
+			Control control = this.Control;
+			if ( checkParentElementContexts && control != null && type.IsInstanceOfType( control ) )
+				return control;
 			return null;
 		}
 
@@ -735,7 +755,9 @@ namespace Infragistics.Win
 			return pen;
 		}
 
-		public static Size GetGlyphSize( GlyphType glyphType, UIElement element ) { return new Size( 13, 13 ); }
+		public static Size GetGlyphSize( GlyphType glyphType, UIElement element ) { return GlyphInfoBase.DefaultGlyphSize; }
+
+		public static Size GetGlyphSize( GlyphType glyphType, GlyphInfoBase checkBoxInfo, GlyphInfoBase radioInfo, UIElement element ) { return GlyphInfoBase.DefaultGlyphSize; }
 
 		public void DrawFocusRectangle( Rectangle rect )
 		{

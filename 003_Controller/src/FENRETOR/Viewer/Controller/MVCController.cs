@@ -240,11 +240,10 @@ namespace FENRETOR.Viewer.Controller
             // result, and it is read only after the modal dialog returns.
             _removeFilesResult = new Dictionary<int, RemoveFileResult>();
 
-            // Unlike the other operations, the worker is started before the dialog is created.
-            // CloseFormProgress may then run against the previous dialog instance if the worker
-            // completes first.
-            backgroundWorkerRemovePDF.RunWorkerAsync(pdfIdsToRemove);
+            // As for the other operations, the dialog exists before the worker starts, so the
+            // worker's completion closes this dialog.
             _dlg_progress = new FormProgress(backgroundWorkerRemovePDF, ResourceApplication.FormProgressOperationNameRemovePDF);
+            backgroundWorkerRemovePDF.RunWorkerAsync(pdfIdsToRemove);
             _dlg_progress.ShowDialog();
             return _removeFilesResult;
         }

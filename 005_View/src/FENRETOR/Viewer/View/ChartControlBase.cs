@@ -359,7 +359,7 @@ namespace FENRETOR.Viewer.View
                             // In join mode only the samples inside the recording's join start and
                             // end window are taken. In the other modes the whole recording is
                             // taken in the current time zone.
-                            if (model.MultiGraphSetting == MultiGraphSettingEnum.OriginalOffset)
+                            if (model.MultiGraphSetting == MultiGraphSettingEnum.JoinNow)
                             {
                                 dataMeasuringPoint = sdb.GetDataPointListCurrentTimeZone(model, dataPDF.JoinStartTime, dataPDF.JoinEndTime);
                             }
@@ -377,7 +377,7 @@ namespace FENRETOR.Viewer.View
                     {
                         if (sdb.ID == stateSensorID.Value)
                         {
-                            if (model.MultiGraphSetting == MultiGraphSettingEnum.OriginalOffset)
+                            if (model.MultiGraphSetting == MultiGraphSettingEnum.JoinNow)
                             {
                                 stateList = sdb.GetDataPointListCurrentTimeZone(model, dataPDF.JoinStartTime, dataPDF.JoinEndTime);
                             }
@@ -402,7 +402,7 @@ namespace FENRETOR.Viewer.View
 
                 // The join order records each recording once, in the order it was first drawn.
                 // RedrawAllSeries later replays this order.
-                if (model.MultiGraphSetting == MultiGraphSettingEnum.OriginalOffset)
+                if (model.MultiGraphSetting == MultiGraphSettingEnum.JoinNow)
                 {
                     if (!model.MultiGraphJoinOrderList.Contains(dataPDF.UniqueID))
                     {
@@ -418,7 +418,7 @@ namespace FENRETOR.Viewer.View
                 // In join (original offset) mode this looks for the series whose last X lies
                 // furthest right, taking the last series of each group. If both ends are equal,
                 // the left-axis series is taken.
-                if (model.MultiGraphSetting == MultiGraphSettingEnum.OriginalOffset)
+                if (model.MultiGraphSetting == MultiGraphSettingEnum.JoinNow)
                 {
                     ChartDataSeries leftSeries_1 = null;
 
@@ -567,12 +567,12 @@ namespace FENRETOR.Viewer.View
 
             transitSerie.SymbolStyle.Shape = SymbolShapeEnum.None;
 
-            // Hover makes the transit line thick only for a temperature sensor. Default makes it
+            // MakeLeftYAxisLineWideForReport makes the transit line thick only for a temperature sensor. LookAtMakeTransitLineThickSetting makes it
             // thick only when the transit setting is on. All widths are multiplied by the factor
             // and truncated.
             switch (thicknessOption)
             {
-                case LineThicknessSetting.Hover:
+                case LineThicknessSetting.MakeLeftYAxisLineWideForReport:
                     foreach (IConfigurationSensor port in dataPDF.Configuration.ConfigurationSensorList)
                     {
                         if (port.ID == measuringPointSensorID)
@@ -589,10 +589,10 @@ namespace FENRETOR.Viewer.View
                         }
                     }
                     break;
-                case LineThicknessSetting.Selected:
+                case LineThicknessSetting.MakeBothYAxisLineThin:
                     transitSerie.LineStyle.Thickness = (int)(ApplicationSettingsProfile.Instance.ThinLineWidthView * _factorPDL);
                     break;
-                case LineThicknessSetting.Default:
+                case LineThicknessSetting.LookAtMakeTransitLineThickSetting:
                     if (ApplicationSettingsProfile.Instance.MakeTransitLineThick)
                     {
                         transitSerie.LineStyle.Thickness = (int)(ApplicationSettingsProfile.Instance.ThickLineWidthView * _factorPDL);
@@ -627,13 +627,13 @@ namespace FENRETOR.Viewer.View
 
             switch (thicknessOption)
             {
-                case LineThicknessSetting.Hover:
+                case LineThicknessSetting.MakeLeftYAxisLineWideForReport:
                     serie.LineStyle.Thickness = (int)(ApplicationSettingsProfile.Instance.ThickLineWidthReport * _factorPDL);
                     break;
-                case LineThicknessSetting.Selected:
+                case LineThicknessSetting.MakeBothYAxisLineThin:
                     serie.LineStyle.Thickness = (int)(ApplicationSettingsProfile.Instance.ThinLineWidthView * _factorPDL);
                     break;
-                case LineThicknessSetting.Default:
+                case LineThicknessSetting.LookAtMakeTransitLineThickSetting:
                     serie.LineStyle.Thickness = (int)(ApplicationSettingsProfile.Instance.ThinLineWidthView * _factorPDL);
                     break;
                 default:
@@ -664,7 +664,7 @@ namespace FENRETOR.Viewer.View
 
             // Only synchronous mode shifts the time axis. In the other modes the delay stays zero
             // and the samples are drawn at their recorded times.
-            if (model.MultiGraphSetting == MultiGraphSettingEnum.Synchronous)
+            if (model.MultiGraphSetting == MultiGraphSettingEnum.Overlay)
             {
                 if (dataPDF.UniqueID != model.MasterIndex)
                 {
@@ -1221,11 +1221,11 @@ namespace FENRETOR.Viewer.View
                 case AlarmModeEnum.SingleLevel:
                     switch (ApplicationSettingsProfile.Instance.ShowAlarmZones)
                     {
-                        case ShowAlarmZonesEnum.Always:
+                        case ShowAlarmZonesEnum.Fill:
                             DrawAlarmZones(sensor, true);
                             return;
-                        case ShowAlarmZonesEnum.Never:
-                        case ShowAlarmZonesEnum.OnViolation:
+                        case ShowAlarmZonesEnum.None:
+                        case ShowAlarmZonesEnum.Lines:
                             ClearAlarmZones();
                             return;
                         default:
@@ -1234,17 +1234,17 @@ namespace FENRETOR.Viewer.View
                 case AlarmModeEnum.MultiLevel:
                     switch (ApplicationSettingsProfile.Instance.ShowAlarmZones)
                     {
-                        case ShowAlarmZonesEnum.Always:
+                        case ShowAlarmZonesEnum.Fill:
                             DrawAlarmZones(sensor, true);
                             return;
-                        case ShowAlarmZonesEnum.Never:
-                        case ShowAlarmZonesEnum.OnViolation:
+                        case ShowAlarmZonesEnum.None:
+                        case ShowAlarmZonesEnum.Lines:
                             ClearAlarmZones();
                             return;
                         default:
                             throw new InvalidOperationException(ResourceViewer.Strings.SwitchExpressionValueIsInvalid);
                     }
-                case AlarmModeEnum.NoAlarm:
+                case AlarmModeEnum.Off:
                     ClearAlarmZones();
                     return;
                 case AlarmModeEnum.Unknown:
@@ -1270,7 +1270,7 @@ namespace FENRETOR.Viewer.View
             // +1000 as its top.
             bool isFirst = true;
 
-            IAlarmHandlingSensorZone high3 = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.High3);
+            IAlarmHandlingSensorZone high3 = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneZero);
             if (high3 != null && high3.ZoneEnabled == ZoneEnabledEnum.Enabled && high3.Threshold.HasValue)
             {
                 isFirst = false;
@@ -1294,7 +1294,7 @@ namespace FENRETOR.Viewer.View
                 zoneHigh3.Visible = true;
             }
 
-            IAlarmHandlingSensorZone high2 = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.High2);
+            IAlarmHandlingSensorZone high2 = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneOne);
             if (high2 != null && high2.ZoneEnabled == ZoneEnabledEnum.Enabled && high2.Threshold.HasValue)
             {
                 zoneHigh2 = chart.ChartArea.PlotArea.AlarmZones.AddNewZone();
@@ -1321,7 +1321,7 @@ namespace FENRETOR.Viewer.View
                 zoneHigh2.Visible = true;
             }
 
-            IAlarmHandlingSensorZone high1 = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.High1);
+            IAlarmHandlingSensorZone high1 = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneTwo);
             if (high1 != null && high1.ZoneEnabled == ZoneEnabledEnum.Enabled && high1.Threshold.HasValue)
             {
                 zoneHigh1 = chart.ChartArea.PlotArea.AlarmZones.AddNewZone();
@@ -1348,7 +1348,7 @@ namespace FENRETOR.Viewer.View
                 zoneHigh1.Visible = true;
             }
 
-            IAlarmHandlingSensorZone upperLimit = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.UpperLimit);
+            IAlarmHandlingSensorZone upperLimit = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree);
             // The upper-limit band does not check the enabled flag, only whether a threshold is
             // present. A missing threshold is logged.
             if (upperLimit != null && upperLimit.Threshold.HasValue)
@@ -1381,7 +1381,7 @@ namespace FENRETOR.Viewer.View
                 ErrorHandler.LogInternalError(DynamicProxyLoader.LookupString(26518));
             }
 
-            IAlarmHandlingSensorZone lowerLimit = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.LowerLimit);
+            IAlarmHandlingSensorZone lowerLimit = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneFive);
             // The band between the limits needs both the upper and the lower threshold.
             if (upperLimit != null && upperLimit.Threshold.HasValue && lowerLimit != null && lowerLimit.Threshold.HasValue)
             {
@@ -1405,7 +1405,7 @@ namespace FENRETOR.Viewer.View
                 ErrorHandler.LogInternalError(DynamicProxyLoader.LookupString(25655));
             }
 
-            IAlarmHandlingSensorZone low1 = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Low1);
+            IAlarmHandlingSensorZone low1 = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneSix);
             if (lowerLimit != null && lowerLimit.Threshold.HasValue)
             {
                 AlarmZone zoneLow1 = chart.ChartArea.PlotArea.AlarmZones.AddNewZone();
@@ -1432,7 +1432,7 @@ namespace FENRETOR.Viewer.View
                 zoneLow1.Visible = true;
             }
 
-            IAlarmHandlingSensorZone low2 = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.Low2);
+            IAlarmHandlingSensorZone low2 = sensor.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneSeven);
             if (low1 != null && low1.ZoneEnabled == ZoneEnabledEnum.Enabled && low1.Threshold.HasValue)
             {
                 AlarmZone zoneLow2 = chart.ChartArea.PlotArea.AlarmZones.AddNewZone();
@@ -1656,7 +1656,7 @@ namespace FENRETOR.Viewer.View
             chart.ChartGroups.Group0.ChartData.SeriesList.Clear();
             chart.ChartGroups.Group1.ChartData.SeriesList.Clear();
 
-            if (model.MultiGraphSetting == MultiGraphSettingEnum.OriginalOffset)
+            if (model.MultiGraphSetting == MultiGraphSettingEnum.JoinNow)
             {
                 bool isFirstDataPDF = true;
 
@@ -1680,7 +1680,7 @@ namespace FENRETOR.Viewer.View
                                 isFirstDataPDF = false;
                             }
 
-                            ConvertPDFAndRenderDataSeries(dataPDF, null, false, LineThicknessSetting.Default, factorPDL);
+                            ConvertPDFAndRenderDataSeries(dataPDF, null, false, LineThicknessSetting.LookAtMakeTransitLineThickSetting, factorPDL);
 
                             #region create ManualDataJoin series too
 
@@ -1690,7 +1690,7 @@ namespace FENRETOR.Viewer.View
 
                             if (model.MultiGraphManualEntryList.Contains(indexOfViewPlusOffset))
                             {
-                                ConvertManualEntryJoinInfoAndRenderDataSeries(model.DataManualEntryListJoin[indexOfViewPlusOffset], LineThicknessSetting.Default, factorPDL);
+                                ConvertManualEntryJoinInfoAndRenderDataSeries(model.DataManualEntryListJoin[indexOfViewPlusOffset], LineThicknessSetting.LookAtMakeTransitLineThickSetting, factorPDL);
                             }
 
                             #endregion
@@ -1705,7 +1705,7 @@ namespace FENRETOR.Viewer.View
 
                 // In synchronous mode the master recording sets the time offset before any series
                 // are built, because all delays are measured against its start.
-                if (model.MultiGraphSetting == MultiGraphSettingEnum.Synchronous)
+                if (model.MultiGraphSetting == MultiGraphSettingEnum.Overlay)
                 {
                     foreach (IDataPDF dataPDF in model.DataPDFDictionary.Values)
                     {
@@ -1725,7 +1725,7 @@ namespace FENRETOR.Viewer.View
                 {
                     if (model.GetIsSelectedForCurrentZoom(dataPDF.UniqueID))
                     {
-                        ConvertPDFAndRenderDataSeries(dataPDF, null, false, LineThicknessSetting.Default, factorPDL);
+                        ConvertPDFAndRenderDataSeries(dataPDF, null, false, LineThicknessSetting.LookAtMakeTransitLineThickSetting, factorPDL);
                     }
                 }
 
@@ -1937,7 +1937,7 @@ namespace FENRETOR.Viewer.View
                         // If the synchronous master is missing, every other series has a delay
                         // based on it, so the whole chart is rebuilt instead of just adding the
                         // missing recording.
-                        if (model.MultiGraphSetting == MultiGraphSettingEnum.Synchronous && dataPDF.UniqueID == model.MasterIndex)
+                        if (model.MultiGraphSetting == MultiGraphSettingEnum.Overlay && dataPDF.UniqueID == model.MasterIndex)
                         {
                             redrawAll = true;
                             break;
@@ -1945,7 +1945,7 @@ namespace FENRETOR.Viewer.View
 
                         // In join mode, the first recording added to an empty chart also sets the
                         // time offset.
-                        if (model.MultiGraphSetting == MultiGraphSettingEnum.OriginalOffset
+                        if (model.MultiGraphSetting == MultiGraphSettingEnum.JoinNow
                             && chart.ChartGroups.Group0.ChartData.SeriesList.Count == 0
                             && chart.ChartGroups.Group1.ChartData.SeriesList.Count == 0)
                         {
@@ -1953,7 +1953,7 @@ namespace FENRETOR.Viewer.View
                         }
 
                         // Missing recordings are added at factor 1 with default thickness.
-                        ConvertPDFAndRenderDataSeries(dataPDF, null, false, LineThicknessSetting.Default, 1d);
+                        ConvertPDFAndRenderDataSeries(dataPDF, null, false, LineThicknessSetting.LookAtMakeTransitLineThickSetting, 1d);
                     }
                 }
             }

@@ -435,11 +435,11 @@ namespace FENRETOR.Viewer.View
 		private void ApplyZoomMode(object sender, System.EventArgs e)
 		{
 			var mode = this.chartView.InteractionMode;
-			if (mode != ChartWorkspace.InteractionState.MarkerRange && mode != ChartWorkspace.InteractionState.MarkerSingle)
+			if (mode != ChartWorkspace.InteractionState.Crosshair && mode != ChartWorkspace.InteractionState.MovingCrosshair)
 				this.ResetThirdToolChecked();
-			if (mode != ChartWorkspace.InteractionState.ZoomXY && mode != ChartWorkspace.InteractionState.ZoomX)
+			if (mode != ChartWorkspace.InteractionState.Panning && mode != ChartWorkspace.InteractionState.SelectingRange)
 				this.ResetFirstToolChecked();
-			if (mode != ChartWorkspace.InteractionState.PanX && mode != ChartWorkspace.InteractionState.PanXY)
+			if (mode != ChartWorkspace.InteractionState.ZoomingRange && mode != ChartWorkspace.InteractionState.DraggingCursor)
 				this.ResetSecondToolChecked();
 		}
 

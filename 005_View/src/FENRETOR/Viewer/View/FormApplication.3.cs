@@ -11,7 +11,6 @@ namespace FENRETOR.Viewer.View
     using Infragistics.Win.UltraWinTree;
     using FENRETOR.Viewer.Common;
     using C1.Win.C1SuperTooltip;
-    using FENRETOR.Viewer.View.Translatable.Common;
 
     public partial class FormApplication : Form
     {
@@ -39,7 +38,7 @@ namespace FENRETOR.Viewer.View
                 {
                     if (reportValue == DynamicProxyLoader.LookupString(28122))
                     {
-                        controller.SetCurrentReport(ReportType.Short);
+                        controller.SetCurrentReport(ReportType.Assessment);
                         return;
                     }
                     if (reportValue == DynamicProxyLoader.LookupString(28090))
@@ -49,7 +48,7 @@ namespace FENRETOR.Viewer.View
                     }
                     if (reportValue == DynamicProxyLoader.LookupString(25188))
                     {
-                        controller.SetCurrentReport(ReportType.Extended);
+                        controller.SetCurrentReport(ReportType.Mapping);
                         return;
                     }
                 }
@@ -72,12 +71,12 @@ namespace FENRETOR.Viewer.View
                 {
                     if (rangeValue == DynamicProxyLoader.LookupString(25211))
                     {
-                        controller.SetDataRangeType(ReportDataRangeType.All);
+                        controller.SetDataRangeType(ReportDataRangeType.CurrentChart);
                         return;
                     }
                     if (rangeValue == DynamicProxyLoader.LookupString(25169))
                     {
-                        controller.SetDataRangeType(ReportDataRangeType.Zoom);
+                        controller.SetDataRangeType(ReportDataRangeType.Cursors);
                         return;
                     }
                 }
@@ -95,37 +94,37 @@ namespace FENRETOR.Viewer.View
                 {
                     if (gridValue == DynamicProxyLoader.LookupString(25122))
                     {
-                        ApplicationSettingsProfile.Instance.ChartXAxisGridMode = ChartXAxisGridModeEnum.Auto;
+                        ApplicationSettingsProfile.Instance.ChartXAxisGridMode = ChartXAxisGridModeEnum.Automatically;
                         return;
                     }
                     if (gridValue == DynamicProxyLoader.LookupString(25101))
                     {
-                        ApplicationSettingsProfile.Instance.ChartXAxisGridMode = ChartXAxisGridModeEnum.Minute;
+                        ApplicationSettingsProfile.Instance.ChartXAxisGridMode = ChartXAxisGridModeEnum.OneDay;
                         return;
                     }
                     if (gridValue == DynamicProxyLoader.LookupString(25314))
                     {
-                        ApplicationSettingsProfile.Instance.ChartXAxisGridMode = ChartXAxisGridModeEnum.Hour;
+                        ApplicationSettingsProfile.Instance.ChartXAxisGridMode = ChartXAxisGridModeEnum.TwelveHour;
                         return;
                     }
                     if (gridValue == DynamicProxyLoader.LookupString(25283))
                     {
-                        ApplicationSettingsProfile.Instance.ChartXAxisGridMode = ChartXAxisGridModeEnum.Day;
+                        ApplicationSettingsProfile.Instance.ChartXAxisGridMode = ChartXAxisGridModeEnum.SixHour;
                         return;
                     }
                     if (gridValue == DynamicProxyLoader.LookupString(25249))
                     {
-                        ApplicationSettingsProfile.Instance.ChartXAxisGridMode = ChartXAxisGridModeEnum.Week;
+                        ApplicationSettingsProfile.Instance.ChartXAxisGridMode = ChartXAxisGridModeEnum.ThreeHour;
                         return;
                     }
                     if (gridValue == DynamicProxyLoader.LookupString(25217))
                     {
-                        ApplicationSettingsProfile.Instance.ChartXAxisGridMode = ChartXAxisGridModeEnum.Month;
+                        ApplicationSettingsProfile.Instance.ChartXAxisGridMode = ChartXAxisGridModeEnum.OneHour;
                         return;
                     }
                     if (gridValue == DynamicProxyLoader.LookupString(25447))
                     {
-                        ApplicationSettingsProfile.Instance.ChartXAxisGridMode = ChartXAxisGridModeEnum.Year;
+                        ApplicationSettingsProfile.Instance.ChartXAxisGridMode = ChartXAxisGridModeEnum.HalfHour;
                         return;
                     }
                 }
@@ -142,7 +141,7 @@ namespace FENRETOR.Viewer.View
                 {
                     if (unitValue == DynamicProxyLoader.LookupString(25414))
                     {
-                        ApplicationSettingsProfile.Instance.ChartXAxisTimeUnit = ChartXAxisTimeUnitEnum.Auto;
+                        ApplicationSettingsProfile.Instance.ChartXAxisTimeUnit = ChartXAxisTimeUnitEnum.Second;
                         return;
                     }
                     if (unitValue == DynamicProxyLoader.LookupString(25380))

@@ -60,21 +60,21 @@ namespace FENRETOR.Viewer.View
 
 		private void ResetFirstToolChecked()
 		{
-			var stateButtonTool = (StateButtonTool)this.toolbarsManager.Tools[ToolId.SingleGraph.ToString()];
+			var stateButtonTool = (StateButtonTool)this.toolbarsManager.Tools[ResourceMenu.ButtonToolZoomString];
 
 			stateButtonTool.ResetChecked();
 		}
 
 		private void ResetSecondToolChecked()
 		{
-			var stateButtonTool = (StateButtonTool)this.toolbarsManager.Tools[ToolId.DoubleGraph.ToString()];
+			var stateButtonTool = (StateButtonTool)this.toolbarsManager.Tools["StateButtonToolChartZoomPan"];
 
 			stateButtonTool.ResetChecked();
 		}
 
 		private void ResetThirdToolChecked()
 		{
-			var stateButtonTool = (StateButtonTool)this.toolbarsManager.Tools[ToolId.RecentFile.ToString()];
+			var stateButtonTool = (StateButtonTool)this.toolbarsManager.Tools["StateButtonToolChartAddMarker"];
 
 			stateButtonTool.ResetChecked();
 		}
@@ -85,15 +85,15 @@ namespace FENRETOR.Viewer.View
 			// three known types throws instead of leaving the previous selection.
 			switch (this.model.CurrentReportType)
 			{
-				case ReportType.SummaryReport:
+				case ReportType.Standard:
 					this.rangeComboTool.SelectedItem = this.ReportTypeDefaultItem;
 						break;
 					
-				case ReportType.FullReport:
+				case ReportType.Assessment:
 					this.rangeComboTool.SelectedItem = this.ReportTypeSecondItem;
 					break;
 
-				case ReportType.ExtendedReport:
+				case ReportType.Mapping:
 					this.rangeComboTool.SelectedItem = this.ReportTypeThirdItem;
 					break;
 
@@ -110,13 +110,13 @@ namespace FENRETOR.Viewer.View
 		{
 			switch (ApplicationSettingsProfile.Instance.ShowAlarmZones)
 			{
-				case ShowAlarmZonesEnum.Asterisk:
+				case ShowAlarmZonesEnum.None:
 					this.alarmZonesHiddenTool.InitializeChecked(true);
 					break;
-				case ShowAlarmZonesEnum.Caret:
+				case ShowAlarmZonesEnum.Lines:
 					this.alarmZonesShownTool.InitializeChecked(true);
 					break;
-				case ShowAlarmZonesEnum.None:
+				case ShowAlarmZonesEnum.Fill:
 					this.alarmZonesAllTool.InitializeChecked(true);
 					break;
 				default:
@@ -140,10 +140,10 @@ namespace FENRETOR.Viewer.View
 				case ShowCursorSettingEnum.None:
 					this.cursorHiddenTool.InitializeChecked(true);
 					break;
-				case ShowCursorSettingEnum.OnBothCharts:
+				case ShowCursorSettingEnum.One:
 					this.cursorVisibleTool.InitializeChecked(true);
 					break;
-				case ShowCursorSettingEnum.OnSelectedChart:
+				case ShowCursorSettingEnum.Two:
 					this.cursorAutoTool.InitializeChecked(true);
 					break;
 				default:
@@ -157,13 +157,13 @@ namespace FENRETOR.Viewer.View
 			// setting.
 			switch (this.chartView.ActiveSeries)
 			{
-				case ChartWorkspace.SeriesSide.Left:
+				case ChartWorkspace.SeriesSide.Both:
 					this.legendToggleTool.InitializeChecked(true);
 					break;
-				case ChartWorkspace.SeriesSide.Right:
+				case ChartWorkspace.SeriesSide.First:
 					this.splitViewTool.InitializeChecked(true);
 					break;
-				case ChartWorkspace.SeriesSide.Both:
+				case ChartWorkspace.SeriesSide.Second:
 					this.markerToggleTool.InitializeChecked(true);
 					break;
 				default:
@@ -173,19 +173,19 @@ namespace FENRETOR.Viewer.View
 
 		private void ApplyReportTypeSettings()
 		{
-			// Each report type fixes both flags. Summary sets both, Full sets only the first,
-			// Extended clears both.
+			// Each report type fixes both flags. Standard sets both, Assessment sets only the
+			// first, Mapping clears both.
 			switch (this.model.CurrentReportType)
 			{
-				case ReportType.SummaryReport:
+				case ReportType.Standard:
 					FeatureFlags.GetInstance().SetFlag(DynamicProxyLoader.LookupString(27772), true);
 					FeatureFlags.GetInstance().SetFlag(DynamicProxyLoader.LookupString(27730), true);
 					break;
-				case ReportType.FullReport:
+				case ReportType.Assessment:
 					FeatureFlags.GetInstance().SetFlag(DynamicProxyLoader.LookupString(27772), true);
 					FeatureFlags.GetInstance().SetFlag(DynamicProxyLoader.LookupString(27730), false);
 					break;
-				case ReportType.ExtendedReport:
+				case ReportType.Mapping:
 					FeatureFlags.GetInstance().SetFlag(DynamicProxyLoader.LookupString(27772), false);
 					FeatureFlags.GetInstance().SetFlag(DynamicProxyLoader.LookupString(27730), false);
 					break;
@@ -200,14 +200,14 @@ namespace FENRETOR.Viewer.View
 			// unlisted value is ignored here and does not throw, so no tool gets checked.
 			switch (this.model.MultiGraphSetting)
 			{
-				case MultiGraphSettingEnum.DoubleGraphA:
-				case MultiGraphSettingEnum.DoubleGraphB:
+				case MultiGraphSettingEnum.JoinNow:
+				case MultiGraphSettingEnum.JoinEdit:
 					this.multiGraphOnTool.InitializeChecked(true);
 					break;
-				case MultiGraphSettingEnum.SingleGraph:
+				case MultiGraphSettingEnum.Realtime:
 					this.multiGraphOffTool.InitializeChecked(true);
 					break;
-				case MultiGraphSettingEnum.RecentFile:
+				case MultiGraphSettingEnum.Overlay:
 					this.multiGraphStackedTool.InitializeChecked(true);
 					break;
 			}
@@ -224,25 +224,25 @@ namespace FENRETOR.Viewer.View
 			// either the enum cases or the items needs both sides changed together.
 			switch (ApplicationSettingsProfile.Instance.ChartXAxisGridMode)
 			{
-				case ChartXAxisGridModeEnum.Centered:
+				case ChartXAxisGridModeEnum.Automatically:
 					this.unitComboTool.SelectedItem = this.GridItemNone;
 					break;
-				case ChartXAxisGridModeEnum.Custom:
+				case ChartXAxisGridModeEnum.OneDay:
 					this.unitComboTool.SelectedItem = this.GridItemMinute;
 					break;
-				case ChartXAxisGridModeEnum.Fixed120Seconds:
+				case ChartXAxisGridModeEnum.TwelveHour:
 					this.unitComboTool.SelectedItem = this.GridItemHour;
 					break;
-				case ChartXAxisGridModeEnum.Fixed60Seconds:
+				case ChartXAxisGridModeEnum.SixHour:
 					this.unitComboTool.SelectedItem = this.GridItemDay;
 					break;
-				case ChartXAxisGridModeEnum.Fixed30Seconds:
+				case ChartXAxisGridModeEnum.ThreeHour:
 					this.unitComboTool.SelectedItem = this.GridItemWeek;
 					break;
-				case ChartXAxisGridModeEnum.Fixed15Seconds:
+				case ChartXAxisGridModeEnum.OneHour:
 					this.unitComboTool.SelectedItem = this.GridItemMonth;
 					break;
-				case ChartXAxisGridModeEnum.Fixed10Seconds:
+				case ChartXAxisGridModeEnum.HalfHour:
 					this.unitComboTool.SelectedItem = this.GridItemYear;
 					break;
 				default:
@@ -260,16 +260,16 @@ namespace FENRETOR.Viewer.View
 			switch (ApplicationSettingsProfile.Instance.ChartXAxisTimeUnit)
 			{
 				case ChartXAxisTimeUnitEnum.Second:
-					this.scaleComboTool.SelectedItem = this.TimeUnitSecondItem;
+					this.scaleComboTool.SelectedItem = this.TimeUnitDayItem;
 					break;
 				case ChartXAxisTimeUnitEnum.Minute:
-					this.scaleComboTool.SelectedItem = this.TimeUnitMinuteItem;
-					break;
-				case ChartXAxisTimeUnitEnum.Hour:
 					this.scaleComboTool.SelectedItem = this.TimeUnitHourItem;
 					break;
+				case ChartXAxisTimeUnitEnum.Hour:
+					this.scaleComboTool.SelectedItem = this.TimeUnitMinuteItem;
+					break;
 				case ChartXAxisTimeUnitEnum.Day:
-					this.scaleComboTool.SelectedItem = this.TimeUnitDayItem;
+					this.scaleComboTool.SelectedItem = this.TimeUnitSecondItem;
 					break;
 				default:
 					throw new InvalidOperationException(DynamicProxyLoader.LookupString(27210));

@@ -218,37 +218,37 @@ namespace FENRETOR.Viewer.View
             // comboBoxToolChartGrid
             // 
             this.unitComboTool = new Infragistics.Win.UltraWinToolbars.ComboBoxTool("ComboBoxToolChartGrid");
-            // Each grid combo item stores a GridIntervalSelectOptions value as DataValue and a
+            // Each grid combo item stores a ChartXAxisGridModeEnum value as DataValue and a
             // localized text as DisplayText. Selection and persistence code can then compare
             // against the enum instead of the display text.
             this.unitValueList = new Infragistics.Win.ValueList();
 
             this.GridItemNone = new Infragistics.Win.ValueListItem();
-            this.GridItemNone.DataValue = FENRETOR.Viewer.Common.GridIntervalSelectOptions.Automatically;
+            this.GridItemNone.DataValue = FENRETOR.Viewer.Common.ChartXAxisGridModeEnum.Automatically;
             this.GridItemNone.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolChartGridAutomatically;
 
             this.GridItemMinute = new Infragistics.Win.ValueListItem();
-            this.GridItemMinute.DataValue = FENRETOR.Viewer.Common.GridIntervalSelectOptions.OneDay;
+            this.GridItemMinute.DataValue = FENRETOR.Viewer.Common.ChartXAxisGridModeEnum.OneDay;
             this.GridItemMinute.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolChartGridOneDay;
 
             this.GridItemHour = new Infragistics.Win.ValueListItem();
-            this.GridItemHour.DataValue = FENRETOR.Viewer.Common.GridIntervalSelectOptions.TwelveHour;
+            this.GridItemHour.DataValue = FENRETOR.Viewer.Common.ChartXAxisGridModeEnum.TwelveHour;
             this.GridItemHour.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolChartGrid12Hour;
 
             this.GridItemDay = new Infragistics.Win.ValueListItem();
-            this.GridItemDay.DataValue = FENRETOR.Viewer.Common.GridIntervalSelectOptions.SixHour;
+            this.GridItemDay.DataValue = FENRETOR.Viewer.Common.ChartXAxisGridModeEnum.SixHour;
             this.GridItemDay.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolChartGrid6Hour;
 
             this.GridItemWeek = new Infragistics.Win.ValueListItem();
-            this.GridItemWeek.DataValue = FENRETOR.Viewer.Common.GridIntervalSelectOptions.ThreeHour;
+            this.GridItemWeek.DataValue = FENRETOR.Viewer.Common.ChartXAxisGridModeEnum.ThreeHour;
             this.GridItemWeek.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolChartGridThreeHour;
 
             this.GridItemMonth = new Infragistics.Win.ValueListItem();
-            this.GridItemMonth.DataValue = FENRETOR.Viewer.Common.GridIntervalSelectOptions.OneHour;
+            this.GridItemMonth.DataValue = FENRETOR.Viewer.Common.ChartXAxisGridModeEnum.OneHour;
             this.GridItemMonth.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolChartGridOneHour;
 
             this.GridItemYear = new Infragistics.Win.ValueListItem();
-            this.GridItemYear.DataValue = FENRETOR.Viewer.Common.GridIntervalSelectOptions.HalfHour;
+            this.GridItemYear.DataValue = FENRETOR.Viewer.Common.ChartXAxisGridModeEnum.HalfHour;
             this.GridItemYear.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolChartGridHalfHour;
 
             // The order of this array is the order shown in the drop-down, from automatic down to
@@ -275,19 +275,19 @@ namespace FENRETOR.Viewer.View
             this.scaleValueList = new Infragistics.Win.ValueList();
 
             this.TimeUnitSecondItem = new Infragistics.Win.ValueListItem();
-            this.TimeUnitSecondItem.DataValue = FENRETOR.Viewer.Common.XAxisTimeUnitSelectOptions.Day;
+            this.TimeUnitSecondItem.DataValue = FENRETOR.Viewer.Common.ChartXAxisTimeUnitEnum.Day;
             this.TimeUnitSecondItem.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolXAxisTimeUnitDay;
 
             this.TimeUnitMinuteItem = new Infragistics.Win.ValueListItem();
-            this.TimeUnitMinuteItem.DataValue = FENRETOR.Viewer.Common.XAxisTimeUnitSelectOptions.Hour;
+            this.TimeUnitMinuteItem.DataValue = FENRETOR.Viewer.Common.ChartXAxisTimeUnitEnum.Hour;
             this.TimeUnitMinuteItem.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolXAxisTimeUnitHour;
 
             this.TimeUnitHourItem = new Infragistics.Win.ValueListItem();
-            this.TimeUnitHourItem.DataValue = FENRETOR.Viewer.Common.XAxisTimeUnitSelectOptions.Minute;
+            this.TimeUnitHourItem.DataValue = FENRETOR.Viewer.Common.ChartXAxisTimeUnitEnum.Minute;
             this.TimeUnitHourItem.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolXAxisTimeUnitMinute;
 
             this.TimeUnitDayItem = new Infragistics.Win.ValueListItem();
-            this.TimeUnitDayItem.DataValue = FENRETOR.Viewer.Common.XAxisTimeUnitSelectOptions.Second;
+            this.TimeUnitDayItem.DataValue = FENRETOR.Viewer.Common.ChartXAxisTimeUnitEnum.Second;
             this.TimeUnitDayItem.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolXAxisTimeUnitSecond;
 
             // Only the items listed in this array are offered in the time unit drop-down. Its

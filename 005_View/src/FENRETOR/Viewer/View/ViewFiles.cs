@@ -415,7 +415,7 @@ namespace FENRETOR.Viewer.View
             {
                 case ArrayIndexFileColumns.Remove:
                     // In multi-graph mode none of the three checkbox columns react to clicks.
-                    if (this.dataProject.MultiGraphSetting != MultiGraphSettingEnum.MultiGraph)
+                    if (this.dataProject.MultiGraphSetting != MultiGraphSettingEnum.JoinNow)
                     {
                         this.ColumnCellClickRemove(cell);
                     }
@@ -423,7 +423,7 @@ namespace FENRETOR.Viewer.View
                     break;
 
                 case ArrayIndexFileColumns.IsSelected:
-                    if (this.dataProject.MultiGraphSetting != MultiGraphSettingEnum.MultiGraph)
+                    if (this.dataProject.MultiGraphSetting != MultiGraphSettingEnum.JoinNow)
                     {
                         this.ColumnCellClickSelected(cell);
                         this.NotificateViewSelectedChange();
@@ -432,7 +432,7 @@ namespace FENRETOR.Viewer.View
                     break;
 
                 case ArrayIndexFileColumns.IsSelectedSensor:
-                    if (this.dataProject.MultiGraphSetting != MultiGraphSettingEnum.MultiGraph)
+                    if (this.dataProject.MultiGraphSetting != MultiGraphSettingEnum.JoinNow)
                     {
                         this.ColumnCellClickSensorSelected(cell);
                         this.NotificateViewSelectedChange();
@@ -452,7 +452,7 @@ namespace FENRETOR.Viewer.View
             // Width comes from a base value and the header text in the grid font. The base values
             // (40, 60, 50, 300) differ per column.
             columnRemove.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ResourceApplication.LiberoFileColumnRemove, this.viewGrid.Font);
-            columnRemove.Style = ColumnStyle.CheckBox;
+            columnRemove.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox;
             columnRemove.CellAppearance.BackColor = Color.LightGray;
             columnRemove.CellAppearance.ImageBackground = ResourceApplication.fenretorVIEWER_Table_RemoveFile;
             // ActivateOnly prevents editing. Checkbox values change only through the click
@@ -461,13 +461,13 @@ namespace FENRETOR.Viewer.View
 
             UltraGridColumn columnSelected = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.IsSelected, ResourceApplication.LiberoFileColumnSelected);
             columnSelected.DataType = typeof(bool);
-            columnSelected.Style = ColumnStyle.CheckBox;
+            columnSelected.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox;
             columnSelected.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ResourceApplication.LiberoFileColumnSelected, this.viewGrid.Font);
             columnSelected.CellActivation = Activation.ActivateOnly;
             
             UltraGridColumn columnSensorSelected = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.IsSelectedSensor, ResourceApplication.LiberoFileColumnSelectedSensor);
             columnSensorSelected.DataType = typeof(bool);
-            columnSensorSelected.Style = ColumnStyle.CheckBox;
+            columnSensorSelected.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox;
             columnSensorSelected.Width = ViewGlobals.CalcWithFromGivenWithAndString(60, ResourceApplication.LiberoFileColumnSelectedSensor, this.viewGrid.Font);
             columnSensorSelected.CellActivation = Activation.ActivateOnly;
             
@@ -503,9 +503,9 @@ namespace FENRETOR.Viewer.View
             columnPDFFileOriginalReportNumber.Width = ViewGlobals.CalcWithFromGivenWithAndString(150, ResourceApplication.LiberoFileColumnOriginalRepNo, this.viewGrid.Font);
             columnPDFFileOriginalReportNumber.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnPDFFileOriginalReportTitle = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.PDFFileOriginalReportTitle, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.ReportTitle]);
+            UltraGridColumn columnPDFFileOriginalReportTitle = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.PDFFileOriginalReportTitle, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnReportTitle]);
             columnPDFFileOriginalReportTitle.DataType = typeof(string);
-            columnPDFFileOriginalReportTitle.Width = ViewGlobals.CalcWithFromGivenWithAndString(300, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.ReportTitle], this.viewGrid.Font);
+            columnPDFFileOriginalReportTitle.Width = ViewGlobals.CalcWithFromGivenWithAndString(300, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnReportTitle], this.viewGrid.Font);
             columnPDFFileOriginalReportTitle.CellActivation = Activation.ActivateOnly;
             
             UltraGridColumn columnPDFFileOriginalLoggerID = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.PDFFileOriginalLoggerID, ResourceApplication.LiberoFileColumnLoggerID);
@@ -518,301 +518,301 @@ namespace FENRETOR.Viewer.View
             columnPDFAlarmState.Width = ViewGlobals.CalcWithFromGivenWithAndString(60, ResourceApplication.LiberoFileColumnAlarmState, this.viewGrid.Font);
             columnPDFAlarmState.CellActivation = Activation.ActivateOnly;
 
-            UltraGridColumn columnComputerName = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.ComputerName, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.DataFromPC]);
+            UltraGridColumn columnComputerName = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.ComputerName, ArrayIndexFileColumns.ComputerName);
             columnComputerName.DataType = typeof(string);
-            columnComputerName.Width = ViewGlobals.CalcWithFromGivenWithAndString(300, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.DataFromPC], this.viewGrid.Font);
+            columnComputerName.Width = ViewGlobals.CalcWithFromGivenWithAndString(300, ArrayIndexFileColumns.ComputerName, this.viewGrid.Font);
             columnComputerName.CellActivation = Activation.ActivateOnly;
 
-            UltraGridColumn columnUTCOffsetHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.UTCOffsetHeader, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.UTCOffsetHeader]);
+            UltraGridColumn columnUTCOffsetHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.UTCOffsetHeader, ArrayIndexFileColumns.UTCOffsetHeader);
             columnUTCOffsetHeader.DataType = typeof(string);
-            columnUTCOffsetHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.UTCOffsetHeader], this.viewGrid.Font);
+            columnUTCOffsetHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.UTCOffsetHeader, this.viewGrid.Font);
             columnUTCOffsetHeader.CellActivation = Activation.ActivateOnly;
 
-            UltraGridColumn columnUTCAlarmHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.UTCAlarmHeader, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.UTCAlarmHeader]);
+            UltraGridColumn columnUTCAlarmHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.UTCAlarmHeader, ArrayIndexFileColumns.UTCAlarmHeader);
             columnUTCAlarmHeader.DataType = typeof(string);
-            columnUTCAlarmHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.UTCAlarmHeader], this.viewGrid.Font);
+            columnUTCAlarmHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.UTCAlarmHeader, this.viewGrid.Font);
             columnUTCAlarmHeader.CellActivation = Activation.ActivateOnly;
 
-            UltraGridColumn columnTZHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.TZHeader, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.TimeZoneHeader]);
+            UltraGridColumn columnTZHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.TZHeader, ArrayIndexFileColumns.TZHeader);
             columnTZHeader.DataType = typeof(string);
-            columnTZHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.TimeZoneHeader], this.viewGrid.Font);
+            columnTZHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.TZHeader, this.viewGrid.Font);
             columnTZHeader.CellActivation = Activation.ActivateOnly;
 
-            UltraGridColumn columnDSTHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.DSTHeader, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.DSTHeader]);
+            UltraGridColumn columnDSTHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.DSTHeader, ArrayIndexFileColumns.DSTHeader);
             columnDSTHeader.DataType = typeof(string);
-            columnDSTHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.DSTHeader], this.viewGrid.Font);
+            columnDSTHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.DSTHeader, this.viewGrid.Font);
             columnDSTHeader.CellActivation = Activation.ActivateOnly;
 
-            UltraGridColumn columnStartHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.StartHeader, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.StartHeader]);
+            UltraGridColumn columnStartHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.StartHeader, ArrayIndexFileColumns.StartHeader);
             columnStartHeader.DataType = typeof(string);
-            columnStartHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.StartHeader], this.viewGrid.Font);
+            columnStartHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.StartHeader, this.viewGrid.Font);
             columnStartHeader.CellActivation = Activation.ActivateOnly;
 
-            UltraGridColumn columnStopHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.StopHeader, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.StopHeader]);
+            UltraGridColumn columnStopHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.StopHeader, ArrayIndexFileColumns.StopHeader);
             columnStopHeader.DataType = typeof(string);
-            columnStopHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.StopHeader], this.viewGrid.Font);
+            columnStopHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.StopHeader, this.viewGrid.Font);
             columnStopHeader.CellActivation = Activation.ActivateOnly;
 
-            UltraGridColumn columnFENRETORViewerHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerHeader, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerHeader]);
+            UltraGridColumn columnFENRETORViewerHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerHeader, ArrayIndexFileColumns.FENRETORViewerHeader);
             columnFENRETORViewerHeader.DataType = typeof(string);
-            columnFENRETORViewerHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerHeader], this.viewGrid.Font);
+            columnFENRETORViewerHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.FENRETORViewerHeader, this.viewGrid.Font);
             columnFENRETORViewerHeader.CellActivation = Activation.ActivateOnly;
 
-            UltraGridColumn columnLiberoManagerHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LiberoManagerHeader, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoManagerHeader]);
+            UltraGridColumn columnLiberoManagerHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LiberoManagerHeader, ArrayIndexFileColumns.LiberoManagerHeader);
             columnLiberoManagerHeader.DataType = typeof(string);
-            columnLiberoManagerHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoManagerHeader], this.viewGrid.Font);
+            columnLiberoManagerHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.LiberoManagerHeader, this.viewGrid.Font);
             columnLiberoManagerHeader.CellActivation = Activation.ActivateOnly;
 
-            UltraGridColumn columnUTCStart = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.UTCStart, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.UTCStart]);
+            UltraGridColumn columnUTCStart = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.UTCStart, ArrayIndexFileColumns.UTCStart);
             columnUTCStart.DataType = typeof(string);
-            columnUTCStart.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.UTCStart], this.viewGrid.Font);
+            columnUTCStart.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.UTCStart, this.viewGrid.Font);
             columnUTCStart.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnUTCStop = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.UTCStop, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.UTCStop]);
+            UltraGridColumn columnUTCStop = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.UTCStop, ArrayIndexFileColumns.UTCStop);
             columnUTCStop.DataType = typeof(string);
-            columnUTCStop.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.UTCStop], this.viewGrid.Font);
+            columnUTCStop.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.UTCStop, this.viewGrid.Font);
             columnUTCStop.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnTZStart = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.TZStart, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.TZStart]);
+            UltraGridColumn columnTZStart = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.TZStart, ArrayIndexFileColumns.TZStart);
             columnTZStart.DataType = typeof(string);
-            columnTZStart.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.TZStart], this.viewGrid.Font);
+            columnTZStart.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.TZStart, this.viewGrid.Font);
             columnTZStart.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnTZStop = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.TZStop, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.TZStop]);
+            UltraGridColumn columnTZStop = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.TZStop, ArrayIndexFileColumns.TZStop);
             columnTZStop.DataType = typeof(string);
-            columnTZStop.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.TZStop], this.viewGrid.Font);
+            columnTZStop.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.TZStop, this.viewGrid.Font);
             columnTZStop.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnDSTStart = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.DSTStart, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.DSTStart]);
+            UltraGridColumn columnDSTStart = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.DSTStart, ArrayIndexFileColumns.DSTStart);
             columnDSTStart.DataType = typeof(string);
-            columnDSTStart.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.DSTStart], this.viewGrid.Font);
+            columnDSTStart.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.DSTStart, this.viewGrid.Font);
             columnDSTStart.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnDSTStop = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.DSTStop, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.DSTStop]);
+            UltraGridColumn columnDSTStop = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.DSTStop, ArrayIndexFileColumns.DSTStop);
             columnDSTStop.DataType = typeof(string);
-            columnDSTStop.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.DSTStop], this.viewGrid.Font);
+            columnDSTStop.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.DSTStop, this.viewGrid.Font);
             columnDSTStop.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerPDFFilename = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerPDFFilename, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerPDFFilename]);
+            UltraGridColumn columnFENRETORViewerPDFFilename = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerPDFFilename, ArrayIndexFileColumns.FENRETORViewerPDFFilename);
             columnFENRETORViewerPDFFilename.DataType = typeof(string);
-            columnFENRETORViewerPDFFilename.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerPDFFilename], this.viewGrid.Font);
+            columnFENRETORViewerPDFFilename.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.FENRETORViewerPDFFilename, this.viewGrid.Font);
             columnFENRETORViewerPDFFilename.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerPDFFilepath = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerPDFFilepath, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerPDFFilepath]);
+            UltraGridColumn columnFENRETORViewerPDFFilepath = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerPDFFilepath, ArrayIndexFileColumns.FENRETORViewerPDFFilepath);
             columnFENRETORViewerPDFFilepath.DataType = typeof(string);
-            columnFENRETORViewerPDFFilepath.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerPDFFilepath], this.viewGrid.Font);
+            columnFENRETORViewerPDFFilepath.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.FENRETORViewerPDFFilepath, this.viewGrid.Font);
             columnFENRETORViewerPDFFilepath.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerReportNumber = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerReportNumber, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerReportNumber]);
+            UltraGridColumn columnFENRETORViewerReportNumber = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerReportNumber, ArrayIndexFileColumns.FENRETORViewerReportNumber);
             columnFENRETORViewerReportNumber.DataType = typeof(string);
-            columnFENRETORViewerReportNumber.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerReportNumber], this.viewGrid.Font);
+            columnFENRETORViewerReportNumber.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.FENRETORViewerReportNumber, this.viewGrid.Font);
             columnFENRETORViewerReportNumber.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerAlarmState = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerAlarmState, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerAlarmState]);
+            UltraGridColumn columnFENRETORViewerAlarmState = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerAlarmState, ArrayIndexFileColumns.FENRETORViewerAlarmState);
             columnFENRETORViewerAlarmState.DataType = typeof(string);
-            columnFENRETORViewerAlarmState.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerAlarmState], this.viewGrid.Font);
+            columnFENRETORViewerAlarmState.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.FENRETORViewerAlarmState, this.viewGrid.Font);
             columnFENRETORViewerAlarmState.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerReportTitle = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerReportTitle, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerReportTitle]);
+            UltraGridColumn columnFENRETORViewerReportTitle = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerReportTitle, ArrayIndexFileColumns.FENRETORViewerReportTitle);
             columnFENRETORViewerReportTitle.DataType = typeof(string);
-            columnFENRETORViewerReportTitle.Width = ViewGlobals.CalcWithFromGivenWithAndString(300, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerReportTitle], this.viewGrid.Font);
+            columnFENRETORViewerReportTitle.Width = ViewGlobals.CalcWithFromGivenWithAndString(300, ArrayIndexFileColumns.FENRETORViewerReportTitle, this.viewGrid.Font);
             columnFENRETORViewerReportTitle.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerReportLayoutTitle = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerReportLayoutTitle, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerReportLayoutTitle]);
+            UltraGridColumn columnFENRETORViewerReportLayoutTitle = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerReportLayoutTitle, ArrayIndexFileColumns.FENRETORViewerReportLayoutTitle);
             columnFENRETORViewerReportLayoutTitle.DataType = typeof(string);
-            columnFENRETORViewerReportLayoutTitle.Width = ViewGlobals.CalcWithFromGivenWithAndString(300, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerReportLayoutTitle], this.viewGrid.Font);
+            columnFENRETORViewerReportLayoutTitle.Width = ViewGlobals.CalcWithFromGivenWithAndString(300, ArrayIndexFileColumns.FENRETORViewerReportLayoutTitle, this.viewGrid.Font);
             columnFENRETORViewerReportLayoutTitle.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerCreatedBy = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerCreatedBy, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerCreatedBy]);
+            UltraGridColumn columnFENRETORViewerCreatedBy = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerCreatedBy, ArrayIndexFileColumns.FENRETORViewerCreatedBy);
             columnFENRETORViewerCreatedBy.DataType = typeof(string);
-            columnFENRETORViewerCreatedBy.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerCreatedBy], this.viewGrid.Font);
+            columnFENRETORViewerCreatedBy.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.FENRETORViewerCreatedBy, this.viewGrid.Font);
             columnFENRETORViewerCreatedBy.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerCreatedOn = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerCreatedOn, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerCreatedOn]);
+            UltraGridColumn columnFENRETORViewerCreatedOn = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerCreatedOn, ArrayIndexFileColumns.FENRETORViewerCreatedOn);
             columnFENRETORViewerCreatedOn.DataType = typeof(string);
-            columnFENRETORViewerCreatedOn.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerCreatedOn], this.viewGrid.Font);
+            columnFENRETORViewerCreatedOn.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.FENRETORViewerCreatedOn, this.viewGrid.Font);
             columnFENRETORViewerCreatedOn.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerScheduledOn = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerScheduledOn, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerScheduledOn]);
+            UltraGridColumn columnFENRETORViewerScheduledOn = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerScheduledOn, ArrayIndexFileColumns.FENRETORViewerScheduledOn);
             columnFENRETORViewerScheduledOn.DataType = typeof(string);
-            columnFENRETORViewerScheduledOn.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerScheduledOn], this.viewGrid.Font);
+            columnFENRETORViewerScheduledOn.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.FENRETORViewerScheduledOn, this.viewGrid.Font);
             columnFENRETORViewerScheduledOn.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerWithAuthority = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerWithAuthority, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerWithAuthority]);
+            UltraGridColumn columnFENRETORViewerWithAuthority = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerWithAuthority, ArrayIndexFileColumns.FENRETORViewerWithAuthority);
             columnFENRETORViewerWithAuthority.DataType = typeof(string);
-            columnFENRETORViewerWithAuthority.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerWithAuthority], this.viewGrid.Font);
+            columnFENRETORViewerWithAuthority.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.FENRETORViewerWithAuthority, this.viewGrid.Font);
             columnFENRETORViewerWithAuthority.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerWithSignature = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerWithSignature, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerWithSignature]);
+            UltraGridColumn columnFENRETORViewerWithSignature = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerWithSignature, ArrayIndexFileColumns.FENRETORViewerWithSignature);
             columnFENRETORViewerWithSignature.DataType = typeof(string);
-            columnFENRETORViewerWithSignature.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerWithSignature], this.viewGrid.Font);
+            columnFENRETORViewerWithSignature.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.FENRETORViewerWithSignature, this.viewGrid.Font);
             columnFENRETORViewerWithSignature.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerUTCOffset = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerUTCOffset, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerUTCOffset]);
+            UltraGridColumn columnFENRETORViewerUTCOffset = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerUTCOffset, ArrayIndexFileColumns.FENRETORViewerUTCOffset);
             columnFENRETORViewerUTCOffset.DataType = typeof(string);
-            columnFENRETORViewerUTCOffset.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerUTCOffset], this.viewGrid.Font);
+            columnFENRETORViewerUTCOffset.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.FENRETORViewerUTCOffset, this.viewGrid.Font);
             columnFENRETORViewerUTCOffset.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerDST = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerDST, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerDST]);
+            UltraGridColumn columnFENRETORViewerDST = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerDST, ArrayIndexFileColumns.FENRETORViewerDST);
             columnFENRETORViewerDST.DataType = typeof(string);
-            columnFENRETORViewerDST.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerDST], this.viewGrid.Font);
+            columnFENRETORViewerDST.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.FENRETORViewerDST, this.viewGrid.Font);
             columnFENRETORViewerDST.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerUTCAlarm = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerUTCAlarm, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerUTCAlarm]);
+            UltraGridColumn columnFENRETORViewerUTCAlarm = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerUTCAlarm, ArrayIndexFileColumns.FENRETORViewerUTCAlarm);
             columnFENRETORViewerUTCAlarm.DataType = typeof(string);
-            columnFENRETORViewerUTCAlarm.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerUTCAlarm], this.viewGrid.Font);
+            columnFENRETORViewerUTCAlarm.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.FENRETORViewerUTCAlarm, this.viewGrid.Font);
             columnFENRETORViewerUTCAlarm.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerTZ = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerTZ, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerTZ]);
+            UltraGridColumn columnFENRETORViewerTZ = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerTZ, ArrayIndexFileColumns.FENRETORViewerTZ);
             columnFENRETORViewerTZ.DataType = typeof(string);
-            columnFENRETORViewerTZ.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerTZ], this.viewGrid.Font);
+            columnFENRETORViewerTZ.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.FENRETORViewerTZ, this.viewGrid.Font);
             columnFENRETORViewerTZ.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerDSTAlarm = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerDSTAlarm, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerDSTAlarm]);
+            UltraGridColumn columnFENRETORViewerDSTAlarm = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerDSTAlarm, ArrayIndexFileColumns.FENRETORViewerDSTAlarm);
             columnFENRETORViewerDSTAlarm.DataType = typeof(string);
-            columnFENRETORViewerDSTAlarm.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerDSTAlarm], this.viewGrid.Font);
+            columnFENRETORViewerDSTAlarm.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.FENRETORViewerDSTAlarm, this.viewGrid.Font);
             columnFENRETORViewerDSTAlarm.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerInfo1 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerInfo1, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerInfo1]);
+            UltraGridColumn columnFENRETORViewerInfo1 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerInfo1, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField1]);
             columnFENRETORViewerInfo1.DataType = typeof(string);
-            columnFENRETORViewerInfo1.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerInfo1], this.viewGrid.Font);
+            columnFENRETORViewerInfo1.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField1], this.viewGrid.Font);
             columnFENRETORViewerInfo1.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerInfo2 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerInfo2, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerInfo2]);
+            UltraGridColumn columnFENRETORViewerInfo2 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerInfo2, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField2]);
             columnFENRETORViewerInfo2.DataType = typeof(string);
-            columnFENRETORViewerInfo2.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerInfo2], this.viewGrid.Font);
+            columnFENRETORViewerInfo2.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField2], this.viewGrid.Font);
             columnFENRETORViewerInfo2.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerInfo3 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerInfo3, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerInfo3]);
+            UltraGridColumn columnFENRETORViewerInfo3 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerInfo3, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField3]);
             columnFENRETORViewerInfo3.DataType = typeof(string);
-            columnFENRETORViewerInfo3.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerInfo3], this.viewGrid.Font);
+            columnFENRETORViewerInfo3.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField3], this.viewGrid.Font);
             columnFENRETORViewerInfo3.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerInfo4 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerInfo4, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerInfo4]);
+            UltraGridColumn columnFENRETORViewerInfo4 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerInfo4, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField4]);
             columnFENRETORViewerInfo4.DataType = typeof(string);
-            columnFENRETORViewerInfo4.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerInfo4], this.viewGrid.Font);
+            columnFENRETORViewerInfo4.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField4], this.viewGrid.Font);
             columnFENRETORViewerInfo4.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerInfo5 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerInfo5, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerInfo5]);
+            UltraGridColumn columnFENRETORViewerInfo5 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerInfo5, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField5]);
             columnFENRETORViewerInfo5.DataType = typeof(string);
-            columnFENRETORViewerInfo5.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerInfo5], this.viewGrid.Font);
+            columnFENRETORViewerInfo5.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField5], this.viewGrid.Font);
             columnFENRETORViewerInfo5.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerInfo6 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerInfo6, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerInfo6]);
+            UltraGridColumn columnFENRETORViewerInfo6 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerInfo6, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField6]);
             columnFENRETORViewerInfo6.DataType = typeof(string);
-            columnFENRETORViewerInfo6.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerInfo6], this.viewGrid.Font);
+            columnFENRETORViewerInfo6.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField6], this.viewGrid.Font);
             columnFENRETORViewerInfo6.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerInfo7 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerInfo7, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerInfo7]);
+            UltraGridColumn columnFENRETORViewerInfo7 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerInfo7, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField7]);
             columnFENRETORViewerInfo7.DataType = typeof(string);
-            columnFENRETORViewerInfo7.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerInfo7], this.viewGrid.Font);
+            columnFENRETORViewerInfo7.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField7], this.viewGrid.Font);
             columnFENRETORViewerInfo7.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerInfo8 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerInfo8, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerInfo8]);
+            UltraGridColumn columnFENRETORViewerInfo8 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerInfo8, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField8]);
             columnFENRETORViewerInfo8.DataType = typeof(string);
-            columnFENRETORViewerInfo8.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerInfo8], this.viewGrid.Font);
+            columnFENRETORViewerInfo8.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField8], this.viewGrid.Font);
             columnFENRETORViewerInfo8.CellActivation = Activation.ActivateOnly;
             
             // Each InfoN column takes its caption from the field name at index N+1 (Info1 uses
             // Info2, and so on up to Info8 using Info9).
-            UltraGridColumn columnInfo1 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.Info1, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Info2]);
+            UltraGridColumn columnInfo1 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.Info1, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine1]);
             columnInfo1.DataType = typeof(string);
-            columnInfo1.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Info2], this.viewGrid.Font);
+            columnInfo1.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine1], this.viewGrid.Font);
             columnInfo1.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnInfo2 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.Info2, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Info3]);
+            UltraGridColumn columnInfo2 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.Info2, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine2]);
             columnInfo2.DataType = typeof(string);
-            columnInfo2.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Info3], this.viewGrid.Font);
+            columnInfo2.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine2], this.viewGrid.Font);
             columnInfo2.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnInfo3 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.Info3, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Info4]);
+            UltraGridColumn columnInfo3 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.Info3, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine3]);
             columnInfo3.DataType = typeof(string);
-            columnInfo3.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Info4], this.viewGrid.Font);
+            columnInfo3.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine3], this.viewGrid.Font);
             columnInfo3.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnInfo4 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.Info4, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Info5]);
+            UltraGridColumn columnInfo4 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.Info4, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine4]);
             columnInfo4.DataType = typeof(string);
-            columnInfo4.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Info5], this.viewGrid.Font);
+            columnInfo4.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine4], this.viewGrid.Font);
             columnInfo4.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnInfo5 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.Info5, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Info6]);
+            UltraGridColumn columnInfo5 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.Info5, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine5]);
             columnInfo5.DataType = typeof(string);
-            columnInfo5.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Info6], this.viewGrid.Font);
+            columnInfo5.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine5], this.viewGrid.Font);
             columnInfo5.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnInfo6 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.Info6, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Info7]);
+            UltraGridColumn columnInfo6 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.Info6, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine6]);
             columnInfo6.DataType = typeof(string);
-            columnInfo6.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Info7], this.viewGrid.Font);
+            columnInfo6.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine6], this.viewGrid.Font);
             columnInfo6.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnInfo7 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.Info7, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Info8]);
+            UltraGridColumn columnInfo7 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.Info7, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine7]);
             columnInfo7.DataType = typeof(string);
-            columnInfo7.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Info8], this.viewGrid.Font);
+            columnInfo7.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine7], this.viewGrid.Font);
             columnInfo7.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnInfo8 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.Info8, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Info9]);
+            UltraGridColumn columnInfo8 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.Info8, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine8]);
             columnInfo8.DataType = typeof(string);
-            columnInfo8.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.Info9], this.viewGrid.Font);
+            columnInfo8.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoLine8], this.viewGrid.Font);
             columnInfo8.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnLMReportTitle = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMReportTitle, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMReportTitle]);
+            UltraGridColumn columnLMReportTitle = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMReportTitle, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmReportTitle]);
             columnLMReportTitle.DataType = typeof(string);
-            columnLMReportTitle.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMReportTitle], this.viewGrid.Font);
+            columnLMReportTitle.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmReportTitle], this.viewGrid.Font);
             columnLMReportTitle.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnLMFileName = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMFileName, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMFileName]);
+            UltraGridColumn columnLMFileName = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMFileName, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmConfiguredFileName]);
             columnLMFileName.DataType = typeof(string);
-            columnLMFileName.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMFileName], this.viewGrid.Font);
+            columnLMFileName.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmConfiguredFileName], this.viewGrid.Font);
             columnLMFileName.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnLMLoggerID = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMLoggerID, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMLoggerID]);
+            UltraGridColumn columnLMLoggerID = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMLoggerID, ArrayIndexFileColumns.LMLoggerID);
             columnLMLoggerID.DataType = typeof(string);
-            columnLMLoggerID.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMLoggerID], this.viewGrid.Font);
+            columnLMLoggerID.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.LMLoggerID, this.viewGrid.Font);
             columnLMLoggerID.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnLMRecords = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMRecords, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMRecords]);
+            UltraGridColumn columnLMRecords = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMRecords, ArrayIndexFileColumns.LMRecords);
             columnLMRecords.DataType = typeof(string);
-            columnLMRecords.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMRecords], this.viewGrid.Font);
+            columnLMRecords.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.LMRecords, this.viewGrid.Font);
             columnLMRecords.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnLMAlarmState = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMAlarmState, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMAlarmState]);
+            UltraGridColumn columnLMAlarmState = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMAlarmState, ArrayIndexFileColumns.LMAlarmState);
             columnLMAlarmState.DataType = typeof(string);
-            columnLMAlarmState.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMAlarmState], this.viewGrid.Font);
+            columnLMAlarmState.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.LMAlarmState, this.viewGrid.Font);
             columnLMAlarmState.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnLMStart1 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMStart1, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMStart1]);
+            UltraGridColumn columnLMStart1 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMStart1, ArrayIndexFileColumns.LMStart1);
             columnLMStart1.DataType = typeof(string);
-            columnLMStart1.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMStart1], this.viewGrid.Font);
+            columnLMStart1.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.LMStart1, this.viewGrid.Font);
             columnLMStart1.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnLMInterval1 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMInterval1, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMInterval1]);
+            UltraGridColumn columnLMInterval1 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMInterval1, ArrayIndexFileColumns.LMInterval1);
             columnLMInterval1.DataType = typeof(string);
-            columnLMInterval1.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMInterval1], this.viewGrid.Font);
+            columnLMInterval1.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.LMInterval1, this.viewGrid.Font);
             columnLMInterval1.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnLMReps1 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMReps1, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMReps1]);
+            UltraGridColumn columnLMReps1 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMReps1, ArrayIndexFileColumns.LMReps1);
             columnLMReps1.DataType = typeof(string);
-            columnLMReps1.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMReps1], this.viewGrid.Font);
+            columnLMReps1.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.LMReps1, this.viewGrid.Font);
             columnLMReps1.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnLMStart2 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMStart2, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMStart2]);
+            UltraGridColumn columnLMStart2 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMStart2, ArrayIndexFileColumns.LMStart2);
             columnLMStart2.DataType = typeof(string);
-            columnLMStart2.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMStart2], this.viewGrid.Font);
+            columnLMStart2.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.LMStart2, this.viewGrid.Font);
             columnLMStart2.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnLMInterval2 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMInterval2, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMInterval2]);
+            UltraGridColumn columnLMInterval2 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMInterval2, ArrayIndexFileColumns.LMInterval2);
             columnLMInterval2.DataType = typeof(string);
-            columnLMInterval2.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMInterval2], this.viewGrid.Font);
+            columnLMInterval2.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.LMInterval2, this.viewGrid.Font);
             columnLMInterval2.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnLMReps2 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMReps2, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMReps2]);
+            UltraGridColumn columnLMReps2 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMReps2, ArrayIndexFileColumns.LMReps2);
             columnLMReps2.DataType = typeof(string);
-            columnLMReps2.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMReps2], this.viewGrid.Font);
+            columnLMReps2.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.LMReps2, this.viewGrid.Font);
             columnLMReps2.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnLMCHLParam = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMCHLParam, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCHLParam]);
+            UltraGridColumn columnLMCHLParam = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMCHLParam, ArrayIndexFileColumns.LMCHLParam);
             columnLMCHLParam.DataType = typeof(string);
-            columnLMCHLParam.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCHLParam], this.viewGrid.Font);
+            columnLMCHLParam.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.LMCHLParam, this.viewGrid.Font);
             columnLMCHLParam.CellActivation = Activation.ActivateOnly;
         }
 
@@ -1494,7 +1494,7 @@ namespace FENRETOR.Viewer.View
                 // In multi-graph mode both checkbox cells show the disabled checked image,
                 // whatever their values are, because the click handlers ignore these columns in
                 // that mode.
-                if (this.dataProject.MultiGraphSetting == MultiGraphSettingEnum.MultiGraph)
+                if (this.dataProject.MultiGraphSetting == MultiGraphSettingEnum.JoinNow)
                 {
                     if (cellVisible != null)
                     {
@@ -1580,7 +1580,7 @@ namespace FENRETOR.Viewer.View
             {
                 // The Remove column is hidden in multi-graph mode, matching
                 // ColumnCellClickCheckbox, which does not remove files in that mode.
-                if (this.dataProject.MultiGraphSetting == MultiGraphSettingEnum.MultiGraph)
+                if (this.dataProject.MultiGraphSetting == MultiGraphSettingEnum.JoinNow)
                 {
                     columnRemove.Hidden = true;
                 }
@@ -1647,8 +1647,8 @@ namespace FENRETOR.Viewer.View
             {
                 switch (kv.Value)
                 {
-                    case RemoveFileResult.NotPossible:
-                    case RemoveFileResult.NoAccessability:
+                    case RemoveFileResult.Error:
+                    case RemoveFileResult.Errornotinlist:
                         if (errorRemove != string.Empty)
                         {
                             errorRemove += ", ";
@@ -1658,7 +1658,7 @@ namespace FENRETOR.Viewer.View
                         // format. Example: 42 becomes "00000042".
                         errorRemove += kv.Key.ToString("D8", CultureInfo.CurrentCulture);
                         break;
-                    case RemoveFileResult.IDMemberOfSavedZoom:
+                    case RemoveFileResult.Errorismemberofsavedzoom:
                         if (idMemberSavedZoom != string.Empty)
                         {
                             idMemberSavedZoom += ", ";
@@ -1671,9 +1671,9 @@ namespace FENRETOR.Viewer.View
                     default:
                         throw new InvalidOperationException("RemoveFileResult out of Range");
                     // These outcomes are silent: they produce no message to the user.
-                    case RemoveFileResult.Done:
-                    case RemoveFileResult.NotValid:
-                    case RemoveFileResult.NoMoreAccessed:
+                    case RemoveFileResult.Ok:
+                    case RemoveFileResult.Okmasterchanged:
+                    case RemoveFileResult.Okmasterandtimezonechanged:
                         break;
                 }
             }

@@ -218,17 +218,17 @@ namespace FENRETOR.Viewer.View
 
                     switch (this.model.CurrentReportType)
                     {
-                        case ReportType.ReportStandard:
+                        case ReportType.Standard:
 
                             this.panelUltraTree.Controls.Add(this.ultraTree);
                             break;
 
-                        case ReportType.ReportAssessment:
+                        case ReportType.Assessment:
 
                             this.panelUltraTree.Controls.Add(this.ultraTreeAssessment);
                             break;
 
-                        case ReportType.ReportMapping:
+                        case ReportType.Mapping:
 
                             this.panelUltraTree.Controls.Add(this.ultraTreeMapping);
                             break;
@@ -636,15 +636,15 @@ namespace FENRETOR.Viewer.View
                 // specific save for assigned report type
                 switch (this.model.CurrentReportType)
                 {
-                    case ReportType.ReportStandard:
+                    case ReportType.Standard:
                         result = this.SaveAllDataBeforeSavingStandardTemplate();
                         break;
 
-                    case ReportType.ReportMapping:
+                    case ReportType.Mapping:
                         result = this.SaveAllDataBeforeSavingMappingTemplate();
                         break;
 
-                    case ReportType.ReportAssessment:
+                    case ReportType.Assessment:
                         result = this.SaveAllDataBeforeSavingAssessmentTemplate();
                         break;
 

@@ -289,9 +289,16 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridColumn Add(string key, string caption)
         {
-            if (this.Exists(key))
+            UltraGridColumn existing = this.Find(key);
+            if (existing != null)
             {
-                throw new ArgumentException("A column with key '" + key + "' exists.", nameof(key));
+                if (existing.PropertyDescriptor == null)
+                {
+                    throw new ArgumentException("A column with key '" + key + "' exists.", nameof(key));
+                }
+                // The field of the bound list already made this column: it takes the caption.
+                existing.Header.Caption = caption;
+                return existing;
             }
             var column = new UltraGridColumn(this.Band, key);
             column.Header.Caption = caption;

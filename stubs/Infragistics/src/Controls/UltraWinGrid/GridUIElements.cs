@@ -44,12 +44,12 @@ namespace Infragistics.Win.UltraWinGrid
                     this.ChildElements.Add(new HeaderUIElement(this, slot.Key, r));
                 }
             }
-            int rowHeight = this.grid.RowHeight;
             int count = this.grid.ListCount;
             int y = headerHeight;
             for (int index = this.grid.FirstVisibleRow; index < count && y < area.Bottom; index++)
             {
                 UltraGridRow row = this.grid.Rows[index];
+                int rowHeight = this.grid.HeightOfRow(row, slots);
                 var rowElement = new RowUIElement(this, row, new Rectangle(0, y, area.Width, rowHeight));
                 if (selectorWidth > 0)
                 {

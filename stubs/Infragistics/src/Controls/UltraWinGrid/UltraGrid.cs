@@ -23,9 +23,12 @@ namespace Infragistics.Win.UltraWinGrid
     /// A grid of one band bound through standard .NET binding to a DataSet (its first table), a DataTable, a
     /// BindingSource or any list with item properties (a virtual list is asked only for the cells shown).
     /// </summary>
-    public class UltraGrid : UltraGridBase
+    public class UltraGrid : UltraGridBase, ISupportInitialize
     {
         private const int ResizeMargin = 3;
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
 
         private readonly UltraGridLayout layout;
         private readonly VScrollBar verticalScrollBar = new VScrollBar();
@@ -408,6 +411,35 @@ namespace Infragistics.Win.UltraWinGrid
             this.UpdateScrollBars();
         }
 
+        /// <summary>
+        /// Height of a row: the default height, or with automatic row sizing the height the texts of its
+        /// multi-line cells need at their column widths.
+        /// </summary>
+        internal int HeightOfRow(UltraGridRow row, List<KeyValuePair<UltraGridColumn, Rectangle>> slots)
+        {
+            int height = this.RowHeight;
+            RowSizing sizing = this.layout.Override.RowSizing;
+            if (sizing != RowSizing.AutoFree)
+            {
+                return height;
+            }
+            foreach (KeyValuePair<UltraGridColumn, Rectangle> slot in slots)
+            {
+                if (slot.Key.CellMultiLine != DefaultableBoolean.True)
+                {
+                    continue;
+                }
+                string text = row.Cells[slot.Key].Text;
+                if (text.Length == 0)
+                {
+                    continue;
+                }
+                Size needed = TextRenderer.MeasureText(text, this.Font, new Size(Math.Max(1, slot.Value.Width - 4), int.MaxValue), TextFormatFlags.WordBreak | TextFormatFlags.NoPrefix);
+                height = Math.Max(height, Math.Min(needed.Height + 6, 10 * this.RowHeight));
+            }
+            return height;
+        }
+
         /// <summary>Whether a cell joins the cell above it (merged cells of equal value, or as the column's evaluator decides).</summary>
         internal bool MergesWithPrevious(UltraGridRow row, UltraGridColumn column)
         {
@@ -448,7 +480,6 @@ namespace Infragistics.Win.UltraWinGrid
 
             List<KeyValuePair<UltraGridColumn, Rectangle>> slots = this.ColumnSlots();
             int headerHeight = this.HeaderHeight;
-            int rowHeight = this.RowHeight;
             Color headerBack = ColorOf(o.HeaderAppearanceIfCreated, a => a.BackColor, SystemColors.Control);
             Color headerFore = ColorOf(o.HeaderAppearanceIfCreated, a => a.ForeColor, SystemColors.ControlText);
             Color lineColor = SystemColors.ControlDark;
@@ -485,6 +516,7 @@ namespace Infragistics.Win.UltraWinGrid
             for (int index = first; index < count && y < area.Bottom; index++)
             {
                 UltraGridRow row = this.Rows[index];
+                int rowHeight = this.HeightOfRow(row, slots);
                 this.PaintRow(g, row, slots, y, rowHeight, index == first);
                 y += rowHeight;
             }

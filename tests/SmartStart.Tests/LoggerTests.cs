@@ -1,0 +1,116 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using FENRETOR.Libero.Dataset;
+using FENRETOR.Libero.SmartStart;
+using LiberoLogger;
+using Xunit;
+using Cx = FENRETOR.LiberoCx.DataStruct;
+using Wx = FENRETOR.LiberoW.DataStruct;
+
+namespace SmartStart.Tests
+{
+    /// <summary>
+    /// A logger plugged in while SmartStart waits (RUNMODE=CONTINUOUS, so the window stays):
+    /// read, checked, configured, verified; or refused with the message and exit code the code sets.
+    /// </summary>
+    public class LoggerTests : SmartStartHarness
+    {
+        static string StoredTitleCx(string drive)
+        {
+            return Cx.StringsData.FromArray(Logger.Load(drive).Strings, 0).szPDFreportTitle;
+        }
+
+        [Fact]
+        public void CxLogger_IsConfiguredAndTheNextOneTakenAfterItIsUnplugged()
+        {
+            Open("/NAME=Test", "/RUNMODE=CONTINUOUS", "/PDFTITLETEXT=Shipment 7");
+
+            Logger.Plug(Drive("a"), "Cx", 57105, "9.12", 12345678, 400, "");
+            DeviceChange(Done(12345678), Drive("a"));
+            Assert.Equal(12345678, Environment.ExitCode);
+            Assert.Equal(1u, Plugged.ProgrammingCounter);
+
+            Logger.Plug(Drive("b"), "Cx", 57105, "9.12", 23456789, 400, "");
+            DeviceChange(Done(23456789), Drive("b"));
+            Assert.Equal(23456789, Environment.ExitCode);
+            Assert.Equal(1u, Plugged.ProgrammingCounter);
+            Assert.Equal("Shipment 7", Cx.StringsData.FromArray(PluggedStrings, 0).szPDFreportTitle);
+        }
+
+        [Fact]
+        public void WxLogger_IsConfiguredWhenItIsNoCx()
+        {
+            Open("/NAME=Test", "/RUNMODE=CONTINUOUS", "/PDFTITLETEXT=Shipment 8");
+            Logger.Plug(Drive("a"), "Wx", 0xDF71, "6.50", 20000042, 400, "");
+
+            DeviceChange(Done(20000042), Drive("a"));
+
+            Assert.Equal(20000042, Environment.ExitCode);
+            Assert.Equal(1u, Plugged.ProgrammingCounter);
+            Assert.Equal("Shipment 8", Wx.StringsDataW.FromArray(PluggedStrings, 0).szTitleAllData);
+        }
+
+        [Theory]
+        [InlineData(18, "Please ensure only one", 57105, "9.12", true)]
+        [InlineData(24, "The connected device cannot be configured", 57199, "9.12", false)]
+        [InlineData(23, "An unsupported version of the Libero® firmware", 57105, "8.00", false)]
+        public void Logger_IsRefused(int exitCode, string message, int loggerType, string firmware, bool second)
+        {
+            Open("/NAME=Test", "/RUNMODE=CONTINUOUS");
+            Logger.Plug(Drive("a"), "Cx", loggerType, firmware, 12345678, 400, "");
+            if (second) { Logger.Plug(Drive("b"), "Cx", loggerType, firmware, 23456789, 400, ""); }
+
+            DeviceChange(After(2.5), second ? new[] { Drive("a"), Drive("b") } : new[] { Drive("a") });
+
+            Assert.Equal(exitCode, Environment.ExitCode);
+            Assert.StartsWith(message, Instruction);
+        }
+
+        [Theory]
+        [InlineData("secret", 12345678)]
+        [InlineData("wrong", 22)]
+        public void DevicePassword_IsAskedForAndAWrongOneRefused(string typed, int exitCode)
+        {
+            Open("/NAME=Test", "/RUNMODE=CONTINUOUS");
+            Logger.Plug(Drive("a"), "Cx", 57105, "9.12", 12345678, 400, "secret");
+            var user = new Thread(() => Answer(typed)) { IsBackground = true };
+            user.Start();
+
+            DeviceChange(typed == "secret" ? Done(12345678) : After(4), Drive("a"));
+
+            Assert.Equal(exitCode, Environment.ExitCode);
+            Assert.Equal(typed == "secret" ? 1u : 0u, Plugged.ProgrammingCounter);
+        }
+
+        /// <summary>
+        /// The user types into the password dialog and answers "try again?" with No.
+        /// </summary>
+        static void Answer(string typed)
+        {
+            Form dialog = WaitFor("FormEnterPassword");
+            dialog.BeginInvoke(new Action(() =>
+            {
+                ((TextBox)dialog.Controls.Find("textBoxPassword", true)[0]).Text = typed;
+                ((Button)dialog.Controls.Find("buttonOK", true)[0]).PerformClick();
+            }));
+            if (typed == "secret") { return; }
+            Form question = WaitFor("MessageBox");
+            question.BeginInvoke(new Action(() => question.DialogResult = DialogResult.No));
+        }
+
+        static Form WaitFor(string typeName)
+        {
+            for (int i = 0; i < 200; i++)
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name.Contains(typeName) && x.Visible);
+                if (f != null) { return f; }
+                Thread.Sleep(100);
+            }
+            throw new TimeoutException(typeName);
+        }
+    }
+}

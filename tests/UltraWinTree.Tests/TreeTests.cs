@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win;
+using Infragistics.Win.UltraWinTree;
+using Xunit;
+
+namespace UltraWinTree.Tests
+{
+    /// <summary>The report view's navigation tree (part 008), built and configured as ViewReportMain does.</summary>
+    [Collection("Forms")]
+    public class TreeTests : IDisposable
+    {
+        private readonly Form form = new Form { Width = 300, Height = 200 };
+        private readonly UltraTree tree = new UltraTree();
+        private readonly List<UltraTreeNode> afterSelect = new List<UltraTreeNode>();
+        private readonly UltraTreeNode general = new UltraTreeNode("General", "General settings") { Tag = "page 1" };
+        private readonly UltraTreeNode threshold = new UltraTreeNode("Threshold", "Threshold values") { Tag = "page 2" };
+        private readonly UltraTreeNode attachment = new UltraTreeNode("Attachment", "Attachments") { Tag = "page 3" };
+
+        public TreeTests()
+        {
+            this.tree.Dock = DockStyle.Fill;
+            this.tree.BorderStyle = UIElementBorderStyle.None;
+            this.tree.DisplayStyle = UltraTreeDisplayStyle.WindowsVista;
+            this.tree.ImageTransparentColor = Color.Transparent;
+            this.tree.HideSelection = false;
+            this.tree.NodeConnectorColor = SystemColors.ControlDark;
+            this.tree.NodeConnectorStyle = NodeConnectorStyle.Solid;
+            this.tree.ShowRootLines = false;
+            this.tree.ViewStyle = ViewStyle.Standard;
+            this.tree.Nodes.AddRange(new[] { this.general, this.threshold, this.attachment });
+            this.tree.AfterSelect += (sender, e) => this.afterSelect.Add(((UltraTree)sender).SelectedNodes[0]);
+            this.form.Controls.Add(this.tree);
+            this.form.Show();
+            Application.DoEvents();
+            // As RefreshTreePanel: the first node becomes active and is selected again so that AfterSelect fires.
+            this.tree.ActiveNode = this.tree.Nodes[0];
+            this.tree.Nodes[0].Selected = false;
+            this.tree.Nodes[0].Selected = true;
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            this.form.Dispose();
+        }
+
+        private Rectangle TextRect(UltraTreeNode node)
+        {
+            UIElement element = this.tree.UIElement.GetDescendant(typeof(NodeTextUIElement), node);
+            Assert.NotNull(element);
+            return element.Rect;
+        }
+
+        private void Raise(string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.tree, new object[] { e });
+            Application.DoEvents();
+        }
+
+        private void Click(Point point)
+        {
+            this.Raise("OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0));
+            this.Raise("OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0));
+        }
+
+        [Fact]
+        public void RefreshingThePanelSelectsTheFirstNode()
+        {
+            Assert.Equal(new[] { this.general }, this.afterSelect);
+            Assert.Equal("page 1", this.tree.SelectedNodes[0].Tag);
+        }
+
+        [Fact]
+        public void NodesAreDrawnOneBelowTheOtherWithTheirTexts()
+        {
+            Rectangle first = this.TextRect(this.general), second = this.TextRect(this.threshold), third = this.TextRect(this.attachment);
+            Assert.True(first.Bottom <= second.Top && second.Bottom <= third.Top);
+            using (Bitmap bitmap = new Bitmap(this.tree.Width, this.tree.Height))
+            {
+                this.tree.DrawToBitmap(bitmap, new Rectangle(Point.Empty, bitmap.Size));
+                Assert.True(DarkPixels(bitmap, second) > 20, "the second node's text is drawn");
+                Rectangle below = new Rectangle(0, third.Bottom + 4, this.tree.Width, this.tree.Height - third.Bottom - 4);
+                Assert.Equal(0, DarkPixels(bitmap, below));
+            }
+        }
+
+        private static int DarkPixels(Bitmap bitmap, Rectangle rect)
+        {
+            int count = 0;
+            rect.Intersect(new Rectangle(Point.Empty, bitmap.Size));
+            for (int x = rect.Left; x < rect.Right; x++)
+                for (int y = rect.Top; y < rect.Bottom; y++)
+                    if (bitmap.GetPixel(x, y).GetBrightness() < 0.4f)
+                        count++;
+            return count;
+        }
+
+        [Fact]
+        public void ClickOnTheSecondNodeSelectsIt()
+        {
+            Rectangle text = this.TextRect(this.threshold);
+            this.Click(new Point(text.X + 3, text.Y + text.Height / 2));
+            Assert.Equal(new[] { this.general, this.threshold }, this.afterSelect);
+            Assert.Same(this.threshold, this.tree.ActiveNode);
+            Assert.Equal("page 2", this.tree.SelectedNodes[0].Tag);
+        }
+
+        [Fact]
+        public void ClickBelowTheNodesKeepsTheSelection()
+        {
+            this.Click(new Point(5, this.TextRect(this.attachment).Bottom + 20));
+            Assert.Equal(new[] { this.general }, this.afterSelect);
+        }
+
+        [Fact]
+        public void DownKeySelectsTheNextNodeAndUpOnTheFirstNodeStays()
+        {
+            this.Raise("OnKeyDown", new KeyEventArgs(Keys.Up));
+            Assert.Equal(new[] { this.general }, this.afterSelect);
+            this.Raise("OnKeyDown", new KeyEventArgs(Keys.Down));
+            Assert.Equal(new[] { this.general, this.threshold }, this.afterSelect);
+            Assert.Same(this.threshold, this.tree.ActiveNode);
+        }
+    }
+}

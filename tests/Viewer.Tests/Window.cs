@@ -1,0 +1,204 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Threading;
+using System.Windows.Forms;
+using FENRETOR.Libero.DataConverter;
+using FENRETOR.Viewer.Common;
+using FENRETOR.Viewer.Controller;
+using FENRETOR.Viewer.Model;
+using FENRETOR.Viewer.View;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Viewer.Tests
+{
+    /// <summary>
+    /// The Viewer as Main joins it (client mutex, model, controller, main window), beginning where
+    /// the licence check of DataProject's constructor ends.
+    /// </summary>
+    internal sealed class Window : IDisposable
+    {
+        internal static readonly float[] Temperatures = { 4, 5, 6, 9, 10, 7, 5, 1, 3, 5 };
+
+        internal readonly DataProject Model;
+        internal readonly MVCController Controller;
+        internal readonly FormApplication Form;
+        internal readonly string Folder;
+        private readonly Mutex _client;
+
+        internal Window()
+        {
+            this.Folder = Path.Combine(Path.GetTempPath(), "Viewer.Tests." + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(this.Folder);
+            this.Model = (DataProject)FormatterServices.GetUninitializedObject(typeof(DataProject));
+            Set(this.Model, "_licenseInformation", new string[3]);
+            // What the constructor runs after the check.
+            ApplicationSettingsProfile.Instance.ApplicationSettingsProfileChanged += (ApplicationSettingsProfile.ApplicationSettingsProfileChangedEventHandler)
+                Delegate.CreateDelegate(typeof(ApplicationSettingsProfile.ApplicationSettingsProfileChangedEventHandler), this.Model, "ApplicationSettingsProfile_ApplicationSettingsProfileChanged");
+            Call(this.Model, "SetDefaultValues");
+            this._client = new Mutex(false, ApplicationGlobals.MutexNameClient);
+            this.Controller = new MVCController(this.Model);
+            this.Form = new FormApplication(this.Model, this.Controller);
+            this.Form.Show();
+            Application.DoEvents();
+        }
+
+        internal string File(string name)
+        {
+            return Path.Combine(this.Folder, name);
+        }
+
+        /// <summary>
+        /// A logger recording of ten hourly values (temperature and humidity) from 2026-01-01, read
+        /// by the model's own reading of the converter's output (the XML whose element names are the
+        /// hidden-string tokens, and the value list), added as AddPdfFile adds a file read from disk.
+        /// </summary>
+        internal void AddRecording(int id)
+        {
+            ValuesListStructArray values = new ValuesListStructArray((uint)Temperatures.Length, 2);
+            for (int i = 0; i < Temperatures.Length; i++)
+            {
+                DateTime time = new DateTime(2026, 1, 1).AddHours(i);
+                values.Add(new MeasurementValue { Channel = 1, Sequence = (uint)i + 1, Value = Temperatures[i], Time = time, State = ValueStatus.OK });
+                values.Add(new MeasurementValue { Channel = 2, Sequence = (uint)i + 1, Value = 50 + i, Time = time, State = ValueStatus.OK });
+            }
+            this.Controller.StartUpdateData();
+            DataPDF pdf = new DataPDF(this.Model, " ", id, null, 0, 0);
+            Call(pdf, "InitFromXML", System.IO.File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(Window).Assembly.Location), "recording.xml")), values);
+            Set(pdf, "_joinStartTime", Call(pdf, "CalcStartTime_Base"));
+            Set(pdf, "_joinEndTime", Call(pdf, "CalcEndTime_Base"));
+            Set(pdf, "_joinStartTimeMin", Call(pdf, "CalcStartTime"));
+            Set(pdf, "_joinEndTimeMax", Call(pdf, "CalcPDFgenTime"));
+            ((IDictionary)Get(this.Model, "_dataPDFDictionary")).Add(id, pdf);
+            Call(this.Model, "SetPdfSelected", id, true);
+            EventInfo changed = typeof(DataPDF).GetEvent("DataChanged", BindingFlags.Instance | BindingFlags.NonPublic);
+            changed.GetAddMethod(true).Invoke(pdf, new object[] { Delegate.CreateDelegate(changed.EventHandlerType, this.Model, "DataPDFOrManualEntry_DataChanged") });
+            Call(this.Model, "SetMasterIndex", id);
+            Call(this.Model, "SyncMultiGraphJoinOrderList");
+            Call(this.Model, "TriggerDataProjectChangedEvent", DataProjectEventArgs.DataProjectChangeType.AddFile);
+            this.Controller.EndUpdateData();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Clicks the ribbon control of a tool as the user does.
+        /// </summary>
+        internal void Click(string toolKey)
+        {
+            Control control = Find(this.Form, toolKey);
+            Assert.True(control != null, "no ribbon control " + toolKey);
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        internal static Control Find(Control parent, string name)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                if (child.Name == name)
+                    return child;
+                Control found = Find(child, name);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        internal static T FindOf<T>(Control parent) where T : Control
+        {
+            foreach (Control child in parent.Controls)
+            {
+                if (child is T)
+                    return (T)child;
+                T found = FindOf<T>(child);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        internal static void Set(object target, string field, object value)
+        {
+            target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
+        }
+
+        internal static object Get(object target, string field)
+        {
+            return target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+        }
+
+        internal static object Call(object target, string method, params object[] args)
+        {
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+            {
+                foreach (MethodInfo m in type.GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
+                {
+                    if (m.Name == method && m.GetParameters().Length == args.Length)
+                        return m.Invoke(target, args);
+                }
+            }
+            throw new MissingMethodException(target.GetType().Name, method);
+        }
+
+        public void Dispose()
+        {
+            this.Form.StopCheckAddFilesThread();
+            this.Form.Dispose();
+            this._client.Dispose();
+            this.Controller.Dispose();
+            this.Model.Dispose();
+            Directory.Delete(this.Folder, true);
+        }
+    }
+
+    /// <summary>
+    /// Closes every form that opens while a call runs (message boxes, dialogs) and keeps their
+    /// texts; a handler may act on a form before it is closed.
+    /// </summary>
+    internal sealed class Dialogs : IDisposable
+    {
+        internal readonly List<string> Seen = new List<string>();
+        private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 200 };
+
+        internal Dialogs(Func<Form, bool> handle = null)
+        {
+            this._timer.Tick += (s, e) =>
+            {
+                foreach (Form form in new List<Form>(GetOpenForms()))
+                {
+                    if (form is FormApplication || form.GetType().Name == "FormProgress" || !form.Visible)
+                        continue;
+                    this.Seen.Add(form.GetType().Name + ": " + TextOf(form));
+                    if (handle == null || !handle(form))
+                        form.Close();
+                }
+            };
+            this._timer.Start();
+        }
+
+        private static IEnumerable<Form> GetOpenForms()
+        {
+            foreach (Form f in Application.OpenForms)
+                yield return f;
+        }
+
+        internal static string TextOf(Control control)
+        {
+            string text = control.Text;
+            foreach (Control child in control.Controls)
+                text += " | " + TextOf(child);
+            return text;
+        }
+
+        public void Dispose()
+        {
+            this._timer.Stop();
+            this._timer.Dispose();
+        }
+    }
+}
