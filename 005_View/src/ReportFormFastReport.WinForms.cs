@@ -208,7 +208,7 @@ internal class ReportPreviewForm : Form
         // LoadReport either and is rejected here.
         switch (this.model.CurrentReportType)
         {
-            case ReportType.OverviewData:
+            case ReportType.Standard:
                 {
                     var visibilityElementsPDFGraph = (List<string>)this.model.ReportSettingsStandardReadonly[ResourceReport.ElementPDFGraphVisibilityElements];
                     resolution = this.CalculateResolution(visibilityElementsPDFGraph.Count);
@@ -217,7 +217,7 @@ internal class ReportPreviewForm : Form
                     break;
                 }
 
-            case ReportType.AssessmentPackage:
+            case ReportType.Assessment:
                 {
                     bool showAlarmZones = true;
                     // The user's alarm zone setting is stored here because it is switched to
@@ -227,7 +227,7 @@ internal class ReportPreviewForm : Form
 
                     // With multigraph on, the overview zoom is saved first, with alarm zones. The
                     // per-file charts that follow are then drawn without them.
-                    if (this.model.MultiGraphSetting == MultiGraphSettingEnum.On)
+                    if (this.model.MultiGraphSetting == MultiGraphSettingEnum.JoinNow)
                     {
                         showAlarmZones = false;
                         this.SaveToDataSetZooms(false, false, false, false, true, resolution, (bool)this.model.ReportSettingsStandardReadonly[ResourceReport.ElementPDFGraphDatalog], (List<string>)this.model.ReportSettingsStandardReadonly[ResourceReport.ElementPDFGraphVisibilityElements]);
@@ -235,7 +235,7 @@ internal class ReportPreviewForm : Form
 
                     // Charts are rendered with Normal alarm zones whatever the user chose. The
                     // previous value is restored right after rendering.
-                    this.controller.SetShowAlarmZones(ShowAlarmZonesEnum.Normal);
+                    this.controller.SetShowAlarmZones(ShowAlarmZonesEnum.Fill);
                     this.SaveToDataSetAssessmentPackage(false, false, false, false, showAlarmZones, true, false, resolution);
 
                     this.controller.SetShowAlarmZones(previousShowAlarmZones);
@@ -244,7 +244,7 @@ internal class ReportPreviewForm : Form
 
             // The overview chart always uses the full screenshot resolution. The per-sensor charts
             // are scaled down by how many sensors are selected.
-            case ReportType.StorageUnitChartExport:
+            case ReportType.Mapping:
                 this.SaveToDataSetAssessmentPackageMultiGraph(false, true, false, true, ApplicationGlobals.ResolutionReportChartScreenshot);
 
                 resolution = this.CalculateResolution(this.model.GetNumberSelectedSensors());
@@ -317,7 +317,7 @@ internal class ReportPreviewForm : Form
 
         // A multigraph assessment package saves only the all-data zoom, whatever the datalog flag
         // or the visibility list say.
-        if (this.model.CurrentReportType == ReportType.AssessmentPackage && this.model.MultiGraphSetting == MultiGraphSettingEnum.On)
+        if (this.model.CurrentReportType == ReportType.Assessment && this.model.MultiGraphSetting == MultiGraphSettingEnum.JoinNow)
         {
             this.controller.OpenZoom(ApplicationGlobals.ZoomNameAllData);
 
@@ -477,14 +477,14 @@ internal class ReportPreviewForm : Form
         ReportDataRangeType reportDataRangeType = this.model.CurrentReportDataRangeType;
 
         // With a marker range the charts and statistics cover only the span between the cursors.
-        if (reportDataRangeType == ReportDataRangeType.Marker)
+        if (reportDataRangeType == ReportDataRangeType.Cursors)
         {
             this.chartBuilder.ZoomToCursors();
         }
 
         // Only the assessment package fits the Y axis to the alarm limits. The storage unit export
         // keeps its own Y range.
-        if (this.model.CurrentReportType == ReportType.AssessmentPackage)
+        if (this.model.CurrentReportType == ReportType.Assessment)
         {
             this.chartBuilder.FitYAxisToAlarms();
         }
@@ -561,7 +561,7 @@ internal class ReportPreviewForm : Form
         string lastZoom = this.model.CurrentZoomName;
         ReportDataRangeType reportDataRangeType = this.model.CurrentReportDataRangeType;
 
-        if (reportDataRangeType == ReportDataRangeType.Marker)
+        if (reportDataRangeType == ReportDataRangeType.Cursors)
         {
             this.chartBuilder.ZoomToCursors();
         }
@@ -673,7 +673,7 @@ internal class ReportPreviewForm : Form
     /// <param name="e"></param>
     private void ButtonSaveAssessmentPackage_Click(object sender, EventArgs e)
     {
-        if (this.model.MultiGraphSetting == MultiGraphSettingEnum.On)
+        if (this.model.MultiGraphSetting == MultiGraphSettingEnum.JoinNow)
         {
             // Multigraph produces one merged report, which is stored under the last file of the
             // join order.
@@ -840,7 +840,7 @@ internal class ReportPreviewForm : Form
 
         switch (this.model.CurrentReportType)
         {
-            case ReportType.OverviewData:
+            case ReportType.Standard:
                 this.reportFastReport.Load(new MemoryStream(ResourceFastReport.ResourceBytes12));
                 this.reportFastReport.RegisterData(this.FastReportData, this.FastReportData.DataSetName);
                 // Two passes are needed so that totals such as the page count are known while the
@@ -848,14 +848,14 @@ internal class ReportPreviewForm : Form
                 this.reportFastReport.DoublePass = true;
                 break;
 
-            case ReportType.AssessmentPackage:
+            case ReportType.Assessment:
                 {
                     // The save button is inserted at toolbar index 3 and exists only in assessment
                     // package reports.
                     this.AddSaveAssessmentPackageItem(3);
 
                     DataTable chartTable;
-                    if (this.model.MultiGraphSetting == MultiGraphSettingEnum.On)
+                    if (this.model.MultiGraphSetting == MultiGraphSettingEnum.JoinNow)
                     {
                         this.reportFastReport.Load(new MemoryStream(ResourceFastReport.ResourceBytes10));
                         chartTable = this.FastReportData.Tables[ResourceReport.DataTableSavedMergedPdfDetails];
@@ -899,7 +899,7 @@ internal class ReportPreviewForm : Form
                     break;
                 }
 
-            case ReportType.StorageUnitChartExport:
+            case ReportType.Mapping:
                 this.reportFastReport.Load(new MemoryStream(ResourceFastReport.ResourceBytes11));
                 break;
 

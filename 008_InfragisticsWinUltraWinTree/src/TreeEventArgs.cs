@@ -64,18 +64,15 @@ namespace Infragistics.Win.UltraWinTree
 
 	public class ValidateLabelEditEventArgs : System.ComponentModel.CancelEventArgs
 	{
-		private string originalText;
 		private UltraTreeNode node;
 
 		public ValidateLabelEditEventArgs( string labelEditText, string originalText, UltraTreeNode node )
 		{
 			this.LabelEditText = labelEditText;
-			this.originalText = originalText;
 			this.node = node;
 		}
 
 		public string LabelEditText { get; set; }
-		public string OriginalText { get { return this.originalText; } }
 		public UltraTreeNode Node { get { return this.node; } }
 		public bool StayInEditMode { get; set; }
 	}
@@ -169,10 +166,8 @@ namespace Infragistics.Win.UltraWinTree
 	public class InitializeDataNodeEventArgs : EventArgs
 	{
 		private UltraTreeNode node;
-		private bool reInitialize;
-		public InitializeDataNodeEventArgs( UltraTreeNode node, bool reInitialize ) { this.node = node; this.reInitialize = reInitialize; }
+		public InitializeDataNodeEventArgs( UltraTreeNode node, bool reInitialize ) { this.node = node; }
 		public UltraTreeNode Node { get { return this.node; } }
-		public bool ReInitialize { get { return this.reInitialize; } }
 	}
 
 	public class BeforeDataNodesCollectionPopulatedEventArgs : System.ComponentModel.CancelEventArgs
@@ -275,7 +270,6 @@ namespace Infragistics.Win.UltraWinTree
 
 	public class BeforeNodeLayoutItemResizeEventArgs : CancelableCellEventArgs
 	{
-		private Size oldSize;
 		private bool isHeader;
 
 		public BeforeNodeLayoutItemResizeEventArgs( UltraTreeNode node, UltraTreeNodeColumn column, Size oldSize, Size newSize )
@@ -284,12 +278,10 @@ namespace Infragistics.Win.UltraWinTree
 		public BeforeNodeLayoutItemResizeEventArgs( UltraTreeNode node, UltraTreeNodeColumn column, Size oldSize, Size newSize, bool isHeader )
 			: base( node, column )
 		{
-			this.oldSize = oldSize;
 			this.NewSize = newSize;
 			this.isHeader = isHeader;
 		}
 
-		public Size OldSize { get { return this.oldSize; } }
 		public Size NewSize { get; set; }
 		public bool IsHeader { get { return this.isHeader; } }
 	}

@@ -339,8 +339,6 @@ namespace Infragistics.Win.UltraWinDataSource
 
 		public UltraDataBandsCollection ChildBands { get { return this.childBands; } }
 
-		public UltraDataBand ParentBand { get { return this.parentBand; } }
-
 		public UltraDataSource DataSource { get { return this.dataSource; } }
 
 		/// <summary>True when the column belongs to this band; otherwise false, or an exception when asked to throw.</summary>

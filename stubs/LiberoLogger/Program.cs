@@ -9,6 +9,7 @@ namespace LiberoLogger
     ///   plug FOLDER [cx|wx] [--type N] [--firmware V] [--id N] [--battery DAYS] [--password PW]
     ///   unplug FOLDER
     ///   run PATH/FENRETOR.Libero.SmartStart.exe [its arguments]   (with LIBERO_DRIVES naming the folders)
+    ///   pdf VALUES.csv OUT.pdf [PASSWORD]   (the logger's PDF data file)
     /// </summary>
     public static class Program
     {
@@ -36,7 +37,11 @@ namespace LiberoLogger
                 Array.Copy(args, 2, rest, 0, rest.Length);
                 return Run(Path.GetFullPath(args[1]), rest);
             }
-            Console.Error.WriteLine("usage: plug FOLDER [cx|wx] [--type N] [--firmware V] [--id N] [--battery DAYS] [--password PW] | unplug FOLDER | run SMARTSTART.exe [ARGS]");
+            if (args.Length >= 1 && args[0] == "pdf")
+            {
+                return Pdf.LoggerPdfWriter.Run(args);
+            }
+            Console.Error.WriteLine("usage: pdf VALUES.csv OUT.pdf [PASSWORD] | plug FOLDER [cx|wx] [--type N] [--firmware V] [--id N] [--battery DAYS] [--password PW] | unplug FOLDER | run SMARTSTART.exe [ARGS]");
             return 2;
         }
 

@@ -54,6 +54,27 @@ namespace SmartStart.Tests
             Assert.Equal("Shipment 8", Wx.StringsDataW.FromArray(PluggedStrings, 0).szTitleAllData);
         }
 
+        [Fact]
+        public void ConfigEntryDialog_AddsTheEntryToAFieldOpenForAdding()
+        {
+            Open("/NAME=Test", "/RUNMODE=CONTINUOUS", "/PDFFIELD1ACCESS=ADDONLY", "/PDFFIELD1TEXT=Lot");
+            Logger.Plug(Drive("a"), "Cx", 57105, "9.12", 12345678, 400, "");
+            var user = new Thread(() =>
+            {
+                Form dialog = WaitFor("FormEnterConfigDataCxWx");
+                dialog.BeginInvoke(new Action(() =>
+                {
+                    ((TextBox)dialog.Controls.Find("textBoxInfoField1", true)[0]).Text = "42";
+                    ((Button)dialog.Controls.Find("buttonApply", true)[0]).PerformClick();
+                }));
+            }) { IsBackground = true };
+            user.Start();
+
+            DeviceChange(Done(12345678), Drive("a"));
+
+            Assert.Equal("Lot 42", Cx.StringsData.FromArray(PluggedStrings, 0).szAddInfoLine1Field1);
+        }
+
         [Theory]
         [InlineData(18, "Please ensure only one", 57105, "9.12", true)]
         [InlineData(24, "The connected device cannot be configured", 57199, "9.12", false)]

@@ -41,11 +41,38 @@ namespace Viewer.Tests
             ApplicationSettingsProfile.Instance.ApplicationSettingsProfileChanged += (ApplicationSettingsProfile.ApplicationSettingsProfileChangedEventHandler)
                 Delegate.CreateDelegate(typeof(ApplicationSettingsProfile.ApplicationSettingsProfileChangedEventHandler), this.Model, "ApplicationSettingsProfile_ApplicationSettingsProfileChanged");
             Call(this.Model, "SetDefaultValues");
+            AddPaneSettingKeys(this.Model);
             this._client = new Mutex(false, ApplicationGlobals.MutexNameClient);
             this.Controller = new MVCController(this.Model);
             this.Form = new FormApplication(this.Model, this.Controller);
             this.Form.Show();
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// The report panes read the model's report settings under plain names, while the model
+        /// stores them under hidden-string keys; the settings are given under both, with the
+        /// model's own default values.
+        /// </summary>
+        internal static void AddPaneSettingKeys(DataProject model)
+        {
+            Dictionary<string, object> standard = (Dictionary<string, object>)Get(model, "_reportSettingsStandard");
+            standard["SelectedZoomNames"] = standard["S38263"];
+            standard["ShowTable"] = standard["S34425"];
+            standard["ShowStatistic"] = standard["S34314"];
+            standard["ShowCurrentChart"] = standard["S34332"];
+            standard["PrintLiberoConfiguration"] = standard["S34322"];
+            Dictionary<string, object> mapping = (Dictionary<string, object>)Get(model, "_reportSettingsMapping");
+            mapping["MeasuringPointName"] = mapping["S34656"];
+            mapping["SortPDFBy"] = mapping["S34675"];
+            mapping["ReportSubTitleKey"] = mapping["S34565"];
+            mapping["ReportSubTitleValue"] = mapping["S34583"];
+            mapping["author"] = mapping["S34595"];
+            mapping["ReportTitle"] = mapping["S33344"];
+            mapping["PrintLiberoConfiguration"] = mapping["S34322"];
+            mapping["ShowAttachmentPage"] = mapping["S34363"];
+            mapping["AttachmentText"] = mapping["S34502"];
+            mapping["UserKeyValues"] = mapping["S34618"];
         }
 
         internal string File(string name)

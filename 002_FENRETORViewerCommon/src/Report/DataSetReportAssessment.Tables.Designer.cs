@@ -60,8 +60,6 @@ namespace FENRETOR.Viewer.Common.Report {
             this.Relations.Add(this.relationProject_PDFData);
         }
 
-        public delegate void ProjectRowChangeEventHandler(object sender, ProjectRowChangeEvent e);
-
         public delegate void PDFDataRowChangeEventHandler(object sender, PDFDataRowChangeEvent e);
 
         /// <summary>
@@ -451,32 +449,6 @@ namespace FENRETOR.Viewer.Common.Report {
             internal PDFDataRow(global::System.Data.DataRowBuilder rb) : 
                     base(rb) {
                 this.tablePDFData = ((PDFDataDataTable)(this.Table));
-            }
-        }
-
-        /// <summary>
-        ///Row event argument class
-        ///</summary>
-        public class ProjectRowChangeEvent : global::System.EventArgs {
-
-            private ProjectRow eventRow;
-
-            private global::System.Data.DataRowAction eventAction;
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public ProjectRowChangeEvent(ProjectRow row, global::System.Data.DataRowAction action) {
-                this.eventRow = row;
-                this.eventAction = action;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public ProjectRow Row {
-                get { return this.eventRow; }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public global::System.Data.DataRowAction Action {
-                get { return this.eventAction; }
             }
         }
 

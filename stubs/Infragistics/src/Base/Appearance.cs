@@ -58,7 +58,6 @@ namespace Infragistics.Win
 		HostRightToLeft = 0x100000000,
 		TextHAlignAsString = 0x200000000,
 		TextVAlignAsString = 0x400000000,
-		ImageDisabled = 0x800000000,
 		FontBold = 0x1000000000,
 		FontItalic = 0x2000000000,
 		FontName = 0x4000000000,

@@ -49,16 +49,13 @@ namespace Infragistics.Win
 
 	public class BeforeExitEditModeEventArgs : CancelEventArgs
 	{
-		private bool forceExit;
 		private bool applyChanges;
 
 		public BeforeExitEditModeEventArgs( bool forceExit, bool applyChanges )
 		{
-			this.forceExit = forceExit;
 			this.applyChanges = applyChanges;
 		}
 
-		public bool ForceExit { get { return this.forceExit; } }
 		public bool ApplyChanges { get { return this.applyChanges; } set { this.applyChanges = value; } }
 	}
 

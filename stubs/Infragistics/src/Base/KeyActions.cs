@@ -13,7 +13,6 @@ namespace Infragistics.Win
 		Shift = 1,
 		Ctrl = 2,
 		Alt = 4,
-		ShiftCtrl = Shift | Ctrl,
 		AltShift = Alt | Shift,
 		AltCtrl = Alt | Ctrl,
 		All = Shift | Ctrl | Alt,

@@ -139,8 +139,6 @@ namespace Infragistics.Shared
 			remove { this.subObjectPropChanged -= value; }
 		}
 
-		protected bool HasListeners { get { return this.subObjectPropChanged != null; } }
-
 		/// <summary>The handler that child sub objects notify; it routes to OnSubObjectPropChanged.</summary>
 		protected SubObjectPropChangeEventHandler SubObjectPropChangeHandler
 		{

@@ -296,8 +296,6 @@ namespace Infragistics.Win
 				this.Invalidate();
 		}
 
-		internal bool ChildElementsDirty { get { return this.childElementsDirty; } }
-
 		public void VerifyChildElements() { this.VerifyChildElements( false ); }
 
 		public void VerifyChildElements( bool recursive )
@@ -527,11 +525,6 @@ namespace Infragistics.Win
 				this.parent.InitAppearance( ref appearance, ref requestedProps );
 		}
 
-		internal void InitAppearanceInternal( ref AppearanceData appearance, ref AppearancePropFlags requestedProps )
-		{
-			this.InitAppearance( ref appearance, ref requestedProps );
-		}
-
 		protected virtual bool DrawsBackColor { get { return true; } }
 		protected virtual bool DrawsFocusRect { get { return false; } }
 		protected virtual bool ClipSelf { get { return false; } }
@@ -678,7 +671,6 @@ namespace Infragistics.Win
 		internal void RaiseMouseLeave() { this.OnMouseLeave(); }
 		internal void RaiseMouseHover() { this.OnMouseHover(); }
 		internal bool RaiseWantsHover { get { return this.WantsMouseHoverNotification; } }
-		internal void RaiseClick() { this.OnClick(); }
 		internal void RaiseDoubleClick() { this.OnDoubleClick( false ); }
 
 		#endregion Mouse

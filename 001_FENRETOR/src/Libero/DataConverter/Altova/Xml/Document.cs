@@ -13,11 +13,6 @@ namespace FENRETOR.Libero.DataConverter.Altova.Xml
 	{
 		protected XmlDocument domDocument = new XmlDocument();
 
-		public XmlDocument GetDomDocument()
-		{
-			return domDocument;
-		}
-
 		protected abstract void DeclareNamespaces(Node node);
 
 		protected void DeclareNamespace(Node node, string prefix, string namespaceURI)
