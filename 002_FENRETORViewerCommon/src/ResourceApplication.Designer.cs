@@ -366,12 +366,6 @@ namespace FENRETOR.Viewer.Common {
             }
         }
         
-        public static string ConsumerPdfIntervalLength {
-            get {
-                return ResourceManager.GetString("ConsumerPdfIntervalLength", resourceCulture);
-            }
-        }
-        
         public static string CurrentZoomSettingName {
             get {
                 return ResourceManager.GetString("CurrentZoomSettingName", resourceCulture);

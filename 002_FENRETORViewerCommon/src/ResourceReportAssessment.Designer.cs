@@ -650,12 +650,6 @@ namespace FENRETOR.Viewer.Common {
             }
         }
         
-        public static string GraphDataSetColJoinID {
-            get {
-                return ResourceManager.GetString("GraphDataSetColJoinID", resourceCulture);
-            }
-        }
-        
         public static string GraphDataSetColLoggerFile {
             get {
                 return ResourceManager.GetString("GraphDataSetColLoggerFile", resourceCulture);
@@ -689,12 +683,6 @@ namespace FENRETOR.Viewer.Common {
         public static string GraphDataSetColStatement {
             get {
                 return ResourceManager.GetString("GraphDataSetColStatement", resourceCulture);
-            }
-        }
-        
-        public static string GraphDataSetColStopTime {
-            get {
-                return ResourceManager.GetString("GraphDataSetColStopTime", resourceCulture);
             }
         }
         
@@ -827,54 +815,6 @@ namespace FENRETOR.Viewer.Common {
         public static string ResourceXls_Value {
             get {
                 return ResourceManager.GetString("ResourceXls_Value", resourceCulture);
-            }
-        }
-        
-        public static string TableGeneral {
-            get {
-                return ResourceManager.GetString("TableGeneral", resourceCulture);
-            }
-        }
-        
-        public static string TableHeaderBorders {
-            get {
-                return ResourceManager.GetString("TableHeaderBorders", resourceCulture);
-            }
-        }
-        
-        public static string TableHeaderLogos {
-            get {
-                return ResourceManager.GetString("TableHeaderLogos", resourceCulture);
-            }
-        }
-        
-        public static string TableHeaderTexts {
-            get {
-                return ResourceManager.GetString("TableHeaderTexts", resourceCulture);
-            }
-        }
-        
-        public static string TableInformation {
-            get {
-                return ResourceManager.GetString("TableInformation", resourceCulture);
-            }
-        }
-        
-        public static string TableJoinSources {
-            get {
-                return ResourceManager.GetString("TableJoinSources", resourceCulture);
-            }
-        }
-        
-        public static string TableMultiGraphJoinDetails {
-            get {
-                return ResourceManager.GetString("TableMultiGraphJoinDetails", resourceCulture);
-            }
-        }
-        
-        public static string TableMultiGraphJoinLineTable {
-            get {
-                return ResourceManager.GetString("TableMultiGraphJoinLineTable", resourceCulture);
             }
         }
     }

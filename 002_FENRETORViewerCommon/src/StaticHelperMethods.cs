@@ -284,15 +284,15 @@ namespace FENRETOR.Viewer.Common
 
       switch (measurementValue.State)
       {
-        case ValueStatus.OK:
+        case ValueStatus.Ok:
           // One decimal place in the current culture, e.g. 21.34 becomes "21.3" or "21,3".
           valueOrSensorState = measurementValue.Value.ToString("0.0", CultureInfo.CurrentCulture);
           isValue = true;
           break;
-        case ValueStatus.NC:
+        case ValueStatus.NotConnected:
           valueOrSensorState = "n.c.";
           break;
-        case ValueStatus.SE:
+        case ValueStatus.SensorError:
           valueOrSensorState = "s.e.";
           break;
         default:

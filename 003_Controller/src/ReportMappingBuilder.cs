@@ -953,7 +953,7 @@ internal class ReportMappingBuilder : ReportBase
 
             foreach (IDataReportStatisticSensor sensorStatisticsCurrent in this.reportStatistics.GetStatisticSensors(dataPDFactual.UniqueID))
             {
-                if (sensorStatisticsCurrent.SensorType == PropertyEnum.RelativeHumidity)
+                if (sensorStatisticsCurrent.SensorType == PropertyEnum.Humidity)
                 {
                     humiditySensorStatistics = sensorStatisticsCurrent;
 
@@ -1071,7 +1071,7 @@ internal class ReportMappingBuilder : ReportBase
                     {
                         countTempSensor++;
                     }
-                    else if (configurationSensor.Property == PropertyEnum.RelativeHumidity)
+                    else if (configurationSensor.Property == PropertyEnum.Humidity)
                     {
                         countHumiSensor++;
                     }
@@ -1191,7 +1191,7 @@ internal class ReportMappingBuilder : ReportBase
                     {
                         isPositiveOverview = true;
                     }
-                    else if (configurationSensor.Property == PropertyEnum.RelativeHumidity)
+                    else if (configurationSensor.Property == PropertyEnum.Humidity)
                     {
                         isPositiveUsedPDF = true;
                     }
@@ -1346,13 +1346,13 @@ internal class ReportMappingBuilder : ReportBase
             {
                 #region Humidity
 
-                if (this.model.GetIsSelectedSensorForCurrentZoom(dataPDFactual.UniqueID, configurationSensor.ID) && configurationSensor.Property == PropertyEnum.RelativeHumidity)
+                if (this.model.GetIsSelectedSensorForCurrentZoom(dataPDFactual.UniqueID, configurationSensor.ID) && configurationSensor.Property == PropertyEnum.Humidity)
                 {
                     IDataReportStatisticSensor statisticsSensor = null;
 
                     foreach (IDataReportStatisticSensor sensorStatisticsCurrent in this.reportStatistics.GetStatisticSensors(dataPDFactual.UniqueID))
                     {
-                        if (sensorStatisticsCurrent.SensorType == PropertyEnum.RelativeHumidity)
+                        if (sensorStatisticsCurrent.SensorType == PropertyEnum.Humidity)
                         {
                             statisticsSensor = sensorStatisticsCurrent;
 
@@ -1744,7 +1744,7 @@ internal class ReportMappingBuilder : ReportBase
 
             foreach (IConfigurationSensor currentConfigurationSensor in dataPDFactual.Configuration.ConfigurationSensorList)
             {
-                if (currentConfigurationSensor.Property == PropertyEnum.RelativeHumidity)
+                if (currentConfigurationSensor.Property == PropertyEnum.Humidity)
                 {
                     foreach (IAlarmHandlingSensor alarmHandlingSensor in dataPDFactual.AlarmHandling.AlarmHandlingSensorList)
                     {
@@ -1891,7 +1891,7 @@ internal class ReportMappingBuilder : ReportBase
 
                             IAlarmHandlingSensorZone zone0 = alarmHandlingSensorTemp.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneZero);
 
-                            if (zone0.ZoneEnabled == ZoneEnabledEnum.Yes)
+                            if (zone0.ZoneEnabled == ZoneEnabledEnum.Enabled)
                             {
                                 temperatureLimitZ0 = string.Format(CultureInfo.CurrentCulture, ResourceReportMapping.DeviceConfigurationAlarmConditionsTemperatureZ0, zone0.Threshold.Value.ToString(ApplicationGlobals.ThresholdFormat, CultureInfo.CurrentCulture) + ApplicationGlobals.Space + temperature);
                                 allowedTimeZ0 = StaticHelperMethods.FormatTimeSpan(zone0.AllowedDuration.Value);
@@ -1901,7 +1901,7 @@ internal class ReportMappingBuilder : ReportBase
 
                             IAlarmHandlingSensorZone zone1 = alarmHandlingSensorTemp.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneOne);
 
-                            if (zone1.ZoneEnabled == ZoneEnabledEnum.Yes)
+                            if (zone1.ZoneEnabled == ZoneEnabledEnum.Enabled)
                             {
                                 temperatureLimitZ1 = string.Format(CultureInfo.CurrentCulture, ResourceReportMapping.DeviceConfigurationAlarmConditionsTemperatureZ1, zone1.Threshold.Value.ToString(ApplicationGlobals.ThresholdFormat, CultureInfo.CurrentCulture) + ApplicationGlobals.Space + temperature);
                                 allowedTimeZ1 = StaticHelperMethods.FormatTimeSpan(zone1.AllowedDuration.Value);
@@ -1911,7 +1911,7 @@ internal class ReportMappingBuilder : ReportBase
 
                             IAlarmHandlingSensorZone zone2 = alarmHandlingSensorTemp.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneTwo);
 
-                            if (zone2.ZoneEnabled == ZoneEnabledEnum.Yes)
+                            if (zone2.ZoneEnabled == ZoneEnabledEnum.Enabled)
                             {
                                 temperatureLimitZ2 = string.Format(CultureInfo.CurrentCulture, ResourceReportMapping.DeviceConfigurationAlarmConditionsTemperatureZ2, zone2.Threshold.Value.ToString(ApplicationGlobals.ThresholdFormat, CultureInfo.CurrentCulture) + ApplicationGlobals.Space + temperature);
                                 allowedTimeZ2 = StaticHelperMethods.FormatTimeSpan(zone2.AllowedDuration.Value);
@@ -1946,7 +1946,7 @@ internal class ReportMappingBuilder : ReportBase
 
                             IAlarmHandlingSensorZone zone5 = alarmHandlingSensorTemp.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneSix);
 
-                            if (zone5.ZoneEnabled == ZoneEnabledEnum.Yes)
+                            if (zone5.ZoneEnabled == ZoneEnabledEnum.Enabled)
                             {
                                 temperatureLimitZ6 = string.Format(CultureInfo.CurrentCulture, ResourceReportMapping.DeviceConfigurationAlarmConditionsTemperatureZ6, zone5.Threshold.Value.ToString(ApplicationGlobals.ThresholdFormat, CultureInfo.CurrentCulture) + ApplicationGlobals.Space + temperature);
                                 allowedTimeZ6 = StaticHelperMethods.FormatTimeSpan(zone5.AllowedDuration.Value);
@@ -1956,7 +1956,7 @@ internal class ReportMappingBuilder : ReportBase
 
                             IAlarmHandlingSensorZone zone6 = alarmHandlingSensorTemp.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneSeven);
 
-                            if (zone6.ZoneEnabled == ZoneEnabledEnum.Yes)
+                            if (zone6.ZoneEnabled == ZoneEnabledEnum.Enabled)
                             {
                                 temperatureLimitZ7 = string.Format(CultureInfo.CurrentCulture, ResourceReportMapping.DeviceConfigurationAlarmConditionsTemperatureZ7, zone6.Threshold.Value.ToString(ApplicationGlobals.ThresholdFormat, CultureInfo.CurrentCulture) + ApplicationGlobals.Space + temperature);
                                 allowedTimeZ7 = StaticHelperMethods.FormatTimeSpan(zone6.AllowedDuration.Value);

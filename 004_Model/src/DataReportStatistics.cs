@@ -1368,7 +1368,7 @@ internal class DataReportStatistics : IDataReportStatistics
 
 		foreach (IDataReportStatisticSensor statisticSensor in this.statisticSensors)
 		{
-			if (statisticSensor.SensorType == PropertyEnum.RelativeHumidity)
+			if (statisticSensor.SensorType == PropertyEnum.Humidity)
 			{
 				humidityCount++;
 				humiditySum += statisticSensor.AverageValue;
@@ -1399,7 +1399,7 @@ internal class DataReportStatistics : IDataReportStatistics
 		bool isFirstHumidity = true;
 		foreach (SensorStatistics statisticSensor in this.statisticSensors)
 		{
-			if (statisticSensor.SensorType == PropertyEnum.RelativeHumidity)
+			if (statisticSensor.SensorType == PropertyEnum.Humidity)
 			{
 				if (isFirstHumidity)
 				{
@@ -1471,7 +1471,7 @@ internal class DataReportStatistics : IDataReportStatistics
 
 		foreach (IDataReportStatisticSensor statisticSensor in this.statisticSensors)
 		{
-			if (statisticSensor.SensorType == PropertyEnum.RelativeHumidity)
+			if (statisticSensor.SensorType == PropertyEnum.Humidity)
 				continue;
 
 			if (isFirst)
@@ -1584,7 +1584,7 @@ internal class DataReportStatistics : IDataReportStatistics
 			else
 				shortestDeltaT = shortestDeltaT < statisticSensor.DeltaT ? shortestDeltaT : statisticSensor.DeltaT;
 
-			if (statisticSensor.SensorType == PropertyEnum.RelativeHumidity)
+			if (statisticSensor.SensorType == PropertyEnum.Humidity)
 			{
 				humidityCount++;
 				int duration = statisticSensor.CountValidPoints * statisticSensor.DeltaT;
@@ -1714,7 +1714,7 @@ internal class DataReportStatistics : IDataReportStatistics
 
 		foreach (IDataReportStatisticSensor statisticSensor in this.statisticSensors)
 		{
-			if (statisticSensor.SensorType == PropertyEnum.RelativeHumidity)
+			if (statisticSensor.SensorType == PropertyEnum.Humidity)
 			{
 				if (statisticSensor.HasThresholdValues)
 				{
@@ -1734,11 +1734,11 @@ internal class DataReportStatistics : IDataReportStatistics
 
 			// A manual entry belongs to the data pdf whose ID plus ManualIDOffset equals its ID.
 			int manualEntryID = statisticSensor.DataPDFID + ApplicationGlobals.ManualIDOffset;
-			if (ApplicationSettingsProfile.Instance.CaseMissingPeriods == CaseMissingPeriods.ShowManualEntries && this.model.MultiGraphManualEntryList.Contains(manualEntryID))
+			if (ApplicationSettingsProfile.Instance.CaseMissingPeriods == CaseMissingPeriods.ManualEntry && this.model.MultiGraphManualEntryList.Contains(manualEntryID))
 			{
 				IDataManualEntryJoin manualEntry = this.model.DataManualEntryListJoin[manualEntryID];
 				double value;
-				if (statisticSensor.SensorType == PropertyEnum.RelativeHumidity)
+				if (statisticSensor.SensorType == PropertyEnum.Humidity)
 				{
 					if (this.tryGetManualEntryValue(manualEntry, 2, out value))
 					{
@@ -1848,7 +1848,7 @@ internal class DataReportStatistics : IDataReportStatistics
 	{
 		bool status = true;
 		// A missing or disabled zone always passes.
-		if (zone == null || zone.ZoneEnabled != ZoneEnabledEnum.Yes)
+		if (zone == null || zone.ZoneEnabled != ZoneEnabledEnum.Enabled)
 			return status;
 
 		if (zone.ZoneMode == ZoneModeEnum.Single)
@@ -1999,7 +1999,7 @@ internal class DataReportStatistics : IDataReportStatistics
 					isAssigned = true;
 				}
 			}
-			if (this.zone2.ZoneEnabled == ZoneEnabledEnum.Yes && this.zone2.Threshold.HasValue)
+			if (this.zone2.ZoneEnabled == ZoneEnabledEnum.Enabled && this.zone2.Threshold.HasValue)
 			{
 				this.z2Threshold = (float)this.zone2.Threshold.Value;
 				if (value > this.z2Threshold)
@@ -2009,7 +2009,7 @@ internal class DataReportStatistics : IDataReportStatistics
 					isAssigned = true;
 				}
 			}
-			if (this.zone1.ZoneEnabled == ZoneEnabledEnum.Yes && this.zone1.Threshold.HasValue)
+			if (this.zone1.ZoneEnabled == ZoneEnabledEnum.Enabled && this.zone1.Threshold.HasValue)
 			{
 				this.z1Threshold = (float)this.zone1.Threshold.Value;
 				if (value > this.z1Threshold)
@@ -2019,7 +2019,7 @@ internal class DataReportStatistics : IDataReportStatistics
 					isAssigned = true;
 				}
 			}
-			if (this.zone0.ZoneEnabled == ZoneEnabledEnum.Yes && this.zone0.Threshold.HasValue)
+			if (this.zone0.ZoneEnabled == ZoneEnabledEnum.Enabled && this.zone0.Threshold.HasValue)
 			{
 				this.z0Threshold = (float)this.zone0.Threshold.Value;
 				if (value > this.z0Threshold)
@@ -2042,7 +2042,7 @@ internal class DataReportStatistics : IDataReportStatistics
 						isAssigned = true;
 					}
 				}
-				if (this.zone6.ZoneEnabled == ZoneEnabledEnum.Yes && this.zone6.Threshold.HasValue)
+				if (this.zone6.ZoneEnabled == ZoneEnabledEnum.Enabled && this.zone6.Threshold.HasValue)
 				{
 					this.z6Threshold = (float)this.zone6.Threshold.Value;
 					if (value < this.z6Threshold)
@@ -2052,7 +2052,7 @@ internal class DataReportStatistics : IDataReportStatistics
 						isAssigned = true;
 					}
 				}
-				if (this.zone7.ZoneEnabled == ZoneEnabledEnum.Yes && this.zone7.Threshold.HasValue)
+				if (this.zone7.ZoneEnabled == ZoneEnabledEnum.Enabled && this.zone7.Threshold.HasValue)
 				{
 					this.z7Threshold = (float)this.zone7.Threshold.Value;
 					if (value < this.z7Threshold)
@@ -2248,14 +2248,14 @@ internal class DataReportStatistics : IDataReportStatistics
 			{
 				if (statisticSensor != null)
 				{
-					if (statisticSensor.SensorType == PropertyEnum.RelativeHumidity)
+					if (statisticSensor.SensorType == PropertyEnum.Humidity)
 						isFirstHumidity = this.joinHumiditySensor(isFirstHumidity, statisticSensor);
 					else
 						isFirstTemperature = this.joinTemperatureSensor(isFirstTemperature, statisticSensor);
 
 					// A file's manual entry is added right after its sensors, filling the gap
 					// before the next file.
-					if (ApplicationSettingsProfile.Instance.CaseMissingPeriods == CaseMissingPeriods.ShowManualEntries)
+					if (ApplicationSettingsProfile.Instance.CaseMissingPeriods == CaseMissingPeriods.ManualEntry)
 						this.addManualEntry(statisticSensor);
 				}
 				else

@@ -167,7 +167,7 @@ internal class SensorStatistics : IDataReportStatisticSensor
 			this.mobjAlarmHandlingSensor = argModel.GetCurrentAlarmHandlingSensor(AlarmHandlingSensorType.Temperature);
 			this.FillRestOfMembers(argModel, argDataPDFID, argSensorID, argStartDateTime, argEndDateTime);
 		}
-		else if (argModel.DataPDFDictionary[argDataPDFID].Configuration.GetSensorByID(argSensorID).Property == PropertyEnum.RelativeHumidity)
+		else if (argModel.DataPDFDictionary[argDataPDFID].Configuration.GetSensorByID(argSensorID).Property == PropertyEnum.Humidity)
 		{
 			this.mobjAlarmHandlingSensor = argModel.GetCurrentAlarmHandlingSensor(AlarmHandlingSensorType.Humidity);
 			this.FillRestOfMembers(argModel, argDataPDFID, argSensorID, argStartDateTime, argEndDateTime);
@@ -1088,19 +1088,19 @@ internal class SensorStatistics : IDataReportStatisticSensor
 			{
 				// Zones 0, 1, 2, 5 and 6 are optional and taken only when enabled. Zones 3 and 4
 				// form the range limits and are read whenever a threshold exists.
-				if (objAhsz0.ZoneEnabled == ZoneEnabledEnum.Yes && objAhsz0.Threshold != null)
+				if (objAhsz0.ZoneEnabled == ZoneEnabledEnum.Enabled && objAhsz0.Threshold != null)
 					this.mfltZ0Threshold = (float)objAhsz0.Threshold.Value;
-				if (objAhsz1.ZoneEnabled == ZoneEnabledEnum.Yes && objAhsz1.Threshold != null)
+				if (objAhsz1.ZoneEnabled == ZoneEnabledEnum.Enabled && objAhsz1.Threshold != null)
 					this.mfltZ1Threshold = (float)objAhsz1.Threshold.Value;
-				if (objAhsz2.ZoneEnabled == ZoneEnabledEnum.Yes && objAhsz2.Threshold != null)
+				if (objAhsz2.ZoneEnabled == ZoneEnabledEnum.Enabled && objAhsz2.Threshold != null)
 					this.mfltZ2Threshold = (float)objAhsz2.Threshold.Value;
 				if (objAhsz3.Threshold != null)
 					this.mfltZ3Threshold = (float)objAhsz3.Threshold.Value;
 				if (objAhsz4.Threshold != null)
 					this.mfltZ5Threshold = (float)objAhsz4.Threshold.Value;
-				if (objAhsz5.ZoneEnabled == ZoneEnabledEnum.Yes && objAhsz5.Threshold != null)
+				if (objAhsz5.ZoneEnabled == ZoneEnabledEnum.Enabled && objAhsz5.Threshold != null)
 					this.mfltZ6Threshold = (float)objAhsz5.Threshold.Value;
-				if (objAhsz6.ZoneEnabled == ZoneEnabledEnum.Yes && objAhsz6.Threshold != null)
+				if (objAhsz6.ZoneEnabled == ZoneEnabledEnum.Enabled && objAhsz6.Threshold != null)
 					this.mfltZ7Threshold = (float)objAhsz6.Threshold.Value;
 			}
 		}

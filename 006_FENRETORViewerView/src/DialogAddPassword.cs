@@ -95,32 +95,14 @@ namespace FENRETOR.Viewer.View
             this.textBoxPassword.UseSystemPasswordChar = true;
             this.textBoxPassword.Name = "textBoxPassword";
 
-            this.buttonOk.Location = new Point(216, 110);
-            this.buttonOk.Size = new Size(75, 25);
-            this.buttonOk.Text = "OK";
-            this.buttonOk.Name = "buttonOk";
             this.buttonOk.Click += new EventHandler(this.OnButtonOkClicked);
 
-            this.buttonCancel.Location = new Point(297, 110);
-            this.buttonCancel.Size = new Size(75, 25);
-            this.buttonCancel.Text = "Cancel";
-            this.buttonCancel.Name = "buttonCancel";
-            this.buttonCancel.DialogResult = DialogResult.Cancel;
-
             this.AcceptButton = this.buttonOk;
-            this.CancelButton = this.buttonCancel;
-            this.ClientSize = new Size(384, 147);
             this.Controls.Add(labelDescription);
             this.Controls.Add(this.textBoxDescription);
             this.Controls.Add(labelPassword);
             this.Controls.Add(this.textBoxPassword);
-            this.Controls.Add(this.buttonOk);
-            this.Controls.Add(this.buttonCancel);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
+            ViewGlobals.LayOutFixedDialog(this, new Size(384, 147), this.buttonOk, this.buttonCancel);
             this.Text = ResourceApplication.GeneralMessageBoxTitle;
             this.Name = "DialogAddPassword";
             this.ResumeLayout(false);

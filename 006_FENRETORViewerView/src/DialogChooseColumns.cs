@@ -122,32 +122,14 @@ namespace FENRETOR.Viewer.View
             this.listBoxHide.Name = "listBoxHide";
             this.listBoxHide.DoubleClick += new EventHandler(this.OnButtonShowClicked);
 
-            this.buttonOk.Location = new Point(316, 288);
-            this.buttonOk.Size = new Size(75, 25);
-            this.buttonOk.Text = "OK";
-            this.buttonOk.Name = "buttonOk";
             this.buttonOk.DialogResult = DialogResult.OK;
 
-            this.buttonCancel.Location = new Point(397, 288);
-            this.buttonCancel.Size = new Size(75, 25);
-            this.buttonCancel.Text = "Cancel";
-            this.buttonCancel.Name = "buttonCancel";
-            this.buttonCancel.DialogResult = DialogResult.Cancel;
-
             this.AcceptButton = this.buttonOk;
-            this.CancelButton = this.buttonCancel;
-            this.ClientSize = new Size(484, 325);
             this.Controls.Add(this.listBoxShow);
             this.Controls.Add(this.buttonHide);
             this.Controls.Add(this.buttonShow);
             this.Controls.Add(this.listBoxHide);
-            this.Controls.Add(this.buttonOk);
-            this.Controls.Add(this.buttonCancel);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
+            ViewGlobals.LayOutFixedDialog(this, new Size(484, 325), this.buttonOk, this.buttonCancel);
             this.Text = ResourceMenu.SetupColumns;
             this.Name = "DialogChooseColumns";
             this.ResumeLayout(false);

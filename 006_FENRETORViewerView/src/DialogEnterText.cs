@@ -62,28 +62,10 @@ namespace FENRETOR.Viewer.View
             this.textBox.ScrollBars = ScrollBars.Vertical;
             this.textBox.Name = "textBox";
 
-            this.buttonOk.Location = new Point(216, 104);
-            this.buttonOk.Size = new Size(75, 25);
-            this.buttonOk.Text = "OK";
-            this.buttonOk.Name = "buttonOk";
             this.buttonOk.Click += new EventHandler(this.OnButtonOkClicked);
 
-            this.buttonCancel.Location = new Point(297, 104);
-            this.buttonCancel.Size = new Size(75, 25);
-            this.buttonCancel.Text = "Cancel";
-            this.buttonCancel.Name = "buttonCancel";
-            this.buttonCancel.DialogResult = DialogResult.Cancel;
-
-            this.CancelButton = this.buttonCancel;
-            this.ClientSize = new Size(384, 141);
             this.Controls.Add(this.textBox);
-            this.Controls.Add(this.buttonOk);
-            this.Controls.Add(this.buttonCancel);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
+            ViewGlobals.LayOutFixedDialog(this, new Size(384, 141), this.buttonOk, this.buttonCancel);
             this.Text = ResourceApplication.GeneralMessageBoxTitle;
             this.Name = "DialogEnterText";
             this.ResumeLayout(false);

@@ -78,30 +78,12 @@ namespace FENRETOR.Viewer.View
             this.textBoxViewName.Size = new Size(300, 20);
             this.textBoxViewName.Name = "textBoxViewName";
 
-            this.buttonOk.Location = new Point(156, 72);
-            this.buttonOk.Size = new Size(75, 25);
-            this.buttonOk.Text = "OK";
-            this.buttonOk.Name = "buttonOk";
             this.buttonOk.Click += new EventHandler(this.OnButtonOkClicked);
 
-            this.buttonCancel.Location = new Point(237, 72);
-            this.buttonCancel.Size = new Size(75, 25);
-            this.buttonCancel.Text = "Cancel";
-            this.buttonCancel.Name = "buttonCancel";
-            this.buttonCancel.DialogResult = DialogResult.Cancel;
-
             this.AcceptButton = this.buttonOk;
-            this.CancelButton = this.buttonCancel;
-            this.ClientSize = new Size(324, 109);
             this.Controls.Add(labelViewName);
             this.Controls.Add(this.textBoxViewName);
-            this.Controls.Add(this.buttonOk);
-            this.Controls.Add(this.buttonCancel);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
+            ViewGlobals.LayOutFixedDialog(this, new Size(324, 109), this.buttonOk, this.buttonCancel);
             this.Text = ResourceMenu.ButtonToolZoomRename;
             this.Name = "DialogRenameView";
             this.ResumeLayout(false);

@@ -520,6 +520,31 @@ namespace FENRETOR.Viewer.View
             defaultDisplayLayoutRowAppearance = new Appearance { BackColor = SystemColors.ControlLight };
         }
 
+        /// <summary>
+        ///     Lays out a fixed dialog of the given client size with its OK and Cancel buttons at the bottom right.
+        /// </summary>
+        internal static void LayOutFixedDialog(Form dialog, Size clientSize, Button buttonOk, Button buttonCancel)
+        {
+            buttonOk.Location = new Point(clientSize.Width - 168, clientSize.Height - 37);
+            buttonOk.Size = new Size(75, 25);
+            buttonOk.Text = "OK";
+            buttonOk.Name = "buttonOk";
+            buttonCancel.Location = new Point(clientSize.Width - 87, clientSize.Height - 37);
+            buttonCancel.Size = new Size(75, 25);
+            buttonCancel.Text = "Cancel";
+            buttonCancel.Name = "buttonCancel";
+            buttonCancel.DialogResult = DialogResult.Cancel;
+            dialog.CancelButton = buttonCancel;
+            dialog.ClientSize = clientSize;
+            dialog.Controls.Add(buttonOk);
+            dialog.Controls.Add(buttonCancel);
+            dialog.FormBorderStyle = FormBorderStyle.FixedDialog;
+            dialog.MaximizeBox = false;
+            dialog.MinimizeBox = false;
+            dialog.ShowInTaskbar = false;
+            dialog.StartPosition = FormStartPosition.CenterParent;
+        }
+
         #endregion
     }
 }

@@ -270,7 +270,6 @@ namespace Infragistics.Win.UltraWinTree
 
 	public class BeforeNodeLayoutItemResizeEventArgs : CancelableCellEventArgs
 	{
-		private bool isHeader;
 
 		public BeforeNodeLayoutItemResizeEventArgs( UltraTreeNode node, UltraTreeNodeColumn column, Size oldSize, Size newSize )
 			: this( node, column, oldSize, newSize, false ) { }
@@ -279,19 +278,15 @@ namespace Infragistics.Win.UltraWinTree
 			: base( node, column )
 		{
 			this.NewSize = newSize;
-			this.isHeader = isHeader;
 		}
 
 		public Size NewSize { get; set; }
-		public bool IsHeader { get { return this.isHeader; } }
 	}
 
 	public class AfterNodeLayoutItemResizeEventArgs : CellEventArgs
 	{
-		private bool isHeader;
 		public AfterNodeLayoutItemResizeEventArgs( UltraTreeNode node, UltraTreeNodeColumn column ) : this( node, column, false ) { }
-		public AfterNodeLayoutItemResizeEventArgs( UltraTreeNode node, UltraTreeNodeColumn column, bool isHeader ) : base( node, column ) { this.isHeader = isHeader; }
-		public bool IsHeader { get { return this.isHeader; } }
+		public AfterNodeLayoutItemResizeEventArgs( UltraTreeNode node, UltraTreeNodeColumn column, bool isHeader ) : base( node, column ) { }
 	}
 
 	public class TreeScrollEventArgs : EventArgs

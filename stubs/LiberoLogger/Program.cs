@@ -9,7 +9,7 @@ namespace LiberoLogger
     ///   plug FOLDER [cx|wx] [--type N] [--firmware V] [--id N] [--battery DAYS] [--password PW]
     ///   unplug FOLDER
     ///   run PATH/FENRETOR.Libero.SmartStart.exe [its arguments]   (with LIBERO_DRIVES naming the folders)
-    ///   pdf VALUES.csv OUT.pdf [PASSWORD]   (the logger's PDF data file)
+    ///   pdf VALUES.csv OUT.pdf [PASSWORD] [--logger FOLDER]   (the logger's PDF data file)
     /// </summary>
     public static class Program
     {
@@ -41,7 +41,7 @@ namespace LiberoLogger
             {
                 return Pdf.LoggerPdfWriter.Run(args);
             }
-            Console.Error.WriteLine("usage: pdf VALUES.csv OUT.pdf [PASSWORD] | plug FOLDER [cx|wx] [--type N] [--firmware V] [--id N] [--battery DAYS] [--password PW] | unplug FOLDER | run SMARTSTART.exe [ARGS]");
+            Console.Error.WriteLine("usage: pdf VALUES.csv OUT.pdf [PASSWORD] [--logger FOLDER] | plug FOLDER [cx|wx] [--type N] [--firmware V] [--id N] [--battery DAYS] [--password PW] | unplug FOLDER | run SMARTSTART.exe [ARGS]");
             return 2;
         }
 

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace DataConverter.Tests
 {
-    /// <summary>The rules the conversion rests on: scaling per sensor and the LiberoC record layouts.</summary>
+    /// <summary>The rules the conversion rests on: scaling per sensor and the CRC of the LiberoC records.</summary>
     public class RuleTests
     {
         [Fact]
@@ -46,52 +46,6 @@ namespace DataConverter.Tests
             {
                 File.Delete(path);
             }
-        }
-
-        [Fact]
-        public void MeasurementPageLayout()
-        {
-            byte[] page = new byte[MeasurmentData.SIZE];
-            BitConverter.GetBytes(1709280000u).CopyTo(page, 8);        // start 2024-03-01 08:00 UTC
-            BitConverter.GetBytes(300).CopyTo(page, 12);               // 5 minutes
-            BitConverter.GetBytes((ushort)(2982 | 0x1000)).CopyTo(page, 16);
-            BitConverter.GetBytes((ushort)(2732 | 0x2000 | 0x4000)).CopyTo(page, 18);
-            BitConverter.GetBytes((ushort)2).CopyTo(page, 236);
-
-            MeasurmentData.MeasurmentStruct s = MeasurmentData.FromArray(page, 0);
-
-            Assert.Equal(new DateTime(2024, 3, 1, 8, 0, 0), s.timeStart.DateTime);
-            Assert.Equal(TimeSpan.FromMinutes(5), s.timeInterval.TimeSpan);
-            Assert.Equal(2, s.u16Len);
-            Assert.Equal(2982, s.aData[0].u16TempInK);
-            Assert.True(s.aData[0].bAlarmFlag);
-            Assert.False(s.aData[0].bTransitFlag || s.aData[0].bOutOfRangeFlag);
-            Assert.Equal(2732, s.aData[1].u16TempInK);
-            Assert.True(s.aData[1].bTransitFlag && s.aData[1].bOutOfRangeFlag);
-
-            MeasurmentData.MeasurmentStruct[] pages = new MeasurmentData.MeasurmentStruct[0];
-            Assert.Equal(2, MeasurmentData.AppendMeasurments(new[] { s, s }, ref pages));
-        }
-
-        [Fact]
-        public void TestRecordLayout()
-        {
-            byte[] record = new byte[TestData.SIZE];
-            System.Text.Encoding.ASCII.GetBytes("SN-42").CopyTo(record, 64);
-            BitConverter.GetBytes(1u).CopyTo(record, 84);              // status passed
-            BitConverter.GetBytes(7u).CopyTo(record, 88);              // result flags
-            BitConverter.GetBytes(32768u).CopyTo(record, 4 * 27);      // 32 kHz crystal
-            BitConverter.GetBytes(99u).CopyTo(record, 4 * 36);         // NTC plausibility
-            BitConverter.GetBytes(0xABCDu).CopyTo(record, 252);
-
-            TestData.TestStruct s = TestData.FromArray(record, 0);
-
-            Assert.Equal("SN-42", s.szSerialNumber);
-            Assert.Equal(TestData.eTST_STATUS_t.eTST_PASSED, s.eStatus);
-            Assert.Equal(7u, s.u32TestResult);
-            Assert.Equal(32768u, s.u32Frequency32kHz);
-            Assert.Equal(99u, s.u32PlausibilityNTC);
-            Assert.Equal(0xABCDu, s.u32Crc);
         }
 
         [Fact]

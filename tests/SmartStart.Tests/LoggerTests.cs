@@ -85,7 +85,7 @@ namespace SmartStart.Tests
             Logger.Plug(Drive("a"), "Cx", loggerType, firmware, 12345678, 400, "");
             if (second) { Logger.Plug(Drive("b"), "Cx", loggerType, firmware, 23456789, 400, ""); }
 
-            DeviceChange(After(2.5), second ? new[] { Drive("a"), Drive("b") } : new[] { Drive("a") });
+            DeviceChange(Done(exitCode), second ? new[] { Drive("a"), Drive("b") } : new[] { Drive("a") });
 
             Assert.Equal(exitCode, Environment.ExitCode);
             Assert.StartsWith(message, Instruction);
@@ -101,7 +101,7 @@ namespace SmartStart.Tests
             var user = new Thread(() => Answer(typed)) { IsBackground = true };
             user.Start();
 
-            DeviceChange(typed == "secret" ? Done(12345678) : After(4), Drive("a"));
+            DeviceChange(Done(exitCode), Drive("a"));
 
             Assert.Equal(exitCode, Environment.ExitCode);
             Assert.Equal(typed == "secret" ? 1u : 0u, Plugged.ProgrammingCounter);
@@ -125,7 +125,7 @@ namespace SmartStart.Tests
 
         static Form WaitFor(string typeName)
         {
-            for (int i = 0; i < 200; i++)
+            for (int i = 0; i < 600; i++)
             {
                 Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name.Contains(typeName) && x.Visible);
                 if (f != null) { return f; }

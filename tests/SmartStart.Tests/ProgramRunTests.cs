@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Threading;
 using FENRETOR.Libero.Dataset;
@@ -42,12 +43,13 @@ namespace SmartStart.Tests
             int exitCode = RunProgram(() =>
             {
                 // Plugged while the window still starts, a logger goes unseen (as on Windows):
-                // the user plugs it in again.
+                // the user plugs it in again, unless the program has begun to talk to it.
                 for (int attempt = 0; attempt < 5; attempt++)
                 {
                     Thread.Sleep(4000);
                     Logger.Plug(Drive("a"), "Cx", 57105, "9.12", 12345678, 400, "");
-                    for (int i = 0; i < 60 && Logger.Load(Drive("a")).ProgrammingCounter == 0; i++) { Thread.Sleep(100); }
+                    string reply = Path.Combine(Drive("a"), Logger.ReplyFile);
+                    for (int i = 0; i < 600 && Logger.Load(Drive("a")).ProgrammingCounter == 0 && (i < 60 || File.ReadAllBytes(reply).Any(b => b != 0)); i++) { Thread.Sleep(100); }
                     if (Logger.Load(Drive("a")).ProgrammingCounter > 0) { return; }
                     Logger.Unplug(Drive("a"));
                 }

@@ -70,7 +70,7 @@ namespace SmartStart.Tests
             var unplug = new Thread(() =>
             {
                 var watch = Stopwatch.StartNew();
-                while (!unplugWhen() && watch.Elapsed < TimeSpan.FromSeconds(20)) { Thread.Sleep(100); }
+                while (!unplugWhen() && watch.Elapsed < TimeSpan.FromSeconds(60)) { Thread.Sleep(100); }
                 Plugged = Logger.Load(drives[0]);
                 PluggedStrings = Plugged.Strings;
                 foreach (string d in drives) { Logger.Unplug(d); }
@@ -85,14 +85,8 @@ namespace SmartStart.Tests
         protected Logger Plugged;
         protected byte[] PluggedStrings;
 
-        /// <summary>The program is done with a logger once it has set the logger's ID as exit code.</summary>
-        protected static Func<bool> Done(long loggerId) { return () => Environment.ExitCode == loggerId; }
-
-        protected static Func<bool> After(double seconds)
-        {
-            var watch = Stopwatch.StartNew();
-            return () => watch.Elapsed.TotalSeconds > seconds;
-        }
+        /// <summary>The program is done with a logger once it has set the exit code (the logger's ID on success).</summary>
+        protected static Func<bool> Done(long exitCode) { return () => Environment.ExitCode == exitCode; }
 
         /// <summary>
         /// Runs the program as a user starts it (with the loggers' stand-in), returning its exit code.

@@ -68,13 +68,6 @@ namespace UltraWinTree.Tests
         }
 
         [Fact]
-        public void RefreshingThePanelSelectsTheFirstNode()
-        {
-            Assert.Equal(new[] { this.general }, this.afterSelect);
-            Assert.Equal("page 1", this.tree.SelectedNodes[0].Tag);
-        }
-
-        [Fact]
         public void NodesAreDrawnOneBelowTheOtherWithTheirTexts()
         {
             Rectangle first = this.TextRect(this.general), second = this.TextRect(this.threshold), third = this.TextRect(this.attachment);

@@ -11,6 +11,7 @@ using FENRETOR.Viewer.Common;
 using FENRETOR.Viewer.Controller;
 using FENRETOR.Viewer.Model;
 using FENRETOR.Viewer.View;
+using Infragistics.Win.UltraWinToolbars;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -54,6 +55,20 @@ namespace Viewer.Tests
         /// stores them under hidden-string keys; the settings are given under both, with the
         /// model's own default values.
         /// </summary>
+        internal static readonly string[] PaneSettingKeys = { "SelectedZoomNames", "ShowTable", "ShowStatistic", "ShowCurrentChart", "PrintLiberoConfiguration", "MeasuringPointName", "SortPDFBy", "ReportSubTitleKey", "ReportSubTitleValue", "author", "ReportTitle", "ShowAttachmentPage", "AttachmentText", "UserKeyValues" };
+
+        /// <summary>
+        /// The project file stores the model's own keys only.
+        /// </summary>
+        internal static void RemovePaneSettingKeys(DataProject model)
+        {
+            foreach (string key in PaneSettingKeys)
+            {
+                ((Dictionary<string, object>)Get(model, "_reportSettingsStandard")).Remove(key);
+                ((Dictionary<string, object>)Get(model, "_reportSettingsMapping")).Remove(key);
+            }
+        }
+
         internal static void AddPaneSettingKeys(DataProject model)
         {
             Dictionary<string, object> standard = (Dictionary<string, object>)Get(model, "_reportSettingsStandard");
@@ -96,6 +111,7 @@ namespace Viewer.Tests
             }
             this.Controller.StartUpdateData();
             DataPDF pdf = new DataPDF(this.Model, " ", id, null, 0, 0);
+            Set(pdf, "_filename", this.File("coldroom" + id + ".pdf"));
             Call(pdf, "InitFromXML", System.IO.File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(Window).Assembly.Location), "recording.xml")), values);
             Set(pdf, "_joinStartTime", Call(pdf, "CalcStartTime_Base"));
             Set(pdf, "_joinEndTime", Call(pdf, "CalcEndTime_Base"));
@@ -113,13 +129,16 @@ namespace Viewer.Tests
         }
 
         /// <summary>
-        /// Clicks the ribbon control of a tool as the user does.
+        /// Clicks a ribbon tool as its control does: a state tool toggles, then the toolbars
+        /// manager raises ToolClick.
         /// </summary>
         internal void Click(string toolKey)
         {
-            Control control = Find(this.Form, toolKey);
-            Assert.True(control != null, "no ribbon control " + toolKey);
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+            UltraToolbarsManager manager = (UltraToolbarsManager)Get(this.Form, "toolbarsManager");
+            ToolBase tool = manager.Tools[toolKey];
+            if (tool is StateButtonTool)
+                Call(tool, "ToggleByUser");
+            Call(manager, "OnToolClick", tool);
             Application.DoEvents();
         }
 
@@ -156,7 +175,16 @@ namespace Viewer.Tests
 
         internal static object Get(object target, string field)
         {
-            return target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo info = type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (info != null)
+                    return info.GetValue(target);
+                PropertyInfo property = type.GetProperty(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (property != null)
+                    return property.GetValue(target, null);
+            }
+            throw new MissingMemberException(target.GetType().Name, field);
         }
 
         internal static object Call(object target, string method, params object[] args)
@@ -203,9 +231,57 @@ namespace Viewer.Tests
                     this.Seen.Add(form.GetType().Name + ": " + TextOf(form));
                     if (handle == null || !handle(form))
                         form.Close();
+                    Application.DoEvents();
                 }
             };
             this._timer.Start();
+        }
+
+        /// <summary>
+        /// A handler that types the text into the form's text box and presses its OK button.
+        /// </summary>
+        internal static Func<Form, bool> Enter(string text)
+        {
+            return form =>
+            {
+                TextBox box = Window.FindOf<TextBox>(form);
+                Button ok = Window.Find(form, "buttonOk") as Button;
+                if (box == null || ok == null)
+                    return false;
+                box.Text = text;
+                ok.PerformClick();
+                return true;
+            };
+        }
+
+        /// <summary>
+        /// A handler that presses the first button whose text is one of the answers.
+        /// </summary>
+        internal static bool Press(Form form, params string[] answers)
+        {
+            foreach (string answer in answers)
+            {
+                foreach (Button button in Buttons(form))
+                {
+                    if (button.Text.Replace("&", string.Empty) == answer)
+                    {
+                        button.PerformClick();
+                        return true;
+                    }
+                }
+            }
+            return false;
+        }
+
+        private static IEnumerable<Button> Buttons(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                if (child is Button)
+                    yield return (Button)child;
+                foreach (Button b in Buttons(child))
+                    yield return b;
+            }
         }
 
         private static IEnumerable<Form> GetOpenForms()
@@ -217,6 +293,10 @@ namespace Viewer.Tests
         internal static string TextOf(Control control)
         {
             string text = control.Text;
+            // Mono's message box draws its message itself.
+            System.Reflection.FieldInfo message = control.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            if (message != null)
+                text += " | " + message.GetValue(control);
             foreach (Control child in control.Controls)
                 text += " | " + TextOf(child);
             return text;

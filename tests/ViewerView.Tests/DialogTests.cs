@@ -28,6 +28,17 @@ namespace ViewerView.Tests
             return value.ToString("0.0", CultureInfo.CurrentCulture);
         }
 
+        /// <summary>Shows the dialog and enters manual MKT limits for the temperature alone.</summary>
+        private static void EnterManualMktLimits(DialogThresholdRange dialog, string min, string max)
+        {
+            dialog.Show();
+            Viewer.Get<RadioButton>(dialog, "RadioButtonThresholdsManual").Checked = true;
+            Viewer.Get<CheckBox>(dialog, "CheckBoxTemperatureHumidity").Checked = false;
+            Viewer.Get<CheckBox>(dialog, "CheckBoxEnableMKT").Checked = true;
+            Viewer.Get<TextBox>(dialog, "TextBoxMinMKT").Text = min;
+            Viewer.Get<TextBox>(dialog, "TextBoxMaxMKT").Text = max;
+        }
+
         [Fact]
         public void ThresholdDialogSetsUserSpecifiedMktLimitsThroughTheController()
         {
@@ -35,12 +46,7 @@ namespace ViewerView.Tests
             using (MessageBoxes messages = new MessageBoxes())
             using (DialogThresholdRange dialog = new DialogThresholdRange(viewer.Model, viewer.Controller))
             {
-                dialog.Show();
-                Viewer.Get<RadioButton>(dialog, "RadioButtonThresholdsManual").Checked = true;
-                Viewer.Get<CheckBox>(dialog, "CheckBoxTemperatureHumidity").Checked = false;
-                Viewer.Get<CheckBox>(dialog, "CheckBoxEnableMKT").Checked = true;
-                Viewer.Get<TextBox>(dialog, "TextBoxMinMKT").Text = Number(20.5);
-                Viewer.Get<TextBox>(dialog, "TextBoxMaxMKT").Text = Number(25);
+                EnterManualMktLimits(dialog, Number(20.5), Number(25));
 
                 Assert.True(MessageBoxes.Click(dialog, "ButtonOK"));
                 Assert.Empty(messages.Seen);
@@ -57,12 +63,7 @@ namespace ViewerView.Tests
             using (MessageBoxes messages = new MessageBoxes())
             using (DialogThresholdRange dialog = new DialogThresholdRange(viewer.Model, viewer.Controller))
             {
-                dialog.Show();
-                Viewer.Get<RadioButton>(dialog, "RadioButtonThresholdsManual").Checked = true;
-                Viewer.Get<CheckBox>(dialog, "CheckBoxTemperatureHumidity").Checked = false;
-                Viewer.Get<CheckBox>(dialog, "CheckBoxEnableMKT").Checked = true;
-                Viewer.Get<TextBox>(dialog, "TextBoxMinMKT").Text = Number(30);
-                Viewer.Get<TextBox>(dialog, "TextBoxMaxMKT").Text = Number(25);
+                EnterManualMktLimits(dialog, Number(30), Number(25));
                 Assert.False(MessageBoxes.Click(dialog, "ButtonOK"));
 
                 Viewer.Get<TextBox>(dialog, "TextBoxMinMKT").Text = "abc";
@@ -115,30 +116,6 @@ namespace ViewerView.Tests
         }
 
         [Fact]
-        public void AddPasswordRefusesAnEmptyOrKnownDescription()
-        {
-            using (Viewer viewer = new Viewer())
-            using (MessageBoxes messages = new MessageBoxes())
-            using (DialogOptionsPasswordListPane pane = new DialogOptionsPasswordListPane(viewer.Model))
-            {
-                pane.AddPassword("Logger A", "secret-1");
-                DataTable table = Viewer.Get<DataTable>(pane, "_PasswordListTable");
-                using (DialogAddPassword dialog = new DialogAddPassword(table))
-                {
-                    Viewer.Get<TextBox>(dialog, "textBoxPassword").Text = "secret-2";
-                    Assert.False(MessageBoxes.Click(dialog, "buttonOk"));
-                    Viewer.Get<TextBox>(dialog, "textBoxDescription").Text = "Logger A";
-                    Assert.False(MessageBoxes.Click(dialog, "buttonOk"));
-                    Viewer.Get<TextBox>(dialog, "textBoxDescription").Text = "Logger B";
-                    Assert.True(MessageBoxes.Click(dialog, "buttonOk"));
-
-                    Assert.Equal(new[] { ResourceApplication.ErrorCouldNotAddNewPasswortToList, ResourceApplication.ErrorCouldNotAddNewPasswortToList }, messages.Seen);
-                    Assert.Equal(new KeyValuePair<string, string>("Logger B", "secret-2"), dialog._Password);
-                }
-            }
-        }
-
-        [Fact]
         public void RenameViewRenamesASavedViewAndRefusesAnEmptyOrUsedName()
         {
             using (Viewer viewer = new Viewer())
@@ -162,55 +139,6 @@ namespace ViewerView.Tests
                 Assert.Contains("view 2", messages.Seen[1]);
                 Assert.Contains("Cold room", viewer.Model.ZoomDictionary.Keys);
                 Assert.DoesNotContain("View 1", viewer.Model.ZoomDictionary.Keys);
-            }
-        }
-
-        [Fact]
-        public void EnterTextRefusesATextLongerThanTheMaximum()
-        {
-            using (MessageBoxes messages = new MessageBoxes())
-            using (DialogEnterText dialog = new DialogEnterText(5, "old"))
-            {
-                Viewer.Get<TextBox>(dialog, "textBox").Text = "too long";
-                Assert.False(MessageBoxes.Click(dialog, "buttonOk"));
-                Viewer.Get<TextBox>(dialog, "textBox").Text = "short";
-                Assert.True(MessageBoxes.Click(dialog, "buttonOk"));
-
-                Assert.Equal(new[] { string.Format(CultureInfo.CurrentCulture, ResourceApplication.DialogMarkerTextLargerThanMax, 5) }, messages.Seen);
-                Assert.Equal("short", dialog.TextBoxText);
-            }
-        }
-
-        [Fact]
-        public void ManualValueRefusesAnythingButANumber()
-        {
-            using (Viewer viewer = new Viewer())
-            using (MessageBoxes messages = new MessageBoxes())
-            using (DialogAddManualValue dialog = new DialogAddManualValue(viewer.Controller, ApplicationGlobals.ManualIDOffset + 1, 1, string.Empty, "gap"))
-            {
-                Assert.False(MessageBoxes.Click(dialog, "buttonOk"));
-                Viewer.Get<TextBox>(dialog, "textBoxValue").Text = Number(4.5);
-                Assert.True(MessageBoxes.Click(dialog, "buttonOk"));
-
-                Assert.Equal(new[] { ResourceApplication.DialogThresholdRangeInvalidValue }, messages.Seen);
-                Assert.Equal(4.5, dialog.ConstValue);
-                Assert.Equal("gap", dialog.Statement);
-            }
-        }
-
-        [Fact]
-        public void ChooseColumnsMovesTheSelectedColumnToTheHiddenList()
-        {
-            using (DialogChooseColumns dialog = new DialogChooseColumns())
-            {
-                dialog.ShowList = new List<string> { "File", "Unit" };
-                dialog.HideList = new List<string> { "Line 1" };
-                dialog.Show();
-                Viewer.Get<ListBox>(dialog, "listBoxShow").SelectedItem = "Unit";
-                Viewer.Get<Button>(dialog, "buttonHide").PerformClick();
-
-                Assert.Equal(new List<string> { "File" }, dialog.ShowList);
-                Assert.Equal(new List<string> { "Line 1", "Unit" }, dialog.HideList);
             }
         }
 

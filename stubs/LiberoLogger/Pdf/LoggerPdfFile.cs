@@ -83,20 +83,62 @@ namespace LiberoLogger.Pdf
         private static readonly DateTime Epoch = new DateTime(1970, 1, 1);
 
         /// <summary>
-        /// Command line: pdf &lt;values.csv&gt; &lt;out.pdf&gt; [password]. The CSV has one line per sample,
+        /// Command line: pdf &lt;values.csv&gt; &lt;out.pdf&gt; [password] [--logger &lt;folder&gt;]. The CSV has one line per sample,
         /// "time;value1;value2", time as yyyy-MM-ddTHH:mm:ss (UTC), a value as a number, NC or SE.
+        /// With --logger the file shows what the logger plugged in that folder has stored.
         /// </summary>
         public static int Run(string[] args)
         {
             if (args.Length < 3 || args[0] != "pdf")
             {
-                Console.Error.WriteLine("usage: pdf <values.csv> <out.pdf> [password]");
+                Console.Error.WriteLine("usage: pdf <values.csv> <out.pdf> [password] [--logger <folder>]");
                 return 2;
             }
-            PdfLoggerSettings settings = new PdfLoggerSettings { Password = args.Length > 3 ? args[3] : "" };
+            int logger = Array.IndexOf(args, "--logger");
+            PdfLoggerSettings settings = logger > 2 && logger + 1 < args.Length ? FromLogger(args[logger + 1]) : new PdfLoggerSettings();
+            settings.Password = args.Length > 3 && logger != 3 ? args[3] : "";
             Write(args[2], settings, ReadCsv(args[1]));
             Console.WriteLine("written " + args[2]);
             return 0;
+        }
+
+        /// <summary>
+        /// What a logger of the stand-in (its folder) has stored: its ID, firmware and the time of
+        /// its configuration; from its configuration and texts the time zone, the user, the report
+        /// title and file name, and on a Cx logger the upper and lower limits of sensor 1.
+        /// </summary>
+        public static PdfLoggerSettings FromLogger(string folder)
+        {
+            Logger logger = Logger.Load(folder);
+            string[] firmware = logger.Firmware.Split('.');
+            PdfLoggerSettings settings = new PdfLoggerSettings
+            {
+                LoggerId = (uint)logger.LoggerId,
+                FirmwareMajor = byte.Parse(firmware[0], CultureInfo.InvariantCulture),
+                FirmwareMinor = byte.Parse(firmware.Length > 1 ? firmware[1] : "0", CultureInfo.InvariantCulture),
+                ConfigurationTime = Epoch.AddSeconds(logger.ConfigurationTime),
+            };
+            if (logger.IsWx)
+            {
+                var config = FENRETOR.LiberoW.DataStruct.ConfigDataW.FromArray(logger.Configuration, 0);
+                var strings = FENRETOR.LiberoW.DataStruct.StringsDataW.FromArray(logger.Strings, 0);
+                settings.TimeZoneMinutes = (short)config.i32TimezoneUTC;
+                settings.ConfiguredBy = config.szUserName;
+                settings.ReportTitle = strings.szTitleAllData;
+                settings.Filename = strings.szFileName;
+            }
+            else
+            {
+                var config = FENRETOR.LiberoCx.DataStruct.ConfigData.FromArray(logger.Configuration, 0);
+                var strings = FENRETOR.LiberoCx.DataStruct.StringsData.FromArray(logger.Strings, 0);
+                settings.TimeZoneMinutes = (short)config.i32TimezoneUTC;
+                settings.ConfiguredBy = config.szUserName;
+                settings.ReportTitle = strings.szPDFreportTitle;
+                settings.Filename = strings.szPDFfileName;
+                settings.Sensors[0].UpperLimit = FENRETOR.LiberoCx.DataStruct.Global.LiberoKtoDegC((ushort)config.sParameterAlarmZone[(int)FENRETOR.Libero.Dataset.ZoneData.ZoneType.UCL].u32MeasZoneLimit);
+                settings.Sensors[0].LowerLimit = FENRETOR.LiberoCx.DataStruct.Global.LiberoKtoDegC((ushort)config.sParameterAlarmZone[(int)FENRETOR.Libero.Dataset.ZoneData.ZoneType.LCL].u32MeasZoneLimit);
+            }
+            return settings;
         }
 
         /// <summary>Reads samples from "time;value1;value2" lines; lines that start with '#' are skipped.</summary>

@@ -1098,30 +1098,27 @@ namespace Infragistics.Win
 		}
 	}
 
-	/// <summary>A check box glyph element; a click toggles its state through OnClick.</summary>
-	public class CheckBoxUIElement : UIElement
+	/// <summary>A check or option glyph element: a left press and release inside it is a click (OnClick).</summary>
+	public abstract class GlyphUIElement : UIElement
 	{
-		private CheckState checkState;
-		private bool threeState;
 		private ContentAlignment checkAlign = ContentAlignment.MiddleLeft;
 		protected bool leftButtonDown;
 
-		public CheckBoxUIElement( UIElement parent ) : base( parent ) { }
+		protected GlyphUIElement( UIElement parent ) : base( parent ) { }
 
-		public virtual CheckState CheckState { get { return this.checkState; } set { if ( this.checkState != value ) { this.checkState = value; this.Invalidate(); } } }
-		public bool ThreeState { get { return this.threeState; } set { this.threeState = value; } }
 		public ContentAlignment CheckAlign { get { return this.checkAlign; } set { this.checkAlign = value; } }
 
 		protected override bool DrawsBackColor { get { return false; } }
 
-		protected override void DrawForeground( ref UIElementDrawParams drawParams )
+		/// <summary>The glyph's square (at most 13 pixels), centred in the element.</summary>
+		protected Rectangle GlyphBox
 		{
-			Rectangle r = this.RectInsideBorders;
-			int size = Math.Min( 13, Math.Min( r.Width, r.Height ) );
-			Rectangle box = new Rectangle( r.X + ( r.Width - size ) / 2, r.Y + ( r.Height - size ) / 2, size, size );
-			ButtonState state = this.CheckState == CheckState.Checked ? ButtonState.Checked : this.CheckState == CheckState.Indeterminate ? ButtonState.Checked | ButtonState.Inactive : ButtonState.Normal;
-			if ( size > 3 )
-				ControlPaint.DrawCheckBox( drawParams.Graphics, box, state | ButtonState.Flat );
+			get
+			{
+				Rectangle r = this.RectInsideBorders;
+				int size = Math.Min( 13, Math.Min( r.Width, r.Height ) );
+				return new Rectangle( r.X + ( r.Width - size ) / 2, r.Y + ( r.Height - size ) / 2, size, size );
+			}
 		}
 
 		protected override bool OnMouseDown( MouseEventArgs e, bool adjustableArea, ref UIElement captureMouseForElement )
@@ -1145,6 +1142,26 @@ namespace Infragistics.Win
 				return true;
 			}
 			return false;
+		}
+	}
+
+	/// <summary>A check box glyph element; a click toggles its state through OnClick.</summary>
+	public class CheckBoxUIElement : GlyphUIElement
+	{
+		private CheckState checkState;
+		private bool threeState;
+
+		public CheckBoxUIElement( UIElement parent ) : base( parent ) { }
+
+		public virtual CheckState CheckState { get { return this.checkState; } set { if ( this.checkState != value ) { this.checkState = value; this.Invalidate(); } } }
+		public bool ThreeState { get { return this.threeState; } set { this.threeState = value; } }
+
+		protected override void DrawForeground( ref UIElementDrawParams drawParams )
+		{
+			Rectangle box = this.GlyphBox;
+			ButtonState state = this.CheckState == CheckState.Checked ? ButtonState.Checked : this.CheckState == CheckState.Indeterminate ? ButtonState.Checked | ButtonState.Inactive : ButtonState.Normal;
+			if ( box.Width > 3 )
+				ControlPaint.DrawCheckBox( drawParams.Graphics, box, state | ButtonState.Flat );
 		}
 
 		protected override void OnClick()
@@ -1157,49 +1174,19 @@ namespace Infragistics.Win
 	}
 
 	/// <summary>An option button glyph element; a click checks it through OnClick.</summary>
-	public class OptionButtonUIElement : UIElement
+	public class OptionButtonUIElement : GlyphUIElement
 	{
 		private CheckState checkState;
-		private ContentAlignment checkAlign = ContentAlignment.MiddleLeft;
-		private bool leftButtonDown;
 
 		public OptionButtonUIElement( UIElement parent ) : base( parent ) { }
 
 		public virtual CheckState CheckState { get { return this.checkState; } set { if ( this.checkState != value ) { this.checkState = value; this.Invalidate(); } } }
-		public ContentAlignment CheckAlign { get { return this.checkAlign; } set { this.checkAlign = value; } }
-
-		protected override bool DrawsBackColor { get { return false; } }
 
 		protected override void DrawForeground( ref UIElementDrawParams drawParams )
 		{
-			Rectangle r = this.RectInsideBorders;
-			int size = Math.Min( 13, Math.Min( r.Width, r.Height ) );
-			Rectangle box = new Rectangle( r.X + ( r.Width - size ) / 2, r.Y + ( r.Height - size ) / 2, size, size );
-			if ( size > 3 )
+			Rectangle box = this.GlyphBox;
+			if ( box.Width > 3 )
 				ControlPaint.DrawRadioButton( drawParams.Graphics, box, ( this.CheckState == CheckState.Checked ? ButtonState.Checked : ButtonState.Normal ) | ButtonState.Flat );
-		}
-
-		protected override bool OnMouseDown( MouseEventArgs e, bool adjustableArea, ref UIElement captureMouseForElement )
-		{
-			if ( e.Button == MouseButtons.Left )
-			{
-				this.leftButtonDown = true;
-				captureMouseForElement = this;
-				return true;
-			}
-			return false;
-		}
-
-		protected override bool OnMouseUp( MouseEventArgs e )
-		{
-			if ( this.leftButtonDown )
-			{
-				this.leftButtonDown = false;
-				if ( this.Rect.Contains( e.X, e.Y ) )
-					this.OnClick();
-				return true;
-			}
-			return false;
 		}
 
 		protected override void OnClick()

@@ -434,17 +434,9 @@ namespace FENRETOR.Libero.DataConverter.LoggerData
 
 	public class OperationModeType : SchemaEnumeration
 	{
-		public static string[] sEnumValues = {  };
-
-		public enum EnumValues
-		{
-		}
-
 		public OperationModeType() { }
 		public OperationModeType(string newValue) : base(newValue) { }
 		public OperationModeType(SchemaString newValue) : base(newValue) { }
-
-		public static string GetEnumerationValue(int index) { return sEnumValues[index]; }
 	}
 
 	public class OperationModeType2 : SchemaEnumeration
@@ -733,16 +725,8 @@ namespace FENRETOR.Libero.DataConverter.LoggerData
 
 	public class MeasurementDataFormatType : SchemaEnumeration
 	{
-		public static string[] sEnumValues = {  };
-
-		public enum EnumValues
-		{
-		}
-
 		public MeasurementDataFormatType() { }
 		public MeasurementDataFormatType(string newValue) : base(newValue) { }
 		public MeasurementDataFormatType(SchemaString newValue) : base(newValue) { }
-
-		public static string GetEnumerationValue(int index) { return sEnumValues[index]; }
 	}
 }

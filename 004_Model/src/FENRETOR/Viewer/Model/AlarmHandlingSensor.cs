@@ -165,7 +165,7 @@ namespace FENRETOR.Viewer.Model
             }
             else if (nodeAlarmMode.InnerText == StringTable.aal(39862))
             {
-                alarmMode = AlarmModeEnum.Off;
+                alarmMode = AlarmModeEnum.Disabled;
             }
             else if (nodeAlarmMode.InnerText == StringTable.aal(39723))
             {
@@ -391,7 +391,7 @@ namespace FENRETOR.Viewer.Model
             maxThreshold = null;
 
 
-            if (AlarmMode != AlarmModeEnum.Off)
+            if (AlarmMode != AlarmModeEnum.Disabled)
             {
                 if (AlarmMode != AlarmModeEnum.Unknown)
                 {
@@ -402,7 +402,7 @@ namespace FENRETOR.Viewer.Model
 
                         // Disabled and Locked zones are skipped. Their thresholds are either the
                         // placeholder 0 or were never parsed.
-                        if (ahsz.ZoneEnabled == ZoneEnabledEnum.Yes)
+                        if (ahsz.ZoneEnabled == ZoneEnabledEnum.Enabled)
                         {
                             // A null threshold on an enabled zone makes both comparisons false, so
                             // it never replaces a value already found. It can still become the

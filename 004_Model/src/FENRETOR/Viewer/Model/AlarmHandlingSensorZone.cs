@@ -213,7 +213,7 @@ namespace FENRETOR.Viewer.Model
             // enumerations' third value, so the entries must stay in step.
             if (nd.InnerText == StringTable.aal(39890))
             {
-                zoneEnabled = ZoneEnabledEnum.Yes;
+                zoneEnabled = ZoneEnabledEnum.Enabled;
             }
             else if (nd.InnerText == StringTable.aal(38979))
             {
@@ -230,7 +230,7 @@ namespace FENRETOR.Viewer.Model
 
             // Threshold, duration, violations, mode, counters and alarm state exist only for
             // enabled zones. Callers must allow for null on Disabled or Locked zones.
-            if (zoneEnabled == ZoneEnabledEnum.Yes)
+            if (zoneEnabled == ZoneEnabledEnum.Enabled)
             {
 
                 nd = nodeSensorZone.SelectNodes(StringTable.aal(39121))[0];

@@ -471,7 +471,7 @@ namespace FENRETOR.Viewer.Model
                         convStatus = libero.CreateXmlDocument(out xmlContent, out xmlvalues);
                         //the file might be PasswordProtected, although no Password was set in the profile. So we check all User profiles for a password, until we
                         //get a valid return value from ConvertFile.
-                        if (convStatus == ConverterStatus.InvalidPassword)
+                        if (convStatus == ConverterStatus.PdfFileProtected)
                         {
                             //check all password saved in the settings
                             foreach (var password in ApplicationSettingsProfile.Instance.UserPasswordDic.Values)
@@ -481,7 +481,7 @@ namespace FENRETOR.Viewer.Model
                                 string unencryptedPassword = _model.Ds(password);
                                 libero.LiberoPdfPassword = unencryptedPassword;
                                 convStatus = libero.CreateXmlDocument(out xmlContent, out xmlvalues);
-                                if (convStatus == ConverterStatus.OK)
+                                if (convStatus == ConverterStatus.OKComplete)
                                 {
                                     //after successful reading of the file, save the Password, so that following files can use it, without trying with all saved profiles again.
                                     _integrityPassword = unencryptedPassword;
@@ -493,13 +493,13 @@ namespace FENRETOR.Viewer.Model
 
                     // Only OKComplete loads data; a CSV is applied after the XML, since LoadRecord
                     // uses the logger ID read from the XML.
-                    if (convStatus == ConverterStatus.OK)
+                    if (convStatus == ConverterStatus.OKComplete)
                     {
                         InitFromXML(xmlContent, xmlvalues);
                         if (!string.IsNullOrEmpty(csvDoc))
                             InitFromCsv(csvDoc);
                     }
-                    else if (convStatus == ConverterStatus.InvalidPassword)
+                    else if (convStatus == ConverterStatus.PdfFileProtected)
                     {
                         // A protected file that no password opened is only flagged, not treated as
                         // a read error.

@@ -454,7 +454,7 @@ namespace FENRETOR.Viewer.Model
             set
             {
                 this._thresholdMode = value;
-                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.AlarmAndThresholdSetting);
+                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ThresholdMode);
             }
         }
         #endregion
@@ -481,7 +481,7 @@ namespace FENRETOR.Viewer.Model
             set
             {
                 this._userSpecifiedAlarmHandling = value;
-                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.AlarmAndThresholdSetting);
+                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ThresholdMode);
             }
         }
 
@@ -491,7 +491,7 @@ namespace FENRETOR.Viewer.Model
             set
             {
                 this._userSpecifiedTempThreshold = value;
-                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.AlarmAndThresholdSetting);
+                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ThresholdMode);
             }
         }
 
@@ -501,7 +501,7 @@ namespace FENRETOR.Viewer.Model
             set
             {
                 this._userSpecifiedHumidityThreshold = value;
-                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.AlarmAndThresholdSetting);
+                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ThresholdMode);
             }
         }
 
@@ -1616,7 +1616,7 @@ namespace FENRETOR.Viewer.Model
             if (zoomName == StringTable.aal(33024) || zoomName == StringTable.aal(33125) || this.ZoomDictionary.ContainsKey(zoomName))
             {
                 this._currentZoomName = zoomName;
-                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ZoomOpen);
+                this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.Zoom);
             }
             else
             {
@@ -1676,7 +1676,7 @@ namespace FENRETOR.Viewer.Model
                         break;
                     }
 
-                case ThresholdModeEnum.Manual:
+                case ThresholdModeEnum.UserSpecified:
                     {
                         selectedAlarmHandling = this.UserSpecifiedAlarmHandling;
                         break;
@@ -1702,7 +1702,7 @@ namespace FENRETOR.Viewer.Model
                         break;
                     }
 
-                case ThresholdModeEnum.Manual:
+                case ThresholdModeEnum.UserSpecified:
                     {
                         selectedAlarmHandlingSensor = GetCurrentUserSpecifiedAlarmHandlingSensor(alarmHandlingSensorType);
                         break;
@@ -1775,7 +1775,7 @@ namespace FENRETOR.Viewer.Model
                         sensorID = (int)sensor.ID;
                         break;
                     }
-                    else if (alarmHandlingSensorType == AlarmHandlingSensorType.Humidity && sensor.Property == PropertyEnum.RelativeHumidity)
+                    else if (alarmHandlingSensorType == AlarmHandlingSensorType.Humidity && sensor.Property == PropertyEnum.Humidity)
                     {
                         sensorID = (int)sensor.ID;
                         break;
@@ -1876,7 +1876,7 @@ namespace FENRETOR.Viewer.Model
 
         public SaveProjectResult SaveProjectAs(string completeFileName)
         {
-            SaveProjectResult saveProjectResult = SaveProjectResult.Failed;
+            SaveProjectResult saveProjectResult = SaveProjectResult.Error;
             bool writeSuccessful = new ProjectSettings().SaveToFile(this, completeFileName);
 
             if (writeSuccessful)
@@ -2010,7 +2010,7 @@ namespace FENRETOR.Viewer.Model
         #region Save/Load ReportTemplate public
         public SaveReportTemplateResult SaveReportTemplateAs(string completeFileName)
         {
-            SaveReportTemplateResult saveResult = SaveReportTemplateResult.Failed;
+            SaveReportTemplateResult saveResult = SaveReportTemplateResult.Error;
             switch (this.CurrentReportType)
             {
                 case ReportType.Assessment:
@@ -2211,7 +2211,7 @@ namespace FENRETOR.Viewer.Model
                 uint? sensorIDRange = null;
                 foreach (IConfigurationSensor configurationSensor in dataPDF.Configuration.ConfigurationSensorList)
                 {
-                    if (configurationSensor.Property == PropertyEnum.RelativeHumidity)
+                    if (configurationSensor.Property == PropertyEnum.Humidity)
                     {
                         sensorIDRange = configurationSensor.ID;
                         break;
@@ -2386,21 +2386,21 @@ namespace FENRETOR.Viewer.Model
         public YAxisSide GetYAxisSide(int pdfID, uint sensorID)
         {
             // Falls kein exisitierender Sensor übergeben wird -> Left (sicherer Default auf LeftEnum)
-            YAxisSide yAxisSide = YAxisSide.Leftyaxis;
+            YAxisSide yAxisSide = YAxisSide.Left;
             try
             {
                 if (pdfID < ApplicationGlobals.ManualIDOffset)
                 {
-                    if (this._dataPDFDictionary[pdfID].Configuration.GetSensorByID(sensorID).Property == PropertyEnum.RelativeHumidity)
+                    if (this._dataPDFDictionary[pdfID].Configuration.GetSensorByID(sensorID).Property == PropertyEnum.Humidity)
                     {
-                        yAxisSide = YAxisSide.Rightyaxis;
+                        yAxisSide = YAxisSide.Right;
                     }
                 }
             }
             catch (Exception ex)
             {
                 ErrorHandler.LogInternalError(string.Format(CultureInfo.CurrentCulture, StringTable.aal(33278)), ex);
-                yAxisSide = YAxisSide.Leftyaxis;
+                yAxisSide = YAxisSide.Left;
             }
 
             return yAxisSide;
@@ -2676,7 +2676,7 @@ namespace FENRETOR.Viewer.Model
                     }
             }
 
-            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.AlarmAndThresholdSetting);
+            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ThresholdMode);
         }
 
         private void SetDefaultValues()
@@ -2704,7 +2704,7 @@ namespace FENRETOR.Viewer.Model
             this.CurrentReportType = ReportType.Standard;
 
             #region Settings des Grafen inkl. Color auf Default-Werte setzen
-            this.ShowCursorSetting = ShowCursorSettingEnum.None;
+            this.ShowCursorSetting = ShowCursorSettingEnum.NoCursor;
             this.IsAlarmZoneSettingsEnabled = true;
             this.MultiGraphSetting = MultiGraphSettingEnum.Realtime;            
             this.ThresholdMode = ThresholdModeEnum.Master;
@@ -2726,7 +2726,7 @@ namespace FENRETOR.Viewer.Model
             this._userSpecifiedAlarmHandling = new AlarmHandling();
             this._userSpecifiedTempThreshold = new AlarmHandlingSensor(AlarmModeEnum.Zones);
             this._userSpecifiedHumidityThreshold = new AlarmHandlingSensor(AlarmModeEnum.Zones);
-            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.AlarmAndThresholdSetting);            
+            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.ThresholdMode);            
             #endregion            
             #region TimeZone
             this._timeZoneManual = false;

@@ -188,7 +188,7 @@ namespace FENRETOR.Viewer.Model
 
             // Zone lists, MKT limits and the humidity block are captured only in UserSpecified
             // mode; otherwise the fields keep whatever they held before.
-            if (model.ThresholdMode == ThresholdModeEnum.Manual)
+            if (model.ThresholdMode == ThresholdModeEnum.UserSpecified)
             {
                 //AlarmHandlingAccordingToNFDAConfigurationTemperature
                 alarmModeTemperature = model.UserSpecifiedTempThreshold.AlarmMode;
@@ -271,7 +271,7 @@ namespace FENRETOR.Viewer.Model
             // UserSpecified.
             modelWritable.ThresholdMode = this.thresholdMode;
 
-            if (this.thresholdMode == ThresholdModeEnum.Manual)
+            if (this.thresholdMode == ThresholdModeEnum.UserSpecified)
             {
                 //Create new temperature alarm handling (will replace current one)
                 IAlarmHandlingSensorUserSpecified tempAlarmHandlingSensor = modelWritable.CreateNewAlarmHandlingSensorUserSpecified(alarmModeTemperature);

@@ -26,6 +26,8 @@ namespace Infragistics.Win.UltraWinToolbars
         private bool dirty = true;
         private bool rebuildPending;
         private bool minimized;
+        private int groupsWidth;
+        private int builtWidth;
         private Panel headerPanel;
         private Panel groupsPanel;
 
@@ -79,6 +81,17 @@ namespace Infragistics.Win.UltraWinToolbars
             }
         }
 
+        /// <summary>A change of width lays the groups out again (large or normal tools).</summary>
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            if (this.ShowsRibbon && this.Width != this.builtWidth)
+            {
+                this.builtWidth = this.Width;
+                this.MarkDirty();
+            }
+        }
+
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
@@ -96,6 +109,16 @@ namespace Infragistics.Win.UltraWinToolbars
         }
 
         private void Rebuild()
+        {
+            this.Rebuild(false);
+            if (this.groupsPanel != null && this.groupsWidth > this.ClientSize.Width && this.ClientSize.Width > 0)
+            {
+                // The groups do not fit: large tools are shown in the normal size.
+                this.Rebuild(true);
+            }
+        }
+
+        private void Rebuild(bool compact)
         {
             this.SuspendLayout();
             foreach (Control control in ToList(this.Controls))
@@ -136,7 +159,7 @@ namespace Infragistics.Win.UltraWinToolbars
             this.Controls.Add(this.headerPanel);
 
             this.BuildHeader(ribbon);
-            this.BuildGroups(ribbon.SelectedTab);
+            this.groupsWidth = this.BuildGroups(ribbon.SelectedTab, compact);
             this.Height = this.minimized ? HeaderHeight : HeaderHeight + GroupHeight;
             this.ResumeLayout();
         }
@@ -238,18 +261,18 @@ namespace Infragistics.Win.UltraWinToolbars
             this.Rebuild();
         }
 
-        private void BuildGroups(RibbonTab tab)
+        private int BuildGroups(RibbonTab tab, bool compact)
         {
             if (tab == null)
             {
-                return;
+                return 0;
             }
             Color captionBack = this.toolbarsManager.Ribbon.GroupSettings.CaptionAppearance.BackColor;
             int x = 2;
             foreach (RibbonGroup group in tab.Groups)
             {
                 var groupPanel = new Panel { Name = group.Key, Location = new Point(x, 2), Height = GroupHeight - 4, BorderStyle = BorderStyle.FixedSingle };
-                int width = this.LayoutGroupTools(group, groupPanel);
+                int width = this.LayoutGroupTools(group, groupPanel, compact);
                 var caption = new Label
                 {
                     Text = group.Caption ?? string.Empty,
@@ -264,10 +287,11 @@ namespace Infragistics.Win.UltraWinToolbars
                 this.groupsPanel.Controls.Add(groupPanel);
                 x += width + 3;
             }
+            return x;
         }
 
         /// <summary>Places the tools of a group: large tools take the full height, normal tools stack three to a column.</summary>
-        private int LayoutGroupTools(RibbonGroup group, Panel groupPanel)
+        private int LayoutGroupTools(RibbonGroup group, Panel groupPanel, bool compact)
         {
             int x = 3;
             int y = 2;
@@ -276,7 +300,7 @@ namespace Infragistics.Win.UltraWinToolbars
             foreach (ToolBase tool in group.Tools)
             {
                 RibbonToolSize size = tool.SizeOnRibbon(group.PreferredToolSize);
-                bool large = size == RibbonToolSize.Large && !(tool is ComboBoxTool) && !(tool is LabelTool);
+                bool large = !compact && size == RibbonToolSize.Large && !(tool is ComboBoxTool) && !(tool is LabelTool);
                 Control control = this.CreateToolControl(tool, large ? RibbonToolSize.Large : RibbonToolSize.Normal);
                 if (large)
                 {
@@ -334,7 +358,7 @@ namespace Infragistics.Win.UltraWinToolbars
             }
             else if (tool is LabelTool)
             {
-                control = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft };
+                control = new ToolLabel();
             }
             else if (tool is StateButtonTool stateTool)
             {
@@ -478,11 +502,9 @@ namespace Infragistics.Win.UltraWinToolbars
                     {
                         control.Font = new Font(this.Font, FontStyle.Bold);
                     }
-                    if (control is Label label)
+                    if (control is ToolLabel label)
                     {
                         label.Image = image;
-                        label.ImageAlign = ContentAlignment.MiddleLeft;
-                        label.Padding = new Padding(image != null ? 18 : 0, 0, 0, 0);
                     }
                 }
 
@@ -494,7 +516,8 @@ namespace Infragistics.Win.UltraWinToolbars
                 if (view.Size == RibbonToolSize.Large)
                 {
                     // Long captions wrap onto a second line under the image.
-                    control.Width = Math.Max(Math.Min(text.Width + 10, 80), Math.Max((image?.Width ?? 0) + 10, 44));
+                    int twoLines = text.Width > 70 ? (text.Width * 6 / 10) + 12 : text.Width + 10;
+                    control.Width = Math.Max(twoLines, Math.Max((image?.Width ?? 0) + 10, 44));
                 }
                 else
                 {
@@ -657,6 +680,27 @@ namespace Infragistics.Win.UltraWinToolbars
                     this.FlatAppearance.BorderSize = value ? 1 : 0;
                     this.BackColor = value ? Color.FromArgb(255, 214, 120) : Color.Empty;
                 }
+            }
+        }
+
+        /// <summary>The caption of a label tool, after its image.</summary>
+        internal sealed class ToolLabel : Label
+        {
+            internal ToolLabel()
+            {
+                this.AutoSize = false;
+            }
+
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                int x = 0;
+                if (this.Image != null)
+                {
+                    e.Graphics.DrawImage(this.Image, new Rectangle(0, (this.Height - 16) / 2, 16, 16));
+                    x = 18;
+                }
+                TextRenderer.DrawText(e.Graphics, this.Text, this.Font, new Rectangle(x, 0, Math.Max(0, this.Width - x), this.Height), this.ForeColor,
+                    TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
             }
         }
 

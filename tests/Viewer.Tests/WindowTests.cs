@@ -1,0 +1,226 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using C1.Win.C1Chart;
+using FENRETOR.Viewer.Common;
+using Infragistics.Win.UltraWinDataSource;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTabControl;
+using Infragistics.Win.UltraWinToolbars;
+using Xunit;
+
+namespace Viewer.Tests
+{
+    /// <summary>
+    /// The jobs of the Viewer's main window, through FormApplication and the controller as Main
+    /// joins them.
+    /// </summary>
+    public class WindowTests
+    {
+        [Fact]
+        public void WindowOpensWithRibbonChartAndSixLowerTabs()
+        {
+            using (Window w = new Window())
+            {
+                UltraToolbarsManager manager = (UltraToolbarsManager)Window.Get(w.Form, "toolbarsManager");
+                UltraTabControl lower = (UltraTabControl)Window.Get(w.Form, "contentTabs");
+
+                Assert.Equal(3, manager.Ribbon.NonInheritedRibbonTabs.Count);
+                Assert.Equal(6, lower.Tabs.Count);
+                Assert.NotNull(Window.Get(Window.Get(w.Form, "chartView"), "Chart"));
+            }
+        }
+
+        [Fact]
+        public void AddedRecordingsShowOnFilesTabChartAndTable()
+        {
+            using (Window w = new Window())
+            using (new Dialogs())
+            {
+                w.AddRecording(1);
+                w.AddRecording(2);
+
+                UltraGrid files = (UltraGrid)Window.Get(Window.Get(w.Form, "filesView"), "viewGrid");
+                UltraDataSource table = (UltraDataSource)Window.Get(Window.Get(w.Form, "reportPanel"), "theTableDataSource");
+                C1Chart chart = (C1Chart)Window.Get(Window.Get(Window.Get(w.Form, "chartView"), "Chart"), "chart");
+                Assert.Equal(4, files.Rows.Count);
+                Assert.Equal(Window.Temperatures.Length, table.Rows.Count);
+                Assert.NotEmpty(chart.ChartGroups.Group0.ChartData.SeriesList.Cast<ChartDataSeries>());
+            }
+        }
+
+        [Fact]
+        public void DroppedFolderHandsItsPdfFilesToTheModel()
+        {
+            using (Window w = new Window())
+            using (Dialogs dialogs = new Dialogs())
+            {
+                File.WriteAllText(w.File("coldroom.pdf"), "%PDF-1.4");
+                File.WriteAllText(w.File("notes.txt"), "not a data file");
+
+                Window.Call(w.Form, "AddDroppedFiles", (object)new[] { w.Folder });
+
+                // The model reads the PDF file (the logger's data is refused: this is no logger file).
+                Assert.Contains(dialogs.Seen, s => s.Contains(string.Format(ResourceApplication.ErrorReadPDFFileNameParamFilename, w.File("coldroom.pdf"))));
+                Assert.DoesNotContain(dialogs.Seen, s => s.Contains("notes.txt"));
+            }
+        }
+
+        [Fact]
+        public void ViewIsSavedRenamedAndDeletedInTheViewTabs()
+        {
+            using (Window w = new Window())
+            {
+                w.AddRecording(1);
+                UltraTabStripControl views = (UltraTabStripControl)Window.Get(w.Form, "tabStrip");
+
+                using (new Dialogs(Dialogs.Enter("Week 1")))
+                    w.Click("ButtonToolChartZoomSave");
+                Assert.Contains("Week 1", w.Model.ZoomDictionary.Keys);
+                Assert.Contains(views.Tabs.Cast<UltraTab>(), t => t.Text == "Week 1");
+
+                w.Controller.OpenZoom("Week 1");
+                using (new Dialogs(Dialogs.Enter("Cold days")))
+                    w.Click("ButtonToolChartZoomRename");
+                Assert.Equal(new[] { "Cold days" }, w.Model.ZoomDictionary.Keys);
+                Assert.Contains(views.Tabs.Cast<UltraTab>(), t => t.Text == "Cold days");
+                Assert.DoesNotContain(views.Tabs.Cast<UltraTab>(), t => t.Text == "Week 1");
+
+                using (new Dialogs(f => Dialogs.Press(f, "OK")))
+                    w.Click("ButtonToolChartZoomDelete");
+                Assert.Empty(w.Model.ZoomDictionary);
+                Assert.DoesNotContain(views.Tabs.Cast<UltraTab>(), t => t.Text == "Cold days");
+            }
+        }
+
+        [Fact]
+        public void ViewWithoutNameIsRefused()
+        {
+            using (Window w = new Window())
+            {
+                w.AddRecording(1);
+                using (Dialogs dialogs = new Dialogs(Dialogs.Enter("   ")))
+                {
+                    w.Click("ButtonToolChartZoomSave");
+
+                    Assert.Contains(dialogs.Seen, s => s.Contains(string.Format(ResourceMenu.DialogSaveRenameMaxChar, ApplicationGlobals.MaxCharViewName)));
+                }
+                Assert.Empty(w.Model.ZoomDictionary);
+            }
+        }
+
+        [Fact]
+        public void AlarmLimitToolsShowAndHideTheAlarmZones()
+        {
+            using (Window w = new Window())
+            using (new Dialogs())
+            {
+                w.AddRecording(1);
+                C1Chart chart = (C1Chart)Window.Get(Window.Get(Window.Get(w.Form, "chartView"), "Chart"), "chart");
+
+                w.Click(ResourceMenu.StateButtonToolAlarmLimitArea);
+                Assert.Equal(ShowAlarmZonesEnum.Fill, ApplicationSettingsProfile.Instance.ShowAlarmZones);
+                Assert.NotEmpty(chart.ChartArea.PlotArea.AlarmZones.Cast<AlarmZone>());
+
+                w.Click(ResourceMenu.StateButtonToolAlarmLimitsHide);
+                Assert.Equal(ShowAlarmZonesEnum.None, ApplicationSettingsProfile.Instance.ShowAlarmZones);
+                Assert.Empty(chart.ChartArea.PlotArea.AlarmZones.Cast<AlarmZone>());
+            }
+        }
+
+        [Fact]
+        public void MemoAndMarkerShowInTheirTabs()
+        {
+            using (Window w = new Window())
+            {
+                w.AddRecording(1);
+                using (new Dialogs(Dialogs.Enter("door opened")))
+                    w.Click("ButtonToolChartAddMemo");
+                UltraGrid memos = (UltraGrid)Window.Get(Window.Get(w.Form, "memoView"), "tableMemos");
+                Assert.Equal("door opened", ((IModel)w.Model).AllViewMemoEntries.Single().Text);
+                Assert.Equal(1, memos.Rows.Count);
+
+                w.Click(ResourceMenu.StateButtonToolCursorsOne);
+                w.Form.Refresh();
+                Application.DoEvents();
+                using (new Dialogs())
+                    w.Click("ButtonToolChartAddMarkerTimeBased");
+                UltraGrid markers = (UltraGrid)Window.Get(Window.Get(w.Form, "markerPanel"), "dataGrid");
+                Assert.Single(((IModel)w.Model).GetDataMarkerList());
+                Assert.Equal(1, markers.Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void ProjectSaveToolWritesTheProject()
+        {
+            using (Window w = new Window())
+            using (Dialogs dialogs = new Dialogs())
+            {
+                w.AddRecording(1);
+                string file = w.File("trip." + ApplicationGlobals.ViewerProjectFileEnding);
+                // The project file stores the model's keys only.
+                Window.RemovePaneSettingKeys(w.Model);
+                // The path SaveProjectAs takes once its file dialog returns the name.
+                Window.Call(w.Controller, "SaveProject", file);
+                w.Controller.AddMemoEntryForCurrentView("door opened");
+                Assert.True(w.Controller.IsProjectSettingChanged());
+
+                w.Click("ButtonToolProjectSave");
+
+                Assert.False(w.Controller.IsProjectSettingChanged());
+                Assert.Contains("door opened", File.ReadAllText(file));
+                Assert.DoesNotContain(dialogs.Seen, s => s.Contains(ResourceApplication.ErrorSaveProjectFile));
+                Window.AddPaneSettingKeys(w.Model);
+            }
+        }
+
+        [Fact]
+        public void LayoutToolsSetMultigraphCursorsAndYAxis()
+        {
+            using (Window w = new Window())
+            using (new Dialogs())
+            {
+                w.AddRecording(1);
+                w.AddRecording(2);
+                object chartView = Window.Get(w.Form, "chartView");
+
+                w.Click(ResourceMenu.StateButtonToolCursorsTwo);
+                Assert.Equal(ShowCursorSettingEnum.Two, w.Model.ShowCursorSetting);
+
+                w.Click(ResourceMenu.CheckBoxZoomYAxisRightString);
+                Assert.Equal("Second", Window.Get(chartView, "ActiveSeries").ToString());
+
+                w.Click(ResourceMenu.StateButtonToolMultiGraphOverlay);
+                Assert.Equal(MultiGraphSettingEnum.Overlay, w.Model.MultiGraphSetting);
+                Assert.Equal("TicksAxis", Window.Get(chartView, "Chart").GetType().Name);
+            }
+        }
+
+        [Fact]
+        public void ChartModeToolsExcludeEachOther()
+        {
+            using (Window w = new Window())
+            using (new Dialogs())
+            {
+                w.AddRecording(1);
+                object chartView = Window.Get(w.Form, "chartView");
+                UltraToolbarsManager manager = (UltraToolbarsManager)Window.Get(w.Form, "toolbarsManager");
+
+                w.Click(ResourceMenu.ButtonToolZoomString);
+                Assert.Equal("Panning", Window.Get(chartView, "InteractionMode").ToString());
+
+                w.Click("StateButtonToolChartZoomPan");
+                Assert.Equal("ZoomingRange", Window.Get(chartView, "InteractionMode").ToString());
+                Assert.False(((StateButtonTool)manager.Tools[ResourceMenu.ButtonToolZoomString]).Checked);
+
+                // Changing the lower tab ends the chart mode.
+                ((UltraTabControl)Window.Get(w.Form, "contentTabs")).Tabs[1].Selected = true;
+                Application.DoEvents();
+                Assert.Equal("None", Window.Get(chartView, "InteractionMode").ToString());
+                Assert.False(((StateButtonTool)manager.Tools["StateButtonToolChartZoomPan"]).Checked);
+            }
+        }
+    }
+}
