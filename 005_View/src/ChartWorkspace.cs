@@ -2741,7 +2741,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         {
             this.m_Chart.RebuildSeries();
         }
-        if (this.m_Model.ThresholdMode == ThresholdModeEnum.Master)
+        if (this.m_Model.ThresholdMode == ThresholdModeEnum.Manual)
         {
             this.m_Chart.ApplyThresholdMode();
         }
@@ -2783,7 +2783,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
     {
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
         this.SuspendLayout();
-        if (this.m_Model.ThresholdMode == ThresholdModeEnum.Master)
+        if (this.m_Model.ThresholdMode == ThresholdModeEnum.Manual)
         {
             this.m_Chart.ApplyThresholdMode();
         }

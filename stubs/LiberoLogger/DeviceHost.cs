@@ -1,6 +1,5 @@
 // Stand-in for the data logger device and for the system's device notice: written from this project's callers.
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;

@@ -1,6 +1,5 @@
 // Stand-in for the data logger device (a Cx or Wx logger seen as a drive folder): written from this project's callers.
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Security.Cryptography;
@@ -36,7 +35,6 @@ namespace LiberoLogger
         public uint ProgrammingCounter;
         public uint CalibrationDate;
         public int TimeZoneMinutes;
-        public uint ErrorCount;
 
         public bool IsWx { get { return Model == "Wx"; } }
         BlockLayout Layout { get { return IsWx ? (BlockLayout)new WxLayout() : new CxLayout(); } }
@@ -96,7 +94,6 @@ namespace LiberoLogger
                     case "ProgrammingCounter": logger.ProgrammingCounter = uint.Parse(value, CultureInfo.InvariantCulture); break;
                     case "CalibrationDate": logger.CalibrationDate = uint.Parse(value, CultureInfo.InvariantCulture); break;
                     case "TimeZoneMinutes": logger.TimeZoneMinutes = int.Parse(value, CultureInfo.InvariantCulture); break;
-                    case "ErrorCount": logger.ErrorCount = uint.Parse(value, CultureInfo.InvariantCulture); break;
                 }
             }
             return logger;
@@ -111,7 +108,7 @@ namespace LiberoLogger
                 "Model=" + Model, "LoggerType=" + LoggerType, "Firmware=" + Firmware, "LoggerId=" + LoggerId,
                 "BatteryDays=" + BatteryDays, "ClockOffset=" + ClockOffset, "ConfigurationTime=" + ConfigurationTime,
                 "ProgrammingCounter=" + ProgrammingCounter, "CalibrationDate=" + CalibrationDate,
-                "TimeZoneMinutes=" + TimeZoneMinutes, "ErrorCount=" + ErrorCount
+                "TimeZoneMinutes=" + TimeZoneMinutes
             });
             if (File.Exists(state)) { File.Replace(next, state, null); } else { File.Move(next, state); }
         }
@@ -256,7 +253,6 @@ namespace LiberoLogger
                 case "GCSZ": reply = Strings; break;
                 case "GSTA": reply = layout.Status(this, Now); break;
                 case "GERR": reply = Stm32Crc.Seal(new byte[256]); break;
-                case "CERR": ErrorCount = 0; return;
                 default: return;
             }
             File.WriteAllBytes(Path.Combine(Folder, ReplyFile), reply);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -26,6 +27,8 @@ namespace Reports.Tests
                 if (form.GetType().Name != "ReportPreviewForm")
                     return false;
                 var report = (FastReport.Report)Window.Get(form, "reportFastReport");
+                if (report == null || report.Report.PreparedPages.Count == 0)
+                    return true;
                 var preview = Window.FindOf<FastReport.Preview.PreviewControl>(form);
                 pages = report.Report.PreparedPages.Count;
                 texts = string.Join("|", preview.ToolBar.Items.OfType<FastReport.DevComponents.DotNetBar.ButtonItem>().Select(i => i.Text));
@@ -50,12 +53,22 @@ namespace Reports.Tests
             }
         }
 
-        private static void SetReport(Window w, ReportType type)
+        /// <summary>The edition that has all three reports (the licence stand-in grants none).</summary>
+        private static void AllReports(Window w)
         {
-            using (new Dialogs())
-            {
-                w.Controller.SetCurrentReport(type);
-            }
+            Window.Set(w.Model, "_viewerEdition", Enum.Parse(typeof(FENRETOR.Viewer.Model.DataProject).Assembly.GetType("ErrorKind"), "FenretorGroup"));
+        }
+
+        /// <summary>
+        /// The user looks at a saved view of the whole night. (Opening the all-data view makes the model announce a
+        /// multigraph change, on which the controller replaces its report builder and so drops the charts and
+        /// statistics the preview registered before.)
+        /// </summary>
+        private static void OpenNightView(Window w)
+        {
+            DateTime start = new DateTime(2026, 1, 1);
+            w.Controller.SaveCurrentZoom("Night", start, start.AddHours(9), 0, 30, 0, 100, false);
+            w.Controller.OpenZoom("Night");
         }
 
         private static Dictionary<string, object> Settings(Window w, string field)
@@ -64,21 +77,79 @@ namespace Reports.Tests
         }
 
         [Fact]
-        public void StandardReportShowsTheRecordingAndExportsIt()
+        public void AssessmentReportShowsOnePagePerFileInTheUsersLanguageAndExportsIt()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
+            using (Window w = new Window())
+            {
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo("de-DE");
+                AllReports(w);
+                using (new Dialogs())
+                {
+                    w.AddRecording(1);
+                    w.Controller.SetCurrentReport(ReportType.Assessment);
+                    OpenNightView(w);
+                }
+                // The builder reads its settings under its own hidden keys; they are given under those.
+                foreach (int key in new[] { 5402, 5111, 4916, 4969, 7342 })
+                    Settings(w, "_reportSettingsAssessment")["S" + key] = string.Empty;
+                foreach (int key in new[] { 5041, 7416 })
+                    Settings(w, "_reportSettingsAssessment")["S" + key] = true;
+
+                List<string> pages;
+                int prepared;
+                string toolbar;
+                try
+                {
+                    pages = PreviewAndExport(w, out prepared, out toolbar);
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentUICulture = culture;
+                }
+
+                // The preview's own texts follow the user's language; the package button is the fourth item.
+                Assert.StartsWith("Drucken||Speichern|" + ResourceApplication.SaveForLMFPackageText + "|", toolbar);
+                // One page per selected file: the package stores each page as that file's report.
+                Assert.Equal(1, prepared);
+                Assert.Equal(1, pages.Count);
+                Assert.All(pages, page => Assert.Contains("coldroom3.pdf", page));
+                Assert.All(pages, page => Assert.Contains("4711", page));
+                Assert.Contains("Cold room 3", pages[0]);
+            }
+        }
+
+        [Fact]
+        public void MappingReportShowsTheMeasuringPointsAndExportsThem()
         {
             using (Window w = new Window())
             {
-                w.AddRecording(1);
-                SetReport(w, ReportType.Standard);
-                // The builder reads its settings under its own hidden keys; they are given under those.
-                foreach (int key in new[] { 6780, 13260, 13077, 13059, 13396 })
-                    Settings(w, "_reportSettingsStandard")["S" + key] = true;
-                Settings(w, "_reportSettingsStandard")["S13782"] = string.Empty;
+                AllReports(w);
+                using (new Dialogs())
+                {
+                    w.AddRecording(1);
+                    w.Controller.SetCurrentReport(ReportType.Mapping);
+                    // Thresholds the user sets for both properties.
+                    w.Controller.SetThresholdMode(ThresholdModeEnum.Manual);
+                    w.Controller.SetThresholdSettingsTemperature(w.Controller.CreateNewAlarmHandlingSensorUserSpecified(AlarmModeEnum.MinMax));
+                    w.Controller.SetThresholdSettingsHumidity(w.Controller.CreateNewAlarmHandlingSensorUserSpecified(AlarmModeEnum.MinMax));
+                    OpenNightView(w);
+                }
+                // The builder reads the settings under plain names the model does not store.
+                Dictionary<string, object> settings = Settings(w, "_reportSettingsMapping");
+                settings["CoverTextName"] = "Mapping of cold room 3";
+                settings["FooterMappingId"] = string.Empty;
+                settings["GeneralAuthorCaption"] = "Tester";
+                settings["GeneralUserKeyValuePairList"] = new List<KeyValuePair<string, string>>();
+                settings["IncludeDevicecConfiguration"] = true;
+                settings["TableOfContentContainsPrinted"] = true;
+                settings["AttachmentsOveralAverTempValue"] = string.Empty;
 
                 List<string> pages = PreviewAndExport(w, out int prepared, out string toolbar);
 
                 Assert.Equal(prepared, pages.Count);
                 string text = string.Join(" ", pages);
+                Assert.Contains("Mapping of cold room 3", text);
                 Assert.Contains("coldroom3.pdf", text);
                 Assert.Contains("4711", text);
             }

@@ -1,11 +1,7 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using FENRETOR.Libero.Dataset;
-using FENRETOR.Libero.SmartStart;
 using LiberoLogger;
 using Xunit;
 using Cx = FENRETOR.LiberoCx.DataStruct;
@@ -85,7 +81,7 @@ namespace SmartStart.Tests
             Logger.Plug(Drive("a"), "Cx", loggerType, firmware, 12345678, 400, "");
             if (second) { Logger.Plug(Drive("b"), "Cx", loggerType, firmware, 23456789, 400, ""); }
 
-            DeviceChange(Done(exitCode), second ? new[] { Drive("a"), Drive("b") } : new[] { Drive("a") });
+            DeviceChange(Shows(message), second ? new[] { Drive("a"), Drive("b") } : new[] { Drive("a") });
 
             Assert.Equal(exitCode, Environment.ExitCode);
             Assert.StartsWith(message, Instruction);
@@ -101,7 +97,7 @@ namespace SmartStart.Tests
             var user = new Thread(() => Answer(typed)) { IsBackground = true };
             user.Start();
 
-            DeviceChange(Done(exitCode), Drive("a"));
+            DeviceChange(typed == "secret" ? Done(12345678) : Shows("Password incorrect"), Drive("a"));
 
             Assert.Equal(exitCode, Environment.ExitCode);
             Assert.Equal(typed == "secret" ? 1u : 0u, Plugged.ProgrammingCounter);

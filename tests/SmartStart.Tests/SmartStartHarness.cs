@@ -85,8 +85,11 @@ namespace SmartStart.Tests
         protected Logger Plugged;
         protected byte[] PluggedStrings;
 
-        /// <summary>The program is done with a logger once it has set the exit code (the logger's ID on success).</summary>
-        protected static Func<bool> Done(long exitCode) { return () => Environment.ExitCode == exitCode; }
+        /// <summary>The program is done with a logger once it has set the logger's ID as exit code.</summary>
+        protected static Func<bool> Done(long loggerId) { return () => Environment.ExitCode == loggerId; }
+
+        /// <summary>The program has refused a logger once it shows why (it then waits for the logger to go).</summary>
+        protected Func<bool> Shows(string message) { return () => Instruction.StartsWith(message); }
 
         /// <summary>
         /// Runs the program as a user starts it (with the loggers' stand-in), returning its exit code.

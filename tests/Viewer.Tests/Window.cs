@@ -220,8 +220,14 @@ namespace Viewer.Tests
         internal readonly List<string> Seen = new List<string>();
         private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 200 };
 
+        /// <summary>
+        /// Acts on the next forms; a form it does not handle is closed.
+        /// </summary>
+        internal Func<Form, bool> Handle;
+
         internal Dialogs(Func<Form, bool> handle = null)
         {
+            this.Handle = handle;
             this._timer.Tick += (s, e) =>
             {
                 foreach (Form form in new List<Form>(GetOpenForms()))
@@ -229,9 +235,8 @@ namespace Viewer.Tests
                     if (form is FormApplication || form.GetType().Name == "FormProgress" || !form.Visible)
                         continue;
                     this.Seen.Add(form.GetType().Name + ": " + TextOf(form));
-                    if (handle == null || !handle(form))
+                    if (this.Handle == null || !this.Handle(form))
                         form.Close();
-                    Application.DoEvents();
                 }
             };
             this._timer.Start();
@@ -249,7 +254,7 @@ namespace Viewer.Tests
                 if (box == null || ok == null)
                     return false;
                 box.Text = text;
-                ok.PerformClick();
+                Press(ok);
                 return true;
             };
         }
@@ -265,12 +270,20 @@ namespace Viewer.Tests
                 {
                     if (button.Text.Replace("&", string.Empty) == answer)
                     {
-                        button.PerformClick();
+                        Press(button);
                         return true;
                     }
                 }
             }
             return false;
+        }
+
+        /// <summary>
+        /// Presses the button from the message loop, so that forms it opens are handled too.
+        /// </summary>
+        internal static void Press(Button button)
+        {
+            button.BeginInvoke(new Action(button.PerformClick));
         }
 
         private static IEnumerable<Button> Buttons(Control parent)

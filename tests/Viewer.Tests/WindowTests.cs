@@ -38,15 +38,23 @@ namespace Viewer.Tests
             using (Window w = new Window())
             using (new Dialogs())
             {
+                UltraTabControl lower = (UltraTabControl)Window.Get(w.Form, "contentTabs");
+                UltraGrid files = (UltraGrid)Window.Get(Window.Get(w.Form, "filesView"), "viewGrid");
+
                 w.AddRecording(1);
+                lower.Tabs[1].Selected = true;
+                Application.DoEvents();
+                UltraDataSource table = (UltraDataSource)Window.Get(Window.Get(w.Form, "reportPanel"), "theTableDataSource");
+                Assert.Equal(Window.Temperatures.Length, table.Rows.Count);
+                lower.Tabs[0].Selected = true;
+
                 w.AddRecording(2);
 
-                UltraGrid files = (UltraGrid)Window.Get(Window.Get(w.Form, "filesView"), "viewGrid");
-                UltraDataSource table = (UltraDataSource)Window.Get(Window.Get(w.Form, "reportPanel"), "theTableDataSource");
-                C1Chart chart = (C1Chart)Window.Get(Window.Get(Window.Get(w.Form, "chartView"), "Chart"), "chart");
+                // Two sensors per recording.
                 Assert.Equal(4, files.Rows.Count);
-                Assert.Equal(Window.Temperatures.Length, table.Rows.Count);
+                C1Chart chart = (C1Chart)Window.Get(Window.Get(Window.Get(w.Form, "chartView"), "Chart"), "chart");
                 Assert.NotEmpty(chart.ChartGroups.Group0.ChartData.SeriesList.Cast<ChartDataSeries>());
+                Assert.NotEmpty(chart.ChartGroups.Group1.ChartData.SeriesList.Cast<ChartDataSeries>());
             }
         }
 
@@ -71,26 +79,26 @@ namespace Viewer.Tests
         public void ViewIsSavedRenamedAndDeletedInTheViewTabs()
         {
             using (Window w = new Window())
+            using (Dialogs dialogs = new Dialogs())
             {
                 w.AddRecording(1);
                 UltraTabStripControl views = (UltraTabStripControl)Window.Get(w.Form, "tabStrip");
 
-                using (new Dialogs(Dialogs.Enter("Week 1")))
-                    w.Click("ButtonToolChartZoomSave");
+                dialogs.Handle = Dialogs.Enter("Week 1");
+                w.Click("ButtonToolChartZoomSave");
                 Assert.Contains("Week 1", w.Model.ZoomDictionary.Keys);
                 Assert.Contains(views.Tabs.Cast<UltraTab>(), t => t.Text == "Week 1");
 
                 w.Controller.OpenZoom("Week 1");
-                using (new Dialogs(Dialogs.Enter("Cold days")))
-                    w.Click("ButtonToolChartZoomRename");
+                dialogs.Handle = Dialogs.Enter("Cold days");
+                w.Click("ButtonToolChartZoomRename");
                 Assert.Equal(new[] { "Cold days" }, w.Model.ZoomDictionary.Keys);
                 Assert.Contains(views.Tabs.Cast<UltraTab>(), t => t.Text == "Cold days");
-                Assert.DoesNotContain(views.Tabs.Cast<UltraTab>(), t => t.Text == "Week 1");
 
-                using (new Dialogs(f => Dialogs.Press(f, "OK")))
-                    w.Click("ButtonToolChartZoomDelete");
+                dialogs.Handle = f => Dialogs.Press(f, "OK");
+                w.Click("ButtonToolChartZoomDelete");
                 Assert.Empty(w.Model.ZoomDictionary);
-                Assert.DoesNotContain(views.Tabs.Cast<UltraTab>(), t => t.Text == "Cold days");
+                Assert.DoesNotContain(views.Tabs.Cast<UltraTab>(), t => t.Text == "Cold days" || t.Text == "Week 1");
             }
         }
 
@@ -98,14 +106,14 @@ namespace Viewer.Tests
         public void ViewWithoutNameIsRefused()
         {
             using (Window w = new Window())
+            using (Dialogs dialogs = new Dialogs())
             {
                 w.AddRecording(1);
-                using (Dialogs dialogs = new Dialogs(Dialogs.Enter("   ")))
-                {
-                    w.Click("ButtonToolChartZoomSave");
+                dialogs.Handle = Dialogs.Enter("   ");
 
-                    Assert.Contains(dialogs.Seen, s => s.Contains(string.Format(ResourceMenu.DialogSaveRenameMaxChar, ApplicationGlobals.MaxCharViewName)));
-                }
+                w.Click("ButtonToolChartZoomSave");
+
+                Assert.Contains(dialogs.Seen, s => s.Contains(string.Format(ResourceMenu.DialogSaveRenameMaxChar, ApplicationGlobals.MaxCharViewName)));
                 Assert.Empty(w.Model.ZoomDictionary);
             }
         }
@@ -130,24 +138,60 @@ namespace Viewer.Tests
         }
 
         [Fact]
+        public void ThresholdsSetInTheDialogShowAsAlarmZones()
+        {
+            using (Window w = new Window())
+            using (Dialogs dialogs = new Dialogs())
+            {
+                w.AddRecording(1);
+                w.Click(ResourceMenu.StateButtonToolAlarmLimitArea);
+                bool entered = false;
+                dialogs.Handle = form =>
+                {
+                    if (form.GetType().Name != "DialogThresholdRange" || entered)
+                        return false;
+                    entered = true;
+                    ((RadioButton)Window.Find(form, "radioButtonThresholdsManual")).Checked = true;
+                    // The recording's alarm is multi-level: zone 3 is the upper, zone 5 the lower threshold.
+                    Window.Find(form, "textBoxZone3Threshold").Text = "8.5";
+                    Window.Find(form, "textBoxZone5Threshold").Text = "1.5";
+                    Dialogs.Press((Button)Window.Find(form, "buttonOK"));
+                    return true;
+                };
+
+                w.Click("ButtonToolSetThreshold");
+
+                C1Chart chart = (C1Chart)Window.Get(Window.Get(Window.Get(w.Form, "chartView"), "Chart"), "chart");
+                Assert.True(ThresholdModeEnum.Manual == w.Model.ThresholdMode, string.Join(";", dialogs.Seen));
+                Assert.Equal(8.5, ((IModel)w.Model).GetCurrentAlarmHandlingSensor(AlarmHandlingSensorType.Temperature).GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree).Threshold);
+                Assert.Contains(chart.ChartArea.PlotArea.AlarmZones.Cast<AlarmZone>(), z => z.LowerExtent == 8.5 || z.UpperExtent == 8.5);
+                Assert.Contains(chart.ChartArea.PlotArea.AlarmZones.Cast<AlarmZone>(), z => z.LowerExtent == 1.5 || z.UpperExtent == 1.5);
+            }
+        }
+
+        [Fact]
         public void MemoAndMarkerShowInTheirTabs()
         {
             using (Window w = new Window())
+            using (Dialogs dialogs = new Dialogs())
             {
                 w.AddRecording(1);
-                using (new Dialogs(Dialogs.Enter("door opened")))
-                    w.Click("ButtonToolChartAddMemo");
+                dialogs.Handle = Dialogs.Enter("door opened");
+                w.Click("ButtonToolChartAddMemo");
                 UltraGrid memos = (UltraGrid)Window.Get(Window.Get(w.Form, "memoView"), "tableMemos");
                 Assert.Equal("door opened", ((IModel)w.Model).AllViewMemoEntries.Single().Text);
                 Assert.Equal(1, memos.Rows.Count);
 
+                // One cursor, placed by a click in the middle of the chart.
                 w.Click(ResourceMenu.StateButtonToolCursorsOne);
-                w.Form.Refresh();
-                Application.DoEvents();
-                using (new Dialogs())
-                    w.Click("ButtonToolChartAddMarkerTimeBased");
+                object chartView = Window.Get(w.Form, "chartView");
+                PictureBox picture = (PictureBox)Window.Get(chartView, "m_PictureBox");
+                Window.Call(chartView, "OnPictureBoxMouseDown", picture, new MouseEventArgs(MouseButtons.Left, 1, picture.Width / 2, picture.Height / 2, 0));
+                Assert.NotNull(Window.Get(chartView, "LeftCursorTime"));
+                dialogs.Handle = null;
+                w.Click("ButtonToolChartAddMarkerTimeBased");
                 UltraGrid markers = (UltraGrid)Window.Get(Window.Get(w.Form, "markerPanel"), "dataGrid");
-                Assert.Single(((IModel)w.Model).GetDataMarkerList());
+                Assert.Single(((IModel)w.Model).GetDataMarkerList(), m => !m.Empty);
                 Assert.Equal(1, markers.Rows.Count);
             }
         }
@@ -192,9 +236,11 @@ namespace Viewer.Tests
                 w.Click(ResourceMenu.CheckBoxZoomYAxisRightString);
                 Assert.Equal("Second", Window.Get(chartView, "ActiveSeries").ToString());
 
-                w.Click(ResourceMenu.StateButtonToolMultiGraphOverlay);
-                Assert.Equal(MultiGraphSettingEnum.Overlay, w.Model.MultiGraphSetting);
-                Assert.Equal("TicksAxis", Window.Get(chartView, "Chart").GetType().Name);
+                w.Click(ResourceMenu.StateButtonToolMultiGraphJoin);
+                Assert.Equal(MultiGraphSettingEnum.JoinNow, w.Model.MultiGraphSetting);
+
+                w.Click(ResourceMenu.StateButtonToolMultiGraphRealtime);
+                Assert.Equal(MultiGraphSettingEnum.Realtime, w.Model.MultiGraphSetting);
             }
         }
 

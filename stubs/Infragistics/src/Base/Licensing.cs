@@ -25,26 +25,10 @@ namespace Infragistics.Shared
 
 	public class UltraProductInfo : UltraProductInfoBase
 	{
-		private string registryPath;
-		private string productKey;
-		private Guid productCode;
-		private bool isSuite;
-		private ProductType productType;
-		private byte majorVersion;
-		private byte minorVersion;
-
 		public UltraProductInfo( string productName, string registryPath, string productKey, Guid productCode, bool isSuite, ProductType productType, byte majorVersion, byte minorVersion )
 			: base( productName )
 		{
-			this.registryPath = registryPath;
-			this.productKey = productKey;
-			this.productCode = productCode;
-			this.isSuite = isSuite;
-			this.productType = productType;
-			this.majorVersion = majorVersion;
-			this.minorVersion = minorVersion;
 		}
-
 	}
 
 	[AttributeUsage( AttributeTargets.Class )]

@@ -117,7 +117,6 @@ namespace Infragistics.Win
 		private object primaryContext;
 		private bool childElementsDirty = true;
 		private bool disposed;
-		private AccessibleObject accessibilityObject;
 
 		protected UIElement( UIElement parent )
 		{
@@ -681,7 +680,7 @@ namespace Infragistics.Win
 
 		public virtual AccessibleObject AccessibilityInstance
 		{
-			get { return this.accessibilityObject; }
+			get { return null; }
 		}
 
 		#endregion Accessibility

@@ -11,7 +11,6 @@ namespace FENRETOR.Viewer.Model
     /// </summary>
     internal class DialogEnterPDFPassword : Form
     {
-        private readonly IModel _model;
         private Label labelFileName;
         private TextBox textBoxPassword;
         private Button buttonOK;
@@ -19,7 +18,6 @@ namespace FENRETOR.Viewer.Model
 
         internal DialogEnterPDFPassword(IModel model, string fileName)
         {
-            this._model = model;
             this.InitializeComponent();
             this.Text = ResourceApplication.GeneralMessageBoxTitle;
             this.labelFileName.Text = Path.GetFileName(fileName);

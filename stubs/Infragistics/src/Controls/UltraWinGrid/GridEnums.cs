@@ -82,28 +82,21 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class AfterColPosChangedEventArgs : EventArgs
     {
-        public AfterColPosChangedEventArgs(PosChanged posChanged, ColumnHeader[] columnHeaders)
+        public AfterColPosChangedEventArgs(PosChanged posChanged)
         {
             this.PosChanged = posChanged;
-            this.ColumnHeaders = columnHeaders;
         }
 
         public PosChanged PosChanged { get; }
-
-        public ColumnHeader[] ColumnHeaders { get; }
     }
 
     public delegate void AfterColPosChangedEventHandler(object sender, AfterColPosChangedEventArgs e);
 
     public class AfterSelectChangeEventArgs : EventArgs
     {
-        public AfterSelectChangeEventArgs(Type type)
+        public AfterSelectChangeEventArgs()
         {
-            this.Type = type;
         }
-
-        /// <summary>The kind of object whose selection changed (rows).</summary>
-        public Type Type { get; }
     }
 
     public delegate void AfterSelectChangeEventHandler(object sender, AfterSelectChangeEventArgs e);

@@ -206,7 +206,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal AppearanceBase RowSelectorAppearanceIfCreated => this.rowSelectorAppearance;
     }
 
-    public class BandsCollection : IEnumerable<UltraGridBand>
+    public class BandsCollection
     {
         private readonly UltraGridBand band;
 
@@ -214,8 +214,6 @@ namespace Infragistics.Win.UltraWinGrid
         {
             this.band = band;
         }
-
-        public int Count => 1;
 
         public UltraGridBand this[int index]
         {
@@ -228,13 +226,6 @@ namespace Infragistics.Win.UltraWinGrid
                 return this.band;
             }
         }
-
-        public IEnumerator<UltraGridBand> GetEnumerator()
-        {
-            yield return this.band;
-        }
-
-        IEnumerator IEnumerable.GetEnumerator() => this.GetEnumerator();
     }
 
     /// <summary>The grid's one band: the columns of the bound list.</summary>
@@ -249,8 +240,6 @@ namespace Infragistics.Win.UltraWinGrid
         internal UltraGridLayout Layout { get; }
 
         public ColumnsCollection Columns { get; }
-
-        public int Index => 0;
     }
 
     public class ColumnsCollection : IEnumerable<UltraGridColumn>
@@ -309,7 +298,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public bool Exists(string key) => this.Find(key) != null;
 
-        public int IndexOf(UltraGridColumn column) => this.columns.IndexOf(column);
+        internal int IndexOf(UltraGridColumn column) => this.columns.IndexOf(column);
 
         internal UltraGridColumn Find(string key)
         {
@@ -351,7 +340,7 @@ namespace Infragistics.Win.UltraWinGrid
             this.visiblePosition = column.Band.Columns.Count;
         }
 
-        public UltraGridColumn Column { get; }
+        internal UltraGridColumn Column { get; }
 
         public string Caption { get; set; }
 
@@ -386,8 +375,6 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public UltraGridBand Band { get; }
-
-        public int Index => this.Band.Columns.IndexOf(this);
 
         public ColumnHeader Header { get; }
 
@@ -551,9 +538,9 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Position of the row's object in the bound list.</summary>
         public int ListIndex => this.Index;
 
-        public object ListObject => this.Index >= 0 ? this.grid.GetListObject(this.Index) : null;
+        internal object ListObject => this.Index >= 0 ? this.grid.GetListObject(this.Index) : null;
 
-        public UltraGridBand Band => this.grid.DisplayLayout.Bands[0];
+        internal UltraGridBand Band => this.grid.DisplayLayout.Bands[0];
 
         public AppearanceBase Appearance
         {
@@ -594,8 +581,6 @@ namespace Infragistics.Win.UltraWinGrid
         {
             this.row = row;
         }
-
-        public int Count => this.row.Band.Columns.Count;
 
         public UltraGridCell this[int index] => this[this.row.Band.Columns[index]];
 
@@ -681,7 +666,7 @@ namespace Infragistics.Win.UltraWinGrid
                 else
                 {
                     object converted = value;
-                    Type target = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+                    Type target = System.Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
                     if (value != null && value != DBNull.Value && !target.IsInstanceOfType(value) && value is IConvertible && typeof(IConvertible).IsAssignableFrom(target))
                     {
                         converted = Convert.ChangeType(value, target, System.Globalization.CultureInfo.CurrentCulture);

@@ -34,7 +34,6 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly VScrollBar verticalScrollBar = new VScrollBar();
         private readonly HScrollBar horizontalScrollBar = new HScrollBar();
         private object dataSource;
-        private string dataMember = string.Empty;
         private IList list;
         private DataSet boundDataSet;
         private UltraGridRow activeRow;
@@ -97,12 +96,6 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        public string DataMember
-        {
-            get { return this.dataMember; }
-            set { this.dataMember = value ?? string.Empty; this.Bind(); }
-        }
-
         /// <summary>Binds again to the data source and raises InitializeLayout.</summary>
         public void DataBind()
         {
@@ -122,12 +115,12 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 return null;
             }
-            if (this.dataSource is DataSet dataSet && this.dataMember.Length == 0)
+            if (this.dataSource is DataSet dataSet)
             {
                 // A data set shows its first table.
                 return dataSet.Tables.Count > 0 ? dataSet.Tables[0].DefaultView : null;
             }
-            return ListBindingHelper.GetList(this.dataSource, this.dataMember) as IList;
+            return ListBindingHelper.GetList(this.dataSource) as IList;
         }
 
         private void Bind()
@@ -144,7 +137,7 @@ namespace Infragistics.Win.UltraWinGrid
             }
 
             this.list = this.ResolveList();
-            if (this.dataSource is DataSet dataSet && this.dataMember.Length == 0)
+            if (this.dataSource is DataSet dataSet)
             {
                 this.boundDataSet = dataSet;
                 dataSet.Tables.CollectionChanged += this.OnTablesChanged;
@@ -641,7 +634,11 @@ namespace Infragistics.Win.UltraWinGrid
                         }
                         ControlPaint.DrawBorder3D(g, face, Border3DStyle.RaisedInner);
                         Image buttonImage = buttonAppearance?.Image as Image;
-                        if (buttonImage != null)
+                        if (buttonImage == null && buttonAppearance?.ImageBackground != null)
+                        {
+                            g.DrawImage(buttonAppearance.ImageBackground, Rectangle.Inflate(face, -2, -2));
+                        }
+                        else if (buttonImage != null)
                         {
                             int size = Math.Min(Math.Min(16, face.Width), face.Height);
                             g.DrawImage(buttonImage, new Rectangle(face.X + ((face.Width - size) / 2), face.Y + ((face.Height - size) / 2), size, size));
@@ -785,7 +782,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (this.resizedColumn != null)
             {
                 this.resizedColumn = null;
-                this.AfterColPosChanged?.Invoke(this, new AfterColPosChangedEventArgs(PosChanged.Sized, new ColumnHeader[0]));
+                this.AfterColPosChanged?.Invoke(this, new AfterColPosChangedEventArgs(PosChanged.Sized));
             }
             else if (this.draggedColumn != null)
             {
@@ -915,7 +912,7 @@ namespace Infragistics.Win.UltraWinGrid
                 this.selectionAnchor = row.Index;
             }
             this.Invalidate();
-            this.AfterSelectChange?.Invoke(this, new AfterSelectChangeEventArgs(typeof(UltraGridRow)));
+            this.AfterSelectChange?.Invoke(this, new AfterSelectChangeEventArgs());
         }
 
         private void MoveColumn(UltraGridColumn moved, UltraGridColumn target)
@@ -929,7 +926,7 @@ namespace Infragistics.Win.UltraWinGrid
                 order[i].Header.VisiblePosition = i;
             }
             this.Invalidate();
-            this.AfterColPosChanged?.Invoke(this, new AfterColPosChangedEventArgs(PosChanged.Moved, new[] { moved.Header }));
+            this.AfterColPosChanged?.Invoke(this, new AfterColPosChangedEventArgs(PosChanged.Moved));
         }
 
         private void SortBy(UltraGridColumn column)
@@ -1167,7 +1164,7 @@ namespace Infragistics.Win.UltraWinGrid
                 return false;
             }
             object value = this.pendingValue;
-            Type type = Nullable.GetUnderlyingType(this.Cell.Column.ValueType) ?? this.Cell.Column.ValueType;
+            Type type = System.Nullable.GetUnderlyingType(this.Cell.Column.ValueType) ?? this.Cell.Column.ValueType;
             if (value is string text && type != typeof(string) && type != typeof(object))
             {
                 if (text.Length == 0)

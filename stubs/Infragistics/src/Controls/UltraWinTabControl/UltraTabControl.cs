@@ -12,13 +12,10 @@ namespace Infragistics.Win.UltraWinTabControl
 
     public class SelectedTabChangedEventArgs : EventArgs
     {
-        public SelectedTabChangedEventArgs(UltraTab previousSelectedTab, UltraTab tab)
+        public SelectedTabChangedEventArgs(UltraTab tab)
         {
-            this.PreviousSelectedTab = previousSelectedTab;
             this.Tab = tab;
         }
-
-        public UltraTab PreviousSelectedTab { get; }
 
         public UltraTab Tab { get; }
     }
@@ -75,8 +72,6 @@ namespace Infragistics.Win.UltraWinTabControl
             }
         }
 
-        public int Index => this.TabControl == null ? -1 : this.TabControl.Tabs.IndexOf(this);
-
         public UltraTabControlBase TabControl { get; internal set; }
 
         public UltraTabPageControl TabPage
@@ -124,8 +119,6 @@ namespace Infragistics.Win.UltraWinTabControl
                 return tab;
             }
         }
-
-        public int IndexOf(UltraTab tab) => this.tabs.IndexOf(tab);
 
         public void AddRange(UltraTab[] tabs)
         {
@@ -209,11 +202,10 @@ namespace Infragistics.Win.UltraWinTabControl
                 {
                     return;
                 }
-                UltraTab previous = this.selectedTab;
                 this.selectedTab = value;
                 this.OnSelectionApplied();
                 this.Invalidate();
-                this.SelectedTabChanged?.Invoke(this, new SelectedTabChangedEventArgs(previous, value));
+                this.SelectedTabChanged?.Invoke(this, new SelectedTabChangedEventArgs(value));
             }
         }
 

@@ -1,0 +1,220 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using FENRETOR.Libero.DataConverter;
+using FENRETOR.Viewer.Common;
+using FENRETOR.Viewer.Controller;
+using FENRETOR.Viewer.Model;
+using FENRETOR.Viewer.View;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Chart.Tests
+{
+    /// <summary>
+    /// The Viewer's chart as the main window sets it up: model and controller joined behind the
+    /// licence check, the chart workspace with its date-time chart, and one recording of a
+    /// temperature sensor (left axis) and a humidity sensor (right axis), every 10 minutes for two days.
+    /// </summary>
+    internal sealed class ChartSetup : IDisposable
+    {
+        internal static readonly DateTime Start = new DateTime(2026, 3, 2, 8, 0, 0);
+        internal readonly DataProject Model;
+        internal readonly MVCController Controller;
+        internal readonly ChartWorkspace Workspace;
+        internal readonly List<MeasurementValue> Temperature;
+        internal Bitmap Image;
+
+        internal ChartSetup()
+        {
+            this.Model = (DataProject)FormatterServices.GetUninitializedObject(typeof(DataProject));
+            Set(this.Model, "_licenseInformation", new string[3]);
+            Call(this.Model, "SetDefaultValues");
+            this.Controller = new MVCController(this.Model);
+
+            // The recording, as DataPDF holds it after reading a logger's PDF.
+            LiberoConfiguration configuration = new LiberoConfiguration();
+            Set(configuration, "logInterval", TimeSpan.FromMinutes(10));
+            Set(configuration, "temperatureUnit", ApplicationSettingsProfile.Instance.CurrentTemperatureUnit);
+            Set(configuration, "configurationSensorList", new List<IConfigurationSensor> { Sensor(1, PropertyEnum.Temperature), Sensor(2, PropertyEnum.RelativeHumidity) });
+            const int count = 288;
+            ValuesListStructArray array = new ValuesListStructArray(count, 2);
+            for (uint i = 1; i <= count; i++)
+            {
+                DateTime time = Start.AddMinutes(10 * (i - 1));
+                array.Add(new MeasurementValue { Sequence = i, Channel = 1, Time = time, Value = (float)Math.Round(5 + 4 * Math.Sin(i / 25.0), 1), State = ValueStatus.OK });
+                array.Add(new MeasurementValue { Sequence = i, Channel = 2, Time = time, Value = (float)Math.Round(60 + 15 * Math.Cos(i / 40.0), 1), State = ValueStatus.OK });
+            }
+            Values values = new Values();
+            Call(values, "LoadFromValuesList", array, configuration);
+            DataPDF pdf = (DataPDF)FormatterServices.GetUninitializedObject(typeof(DataPDF));
+            Set(pdf, "_uniqueID", 1);
+            Set(pdf, "_model", this.Model);
+            Set(pdf, "_configuration", configuration);
+            Set(pdf, "_values", values);
+            Set(pdf, "_chartColors", new Dictionary<uint, Color> { { 1, Color.Red }, { 2, Color.Blue } });
+            ((IDictionary)Get(this.Model, "_dataPDFDictionary")).Add(1, pdf);
+            Call(this.Model, "SetPdfSelected", 1, true);
+            Call(this.Model, "SetMasterIndex", 1);
+            this.Temperature = values.GetSensorByID(1).GetDataPointListCurrentTimeZone(this.Model);
+
+            this.Workspace = new ChartWorkspace(this.Model, this.Controller);
+            this.Workspace.Size = new Size(900, 600);
+            this.Workspace.CreateChartControls();
+            this.Chart.ChartImageCreated += (s, e) => this.Image = e.Image;
+            this.Chart.Size = new Size(900, 500);
+            this.Chart.RedrawAllSeries(1d);
+            this.Chart.ResetAutoScale();
+        }
+
+        internal ChartControlBase Chart
+        {
+            get { return this.Workspace.Chart; }
+        }
+
+        /// <summary>
+        /// A mouse event on the picture that shows the chart, as the user gives it. Message boxes that
+        /// open meanwhile are closed, as a user would close them.
+        /// </summary>
+        internal void Mouse(string handler, MouseButtons button, Point point)
+        {
+            using (Timer closer = new Timer { Interval = 200 })
+            {
+                closer.Tick += (s, e) =>
+                {
+                    foreach (Form form in new List<Form>(Application.OpenForms.Cast<Form>()))
+                    {
+                        form.Close();
+                    }
+                };
+                closer.Start();
+                Call(this.Workspace, handler, null, new MouseEventArgs(button, 1, point.X, point.Y, 0));
+            }
+        }
+
+        static IConfigurationSensor Sensor(uint id, PropertyEnum property)
+        {
+            object sensor = FormatterServices.GetUninitializedObject(typeof(LiberoConfiguration).Assembly.GetType("ConfigurationSensor"));
+            Set(sensor, "sensorID", id);
+            Set(sensor, "property", property);
+            return (IConfigurationSensor)sensor;
+        }
+
+        internal static void Set(object target, string field, object value)
+        {
+            target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
+        }
+
+        internal static object Get(object target, string field)
+        {
+            return target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+        }
+
+        internal static object Call(object target, string method, params object[] args)
+        {
+            foreach (MethodInfo m in target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
+            {
+                if (m.Name == method && m.GetParameters().Length == args.Length)
+                {
+                    return m.Invoke(target, args);
+                }
+            }
+            throw new MissingMethodException(target.GetType().Name, method);
+        }
+
+        public void Dispose()
+        {
+            this.Workspace.Dispose();
+            this.Controller.Dispose();
+            this.Model.Dispose();
+        }
+    }
+
+    public class ChartTests
+    {
+        /// <summary>
+        /// Every temperature sample is found at a point of the chart; at that point the chart finds the
+        /// same recording, sensor and time, and reads back the sample's time and value to within one pixel.
+        /// </summary>
+        [Fact]
+        public void SampleMappedToPointAndBackGivesSameTimeAndValue()
+        {
+            using (ChartSetup setup = new ChartSetup())
+            {
+                Rectangle plot = setup.Chart.GetPlotAreaBounds();
+                DateTime min, max;
+                double yMin, yMax;
+                Assert.True(setup.Chart.TryGetAxisRange(out min, out max, out yMin, out yMax, YAxisSide.Left));
+                double pixel = (yMax - yMin) / plot.Height;
+                TimeSpan pixelTime = TimeSpan.FromTicks((max - min).Ticks / plot.Width);
+                foreach (MeasurementValue sample in setup.Temperature)
+                {
+                    int x = 0, y = 0;
+                    Assert.True(setup.Chart.FindPointIndex(1, 1, sample.Time, ref x, ref y));
+                    Assert.True(plot.Contains(x, y) || x == plot.Right || y == plot.Bottom);
+                    int pdfId = 0;
+                    uint sensorId = 0;
+                    DateTime time = DateTime.MinValue;
+                    Assert.True(setup.Chart.GetSeriesAtCoord(x, y, ref pdfId, ref sensorId, ref time));
+                    Assert.Equal(1, pdfId);
+                    Assert.Equal(1u, sensorId);
+                    Assert.Equal(sample.Time, time);
+                    double dataX = 0d, dataY = 0d;
+                    Assert.True(setup.Chart.TryGetDataCoordFromCoord(true, x, y, ref dataX, ref dataY));
+                    Assert.InRange(dataY, sample.Value - pixel, sample.Value + pixel);
+                    DateTime pointTime;
+                    Assert.True(setup.Chart.GetDateTimeFromXAxisDataCoord(dataX, out pointTime));
+                    Assert.InRange(pointTime, sample.Time - pixelTime, sample.Time + pixelTime);
+                }
+            }
+        }
+
+        /// <summary>
+        /// A rectangle dragged in zoom mode becomes the chart's range: the axes span the times and
+        /// values under its corners, and the image drawn next shows only the samples in between.
+        /// </summary>
+        [Fact]
+        public void DraggedRectangleBecomesTheVisibleRange()
+        {
+            using (ChartSetup setup = new ChartSetup())
+            {
+                Rectangle plot = setup.Chart.GetPlotAreaBounds();
+                Point from = new Point(plot.Left + plot.Width / 4, plot.Top + 30);
+                Point to = new Point(plot.Left + plot.Width / 2, plot.Bottom - 30);
+                double fromX = 0d, fromY = 0d, toX = 0d, toY = 0d;
+                Assert.True(setup.Chart.TryGetDataCoordFromCoord(true, from.X, from.Y, ref fromX, ref fromY));
+                Assert.True(setup.Chart.TryGetDataCoordFromCoord(true, to.X, to.Y, ref toX, ref toY));
+
+                setup.Workspace.InteractionMode = ChartWorkspace.InteractionState.Panning;
+                setup.Mouse("OnPictureBoxMouseDown", MouseButtons.Left, from);
+                setup.Mouse("OnPictureBoxMouseMove", MouseButtons.Left, to);
+                setup.Image = null;
+                setup.Mouse("OnPictureBoxMouseDown", MouseButtons.Left, to);
+
+                DateTime min, max;
+                double yMin, yMax;
+                Assert.True(setup.Chart.TryGetAxisRange(out min, out max, out yMin, out yMax, YAxisSide.Left));
+                Assert.Equal(DateTime.FromOADate(fromX), min);
+                Assert.Equal(DateTime.FromOADate(toX), max);
+                Assert.Equal(toY, yMin, 9);
+                Assert.Equal(fromY, yMax, 9);
+                Assert.NotNull(setup.Image);
+
+                plot = setup.Chart.GetPlotAreaBounds();
+                foreach (MeasurementValue sample in setup.Temperature)
+                {
+                    int x = 0, y = 0;
+                    Assert.True(setup.Chart.FindPointIndex(1, 1, sample.Time, ref x, ref y));
+                    bool inRange = sample.Time >= min && sample.Time <= max;
+                    Assert.Equal(inRange, x >= plot.Left && x <= plot.Right);
+                }
+            }
+        }
+    }
+}
