@@ -22,7 +22,7 @@ namespace Chart.Tests
     /// licence check, the chart workspace with its date-time chart, and one recording of a
     /// temperature sensor (left axis) and a humidity sensor (right axis), every 10 minutes for two days.
     /// </summary>
-    internal sealed class ChartSetup : IDisposable
+    internal sealed class ChartSetup : ViewerModel, IDisposable
     {
         internal static readonly DateTime Start = new DateTime(2026, 3, 2, 8, 0, 0);
         internal readonly DataProject Model;
@@ -33,9 +33,7 @@ namespace Chart.Tests
 
         internal ChartSetup()
         {
-            this.Model = (DataProject)FormatterServices.GetUninitializedObject(typeof(DataProject));
-            Set(this.Model, "_licenseInformation", new string[3]);
-            Call(this.Model, "SetDefaultValues");
+            this.Model = Create();
             this.Controller = new MVCController(this.Model);
 
             // The recording, as DataPDF holds it after reading a logger's PDF.
@@ -104,28 +102,6 @@ namespace Chart.Tests
             Set(sensor, "sensorID", id);
             Set(sensor, "property", property);
             return (IConfigurationSensor)sensor;
-        }
-
-        internal static void Set(object target, string field, object value)
-        {
-            target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
-        }
-
-        internal static object Get(object target, string field)
-        {
-            return target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
-        }
-
-        internal static object Call(object target, string method, params object[] args)
-        {
-            foreach (MethodInfo m in target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
-            {
-                if (m.Name == method && m.GetParameters().Length == args.Length)
-                {
-                    return m.Invoke(target, args);
-                }
-            }
-            throw new MissingMethodException(target.GetType().Name, method);
         }
 
         public void Dispose()

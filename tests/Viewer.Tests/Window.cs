@@ -22,10 +22,8 @@ namespace Viewer.Tests
     /// The Viewer as Main joins it (client mutex, model, controller, main window), beginning where
     /// the licence check of DataProject's constructor ends.
     /// </summary>
-    internal sealed class Window : IDisposable
+    internal sealed class Window : ViewerModel, IDisposable
     {
-        internal static readonly float[] Temperatures = { 4, 5, 6, 9, 10, 7, 5, 1, 3, 5 };
-
         internal readonly DataProject Model;
         internal readonly MVCController Controller;
         internal readonly FormApplication Form;
@@ -36,12 +34,7 @@ namespace Viewer.Tests
         {
             this.Folder = Path.Combine(Path.GetTempPath(), "Viewer.Tests." + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(this.Folder);
-            this.Model = (DataProject)FormatterServices.GetUninitializedObject(typeof(DataProject));
-            Set(this.Model, "_licenseInformation", new string[3]);
-            // What the constructor runs after the check.
-            ApplicationSettingsProfile.Instance.ApplicationSettingsProfileChanged += (ApplicationSettingsProfile.ApplicationSettingsProfileChangedEventHandler)
-                Delegate.CreateDelegate(typeof(ApplicationSettingsProfile.ApplicationSettingsProfileChangedEventHandler), this.Model, "ApplicationSettingsProfile_ApplicationSettingsProfileChanged");
-            Call(this.Model, "SetDefaultValues");
+            this.Model = Create();
             AddPaneSettingKeys(this.Model);
             this._client = new Mutex(false, ApplicationGlobals.MutexNameClient);
             this.Controller = new MVCController(this.Model);
@@ -96,33 +89,12 @@ namespace Viewer.Tests
         }
 
         /// <summary>
-        /// A logger recording of ten hourly values (temperature and humidity) from 2026-01-01, read
-        /// by the model's own reading of the converter's output (the XML whose element names are the
-        /// hidden-string tokens, and the value list), added as AddPdfFile adds a file read from disk.
+        /// The recording added as AddPdfFile adds a file read from disk, and the window told.
         /// </summary>
         internal void AddRecording(int id)
         {
-            ValuesListStructArray values = new ValuesListStructArray((uint)Temperatures.Length, 2);
-            for (int i = 0; i < Temperatures.Length; i++)
-            {
-                DateTime time = new DateTime(2026, 1, 1).AddHours(i);
-                values.Add(new MeasurementValue { Channel = 1, Sequence = (uint)i + 1, Value = Temperatures[i], Time = time, State = ValueStatus.OK });
-                values.Add(new MeasurementValue { Channel = 2, Sequence = (uint)i + 1, Value = 50 + i, Time = time, State = ValueStatus.OK });
-            }
             this.Controller.StartUpdateData();
-            DataPDF pdf = new DataPDF(this.Model, " ", id, null, 0, 0);
-            Set(pdf, "_filename", this.File("coldroom" + id + ".pdf"));
-            Call(pdf, "InitFromXML", System.IO.File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(Window).Assembly.Location), "recording.xml")), values);
-            Set(pdf, "_joinStartTime", Call(pdf, "CalcStartTime_Base"));
-            Set(pdf, "_joinEndTime", Call(pdf, "CalcEndTime_Base"));
-            Set(pdf, "_joinStartTimeMin", Call(pdf, "CalcStartTime"));
-            Set(pdf, "_joinEndTimeMax", Call(pdf, "CalcPDFgenTime"));
-            ((IDictionary)Get(this.Model, "_dataPDFDictionary")).Add(id, pdf);
-            Call(this.Model, "SetPdfSelected", id, true);
-            EventInfo changed = typeof(DataPDF).GetEvent("DataChanged", BindingFlags.Instance | BindingFlags.NonPublic);
-            changed.GetAddMethod(true).Invoke(pdf, new object[] { Delegate.CreateDelegate(changed.EventHandlerType, this.Model, "DataPDFOrManualEntry_DataChanged") });
-            Call(this.Model, "SetMasterIndex", id);
-            Call(this.Model, "SyncMultiGraphJoinOrderList");
+            AddRecording(this.Model, id, this.File("coldroom" + id + ".pdf"));
             Call(this.Model, "TriggerDataProjectChangedEvent", DataProjectEventArgs.DataProjectChangeType.AddFile);
             this.Controller.EndUpdateData();
             Application.DoEvents();
@@ -166,38 +138,6 @@ namespace Viewer.Tests
                     return found;
             }
             return null;
-        }
-
-        internal static void Set(object target, string field, object value)
-        {
-            target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
-        }
-
-        internal static object Get(object target, string field)
-        {
-            for (Type type = target.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo info = type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (info != null)
-                    return info.GetValue(target);
-                PropertyInfo property = type.GetProperty(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (property != null)
-                    return property.GetValue(target, null);
-            }
-            throw new MissingMemberException(target.GetType().Name, field);
-        }
-
-        internal static object Call(object target, string method, params object[] args)
-        {
-            for (Type type = target.GetType(); type != null; type = type.BaseType)
-            {
-                foreach (MethodInfo m in type.GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
-                {
-                    if (m.Name == method && m.GetParameters().Length == args.Length)
-                        return m.Invoke(target, args);
-                }
-            }
-            throw new MissingMethodException(target.GetType().Name, method);
         }
 
         public void Dispose()

@@ -101,7 +101,7 @@ namespace ViewerCore.Tests
         {
             using (Viewer v = new Viewer())
             {
-                Recording.AddTo(v, 1);
+                Viewer.AddRecording(v.Model, 1);
 
                 v.Controller.SetChartColor(1, 2, Color.Teal);
 
@@ -116,8 +116,8 @@ namespace ViewerCore.Tests
             using (Viewer v = new Viewer(ErrorKind.Professional))
             using (Dialogs dialogs = new Dialogs())
             {
-                Recording.AddTo(v, 1);
-                Recording.AddTo(v, 2);
+                Viewer.AddRecording(v.Model, 1);
+                Viewer.AddRecording(v.Model, 2);
 
                 Dictionary<int, RemoveFileResult> removed = v.Controller.RemovePDF(new List<int> { 2, 1 });
 

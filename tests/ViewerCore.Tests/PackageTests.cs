@@ -16,7 +16,7 @@ namespace ViewerCore.Tests
             using (Viewer v = new Viewer(ErrorKind.Professional))
             using (Dialogs dialogs = new Dialogs())
             {
-                Recording.AddTo(v, 1);
+                Viewer.AddRecording(v.Model, 1);
                 v.Controller.SetAssessmentReportForPackage(1, "1001", new MemoryStream(Encoding.ASCII.GetBytes("%PDF-1.4 assessment")), "cold chain kept");
                 string package = v.File("package." + ApplicationGlobals.LiberoManagerViewerExportPackageFileEnding);
 

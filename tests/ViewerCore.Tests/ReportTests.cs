@@ -68,7 +68,7 @@ namespace ViewerCore.Tests
         {
             using (Viewer v = new Viewer())
             {
-                Recording.AddTo(v, 1);
+                Viewer.AddRecording(v.Model, 1);
                 v.Controller.SetCurrentReport(ReportType.Standard);
                 StandardSettingsAsTheBuilderReadsThem(v);
 
@@ -76,7 +76,7 @@ namespace ViewerCore.Tests
 
                 Assert.Equal(1, report.Tables["UsedPdfInReport"].Rows.Count);
                 Assert.Equal(2, report.Tables["StatisticsPerSensor"].Rows.Count);
-                Assert.Equal(2 * Recording.Temperatures.Length, report.Tables["ValueTable"].Rows.Count);
+                Assert.Equal(2 * Viewer.Temperatures.Length, report.Tables["ValueTable"].Rows.Count);
                 Assert.Equal(1, report.Tables["DeviceConfiguration"].Rows.Count);
                 Assert.NotEmpty(v.Controller.GetReportParameter());
             }
@@ -88,7 +88,7 @@ namespace ViewerCore.Tests
             using (Viewer v = new Viewer(ErrorKind.Professional))
             using (Dialogs dialogs = new Dialogs())
             {
-                Recording.AddTo(v, 1);
+                Viewer.AddRecording(v.Model, 1);
                 v.Controller.SetCurrentReport(ReportType.Assessment);
                 AssessmentSettingsAsTheBuilderReadsThem(v);
 
@@ -108,7 +108,7 @@ namespace ViewerCore.Tests
             using (Viewer v = new Viewer(ErrorKind.Professional))
             using (Dialogs dialogs = new Dialogs())
             {
-                Recording.AddTo(v, 1);
+                Viewer.AddRecording(v.Model, 1);
                 v.Controller.SetCurrentReport(ReportType.Assessment);
                 v.Controller.ChangeMultiGraphSetting(MultiGraphSettingEnum.JoinNow);
                 StandardSettingsAsTheBuilderReadsThem(v);
@@ -132,7 +132,7 @@ namespace ViewerCore.Tests
             using (Viewer v = new Viewer(ErrorKind.FenretorGroup))
             using (Dialogs dialogs = new Dialogs())
             {
-                Recording.AddTo(v, 1);
+                Viewer.AddRecording(v.Model, 1);
                 v.Controller.SetCurrentReport(ReportType.Mapping);
                 // The mapping settings as the builder reads them (its keys are its own names).
                 Dictionary<string, object> settings = (Dictionary<string, object>)Viewer.Get(v.Model, "_reportSettingsMapping");

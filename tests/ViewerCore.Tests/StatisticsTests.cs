@@ -13,14 +13,14 @@ namespace ViewerCore.Tests
         {
             using (Viewer v = new Viewer())
             {
-                Recording.AddTo(v, 1);
+                Viewer.AddRecording(v.Model, 1);
                 DateTime begin = new DateTime(2026, 1, 1);
 
                 IDataReportStatistics statistics = v.Model.GetDataReportStatisticsNewInstance(begin, begin.AddHours(9),
                     new Dictionary<int, List<uint>> { { 1, new List<uint> { 1, 2 } } });
 
                 IDataReportStatisticSensor temperature = statistics.StatisticSensors.Single(s => s.SensorID == 1);
-                Assert.Equal(Recording.Temperatures.Average(), temperature.AverageValue, 3);
+                Assert.Equal(Viewer.Temperatures.Average(), temperature.AverageValue, 3);
                 Assert.Equal(1, temperature.MinValue);
                 Assert.Equal(10, temperature.MaxValue);
                 Assert.Equal(begin.AddHours(4), temperature.MaxValueDateTime);

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
-using System.Runtime.Serialization;
 using System.Windows.Forms;
 using FENRETOR.Viewer.Common;
 using FENRETOR.Viewer.Controller;
@@ -17,7 +15,7 @@ namespace ViewerCore.Tests
     /// The model and controller joined as the Viewer's start joins them, beginning where the
     /// licence check of DataProject's constructor ends.
     /// </summary>
-    internal sealed class Viewer : IDisposable
+    internal sealed class Viewer : ViewerModel, IDisposable
     {
         internal readonly DataProject Model;
         internal readonly MVCController Controller;
@@ -28,13 +26,8 @@ namespace ViewerCore.Tests
         {
             this.Folder = Path.Combine(Path.GetTempPath(), "ViewerCore.Tests." + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(this.Folder);
-            this.Model = (DataProject)FormatterServices.GetUninitializedObject(typeof(DataProject));
-            Set(this.Model, "_licenseInformation", new string[3]);
+            this.Model = Create();
             Set(this.Model, "_viewerEdition", edition);
-            // What the constructor runs after the check.
-            ApplicationSettingsProfile.Instance.ApplicationSettingsProfileChanged += (ApplicationSettingsProfile.ApplicationSettingsProfileChangedEventHandler)
-                Delegate.CreateDelegate(typeof(ApplicationSettingsProfile.ApplicationSettingsProfileChangedEventHandler), this.Model, "ApplicationSettingsProfile_ApplicationSettingsProfileChanged");
-            Call(this.Model, "SetDefaultValues");
             this.Controller = new MVCController(this.Model);
             this.Controller.UpdateView += (s, e) => this.Changes.Add(e.ChangeType);
         }
@@ -42,26 +35,6 @@ namespace ViewerCore.Tests
         internal string File(string name)
         {
             return Path.Combine(this.Folder, name);
-        }
-
-        internal static void Set(object target, string field, object value)
-        {
-            target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
-        }
-
-        internal static object Get(object target, string field)
-        {
-            return target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
-        }
-
-        internal static object Call(object target, string method, params object[] args)
-        {
-            foreach (MethodInfo m in target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
-            {
-                if (m.Name == method && m.GetParameters().Length == args.Length)
-                    return m.Invoke(target, args);
-            }
-            throw new MissingMethodException(target.GetType().Name, method);
         }
 
         public void Dispose()

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using System.Runtime.Serialization;
 using System.Windows.Forms;
 using FENRETOR.Viewer.Common;
 using FENRETOR.Viewer.Controller;
@@ -16,21 +15,14 @@ namespace ViewerView.Tests
     /// The model and controller joined as the Viewer's start joins them, beginning where the
     /// licence check of DataProject's constructor ends.
     /// </summary>
-    internal sealed class Viewer : IDisposable
+    internal sealed class Viewer : ViewerModel, IDisposable
     {
         internal readonly DataProject Model;
         internal readonly MVCController Controller;
 
         internal Viewer()
         {
-            this.Model = (DataProject)FormatterServices.GetUninitializedObject(typeof(DataProject));
-            Set(this.Model, "_licenseInformation", new string[3]);
-            FieldInfo edition = typeof(DataProject).GetField("_viewerEdition", BindingFlags.Instance | BindingFlags.NonPublic);
-            edition.SetValue(this.Model, Enum.Parse(edition.FieldType, "Code0"));
-            // What the constructor runs after the check.
-            ApplicationSettingsProfile.Instance.ApplicationSettingsProfileChanged += (ApplicationSettingsProfile.ApplicationSettingsProfileChangedEventHandler)
-                Delegate.CreateDelegate(typeof(ApplicationSettingsProfile.ApplicationSettingsProfileChangedEventHandler), this.Model, "ApplicationSettingsProfile_ApplicationSettingsProfileChanged");
-            typeof(DataProject).GetMethod("SetDefaultValues", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this.Model, null);
+            this.Model = Create();
             this.Controller = new MVCController(this.Model);
         }
 
@@ -46,16 +38,6 @@ namespace ViewerView.Tests
             Set(this.Model, "_reportSettingsAssessment", new Dictionary<string, object> {
                 { "HeaderText", string.Empty }, { "HideAssessmentDecision", false }, { "AssessmentDecisionLine1", string.Empty }, { "AssessmentDecisionLine2", string.Empty },
                 { "AssessmentDecisionLine3", string.Empty }, { "AssessmentDecisionLine4", string.Empty }, { "HideApproval", false } });
-        }
-
-        internal static void Set(object target, string field, object value)
-        {
-            target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
-        }
-
-        internal static T Get<T>(object target, string field)
-        {
-            return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
         }
 
         public void Dispose()

@@ -1,7 +1,6 @@
 namespace FENRETOR.Viewer.View
 {
     using System;
-    using System.Globalization;
     using System.Threading;
     using System.Windows.Forms;
     using FENRETOR.Viewer.Common;
@@ -16,14 +15,10 @@ namespace FENRETOR.Viewer.View
         [STAThread]
         private static void Main(string[] args)
         {
-            Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
-            Thread.CurrentThread.CurrentUICulture = new CultureInfo(ApplicationSettingsProfile.Instance.Language);
-
             // The client mutex must exist before the window starts its poll thread, which opens
             // it; files named on the command line are opened by that thread.
-            using (Mutex server = new Mutex(false, ApplicationGlobals.MutexNameServer))
-            using (Mutex client = new Mutex(false, ApplicationGlobals.MutexNameClient))
+            using (new Mutex(false, ApplicationGlobals.MutexNameServer))
+            using (new Mutex(false, ApplicationGlobals.MutexNameClient))
             {
                 RemoteObject.FilesToAdd.AddRange(args);
 
@@ -37,8 +32,7 @@ namespace FENRETOR.Viewer.View
                     // No licence: the licence dialogs have told the user, the Viewer ends.
                     return;
                 }
-                MVCController controller = new MVCController(model);
-                FormApplication form = new FormApplication(model, controller);
+                FormApplication form = new FormApplication(model, new MVCController(model));
                 Application.Run(form);
                 form.StopCheckAddFilesThread();
                 ApplicationSettingsProfile.Instance.SaveToFile();

@@ -1,0 +1,97 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization;
+using FENRETOR.Libero.DataConverter;
+using FENRETOR.Viewer.Common;
+using FENRETOR.Viewer.Model;
+
+/// <summary>
+/// The Viewer's model as its constructor leaves it, beginning where the licence check ends, and the
+/// reflection that reaches its inner parts; shared by the Viewer's test projects.
+/// </summary>
+internal class ViewerModel
+{
+    internal static readonly float[] Temperatures = { 4, 5, 6, 9, 10, 7, 5, 1, 3, 5 };
+
+    internal static DataProject Create()
+    {
+        DataProject model = (DataProject)FormatterServices.GetUninitializedObject(typeof(DataProject));
+        Set(model, "_licenseInformation", new string[3]);
+        // What the constructor runs after the check.
+        ApplicationSettingsProfile.Instance.ApplicationSettingsProfileChanged += (ApplicationSettingsProfile.ApplicationSettingsProfileChangedEventHandler)
+            Delegate.CreateDelegate(typeof(ApplicationSettingsProfile.ApplicationSettingsProfileChangedEventHandler), model, "ApplicationSettingsProfile_ApplicationSettingsProfileChanged");
+        Call(model, "SetDefaultValues");
+        return model;
+    }
+
+    /// <summary>
+    /// A logger recording of ten hourly values (temperature and humidity) from 2026-01-01, read by the
+    /// model's own reading of the converter's output (the XML whose element names are the hidden-string
+    /// tokens, and the value list), added as AddPdfFile adds a file read from disk.
+    /// </summary>
+    internal static DataPDF AddRecording(DataProject model, int id, string file = null)
+    {
+        ValuesListStructArray values = new ValuesListStructArray((uint)Temperatures.Length, 2);
+        for (int i = 0; i < Temperatures.Length; i++)
+        {
+            DateTime time = new DateTime(2026, 1, 1).AddHours(i);
+            values.Add(new MeasurementValue { Channel = 1, Sequence = (uint)i + 1, Value = Temperatures[i], Time = time, State = ValueStatus.OK });
+            values.Add(new MeasurementValue { Channel = 2, Sequence = (uint)i + 1, Value = 50 + i, Time = time, State = ValueStatus.OK });
+        }
+        // A file name of blanks leaves the reading to the converter's output given below.
+        DataPDF pdf = new DataPDF(model, " ", id, null, 0, 0);
+        if (file != null)
+            Set(pdf, "_filename", file);
+        Call(pdf, "InitFromXML", File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(ViewerModel).Assembly.Location), "recording.xml")), values);
+        Set(pdf, "_joinStartTime", Call(pdf, "CalcStartTime_Base"));
+        Set(pdf, "_joinEndTime", Call(pdf, "CalcEndTime_Base"));
+        Set(pdf, "_joinStartTimeMin", Call(pdf, "CalcStartTime"));
+        Set(pdf, "_joinEndTimeMax", Call(pdf, "CalcPDFgenTime"));
+        ((IDictionary)Get(model, "_dataPDFDictionary")).Add(id, pdf);
+        Call(model, "SetPdfSelected", id, true);
+        EventInfo changed = typeof(DataPDF).GetEvent("DataChanged", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+        changed.GetAddMethod(true).Invoke(pdf, new object[] { Delegate.CreateDelegate(changed.EventHandlerType, model, "DataPDFOrManualEntry_DataChanged") });
+        Call(model, "SetMasterIndex", id);
+        Call(model, "SyncMultiGraphJoinOrderList");
+        return pdf;
+    }
+
+    internal static void Set(object target, string field, object value)
+    {
+        target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
+    }
+
+    internal static object Get(object target, string field)
+    {
+        for (Type type = target.GetType(); type != null; type = type.BaseType)
+        {
+            FieldInfo info = type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+            if (info != null)
+                return info.GetValue(target);
+            PropertyInfo property = type.GetProperty(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+            if (property != null)
+                return property.GetValue(target, null);
+        }
+        throw new MissingMemberException(target.GetType().Name, field);
+    }
+
+    internal static T Get<T>(object target, string field)
+    {
+        return (T)Get(target, field);
+    }
+
+    internal static object Call(object target, string method, params object[] args)
+    {
+        for (Type type = target.GetType(); type != null; type = type.BaseType)
+        {
+            foreach (MethodInfo m in type.GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
+            {
+                if (m.Name == method && m.GetParameters().Length == args.Length)
+                    return m.Invoke(target, args);
+            }
+        }
+        throw new MissingMethodException(target.GetType().Name, method);
+    }
+}
