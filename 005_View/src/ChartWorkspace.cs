@@ -212,6 +212,16 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
 
     #region internal-methods
 
+    /// <summary>
+    /// Mono's Refresh repaints the direct children only; the cursors and labels are painted on the
+    /// picture box inside the split container.
+    /// </summary>
+    public override void Refresh()
+    {
+        base.Refresh();
+        this.m_PictureBox.Refresh();
+    }
+
     internal int? GetOverlayPdfId()
     {
         return this.m_LegendTable.SelectedLeftJoinIndex;

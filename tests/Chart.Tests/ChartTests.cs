@@ -1,7 +1,9 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
@@ -11,9 +13,8 @@ using FENRETOR.Viewer.Common;
 using FENRETOR.Viewer.Controller;
 using FENRETOR.Viewer.Model;
 using FENRETOR.Viewer.View;
+using Viewer.Tests;
 using Xunit;
-
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Chart.Tests
 {
@@ -147,6 +148,42 @@ namespace Chart.Tests
                     DateTime pointTime;
                     Assert.True(setup.Chart.GetDateTimeFromXAxisDataCoord(dataX, out pointTime));
                     Assert.InRange(pointTime, sample.Time - pixelTime, sample.Time + pixelTime);
+                }
+            }
+        }
+
+        /// <summary>
+        /// In the Viewer with one cursor, a click puts the left cursor there, and the legend table shows for
+        /// each sensor the time and value of the sample at or before it: at the plot's left edge (the first
+        /// sample itself), and a pixel right of a sample's point (a pixel's time lies within half a pixel of it).
+        /// </summary>
+        [Fact]
+        public void LeftCursorAtASampleShowsItsTimeAndValuesInTheLegend()
+        {
+            using (Window w = new Window())
+            {
+                using (new Dialogs())
+                {
+                    w.AddRecording(1);
+                }
+                w.Click(ResourceMenu.StateButtonToolCursorsOne);
+                ChartWorkspace workspace = (ChartWorkspace)Window.Get(w.Form, "chartView");
+                Rectangle plot = workspace.Chart.GetPlotAreaBounds();
+                foreach (int index in new[] { 0, 4 })
+                {
+                    DateTime time = new DateTime(2026, 1, 1).AddHours(index);
+                    int x = 0, y = 0;
+                    Assert.True(workspace.Chart.FindPointIndex(1, 1, time, ref x, ref y));
+                    Window.Call(workspace, "OnPictureBoxMouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, index == 0 ? plot.Left : x + 1, y, 0));
+
+                    DataRow[] rows = workspace.Overview.Data.Tables[0].Select();
+                    Assert.Equal(2, rows.Length);
+                    foreach (DataRow row in rows)
+                    {
+                        float value = (uint)row[ViewGlobals.TBVColumnNameSensorID] == 1 ? Window.Temperatures[index] : 50 + index;
+                        Assert.Equal(time, row[FileDescriptionColumns.LeftCursorDateTimeColumnName]);
+                        Assert.Equal(value.ToString("0.0", CultureInfo.CurrentCulture), row[FileDescriptionColumns.LeftCursorValueColumnName]);
+                    }
                 }
             }
         }

@@ -60,9 +60,7 @@ namespace Reports.Tests
         }
 
         /// <summary>
-        /// The user looks at a saved view of the whole night. (Opening the all-data view makes the model announce a
-        /// multigraph change, on which the controller replaces its report builder and so drops the charts and
-        /// statistics the preview registered before.)
+        /// The user looks at a saved view of the whole night.
         /// </summary>
         private static void OpenNightView(Window w)
         {
@@ -88,8 +86,9 @@ namespace Reports.Tests
                 {
                     w.AddRecording(1);
                     w.Controller.SetCurrentReport(ReportType.Assessment);
-                    OpenNightView(w);
                 }
+                // The view stays "all data": the preview opens it again after drawing the charts, which must
+                // keep the charts and statistics registered with the report builder.
                 // The builder reads its settings under its own hidden keys; they are given under those.
                 foreach (int key in new[] { 5402, 5111, 4916, 4969, 7342 })
                     Settings(w, "_reportSettingsAssessment")["S" + key] = string.Empty;
@@ -116,6 +115,46 @@ namespace Reports.Tests
                 Assert.All(pages, page => Assert.Contains("coldroom3.pdf", page));
                 Assert.All(pages, page => Assert.Contains("4711", page));
                 Assert.Contains("Cold room 3", pages[0]);
+            }
+        }
+
+        [Fact]
+        public void StandardReportShowsTheViewStatisticsValuesAndDeviceAndExportsThem()
+        {
+            using (Window w = new Window())
+            {
+                using (new Dialogs())
+                {
+                    w.AddRecording(1);
+                    OpenNightView(w);
+                }
+                // The builder reads its settings under its own hidden keys: statistics, value tables and device
+                // configuration shown, and an attachment page.
+                foreach (int key in new[] { 6780, 13260, 13077, 13059, 13396 })
+                    Settings(w, "_reportSettingsStandard")["S" + key] = true;
+                Settings(w, "_reportSettingsStandard")["S13782"] = "Attachment for cold room 3";
+                // The user shows no legend columns: the form names the key column of its legend column table
+                // "Key", which the builder reads under a hidden key (left as it falls out).
+                var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)Window.Get(Window.Get(w.Form, "chartPanel"), "Grid");
+                foreach (var column in grid.DisplayLayout.Bands[0].Columns)
+                    column.Hidden = true;
+
+                List<string> pages = PreviewAndExport(w, out int prepared, out string toolbar);
+
+                Assert.Equal(prepared, pages.Count);
+                string text = string.Join(" ", pages);
+                Assert.Contains("Night", text);
+                Assert.Contains("coldroom1.pdf", text);
+                Assert.Contains("4711", text);
+                Assert.Contains("Cold room 3", text);
+                Assert.Contains("Attachment for cold room 3", text);
+                // The value table lists each sample of both sensors with its time.
+                for (int i = 0; i < Window.Temperatures.Length; i++)
+                {
+                    string time = new DateTime(2026, 1, 1).AddHours(i).ToString(ApplicationGlobals.DateAndTimeFormat, CultureInfo.CurrentCulture);
+                    Assert.Contains(time + Window.Temperatures[i].ToString("0.0", CultureInfo.CurrentCulture), text);
+                    Assert.Contains(time + (50f + i).ToString("0.0", CultureInfo.CurrentCulture), text);
+                }
             }
         }
 

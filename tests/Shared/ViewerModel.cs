@@ -1,15 +1,17 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Windows.Forms;
 using FENRETOR.Libero.DataConverter;
 using FENRETOR.Viewer.Common;
 using FENRETOR.Viewer.Model;
 
 /// <summary>
 /// The Viewer's model as its constructor leaves it, beginning where the licence check ends, and the
-/// reflection that reaches its inner parts; shared by the Viewer's test projects.
+/// reflection and control look-ups that reach its inner parts; shared by the Viewer's test projects.
 /// </summary>
 internal class ViewerModel
 {
@@ -58,6 +60,32 @@ internal class ViewerModel
         return pdf;
     }
 
+    internal static Control Find(Control parent, string name)
+    {
+        foreach (Control child in parent.Controls)
+        {
+            if (child.Name == name)
+                return child;
+            Control found = Find(child, name);
+            if (found != null)
+                return found;
+        }
+        return null;
+    }
+
+    internal static T FindOf<T>(Control parent) where T : Control
+    {
+        foreach (Control child in parent.Controls)
+        {
+            if (child is T)
+                return (T)child;
+            T found = FindOf<T>(child);
+            if (found != null)
+                return found;
+        }
+        return null;
+    }
+
     internal static void Set(object target, string field, object value)
     {
         target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
@@ -93,5 +121,116 @@ internal class ViewerModel
             }
         }
         throw new MissingMethodException(target.GetType().Name, method);
+    }
+}
+
+/// <summary>
+/// Closes every form that opens while a call runs (message boxes, dialogs) and keeps their
+/// texts; a handler may act on a form before it is closed.
+/// </summary>
+internal sealed class Dialogs : IDisposable
+{
+    internal readonly List<string> Seen = new List<string>();
+    private readonly Timer _timer = new Timer { Interval = 200 };
+
+    /// <summary>
+    /// Acts on the next forms; a form it does not handle is closed.
+    /// </summary>
+    internal Func<Form, bool> Handle;
+
+    internal Dialogs(Func<Form, bool> handle = null)
+    {
+        this.Handle = handle;
+        this._timer.Tick += (s, e) =>
+        {
+            foreach (Form form in new List<Form>(GetOpenForms()))
+            {
+                if (form.GetType().Name == "FormApplication" || form.GetType().Name == "FormProgress" || !form.Visible)
+                    continue;
+                this.Seen.Add(form.GetType().Name + ": " + TextOf(form));
+                if (this.Handle == null || !this.Handle(form))
+                    form.Close();
+            }
+        };
+        this._timer.Start();
+    }
+
+    /// <summary>
+    /// A handler that types the text into the form's text box and presses its OK button.
+    /// </summary>
+    internal static Func<Form, bool> Enter(string text)
+    {
+        return form =>
+        {
+            TextBox box = ViewerModel.FindOf<TextBox>(form);
+            Button ok = ViewerModel.Find(form, "buttonOk") as Button;
+            if (box == null || ok == null)
+                return false;
+            box.Text = text;
+            Press(ok);
+            return true;
+        };
+    }
+
+    /// <summary>
+    /// A handler that presses the first button whose text is one of the answers.
+    /// </summary>
+    internal static bool Press(Form form, params string[] answers)
+    {
+        foreach (string answer in answers)
+        {
+            foreach (Button button in Buttons(form))
+            {
+                if (button.Text.Replace("&", string.Empty) == answer)
+                {
+                    Press(button);
+                    return true;
+                }
+            }
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// Presses the button from the message loop, so that forms it opens are handled too.
+    /// </summary>
+    internal static void Press(Button button)
+    {
+        button.BeginInvoke(new Action(button.PerformClick));
+    }
+
+    private static IEnumerable<Button> Buttons(Control parent)
+    {
+        foreach (Control child in parent.Controls)
+        {
+            if (child is Button)
+                yield return (Button)child;
+            foreach (Button b in Buttons(child))
+                yield return b;
+        }
+    }
+
+    private static IEnumerable<Form> GetOpenForms()
+    {
+        foreach (Form f in Application.OpenForms)
+            yield return f;
+    }
+
+    internal static string TextOf(Control control)
+    {
+        string text = control.Text;
+        // Mono's message box draws its message itself.
+        FieldInfo message = control.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+        if (message != null)
+            text += " | " + message.GetValue(control);
+        foreach (Control child in control.Controls)
+            text += " | " + TextOf(child);
+        return text;
+    }
+
+    public void Dispose()
+    {
+        this._timer.Stop();
+        this._timer.Dispose();
     }
 }

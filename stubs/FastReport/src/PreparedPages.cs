@@ -78,26 +78,35 @@ namespace FastReport
             {
                 using (var pen = new Pen(Color.Black, Math.Max(1f, 0.2f * scale)))
                 {
-                    if ((this.Border & BorderLines.Left) != 0)
+                    foreach (float[] line in this.BorderLinesIn(r.Left, r.Top, r.Right, r.Bottom))
                     {
-                        g.DrawLine(pen, r.Left, r.Top, r.Left, r.Bottom);
-                    }
-
-                    if ((this.Border & BorderLines.Top) != 0)
-                    {
-                        g.DrawLine(pen, r.Left, r.Top, r.Right, r.Top);
-                    }
-
-                    if ((this.Border & BorderLines.Right) != 0)
-                    {
-                        g.DrawLine(pen, r.Right, r.Top, r.Right, r.Bottom);
-                    }
-
-                    if ((this.Border & BorderLines.Bottom) != 0)
-                    {
-                        g.DrawLine(pen, r.Left, r.Bottom, r.Right, r.Bottom);
+                        g.DrawLine(pen, line[0], line[1], line[2], line[3]);
                     }
                 }
+            }
+        }
+
+        /// <summary>The frame lines (x1, y1, x2, y2) of the rectangle that the border flags name.</summary>
+        internal IEnumerable<float[]> BorderLinesIn(float left, float top, float right, float bottom)
+        {
+            if ((this.Border & BorderLines.Left) != 0)
+            {
+                yield return new[] { left, top, left, bottom };
+            }
+
+            if ((this.Border & BorderLines.Top) != 0)
+            {
+                yield return new[] { left, top, right, top };
+            }
+
+            if ((this.Border & BorderLines.Right) != 0)
+            {
+                yield return new[] { right, top, right, bottom };
+            }
+
+            if ((this.Border & BorderLines.Bottom) != 0)
+            {
+                yield return new[] { left, bottom, right, bottom };
             }
         }
 

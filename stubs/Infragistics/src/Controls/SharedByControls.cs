@@ -1,10 +1,30 @@
-// Stand-in for the vendor's value lists, draw filter and scroll bar display style that the controls use: written from this project's callers.
+// Stand-in for the vendor's value lists, draw filter, scroll bar display style and click arguments that the controls use: written from this project's callers.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
 
 namespace Infragistics.Win
 {
+    /// <summary>Click and double click carry the mouse position, as handlers cast their arguments to <see cref="MouseEventArgs"/>.</summary>
+    internal static class MouseClickArgs
+    {
+        internal static MouseEventArgs Of(Control control, EventArgs e, MouseEventArgs lastMouseUp)
+        {
+            if (e is MouseEventArgs args)
+            {
+                return args;
+            }
+            if (lastMouseUp != null)
+            {
+                return lastMouseUp;
+            }
+            Point p = control.PointToClient(Control.MousePosition);
+            return new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0);
+        }
+    }
+
     /// <summary>Phases of drawing an element that a draw filter can take over.</summary>
     [Flags]
     public enum DrawPhase

@@ -3111,8 +3111,6 @@ namespace FENRETOR.Viewer.Model
             {
                 throw new InvalidOperationException(StringTable.aal(37947));
             }
-
-            this.TriggerDataProjectChangedEvent(DataProjectEventArgs.DataProjectChangeType.MultiGraphSetting);
         }
 
         private bool UpdateTimeZoneFromMasterPDF()

@@ -2190,16 +2190,15 @@ namespace FENRETOR.Viewer.View
                 }
                 else
                 {
-                    // Between the first and last sample, the point returned is the one immediately
-                    // before the requested time. A time exactly equal to an inner sample matches
-                    // nothing, because both comparisons are strict.
+                    // Between the first and last sample, the point returned is the one at or
+                    // immediately before the requested time.
                     foreach (double x in series.X)
                     {
                         DateTime currentDateTime;
 
                         if (previousDateTime.HasValue && GetDateTimeFromXAxisDataCoord(x, out currentDateTime))
                         {
-                            if (previousDateTime < xDateTime && xDateTime < currentDateTime)
+                            if (previousDateTime <= xDateTime && xDateTime < currentDateTime)
                             {
                                 double previousX;
 

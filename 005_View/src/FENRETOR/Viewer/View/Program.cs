@@ -1,6 +1,7 @@
 namespace FENRETOR.Viewer.View
 {
     using System;
+    using System.Globalization;
     using System.Threading;
     using System.Windows.Forms;
     using FENRETOR.Viewer.Common;
@@ -15,6 +16,11 @@ namespace FENRETOR.Viewer.View
         [STAThread]
         private static void Main(string[] args)
         {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            // The window's texts follow the language of the settings, as the controller's worker threads do.
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo(ApplicationSettingsProfile.Instance.Language);
+
             // The client mutex must exist before the window starts its poll thread, which opens
             // it; files named on the command line are opened by that thread.
             using (new Mutex(false, ApplicationGlobals.MutexNameServer))

@@ -119,25 +119,9 @@ namespace FastReport.Export.Pdf
             if (item.Border != BorderLines.None)
             {
                 var pen = new XPen(XColors.Black, Pt(0.2f));
-                XRect r = Rect(item.Bounds);
-                if ((item.Border & BorderLines.Left) != 0)
+                foreach (float[] line in item.BorderLinesIn(item.Bounds.Left, item.Bounds.Top, item.Bounds.Right, item.Bounds.Bottom))
                 {
-                    gfx.DrawLine(pen, r.Left, r.Top, r.Left, r.Bottom);
-                }
-
-                if ((item.Border & BorderLines.Top) != 0)
-                {
-                    gfx.DrawLine(pen, r.Left, r.Top, r.Right, r.Top);
-                }
-
-                if ((item.Border & BorderLines.Right) != 0)
-                {
-                    gfx.DrawLine(pen, r.Right, r.Top, r.Right, r.Bottom);
-                }
-
-                if ((item.Border & BorderLines.Bottom) != 0)
-                {
-                    gfx.DrawLine(pen, r.Left, r.Bottom, r.Right, r.Bottom);
+                    gfx.DrawLine(pen, Pt(line[0]), Pt(line[1]), Pt(line[2]), Pt(line[3]));
                 }
             }
         }

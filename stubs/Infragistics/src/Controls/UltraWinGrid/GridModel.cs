@@ -420,8 +420,6 @@ namespace Infragistics.Win.UltraWinGrid
             set { this.mergedCellAppearance = value; }
         }
 
-        internal AppearanceBase MergedCellAppearanceIfCreated => this.mergedCellAppearance;
-
         public IMergedCellEvaluator MergedCellEvaluator { get; set; }
 
         public MergedCellStyle MergedCellStyle { get; set; }
@@ -506,8 +504,6 @@ namespace Infragistics.Win.UltraWinGrid
             }
             this.rows.Clear();
         }
-
-        internal bool TryGetCreated(int index, out UltraGridRow row) => this.rows.TryGetValue(index, out row);
 
         public IEnumerator<UltraGridRow> GetEnumerator()
         {
@@ -598,8 +594,6 @@ namespace Infragistics.Win.UltraWinGrid
                 return cell;
             }
         }
-
-        internal bool TryGetCreated(UltraGridColumn column, out UltraGridCell cell) => this.cells.TryGetValue(column, out cell);
 
         public IEnumerator<UltraGridCell> GetEnumerator()
         {

@@ -516,25 +516,14 @@ namespace Infragistics.Win.UltraWinTabControl
             base.OnMouseUp(e);
         }
 
-        /// <summary>Click and double click carry the mouse position, as handlers cast their arguments to <see cref="MouseEventArgs"/>.</summary>
         protected override void OnClick(EventArgs e)
         {
-            base.OnClick(e as MouseEventArgs ?? this.LastMouseArgs());
+            base.OnClick(MouseClickArgs.Of(this, e, this.lastMouseUp));
         }
 
         protected override void OnDoubleClick(EventArgs e)
         {
-            base.OnDoubleClick(e as MouseEventArgs ?? this.LastMouseArgs());
-        }
-
-        private MouseEventArgs LastMouseArgs()
-        {
-            if (this.lastMouseUp != null)
-            {
-                return this.lastMouseUp;
-            }
-            Point p = this.PointToClient(Control.MousePosition);
-            return new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0);
+            base.OnDoubleClick(MouseClickArgs.Of(this, e, this.lastMouseUp));
         }
     }
 
