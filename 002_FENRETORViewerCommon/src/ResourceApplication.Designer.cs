@@ -1890,5 +1890,251 @@ namespace FENRETOR.Viewer.Common {
                 return ResourceManager.GetString("ZoomOff", resourceCulture);
             }
         }
+        
+        public static string DataFromPC {
+            get {
+                return ResourceManager.GetString("DataFromPC", resourceCulture);
+            }
+        }
+        
+        public static string UTCOffsetHeader {
+            get {
+                return ResourceManager.GetString("UTCOffsetHeader", resourceCulture);
+            }
+        }
+        
+        public static string UTCAlarmHeader {
+            get {
+                return ResourceManager.GetString("UTCAlarmHeader", resourceCulture);
+            }
+        }
+        
+        public static string TimeZoneHeader {
+            get {
+                return ResourceManager.GetString("TimeZoneHeader", resourceCulture);
+            }
+        }
+        
+        public static string DSTHeader {
+            get {
+                return ResourceManager.GetString("DSTHeader", resourceCulture);
+            }
+        }
+        
+        public static string StartHeader {
+            get {
+                return ResourceManager.GetString("StartHeader", resourceCulture);
+            }
+        }
+        
+        public static string StopHeader {
+            get {
+                return ResourceManager.GetString("StopHeader", resourceCulture);
+            }
+        }
+        
+        public static string FENRETORViewerHeader {
+            get {
+                return ResourceManager.GetString("FENRETORViewerHeader", resourceCulture);
+            }
+        }
+        
+        public static string LiberoManagerHeader {
+            get {
+                return ResourceManager.GetString("LiberoManagerHeader", resourceCulture);
+            }
+        }
+        
+        public static string UTCStart {
+            get {
+                return ResourceManager.GetString("UTCStart", resourceCulture);
+            }
+        }
+        
+        public static string UTCStop {
+            get {
+                return ResourceManager.GetString("UTCStop", resourceCulture);
+            }
+        }
+        
+        public static string TZStart {
+            get {
+                return ResourceManager.GetString("TZStart", resourceCulture);
+            }
+        }
+        
+        public static string TZStop {
+            get {
+                return ResourceManager.GetString("TZStop", resourceCulture);
+            }
+        }
+        
+        public static string DSTStart {
+            get {
+                return ResourceManager.GetString("DSTStart", resourceCulture);
+            }
+        }
+        
+        public static string DSTStop {
+            get {
+                return ResourceManager.GetString("DSTStop", resourceCulture);
+            }
+        }
+        
+        public static string FENRETORViewerPDFFilename {
+            get {
+                return ResourceManager.GetString("FENRETORViewerPDFFilename", resourceCulture);
+            }
+        }
+        
+        public static string FENRETORViewerPDFFilepath {
+            get {
+                return ResourceManager.GetString("FENRETORViewerPDFFilepath", resourceCulture);
+            }
+        }
+        
+        public static string FENRETORViewerReportNumber {
+            get {
+                return ResourceManager.GetString("FENRETORViewerReportNumber", resourceCulture);
+            }
+        }
+        
+        public static string FENRETORViewerAlarmState {
+            get {
+                return ResourceManager.GetString("FENRETORViewerAlarmState", resourceCulture);
+            }
+        }
+        
+        public static string FENRETORViewerReportTitle {
+            get {
+                return ResourceManager.GetString("FENRETORViewerReportTitle", resourceCulture);
+            }
+        }
+        
+        public static string FENRETORViewerReportLayoutTitle {
+            get {
+                return ResourceManager.GetString("FENRETORViewerReportLayoutTitle", resourceCulture);
+            }
+        }
+        
+        public static string FENRETORViewerCreatedBy {
+            get {
+                return ResourceManager.GetString("FENRETORViewerCreatedBy", resourceCulture);
+            }
+        }
+        
+        public static string FENRETORViewerCreatedOn {
+            get {
+                return ResourceManager.GetString("FENRETORViewerCreatedOn", resourceCulture);
+            }
+        }
+        
+        public static string FENRETORViewerScheduledOn {
+            get {
+                return ResourceManager.GetString("FENRETORViewerScheduledOn", resourceCulture);
+            }
+        }
+        
+        public static string FENRETORViewerWithAuthority {
+            get {
+                return ResourceManager.GetString("FENRETORViewerWithAuthority", resourceCulture);
+            }
+        }
+        
+        public static string FENRETORViewerWithSignature {
+            get {
+                return ResourceManager.GetString("FENRETORViewerWithSignature", resourceCulture);
+            }
+        }
+        
+        public static string FENRETORViewerUTCOffset {
+            get {
+                return ResourceManager.GetString("FENRETORViewerUTCOffset", resourceCulture);
+            }
+        }
+        
+        public static string FENRETORViewerDST {
+            get {
+                return ResourceManager.GetString("FENRETORViewerDST", resourceCulture);
+            }
+        }
+        
+        public static string FENRETORViewerUTCAlarm {
+            get {
+                return ResourceManager.GetString("FENRETORViewerUTCAlarm", resourceCulture);
+            }
+        }
+        
+        public static string FENRETORViewerTZ {
+            get {
+                return ResourceManager.GetString("FENRETORViewerTZ", resourceCulture);
+            }
+        }
+        
+        public static string FENRETORViewerDSTAlarm {
+            get {
+                return ResourceManager.GetString("FENRETORViewerDSTAlarm", resourceCulture);
+            }
+        }
+        
+        public static string LMLoggerID {
+            get {
+                return ResourceManager.GetString("LMLoggerID", resourceCulture);
+            }
+        }
+        
+        public static string LMRecords {
+            get {
+                return ResourceManager.GetString("LMRecords", resourceCulture);
+            }
+        }
+        
+        public static string LMAlarmState {
+            get {
+                return ResourceManager.GetString("LMAlarmState", resourceCulture);
+            }
+        }
+        
+        public static string LMStart1 {
+            get {
+                return ResourceManager.GetString("LMStart1", resourceCulture);
+            }
+        }
+        
+        public static string LMInterval1 {
+            get {
+                return ResourceManager.GetString("LMInterval1", resourceCulture);
+            }
+        }
+        
+        public static string LMReps1 {
+            get {
+                return ResourceManager.GetString("LMReps1", resourceCulture);
+            }
+        }
+        
+        public static string LMStart2 {
+            get {
+                return ResourceManager.GetString("LMStart2", resourceCulture);
+            }
+        }
+        
+        public static string LMInterval2 {
+            get {
+                return ResourceManager.GetString("LMInterval2", resourceCulture);
+            }
+        }
+        
+        public static string LMReps2 {
+            get {
+                return ResourceManager.GetString("LMReps2", resourceCulture);
+            }
+        }
+        
+        public static string LMCHLParam {
+            get {
+                return ResourceManager.GetString("LMCHLParam", resourceCulture);
+            }
+        }
     }
 }

@@ -518,159 +518,159 @@ namespace FENRETOR.Viewer.View
             columnPDFAlarmState.Width = ViewGlobals.CalcWithFromGivenWithAndString(60, ResourceApplication.LiberoFileColumnAlarmState, this.viewGrid.Font);
             columnPDFAlarmState.CellActivation = Activation.ActivateOnly;
 
-            UltraGridColumn columnComputerName = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.ComputerName, ArrayIndexFileColumns.ComputerName);
+            UltraGridColumn columnComputerName = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.ComputerName, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.DataFromPC]);
             columnComputerName.DataType = typeof(string);
-            columnComputerName.Width = ViewGlobals.CalcWithFromGivenWithAndString(300, ArrayIndexFileColumns.ComputerName, this.viewGrid.Font);
+            columnComputerName.Width = ViewGlobals.CalcWithFromGivenWithAndString(300, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.DataFromPC], this.viewGrid.Font);
             columnComputerName.CellActivation = Activation.ActivateOnly;
 
-            UltraGridColumn columnUTCOffsetHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.UTCOffsetHeader, ArrayIndexFileColumns.UTCOffsetHeader);
+            UltraGridColumn columnUTCOffsetHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.UTCOffsetHeader, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.UTCOffsetHeader]);
             columnUTCOffsetHeader.DataType = typeof(string);
-            columnUTCOffsetHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.UTCOffsetHeader, this.viewGrid.Font);
+            columnUTCOffsetHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.UTCOffsetHeader], this.viewGrid.Font);
             columnUTCOffsetHeader.CellActivation = Activation.ActivateOnly;
 
-            UltraGridColumn columnUTCAlarmHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.UTCAlarmHeader, ArrayIndexFileColumns.UTCAlarmHeader);
+            UltraGridColumn columnUTCAlarmHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.UTCAlarmHeader, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.UTCAlarmHeader]);
             columnUTCAlarmHeader.DataType = typeof(string);
-            columnUTCAlarmHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.UTCAlarmHeader, this.viewGrid.Font);
+            columnUTCAlarmHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.UTCAlarmHeader], this.viewGrid.Font);
             columnUTCAlarmHeader.CellActivation = Activation.ActivateOnly;
 
-            UltraGridColumn columnTZHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.TZHeader, ArrayIndexFileColumns.TZHeader);
+            UltraGridColumn columnTZHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.TZHeader, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.TimeZoneHeader]);
             columnTZHeader.DataType = typeof(string);
-            columnTZHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.TZHeader, this.viewGrid.Font);
+            columnTZHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.TimeZoneHeader], this.viewGrid.Font);
             columnTZHeader.CellActivation = Activation.ActivateOnly;
 
-            UltraGridColumn columnDSTHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.DSTHeader, ArrayIndexFileColumns.DSTHeader);
+            UltraGridColumn columnDSTHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.DSTHeader, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.DSTHeader]);
             columnDSTHeader.DataType = typeof(string);
-            columnDSTHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.DSTHeader, this.viewGrid.Font);
+            columnDSTHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.DSTHeader], this.viewGrid.Font);
             columnDSTHeader.CellActivation = Activation.ActivateOnly;
 
-            UltraGridColumn columnStartHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.StartHeader, ArrayIndexFileColumns.StartHeader);
+            UltraGridColumn columnStartHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.StartHeader, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.StartHeader]);
             columnStartHeader.DataType = typeof(string);
-            columnStartHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.StartHeader, this.viewGrid.Font);
+            columnStartHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.StartHeader], this.viewGrid.Font);
             columnStartHeader.CellActivation = Activation.ActivateOnly;
 
-            UltraGridColumn columnStopHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.StopHeader, ArrayIndexFileColumns.StopHeader);
+            UltraGridColumn columnStopHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.StopHeader, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.StopHeader]);
             columnStopHeader.DataType = typeof(string);
-            columnStopHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.StopHeader, this.viewGrid.Font);
+            columnStopHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.StopHeader], this.viewGrid.Font);
             columnStopHeader.CellActivation = Activation.ActivateOnly;
 
-            UltraGridColumn columnFENRETORViewerHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerHeader, ArrayIndexFileColumns.FENRETORViewerHeader);
+            UltraGridColumn columnFENRETORViewerHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerHeader, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerHeader]);
             columnFENRETORViewerHeader.DataType = typeof(string);
-            columnFENRETORViewerHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.FENRETORViewerHeader, this.viewGrid.Font);
+            columnFENRETORViewerHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerHeader], this.viewGrid.Font);
             columnFENRETORViewerHeader.CellActivation = Activation.ActivateOnly;
 
-            UltraGridColumn columnLiberoManagerHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LiberoManagerHeader, ArrayIndexFileColumns.LiberoManagerHeader);
+            UltraGridColumn columnLiberoManagerHeader = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LiberoManagerHeader, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoManagerHeader]);
             columnLiberoManagerHeader.DataType = typeof(string);
-            columnLiberoManagerHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.LiberoManagerHeader, this.viewGrid.Font);
+            columnLiberoManagerHeader.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoManagerHeader], this.viewGrid.Font);
             columnLiberoManagerHeader.CellActivation = Activation.ActivateOnly;
 
-            UltraGridColumn columnUTCStart = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.UTCStart, ArrayIndexFileColumns.UTCStart);
+            UltraGridColumn columnUTCStart = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.UTCStart, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.UTCStart]);
             columnUTCStart.DataType = typeof(string);
-            columnUTCStart.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.UTCStart, this.viewGrid.Font);
+            columnUTCStart.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.UTCStart], this.viewGrid.Font);
             columnUTCStart.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnUTCStop = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.UTCStop, ArrayIndexFileColumns.UTCStop);
+            UltraGridColumn columnUTCStop = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.UTCStop, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.UTCStop]);
             columnUTCStop.DataType = typeof(string);
-            columnUTCStop.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.UTCStop, this.viewGrid.Font);
+            columnUTCStop.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.UTCStop], this.viewGrid.Font);
             columnUTCStop.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnTZStart = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.TZStart, ArrayIndexFileColumns.TZStart);
+            UltraGridColumn columnTZStart = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.TZStart, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.TZStart]);
             columnTZStart.DataType = typeof(string);
-            columnTZStart.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.TZStart, this.viewGrid.Font);
+            columnTZStart.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.TZStart], this.viewGrid.Font);
             columnTZStart.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnTZStop = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.TZStop, ArrayIndexFileColumns.TZStop);
+            UltraGridColumn columnTZStop = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.TZStop, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.TZStop]);
             columnTZStop.DataType = typeof(string);
-            columnTZStop.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.TZStop, this.viewGrid.Font);
+            columnTZStop.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.TZStop], this.viewGrid.Font);
             columnTZStop.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnDSTStart = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.DSTStart, ArrayIndexFileColumns.DSTStart);
+            UltraGridColumn columnDSTStart = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.DSTStart, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.DSTStart]);
             columnDSTStart.DataType = typeof(string);
-            columnDSTStart.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.DSTStart, this.viewGrid.Font);
+            columnDSTStart.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.DSTStart], this.viewGrid.Font);
             columnDSTStart.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnDSTStop = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.DSTStop, ArrayIndexFileColumns.DSTStop);
+            UltraGridColumn columnDSTStop = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.DSTStop, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.DSTStop]);
             columnDSTStop.DataType = typeof(string);
-            columnDSTStop.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.DSTStop, this.viewGrid.Font);
+            columnDSTStop.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.DSTStop], this.viewGrid.Font);
             columnDSTStop.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerPDFFilename = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerPDFFilename, ArrayIndexFileColumns.FENRETORViewerPDFFilename);
+            UltraGridColumn columnFENRETORViewerPDFFilename = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerPDFFilename, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerPDFFilename]);
             columnFENRETORViewerPDFFilename.DataType = typeof(string);
-            columnFENRETORViewerPDFFilename.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.FENRETORViewerPDFFilename, this.viewGrid.Font);
+            columnFENRETORViewerPDFFilename.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerPDFFilename], this.viewGrid.Font);
             columnFENRETORViewerPDFFilename.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerPDFFilepath = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerPDFFilepath, ArrayIndexFileColumns.FENRETORViewerPDFFilepath);
+            UltraGridColumn columnFENRETORViewerPDFFilepath = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerPDFFilepath, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerPDFFilepath]);
             columnFENRETORViewerPDFFilepath.DataType = typeof(string);
-            columnFENRETORViewerPDFFilepath.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.FENRETORViewerPDFFilepath, this.viewGrid.Font);
+            columnFENRETORViewerPDFFilepath.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerPDFFilepath], this.viewGrid.Font);
             columnFENRETORViewerPDFFilepath.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerReportNumber = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerReportNumber, ArrayIndexFileColumns.FENRETORViewerReportNumber);
+            UltraGridColumn columnFENRETORViewerReportNumber = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerReportNumber, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerReportNumber]);
             columnFENRETORViewerReportNumber.DataType = typeof(string);
-            columnFENRETORViewerReportNumber.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.FENRETORViewerReportNumber, this.viewGrid.Font);
+            columnFENRETORViewerReportNumber.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerReportNumber], this.viewGrid.Font);
             columnFENRETORViewerReportNumber.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerAlarmState = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerAlarmState, ArrayIndexFileColumns.FENRETORViewerAlarmState);
+            UltraGridColumn columnFENRETORViewerAlarmState = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerAlarmState, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerAlarmState]);
             columnFENRETORViewerAlarmState.DataType = typeof(string);
-            columnFENRETORViewerAlarmState.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.FENRETORViewerAlarmState, this.viewGrid.Font);
+            columnFENRETORViewerAlarmState.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerAlarmState], this.viewGrid.Font);
             columnFENRETORViewerAlarmState.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerReportTitle = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerReportTitle, ArrayIndexFileColumns.FENRETORViewerReportTitle);
+            UltraGridColumn columnFENRETORViewerReportTitle = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerReportTitle, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerReportTitle]);
             columnFENRETORViewerReportTitle.DataType = typeof(string);
-            columnFENRETORViewerReportTitle.Width = ViewGlobals.CalcWithFromGivenWithAndString(300, ArrayIndexFileColumns.FENRETORViewerReportTitle, this.viewGrid.Font);
+            columnFENRETORViewerReportTitle.Width = ViewGlobals.CalcWithFromGivenWithAndString(300, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerReportTitle], this.viewGrid.Font);
             columnFENRETORViewerReportTitle.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerReportLayoutTitle = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerReportLayoutTitle, ArrayIndexFileColumns.FENRETORViewerReportLayoutTitle);
+            UltraGridColumn columnFENRETORViewerReportLayoutTitle = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerReportLayoutTitle, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerReportLayoutTitle]);
             columnFENRETORViewerReportLayoutTitle.DataType = typeof(string);
-            columnFENRETORViewerReportLayoutTitle.Width = ViewGlobals.CalcWithFromGivenWithAndString(300, ArrayIndexFileColumns.FENRETORViewerReportLayoutTitle, this.viewGrid.Font);
+            columnFENRETORViewerReportLayoutTitle.Width = ViewGlobals.CalcWithFromGivenWithAndString(300, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerReportLayoutTitle], this.viewGrid.Font);
             columnFENRETORViewerReportLayoutTitle.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerCreatedBy = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerCreatedBy, ArrayIndexFileColumns.FENRETORViewerCreatedBy);
+            UltraGridColumn columnFENRETORViewerCreatedBy = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerCreatedBy, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerCreatedBy]);
             columnFENRETORViewerCreatedBy.DataType = typeof(string);
-            columnFENRETORViewerCreatedBy.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.FENRETORViewerCreatedBy, this.viewGrid.Font);
+            columnFENRETORViewerCreatedBy.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerCreatedBy], this.viewGrid.Font);
             columnFENRETORViewerCreatedBy.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerCreatedOn = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerCreatedOn, ArrayIndexFileColumns.FENRETORViewerCreatedOn);
+            UltraGridColumn columnFENRETORViewerCreatedOn = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerCreatedOn, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerCreatedOn]);
             columnFENRETORViewerCreatedOn.DataType = typeof(string);
-            columnFENRETORViewerCreatedOn.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.FENRETORViewerCreatedOn, this.viewGrid.Font);
+            columnFENRETORViewerCreatedOn.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerCreatedOn], this.viewGrid.Font);
             columnFENRETORViewerCreatedOn.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerScheduledOn = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerScheduledOn, ArrayIndexFileColumns.FENRETORViewerScheduledOn);
+            UltraGridColumn columnFENRETORViewerScheduledOn = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerScheduledOn, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerScheduledOn]);
             columnFENRETORViewerScheduledOn.DataType = typeof(string);
-            columnFENRETORViewerScheduledOn.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.FENRETORViewerScheduledOn, this.viewGrid.Font);
+            columnFENRETORViewerScheduledOn.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerScheduledOn], this.viewGrid.Font);
             columnFENRETORViewerScheduledOn.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerWithAuthority = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerWithAuthority, ArrayIndexFileColumns.FENRETORViewerWithAuthority);
+            UltraGridColumn columnFENRETORViewerWithAuthority = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerWithAuthority, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerWithAuthority]);
             columnFENRETORViewerWithAuthority.DataType = typeof(string);
-            columnFENRETORViewerWithAuthority.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.FENRETORViewerWithAuthority, this.viewGrid.Font);
+            columnFENRETORViewerWithAuthority.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerWithAuthority], this.viewGrid.Font);
             columnFENRETORViewerWithAuthority.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerWithSignature = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerWithSignature, ArrayIndexFileColumns.FENRETORViewerWithSignature);
+            UltraGridColumn columnFENRETORViewerWithSignature = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerWithSignature, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerWithSignature]);
             columnFENRETORViewerWithSignature.DataType = typeof(string);
-            columnFENRETORViewerWithSignature.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.FENRETORViewerWithSignature, this.viewGrid.Font);
+            columnFENRETORViewerWithSignature.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerWithSignature], this.viewGrid.Font);
             columnFENRETORViewerWithSignature.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerUTCOffset = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerUTCOffset, ArrayIndexFileColumns.FENRETORViewerUTCOffset);
+            UltraGridColumn columnFENRETORViewerUTCOffset = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerUTCOffset, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerUTCOffset]);
             columnFENRETORViewerUTCOffset.DataType = typeof(string);
-            columnFENRETORViewerUTCOffset.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.FENRETORViewerUTCOffset, this.viewGrid.Font);
+            columnFENRETORViewerUTCOffset.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerUTCOffset], this.viewGrid.Font);
             columnFENRETORViewerUTCOffset.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerDST = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerDST, ArrayIndexFileColumns.FENRETORViewerDST);
+            UltraGridColumn columnFENRETORViewerDST = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerDST, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerDST]);
             columnFENRETORViewerDST.DataType = typeof(string);
-            columnFENRETORViewerDST.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.FENRETORViewerDST, this.viewGrid.Font);
+            columnFENRETORViewerDST.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerDST], this.viewGrid.Font);
             columnFENRETORViewerDST.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerUTCAlarm = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerUTCAlarm, ArrayIndexFileColumns.FENRETORViewerUTCAlarm);
+            UltraGridColumn columnFENRETORViewerUTCAlarm = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerUTCAlarm, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerUTCAlarm]);
             columnFENRETORViewerUTCAlarm.DataType = typeof(string);
-            columnFENRETORViewerUTCAlarm.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.FENRETORViewerUTCAlarm, this.viewGrid.Font);
+            columnFENRETORViewerUTCAlarm.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerUTCAlarm], this.viewGrid.Font);
             columnFENRETORViewerUTCAlarm.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerTZ = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerTZ, ArrayIndexFileColumns.FENRETORViewerTZ);
+            UltraGridColumn columnFENRETORViewerTZ = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerTZ, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerTZ]);
             columnFENRETORViewerTZ.DataType = typeof(string);
-            columnFENRETORViewerTZ.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.FENRETORViewerTZ, this.viewGrid.Font);
+            columnFENRETORViewerTZ.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerTZ], this.viewGrid.Font);
             columnFENRETORViewerTZ.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnFENRETORViewerDSTAlarm = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerDSTAlarm, ArrayIndexFileColumns.FENRETORViewerDSTAlarm);
+            UltraGridColumn columnFENRETORViewerDSTAlarm = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerDSTAlarm, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerDSTAlarm]);
             columnFENRETORViewerDSTAlarm.DataType = typeof(string);
-            columnFENRETORViewerDSTAlarm.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.FENRETORViewerDSTAlarm, this.viewGrid.Font);
+            columnFENRETORViewerDSTAlarm.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.FENRETORViewerDSTAlarm], this.viewGrid.Font);
             columnFENRETORViewerDSTAlarm.CellActivation = Activation.ActivateOnly;
             
             UltraGridColumn columnFENRETORViewerInfo1 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.FENRETORViewerInfo1, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnInfoField1]);
@@ -765,54 +765,54 @@ namespace FENRETOR.Viewer.View
             columnLMFileName.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LiberoFileColumnLmConfiguredFileName], this.viewGrid.Font);
             columnLMFileName.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnLMLoggerID = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMLoggerID, ArrayIndexFileColumns.LMLoggerID);
+            UltraGridColumn columnLMLoggerID = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMLoggerID, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMLoggerID]);
             columnLMLoggerID.DataType = typeof(string);
-            columnLMLoggerID.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.LMLoggerID, this.viewGrid.Font);
+            columnLMLoggerID.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMLoggerID], this.viewGrid.Font);
             columnLMLoggerID.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnLMRecords = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMRecords, ArrayIndexFileColumns.LMRecords);
+            UltraGridColumn columnLMRecords = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMRecords, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMRecords]);
             columnLMRecords.DataType = typeof(string);
-            columnLMRecords.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.LMRecords, this.viewGrid.Font);
+            columnLMRecords.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMRecords], this.viewGrid.Font);
             columnLMRecords.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnLMAlarmState = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMAlarmState, ArrayIndexFileColumns.LMAlarmState);
+            UltraGridColumn columnLMAlarmState = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMAlarmState, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMAlarmState]);
             columnLMAlarmState.DataType = typeof(string);
-            columnLMAlarmState.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.LMAlarmState, this.viewGrid.Font);
+            columnLMAlarmState.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMAlarmState], this.viewGrid.Font);
             columnLMAlarmState.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnLMStart1 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMStart1, ArrayIndexFileColumns.LMStart1);
+            UltraGridColumn columnLMStart1 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMStart1, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMStart1]);
             columnLMStart1.DataType = typeof(string);
-            columnLMStart1.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.LMStart1, this.viewGrid.Font);
+            columnLMStart1.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMStart1], this.viewGrid.Font);
             columnLMStart1.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnLMInterval1 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMInterval1, ArrayIndexFileColumns.LMInterval1);
+            UltraGridColumn columnLMInterval1 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMInterval1, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMInterval1]);
             columnLMInterval1.DataType = typeof(string);
-            columnLMInterval1.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.LMInterval1, this.viewGrid.Font);
+            columnLMInterval1.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMInterval1], this.viewGrid.Font);
             columnLMInterval1.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnLMReps1 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMReps1, ArrayIndexFileColumns.LMReps1);
+            UltraGridColumn columnLMReps1 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMReps1, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMReps1]);
             columnLMReps1.DataType = typeof(string);
-            columnLMReps1.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.LMReps1, this.viewGrid.Font);
+            columnLMReps1.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMReps1], this.viewGrid.Font);
             columnLMReps1.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnLMStart2 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMStart2, ArrayIndexFileColumns.LMStart2);
+            UltraGridColumn columnLMStart2 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMStart2, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMStart2]);
             columnLMStart2.DataType = typeof(string);
-            columnLMStart2.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.LMStart2, this.viewGrid.Font);
+            columnLMStart2.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMStart2], this.viewGrid.Font);
             columnLMStart2.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnLMInterval2 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMInterval2, ArrayIndexFileColumns.LMInterval2);
+            UltraGridColumn columnLMInterval2 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMInterval2, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMInterval2]);
             columnLMInterval2.DataType = typeof(string);
-            columnLMInterval2.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.LMInterval2, this.viewGrid.Font);
+            columnLMInterval2.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMInterval2], this.viewGrid.Font);
             columnLMInterval2.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnLMReps2 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMReps2, ArrayIndexFileColumns.LMReps2);
+            UltraGridColumn columnLMReps2 = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMReps2, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMReps2]);
             columnLMReps2.DataType = typeof(string);
-            columnLMReps2.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.LMReps2, this.viewGrid.Font);
+            columnLMReps2.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMReps2], this.viewGrid.Font);
             columnLMReps2.CellActivation = Activation.ActivateOnly;
             
-            UltraGridColumn columnLMCHLParam = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMCHLParam, ArrayIndexFileColumns.LMCHLParam);
+            UltraGridColumn columnLMCHLParam = this.viewGrid.Rows.Band.Columns.Add(ArrayIndexFileColumns.LMCHLParam, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCHLParam]);
             columnLMCHLParam.DataType = typeof(string);
-            columnLMCHLParam.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ArrayIndexFileColumns.LMCHLParam, this.viewGrid.Font);
+            columnLMCHLParam.Width = ViewGlobals.CalcWithFromGivenWithAndString(40, ApplicationSettingsProfile.Instance.FieldNames[FieldNamesIndex.LMCHLParam], this.viewGrid.Font);
             columnLMCHLParam.CellActivation = Activation.ActivateOnly;
         }
 
