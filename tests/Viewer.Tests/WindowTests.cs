@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -8,6 +9,7 @@ using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
+using Infragistics.Win.UltraWinTree;
 using Xunit;
 
 namespace Viewer.Tests
@@ -55,6 +57,64 @@ namespace Viewer.Tests
                 C1Chart chart = (C1Chart)Window.Get(Window.Get(Window.Get(w.Form, "chartView"), "Chart"), "chart");
                 Assert.NotEmpty(chart.ChartGroups.Group0.ChartData.SeriesList.Cast<ChartDataSeries>());
                 Assert.NotEmpty(chart.ChartGroups.Group1.ChartData.SeriesList.Cast<ChartDataSeries>());
+            }
+        }
+
+        [Fact]
+        public void ReportTreeShowsThePageOfTheNodeSelectedByClickAndDownKey()
+        {
+            using (Window w = new Window())
+            using (new Dialogs())
+            {
+                ((UltraTabControl)Window.Get(w.Form, "contentTabs")).Tabs[2].Selected = true;
+                Application.DoEvents();
+                object reportMain = Window.Get(w.Form, "reportMain");
+                UltraTree tree = (UltraTree)Window.Get(reportMain, "ultraTree");
+                SplitterPanel pages = ((SplitContainer)Window.Get(reportMain, "splitContainerViewContent")).Panel2;
+                Rectangle[] texts = tree.Nodes.Cast<UltraTreeNode>().Select(n => tree.UIElement.GetDescendant(typeof(NodeTextUIElement), n).Rect).ToArray();
+                Assert.Equal(3, texts.Length);
+                Assert.True(tree.Visible && texts[0].Bottom <= texts[1].Top && texts[1].Bottom <= texts[2].Top);
+                Assert.Same(tree.Nodes[0].Tag, pages.Controls[0]);
+
+                Window.Call(tree, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, texts[1].X + 3, texts[1].Y + texts[1].Height / 2, 0));
+                Window.Call(tree, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, texts[1].X + 3, texts[1].Y + texts[1].Height / 2, 0));
+                Application.DoEvents();
+                Assert.Same(tree.Nodes[1], tree.ActiveNode);
+                Assert.Same(tree.Nodes[1].Tag, pages.Controls.Cast<Control>().Single());
+
+                Window.Call(tree, "OnKeyDown", new KeyEventArgs(Keys.Down));
+                Application.DoEvents();
+                Assert.Same(tree.Nodes[2], tree.ActiveNode);
+                Assert.Same(tree.Nodes[2].Tag, pages.Controls.Cast<Control>().Single());
+            }
+        }
+
+        [Fact]
+        public void DataTableAsksOnlyForTheCellsItShowsAndOnlyOnce()
+        {
+            using (Window w = new Window())
+            using (new Dialogs())
+            {
+                w.AddRecording(1);
+                // A window low enough that the table shows fewer rows than the recording has.
+                w.Form.Height = 500;
+                object table = Window.Get(w.Form, "reportPanel");
+                int requests = 0;
+
+                // Showing the tab rebuilds the table; it is drawn from the message loop.
+                ((UltraTabControl)Window.Get(w.Form, "contentTabs")).Tabs[1].Selected = true;
+                ((UltraDataSource)Window.Get(table, "theTableDataSource")).CellDataRequested += (s, e) => requests++;
+                Application.DoEvents();
+
+                UltraGrid grid = (UltraGrid)Window.Get(table, "theTableUltraWinGrid");
+                UltraGridUIElement element = grid.DisplayLayout.UIElement;
+                element.VerifyChildElements();
+                int shown = element.ChildElements.OfType<RowUIElement>().Count();
+                Assert.InRange(shown, 1, Window.Temperatures.Length - 1);
+                Assert.Equal(shown * grid.DisplayLayout.Bands[0].Columns.Count, requests);
+                grid.Refresh();
+                Application.DoEvents();
+                Assert.Equal(shown * grid.DisplayLayout.Bands[0].Columns.Count, requests);
             }
         }
 
