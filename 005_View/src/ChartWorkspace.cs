@@ -2940,6 +2940,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
                 }
                 return;
             case DataProjectEventArgs.DataProjectChangeType.GoodSensorChanged:
+            case DataProjectEventArgs.DataProjectChangeType.ManualValueChanged:
                 this.OnSensorSelectionChanged();
                 return;
             case DataProjectEventArgs.DataProjectChangeType.RelatedProperty:
@@ -2996,7 +2997,6 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
                 this.OnThresholdModeChanged();
                 return;
             case DataProjectEventArgs.DataProjectChangeType.ZoomSelectionUpdate:
-            case DataProjectEventArgs.DataProjectChangeType.NewMarker:
             case DataProjectEventArgs.DataProjectChangeType.RemovedMarker:
             case DataProjectEventArgs.DataProjectChangeType.MarkerChanged:
             case DataProjectEventArgs.DataProjectChangeType.ZoomAdd:

@@ -8,6 +8,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
+using C1.Win.C1Chart;
 using FENRETOR.Libero.DataConverter;
 using FENRETOR.Viewer.Common;
 using FENRETOR.Viewer.Controller;
@@ -184,6 +185,52 @@ namespace Chart.Tests
                         Assert.Equal(time, row[FileDescriptionColumns.LeftCursorDateTimeColumnName]);
                         Assert.Equal(value.ToString("0.0", CultureInfo.CurrentCulture), row[FileDescriptionColumns.LeftCursorValueColumnName]);
                     }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Two recordings joined with a gap between them: the gap's line waits for values without
+        /// stretching the axis; values entered in the legend's dialog show in the legend and as the
+        /// gap's line on both axes.
+        /// </summary>
+        [Fact]
+        public void ManualValueEnteredInAJoinGapShowsInTheLegendAndTheChart()
+        {
+            using (Window w = new Window())
+            using (Dialogs dialogs = new Dialogs())
+            {
+                w.AddRecording(1);
+                w.AddRecording(2, 12);
+                w.Click(ResourceMenu.StateButtonToolMultiGraphJoin);
+                ChartWorkspace workspace = (ChartWorkspace)Window.Get(w.Form, "chartView");
+                DateTime min, max;
+                double yMin, yMax;
+                Assert.True(workspace.Chart.TryGetAxisRange(out min, out max, out yMin, out yMax, YAxisSide.Left));
+                Assert.InRange(yMax, Window.Temperatures.Max(), 100);
+
+                foreach (string[] entry in new[] { new[] { "1", "12.5", "door open" }, new[] { "2", "55", "fan off" } })
+                {
+                    Infragistics.Win.UltraWinGrid.UltraGridRow row = workspace.Overview.Grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single(r =>
+                        (int)r.Cells[ViewGlobals.TBVColumnNameUniqueID].Value == 1001 && r.Cells[ViewGlobals.TBVColumnNameSensorID].Value.ToString() == entry[0]);
+                    dialogs.Handle = form =>
+                    {
+                        Window.Find(form, "textBoxValue").Text = entry[1];
+                        Window.Find(form, "textBoxComment").Text = entry[2];
+                        Dialogs.Press((Button)Window.Get(form, "buttonOk"));
+                        return true;
+                    };
+                    Window.Call(workspace.Overview, "OnCellClicked", row.Cells[ViewGlobals.TBVColumnNameManualValue]);
+                }
+
+                DataRow[] gap = workspace.Overview.Data.Tables[0].Select(ViewGlobals.TBVColumnNameUniqueID + " = 1001", ViewGlobals.TBVColumnNameSensorID);
+                Assert.Equal(new object[] { "12.5", "55" }, gap.Select(r => r[ViewGlobals.TBVColumnNameManualValue]));
+                Assert.Equal(new object[] { "door open", "fan off" }, gap.Select(r => r[ViewGlobals.TBVColumnNameCommentButton]));
+                C1Chart chart = (C1Chart)Window.Get(workspace.Chart, "chart");
+                foreach (ChartGroup group in new[] { chart.ChartGroups.Group0, chart.ChartGroups.Group1 })
+                {
+                    ChartDataSeries line = group.ChartData.SeriesList.Cast<ChartDataSeries>().Single(s => ((SeriesSettings)s.Tag).Slot == 1001);
+                    Assert.Equal(new object[] { group == chart.ChartGroups.Group0 ? 12.5 : 55d, group == chart.ChartGroups.Group0 ? 12.5 : 55d }, line.Y.Cast<object>());
                 }
             }
         }

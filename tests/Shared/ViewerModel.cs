@@ -29,16 +29,16 @@ internal class ViewerModel
     }
 
     /// <summary>
-    /// A logger recording of ten hourly values (temperature and humidity) from 2026-01-01, read by the
+    /// A logger recording of ten hourly values (temperature and humidity) from 2026-01-01 at the start hour, read by the
     /// model's own reading of the converter's output (the XML whose element names are the hidden-string
     /// tokens, and the value list), added as AddPdfFile adds a file read from disk.
     /// </summary>
-    internal static DataPDF AddRecording(DataProject model, int id, string file = null)
+    internal static DataPDF AddRecording(DataProject model, int id, string file = null, int startHour = 0)
     {
         ValuesListStructArray values = new ValuesListStructArray((uint)Temperatures.Length, 2);
         for (int i = 0; i < Temperatures.Length; i++)
         {
-            DateTime time = new DateTime(2026, 1, 1).AddHours(i);
+            DateTime time = new DateTime(2026, 1, 1).AddHours(startHour + i);
             values.Add(new MeasurementValue { Channel = 1, Sequence = (uint)i + 1, Value = Temperatures[i], Time = time, State = ValueStatus.OK });
             values.Add(new MeasurementValue { Channel = 2, Sequence = (uint)i + 1, Value = 50 + i, Time = time, State = ValueStatus.OK });
         }
@@ -46,7 +46,11 @@ internal class ViewerModel
         DataPDF pdf = new DataPDF(model, " ", id, null, 0, 0);
         if (file != null)
             Set(pdf, "_filename", file);
-        Call(pdf, "InitFromXML", File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(ViewerModel).Assembly.Location), "recording.xml")), values);
+        // The recording's start and arrival times move with the start hour.
+        string xml = File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(ViewerModel).Assembly.Location), "recording.xml"))
+            .Replace("2026-01-01T10:00:00", new DateTime(2026, 1, 1, 10, 0, 0).AddHours(startHour).ToString("s"))
+            .Replace("2026-01-01T00:00:00", new DateTime(2026, 1, 1).AddHours(startHour).ToString("s"));
+        Call(pdf, "InitFromXML", xml, values);
         Set(pdf, "_joinStartTime", Call(pdf, "CalcStartTime_Base"));
         Set(pdf, "_joinEndTime", Call(pdf, "CalcEndTime_Base"));
         Set(pdf, "_joinStartTimeMin", Call(pdf, "CalcStartTime"));

@@ -31,6 +31,7 @@ namespace Viewer.Tests
             this.Folder = Path.Combine(Path.GetTempPath(), "Viewer.Tests." + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(this.Folder);
             this.Model = Create();
+            this.Model.Clk();
             AddPaneSettingKeys(this.Model);
             this._client = new Mutex(false, ApplicationGlobals.MutexNameClient);
             this.Controller = new MVCController(this.Model);
@@ -66,6 +67,8 @@ namespace Viewer.Tests
             standard["ShowStatistic"] = standard["S34314"];
             standard["ShowCurrentChart"] = standard["S34332"];
             standard["PrintLiberoConfiguration"] = standard["S34322"];
+            standard["ShowAttachmentPage"] = standard["S34363"];
+            standard["AttachmentText"] = standard["S34502"];
             Dictionary<string, object> mapping = (Dictionary<string, object>)Get(model, "_reportSettingsMapping");
             mapping["MeasuringPointName"] = mapping["S34656"];
             mapping["SortPDFBy"] = mapping["S34675"];
@@ -87,10 +90,10 @@ namespace Viewer.Tests
         /// <summary>
         /// The recording added as AddPdfFile adds a file read from disk, and the window told.
         /// </summary>
-        internal void AddRecording(int id)
+        internal void AddRecording(int id, int startHour = 0)
         {
             this.Controller.StartUpdateData();
-            AddRecording(this.Model, id, this.File("coldroom" + id + ".pdf"));
+            AddRecording(this.Model, id, this.File("coldroom" + id + ".pdf"), startHour);
             Call(this.Model, "TriggerDataProjectChangedEvent", DataProjectEventArgs.DataProjectChangeType.AddFile);
             this.Controller.EndUpdateData();
             Application.DoEvents();

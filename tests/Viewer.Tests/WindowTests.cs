@@ -1,10 +1,15 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Remoting.Channels;
+using System.Threading;
 using System.Windows.Forms;
 using C1.Win.C1Chart;
 using FENRETOR.Viewer.Common;
+using FENRETOR.Viewer.View;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
@@ -132,6 +137,47 @@ namespace Viewer.Tests
                 // The model reads the PDF file (the logger's data is refused: this is no logger file).
                 Assert.Contains(dialogs.Seen, s => s.Contains(string.Format(ResourceApplication.ErrorReadPDFFileNameParamFilename, w.File("coldroom.pdf"))));
                 Assert.DoesNotContain(dialogs.Seen, s => s.Contains("notes.txt"));
+            }
+        }
+
+        /// <summary>
+        /// A Viewer started while this one runs hands its files over and ends; this window opens
+        /// them (they are no logger files, so each one's read error shows).
+        /// </summary>
+        [Fact]
+        public void SecondViewerHandsItsFilesToTheFirst()
+        {
+            using (Window w = new Window())
+            using (Dialogs dialogs = new Dialogs())
+            {
+                // What Main does in the first instance.
+                Type program = typeof(FormApplication).Assembly.GetType("FENRETOR.Viewer.View.Program");
+                Assert.True((bool)program.GetMethod("PublishRemoteObject", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null));
+                try
+                {
+                    string[] files = { w.File("coldroom1.pdf"), w.File("coldroom2.pdf") };
+                    foreach (string file in files)
+                        File.WriteAllText(file, "%PDF-1.4");
+
+                    using (Process second = Process.Start(new ProcessStartInfo("mono", "\"" + program.Assembly.Location + "\" \"" + string.Join("\" \"", files) + "\"") { UseShellExecute = false }))
+                    {
+                        bool ended = second.WaitForExit(30000);
+                        if (!ended)
+                            second.Kill();
+                        Assert.True(ended && second.ExitCode == 0);
+                    }
+
+                    Func<string, string> error = file => string.Format(ResourceApplication.ErrorReadPDFFileNameParamFilename, file);
+                    for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end && !files.All(f => dialogs.Seen.Any(s => s.Contains(error(f)))); Thread.Sleep(50))
+                        Application.DoEvents();
+                    foreach (string file in files)
+                        Assert.Contains(dialogs.Seen, s => s.Contains(error(file)));
+                }
+                finally
+                {
+                    foreach (IChannel channel in ChannelServices.RegisteredChannels)
+                        ChannelServices.UnregisterChannel(channel);
+                }
             }
         }
 
@@ -277,6 +323,65 @@ namespace Viewer.Tests
                 Assert.Contains("door opened", File.ReadAllText(file));
                 Assert.DoesNotContain(dialogs.Seen, s => s.Contains(ResourceApplication.ErrorSaveProjectFile));
                 Window.AddPaneSettingKeys(w.Model);
+            }
+        }
+
+        [Fact]
+        public void ClosingTheWindowAsksToSaveTheChangedProject()
+        {
+            using (Window w = new Window())
+            using (Dialogs dialogs = new Dialogs(f => Dialogs.Press(f, "Cancel")))
+            {
+                w.AddRecording(1);
+                // The project's hash is taken over the model's own keys.
+                Window.RemovePaneSettingKeys(w.Model);
+
+                w.Form.Close();
+
+                Assert.Contains(dialogs.Seen, s => s.Contains(string.Format(ResourceApplication.QuestionWantSaveCurrentProjectBeforeCont, w.Model.ProjectName)));
+                Assert.True(w.Form.Visible);
+                Window.AddPaneSettingKeys(w.Model);
+            }
+        }
+
+        /// <summary>
+        /// The project, report template and assessment package file dialogs open; a name given in
+        /// the Save as dialog is written.
+        /// </summary>
+        [Fact]
+        public void FileDialogsOpenAndSaveAsWritesTheProject()
+        {
+            using (Window w = new Window())
+            using (Dialogs dialogs = new Dialogs())
+            {
+                w.AddRecording(1);
+                string file = w.File("trip." + ApplicationGlobals.ViewerProjectFileEnding);
+                dialogs.Handle = form =>
+                {
+                    ComboBox name = form.Controls.OfType<ComboBox>().FirstOrDefault(c => c.Text == w.Model.ProjectName);
+                    if (name == null)
+                        return false;
+                    name.Text = file;
+                    return Dialogs.Press(form, "Save");
+                };
+                Window.RemovePaneSettingKeys(w.Model);
+                w.Click("ButtonToolProjectSaveAs");
+                Assert.Contains("coldroom1.pdf", File.ReadAllText(file));
+                dialogs.Handle = null;
+                dialogs.Seen.Clear();
+
+                w.Click("ButtonToolProjectOpen");
+                Window.AddPaneSettingKeys(w.Model);
+                ((UltraTabControl)Window.Get(w.Form, "contentTabs")).Tabs[2].Selected = true;
+                Application.DoEvents();
+                object reportMain = Window.Get(w.Form, "reportMain");
+                ((Button)Window.Get(reportMain, "buttonSaveTemplate")).PerformClick();
+                ((Button)Window.Get(reportMain, "buttonLoadTemplate")).PerformClick();
+                w.Controller.SaveAssessmentPackage();
+
+                // Mono's file dialogs: open project, save template, load template, save package.
+                string[] opened = dialogs.Seen.Where(s => s.StartsWith("DialogForm: ")).Select(s => s.Substring(12).Split('|')[0].Trim()).ToArray();
+                Assert.Equal(new[] { "Open", "Save As", "Open", "Save As" }, opened);
             }
         }
 

@@ -12,6 +12,20 @@ namespace ViewerCore.Tests
     public class ProjectTests
     {
         [Fact]
+        public void NewAndCloseRightAfterStartAskNothing()
+        {
+            using (Viewer v = new Viewer())
+            using (Dialogs dialogs = new Dialogs())
+            {
+                Assert.True(v.Controller.CreateNewProject());
+                v.Controller.CloseProject();
+
+                Assert.True(v.Model.IsProjectClosed);
+                Assert.Empty(dialogs.Seen);
+            }
+        }
+
+        [Fact]
         public void ProjectIsSavedClosedAndOpenedAgainWithItsSettings()
         {
             using (Viewer v = new Viewer())

@@ -10,7 +10,7 @@ namespace C1.Win.C1Chart
     {
         readonly C1Chart chart;
         double[] values = new double[0];
-        double hole = double.MaxValue;
+        double hole = float.MaxValue;
 
         internal ChartDataArray(C1Chart chart)
         {
