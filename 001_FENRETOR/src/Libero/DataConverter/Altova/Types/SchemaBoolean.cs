@@ -229,7 +229,7 @@ namespace FENRETOR.Libero.DataConverter.Altova.Types{
 		/// Clones an instance of a <c>SchemaBoolean</c> variable.
 		/// </summary>
 		/// <returns>A new <c>SchemaBoolean</c> holding the same value.</returns>
-		public object Clone() { return new SchemaBoolean(Value); }
+		public object Clone() { return new SchemaBoolean(this); }
 
 		#region ISchemaTypeMembers
 
