@@ -395,8 +395,11 @@ namespace FENRETOR.Libero.DataConverter
 				statisticSensor.AddHighestValueTime(new SchemaDateTime(statusStruct.timeHighestMeasValue.DateTime.AddSeconds(statusStruct.i32TimeOffsetUTC)));
                 statisticSensor.AddLowestValue(new SchemaDecimal(Math.Round(CommonHelper.Helper.ConvertValueWithSourceUnitConfigResultUint(statusStruct.u32MeasValueMin, unitTemperature), 1)));
                 statisticSensor.AddLowestValueTime(new SchemaDateTime(statusStruct.timeLowestMeasValue.DateTime.AddSeconds(statusStruct.i32TimeOffsetUTC)));
+				if (statusStruct.u32NumberOfMeasValuesInLastTransit > statusStruct.u32NumberOfMeasValuesInLastTransitInvalid)
+				{
 			    statisticSensor.AddAverageValue(new SchemaDecimal(Math.Round(CommonHelper.Helper.ConvertValueWithSourceUnitConfigResultUint((decimal)statusStruct.u32MeasValueForAvg / (statusStruct.u32NumberOfMeasValuesInLastTransit - statusStruct.u32NumberOfMeasValuesInLastTransitInvalid), unitTemperature), 1)));
                 statisticSensor.AddMKT(new SchemaDecimal(Math.Round(CommonHelper.Helper.ConvertMKTWithSourceUnitConfig((decimal)(double)CommonHelper.Helper.ComputeMKT(configStruct.u32MeanKineticEnergy, (statusStruct.u32NumberOfMeasValuesInLastTransit - statusStruct.u32NumberOfMeasValuesInLastTransitInvalid), statusStruct.fSumMeanKineticTemperature), unitTemperature), 1)));
+				}
 			}
 			AlarmHandlingType alarmHandling = loggerData.NewAlarmHandling();
 			loggerData.AddAlarmHandling(alarmHandling);
