@@ -61,6 +61,18 @@ namespace FENRETOR.Libero.DataConverter
 			{
 				return new Result() { Status = ConverterStatus.FileNotFound, XML = string.Empty, Values = null };
 			}
+			catch (DirectoryNotFoundException)
+			{
+				return new Result() { Status = ConverterStatus.FileNotFound, XML = string.Empty, Values = null };
+			}
+			catch (IOException)
+			{
+				return new Result() { Status = ConverterStatus.FileNotAccessible, XML = string.Empty, Values = null };
+			}
+			catch (ArgumentException)
+			{
+				return new Result() { Status = ConverterStatus.FileNotAccessible, XML = string.Empty, Values = null };
+			}
 			catch (UnauthorizedAccessException)
 			{
 				return new Result() { Status = ConverterStatus.FileNotAccessible, XML = string.Empty, Values = null };
@@ -791,7 +803,7 @@ namespace FENRETOR.Libero.DataConverter
 							// Slots firstIndex..15999 are the oldest values and get indices
 							// 1..16000-firstIndex-1. With N = 16005, slot 5 is index 1 and is
 							// 15999 intervals before the last value.
-							for (int i = (int)firstIndex; i < 16000; i++)
+							for (int i = (int)firstIndex; firstIndex != 0 && i < 16000; i++)
 							{
 								ushort rawValue = br.ReadUInt16();
 								AddValueToArray(valuesArray, scaling1, (uint)(i - firstIndex + 1), lastValueTime.AddSeconds(-(long)u32LogInterval * (15999 - i + firstIndex)), rawValue, false);
@@ -806,7 +818,7 @@ namespace FENRETOR.Libero.DataConverter
 								ushort rawValue = br.ReadUInt16();
 								AddValueToXml(impValuesType2, scaling1, (int)(16000 - lastIndex + i), lastValueTime.AddSeconds(-(long)u32LogInterval * (lastIndex - i)), rawValue, false);
 							}
-							for (int i = (int)firstIndex; i < 16000; i++)
+							for (int i = (int)firstIndex; firstIndex != 0 && i < 16000; i++)
 							{
 								ushort rawValue = br.ReadUInt16();
 								AddValueToXml(impValuesType2, scaling1, (int)(i - firstIndex + 1), lastValueTime.AddSeconds(-(long)u32LogInterval * (15999 - i + firstIndex)), rawValue, false);
@@ -1350,7 +1362,7 @@ namespace FENRETOR.Libero.DataConverter
 								// for this layout.
 								AddValueToArray(valuesArray, scaling1, (uint)(16000 - lastIndex + i), lastValueTime.AddSeconds(-(long)u32LogInterval * (lastIndex - i)), rawValue, true);
 							}
-							for (int i = (int)firstIndex; i < 16000; i++)
+							for (int i = (int)firstIndex; firstIndex != 0 && i < 16000; i++)
 							{
 								ushort rawValue = br.ReadUInt16();
 								AddValueToArray(valuesArray, scaling1, (uint)(i - firstIndex + 1), lastValueTime.AddSeconds(-(long)u32LogInterval * (15999 - i + firstIndex)), rawValue, true);
@@ -1369,7 +1381,7 @@ namespace FENRETOR.Libero.DataConverter
 									u16SEValueCount++;
 								}
 							}
-							for (int i = (int)firstIndex; i < 16000; i++)
+							for (int i = (int)firstIndex; firstIndex != 0 && i < 16000; i++)
 							{
 								ushort rawValue = br.ReadUInt16();
 								valueStatus = AddValueToXml(impValuesType2, scaling1, (int)(i - firstIndex + 1), lastValueTime.AddSeconds(-(long)u32LogInterval * (15999 - i + firstIndex)), rawValue, true);
@@ -1934,6 +1946,14 @@ namespace FENRETOR.Libero.DataConverter
 					{
 						tmpLowestValueTime2 = tmpLowestValueTime2.Add(timeZone);
 					}
+					if (impAlarmHandlingZone2Type3.GetAlarmTimeCount() > 0)
+					{
+						impAlarmHandlingZone2Type3.ReplaceAlarmTimeAt(new SchemaDateTime(impAlarmHandlingZone2Type3.AlarmTime.Value.Add(timeZone)), 0);
+					}
+					if (impAlarmHandlingZone2Type5.GetAlarmTimeCount() > 0)
+					{
+						impAlarmHandlingZone2Type5.ReplaceAlarmTimeAt(new SchemaDateTime(impAlarmHandlingZone2Type5.AlarmTime.Value.Add(timeZone)), 0);
+					}
 					if (impAlarmHandlingZoneType.GetAlarmTimeCount() > 0)
 					{
 						impAlarmHandlingZoneType.ReplaceAlarmTimeAt(new SchemaDateTime(impAlarmHandlingZoneType.AlarmTime.Value.Add(timeZone)), 0);
@@ -1978,7 +1998,7 @@ namespace FENRETOR.Libero.DataConverter
 								rawValue = br.ReadUInt16();
 								AddValueToArray(valuesArray, scaling2, (uint)(8000 - lastIndex + i), lastValueTime.AddSeconds(-(long)u32LogInterval * (lastIndex - i)), rawValue, true);
 							}
-							for (int i = (int)firstIndex; i < 8000; i++)
+							for (int i = (int)firstIndex; firstIndex != 0 && i < 8000; i++)
 							{
 								ushort rawValue = br.ReadUInt16();
 								AddValueToArray(valuesArray, scaling1, (uint)(i - firstIndex + 1), lastValueTime.AddSeconds(-(long)u32LogInterval * (7999 - i + firstIndex)), rawValue, true);
@@ -2002,7 +2022,7 @@ namespace FENRETOR.Libero.DataConverter
 								rawValue = br.ReadUInt16();
 								AddValueToXml(impValuesType3, scaling2, (int)(8000 - lastIndex + i), lastValueTime.AddSeconds(-(long)u32LogInterval * (lastIndex - i)), rawValue, true);
 							}
-							for (int i = (int)firstIndex; i < 8000; i++)
+							for (int i = (int)firstIndex; firstIndex != 0 && i < 8000; i++)
 							{
 								ushort rawValue = br.ReadUInt16();
 								valueStatus = AddValueToXml(impValuesType2, scaling1, (int)(i - firstIndex + 1), lastValueTime.AddSeconds(-(long)u32LogInterval * (7999 - i + firstIndex)), rawValue, true);
