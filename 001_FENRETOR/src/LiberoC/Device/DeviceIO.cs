@@ -328,10 +328,10 @@ namespace FENRETOR.LiberoC.Device
                 }
                 else
                 {
-                    uniqueIDPos += 5;
+                    uniqueIDPos += 6;
                 }
-                // Only a line with more than 24 characters after the start position yields an ID.
-                if (uniqueIDLine.Length > uniqueIDPos + 24)
+                // Only a line with at least 24 characters after the start position yields an ID.
+                if (uniqueIDLine.Length >= uniqueIDPos + 24)
                 {
                     uniqueDeviceID = uniqueIDLine.Substring(uniqueIDPos, 24);
                 }
