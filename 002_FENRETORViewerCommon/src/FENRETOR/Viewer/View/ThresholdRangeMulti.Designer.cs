@@ -618,6 +618,7 @@ namespace FENRETOR.Viewer.View
 			this.checkBoxZone2Enable.Checked = false;
 			this.UpdateZone2();
 			this.ResetZone3();
+			this.checkBoxZone3And5Coupled.Checked = true;
 			this.UpdateZone5();
 			this.checkBoxZone6Enable.Checked = false;
 			this.UpdateZone6();
@@ -892,6 +893,7 @@ namespace FENRETOR.Viewer.View
 			catch (Exception exception)
 			{
 				FENRETOR.Viewer.Common.ErrorHandler.ShowErrorMessage(FENRETOR.Viewer.Common.ResourceApplication.ErrorDialogThresholdRangeInvalidAlarmDelayInput, exception);
+				throw;
 			}
 			return zero;
 		}
