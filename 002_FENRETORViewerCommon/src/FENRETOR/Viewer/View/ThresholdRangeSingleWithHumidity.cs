@@ -103,19 +103,20 @@ namespace FENRETOR.Viewer.View
             unit = string.Empty;
             value = string.Empty;
 
-            // This picks the largest unit that gives a value of at least 1. For example, 36 hours
-            // gives 1.5 days, 90 minutes gives 1.5 hours and 45 seconds gives 0.8 minutes.
-            if(ts >= TimeSpan.FromDays(1))
+            // This picks the largest unit that gives a value of at least 1 and shows the span exactly
+            // with one decimal. For example, 36 hours gives 1.5 days, 25 hours gives 25.0 hours,
+            // 90 minutes gives 1.5 hours and 45 seconds gives 0.8 minutes.
+            if(ts >= TimeSpan.FromDays(1) && ts.Ticks % TimeSpan.FromMinutes(144).Ticks == 0)
             {
                 unit = FENRETOR.Viewer.Common.ResourceMenu.UnitTimeDays;
                 value = ts.TotalDays.ToString("0.0", System.Globalization.CultureInfo.CurrentCulture);
             }
-            else if(ts < TimeSpan.FromDays(1) && ts >= TimeSpan.FromHours(1))
+            else if(ts >= TimeSpan.FromHours(1) && ts.Ticks % TimeSpan.FromMinutes(6).Ticks == 0)
             {
                 unit = FENRETOR.Viewer.Common.ResourceMenu.UnitTimeHours;
                 value = ts.TotalHours.ToString("0.0", System.Globalization.CultureInfo.CurrentCulture);
             }
-            else if (ts < TimeSpan.FromHours(1))
+            else
             {
                 // This branch is taken whenever the two above fail, so unit is always set.
                 // Negative spans also end up here as minutes.
