@@ -20,9 +20,10 @@ namespace FENRETOR.Viewer.Common
     }
 
     /// <summary>
-    /// Constructor for binary deserialization; it restores no entries.
+    /// Constructor for binary deserialization; the base class restores the entries.
     /// </summary>
     private SerializableDictionary(SerializationInfo info, StreamingContext context)
+      : base(info, context)
     {
     }
 
