@@ -1077,10 +1077,12 @@ namespace FENRETOR.Viewer.Controller
         {
             // A cancelled or failed load leaves a partial project, so it is closed. CloseProject
             // may first ask whether to save it.
+            FormProgress loadProgressDialog = _dlg_progress;
             if (e.Cancelled)
             {
                 CloseProject();
             }
+            _dlg_progress = loadProgressDialog;
             
             // This ends the batch started in DoWork, even after cancellation or an error.
             this.EndUpdateData();
