@@ -521,8 +521,13 @@ internal class ReportDataBuilder2 : ReportBase
         {
             foreach (int pdfId in this.m_state.SensorIdsByPdfId.Keys)
             {
-                // Uses the dictionary indexer, which throws for an id that is not loaded. The null
-                // check only covers a stored null entry.
+                // PDF ids from the statistics may no longer be loaded; those ids are skipped. The
+                // null check only covers a stored null entry.
+                if (!this.m_model.DataPDFDictionary.ContainsKey(pdfId))
+                {
+                    continue;
+                }
+
                 IDataPDF dataPdf = this.m_model.DataPDFDictionary[pdfId];
                 if (dataPdf != null)
                 {
@@ -681,6 +686,7 @@ internal class ReportDataBuilder2 : ReportBase
 
             // Only the first thermometer and the first humidity sensor that have alarm handling
             // decide the thresholds. The loop stops once both are found.
+            if (statistics.StatisticSensors != null)
             foreach (IDataReportStatisticSensor sensor in statistics.StatisticSensors)
             {
                 IDataPDF dataPdf = this.m_model.DataPDFDictionary[sensor.DataPDFID];
@@ -745,6 +751,7 @@ internal class ReportDataBuilder2 : ReportBase
 
             // Per-sensor rows are added only for sensors with statistic values, after the view's
             // threshold rows.
+            if (statistics.StatisticSensors != null)
             foreach (IDataReportStatisticSensor sensor in statistics.StatisticSensors)
             {
                 if (sensor.HasStatisticValues)
