@@ -301,6 +301,7 @@ namespace FENRETOR.Viewer.Model
     {
       // First add default zone configuration to the ALT/FENRETORCollect live view.
       // Default zone configuration values will be filled if an existing configuration couldn't be found for a feature zone.
+      _AlarmHandlingSensorZoneUserSpecifiedList.Clear();
       this.CreateDefaultAlarmHandlingSensorZoneList();
 
       // Fill the live view with already saved user defined alarm /handling zone configuration
