@@ -292,10 +292,12 @@ namespace FENRETOR.Viewer.Model
                 // An index past the last sample keeps the input time itself, so the result is only
                 // snapped inside the logged range.
                 if (_values.NumberOfValues > newindex)
+                {
                     ret = _values.ValuesSensorList[0].DataPointListUTC[newindex].Time;
-                // Added back so the result is in the same displayed time base as the input;
-                // callers subtract it again.
-                ret += _model.TimeZoneOffset;
+                    // Added back so the result is in the same displayed time base as the input;
+                    // callers subtract it again.
+                    ret += _model.TimeZoneOffset;
+                }
             }
             return ret;
         }
