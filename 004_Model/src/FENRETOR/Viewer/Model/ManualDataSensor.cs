@@ -180,7 +180,7 @@ namespace FENRETOR.Viewer.Model
     private void SetNewUserAndTimeStampInformation()
     {
       DateTime nowLocal = DateTime.Now;
-      DateTime nowUtc = DateTime.UtcNow;
+      DateTime nowUtc = nowLocal.ToUniversalTime();
       // Local time minus UTC gives the zone offset. Example: UTC+5:30 yields "+05:30h".
       TimeSpan offsetTimeSpan = nowLocal - nowUtc;
 
