@@ -34,6 +34,11 @@ namespace FENRETOR.Viewer.Model
         private static Type[] typesToSerialize;
 
         /// <summary>
+        /// The serializers already built, per root type
+        /// </summary>
+        private static readonly Dictionary<Type, XmlSerializer> serializerCache = new Dictionary<Type, XmlSerializer>();
+
+        /// <summary>
         /// The project XML version
         /// </summary>
         private string projectXMLVersion;
@@ -133,7 +138,7 @@ namespace FENRETOR.Viewer.Model
                 using (XmlTextWriter writer = new XmlTextWriter(fileName, Encoding.UTF8))
                 {
                     writer.Formatting = Formatting.Indented;
-                    XmlSerializer serializer = new XmlSerializer(this.GetType(), typesToSerialize);
+                    XmlSerializer serializer = GetCachedSerializer(this.GetType());
                     serializer.Serialize(writer, this);
                 }
 
@@ -208,7 +213,7 @@ namespace FENRETOR.Viewer.Model
                 // Setting XmlResolver to null keeps the reader from fetching external entities or
                 // DTDs.
                 reader.XmlResolver = null;
-                XmlSerializer serializer = new XmlSerializer(GetType(), typesToSerialize);
+                XmlSerializer serializer = GetCachedSerializer(GetType());
                 try
                 {
                     projectSettings = (ProjectSettings)serializer.Deserialize(reader);
@@ -233,7 +238,7 @@ namespace FENRETOR.Viewer.Model
             // The hash covers the settings as they stand in the model now, so two calls return the
             // same hash only if the serialized XML is byte for byte equal.
             this.GetDataFromApplication(model);
-            XmlSerializer serializer = new XmlSerializer(GetType(), typesToSerialize);
+            XmlSerializer serializer = GetCachedSerializer(GetType());
             Stream stream = new MemoryStream();
             serializer.Serialize(stream, this);
             // The stream is rewound after writing; otherwise ComputeHash would read from the end
@@ -248,6 +253,26 @@ namespace FENRETOR.Viewer.Model
         #endregion public methods
 
         #region private methods
+
+        /// <summary>
+        /// Gets a serializer for the given type, building it only once.
+        /// </summary>
+        /// <param name="type">the root type</param>
+        /// <returns>the serializer</returns>
+        private static XmlSerializer GetCachedSerializer(Type type)
+        {
+            lock (serializerCache)
+            {
+                XmlSerializer serializer;
+                if (!serializerCache.TryGetValue(type, out serializer))
+                {
+                    serializer = new XmlSerializer(type, typesToSerialize);
+                    serializerCache.Add(type, serializer);
+                }
+
+                return serializer;
+            }
+        }
 
         /// <summary>
         /// Gets the data from application.
