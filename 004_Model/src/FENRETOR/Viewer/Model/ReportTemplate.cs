@@ -731,8 +731,11 @@ namespace FENRETOR.Viewer.Model
                 {
                     // Deserialization runs the constructor, which fills XmlStoringElements with
                     // defaults; the serializer then adds the elements read from the file to that
-                    // list.
-                    reportTemplate = (IReportTemplate)serializer.Deserialize(reader);
+                    // list, so the leading defaults are removed afterwards.
+                    int defaultCount = ((AbsReportTemplate)reportTemplate).XmlStoringElements.Count;
+                    AbsReportTemplate loadedTemplate = (AbsReportTemplate)serializer.Deserialize(reader);
+                    loadedTemplate.XmlStoringElements.RemoveRange(0, defaultCount);
+                    reportTemplate = loadedTemplate;
                     return true;
                 }
                 catch (Exception e)
