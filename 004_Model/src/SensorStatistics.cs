@@ -1850,9 +1850,8 @@ internal class SensorStatistics : IDataReportStatisticSensor
 								this.mtimsZ2SegmentTimeExcursion += value;
 								this.mtimsZ3SegmentTimeExcursion += value;
 								// Previous point in Zone3 was not beyond Z1, so the last-segment
-								// Z1 is zeroed here. The running segment counter restarts at one
-								// interval.
-								this.mtimsLastSegmentZ1TimeExcursion = TimeSpan.Zero;
+								// Z1 restarts at one interval, like the running segment counter.
+								this.mtimsLastSegmentZ1TimeExcursion = value;
 								this.mtimsLastSegmentZ2TimeExcursion += value;
 								this.mtimsLastSegmentZ3TimeExcursion += value;
 								break;
@@ -1863,8 +1862,8 @@ internal class SensorStatistics : IDataReportStatisticSensor
 								this.mtimsZ1SegmentTimeExcursion = value;
 								this.mtimsZ2SegmentTimeExcursion = value;
 								this.mtimsZ3SegmentTimeExcursion += value;
-								this.mtimsLastSegmentZ1TimeExcursion = TimeSpan.Zero;
-								this.mtimsLastSegmentZ2TimeExcursion = TimeSpan.Zero;
+								this.mtimsLastSegmentZ1TimeExcursion = value;
+								this.mtimsLastSegmentZ2TimeExcursion = value;
 								this.mtimsLastSegmentZ3TimeExcursion += value;
 								break;
 							}
@@ -1878,9 +1877,9 @@ internal class SensorStatistics : IDataReportStatisticSensor
 								this.mtimsZ1SegmentTimeExcursion = value;
 								this.mtimsZ2SegmentTimeExcursion = value;
 								this.mtimsZ3SegmentTimeExcursion = value;
-								this.mtimsLastSegmentZ1TimeExcursion = TimeSpan.Zero;
-								this.mtimsLastSegmentZ2TimeExcursion = TimeSpan.Zero;
-								this.mtimsLastSegmentZ3TimeExcursion = TimeSpan.Zero;
+								this.mtimsLastSegmentZ1TimeExcursion = value;
+								this.mtimsLastSegmentZ2TimeExcursion = value;
+								this.mtimsLastSegmentZ3TimeExcursion = value;
 								break;
 							}
 
