@@ -159,6 +159,10 @@ internal sealed class DeflateDecoder
                 trees = DeflateTables.CreateTrees(literalCodes, distanceCodes);
                 blockDone = false;
             }
+            else
+            {
+                throw new InvalidDataException("Invalid block type.");
+            }
 
             blockEnd = reader.position;
             return true;
@@ -433,9 +437,16 @@ internal sealed class DeflateDecoder
 
         internal void ReadRaw(byte[] data, int offset, int count)
         {
-            int read = stream.Read(data, offset, count);
-            // position counts bits, so the bytes read are multiplied by eight.
-            position += read << 3;
+            while (count > 0)
+            {
+                int read = stream.Read(data, offset, count);
+                if (read <= 0)
+                    throw new EndOfStreamException();
+                // position counts bits, so the bytes read are multiplied by eight.
+                position += read << 3;
+                offset += read;
+                count -= read;
+            }
         }
     }
 
@@ -464,11 +475,11 @@ internal sealed class DeflateDecoder
         {
             totalWritten += count;
 
-            // A block at least as large as the window leaves only its first size bytes in it, with
+            // A block at least as large as the window leaves only its last size bytes in it, with
             // the write position back at zero.
             if (count >= size)
             {
-                Array.Copy(buffer, offset, data, 0, size);
+                Array.Copy(buffer, offset + count - size, data, 0, size);
                 writePosition = 0;
                 return;
             }
