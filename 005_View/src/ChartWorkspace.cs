@@ -2592,6 +2592,13 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
     {
         if (!this.m_CrosshairPdfId.HasValue || !this.m_CrosshairSensorId.HasValue || !this.m_CrosshairTime.HasValue || !this.m_NewLabelX.HasValue || !this.m_NewLabelY.HasValue)
         {
+            this.InteractionMode = InteractionState.None;
+            this.m_CrosshairPdfId = null;
+            this.m_CrosshairSensorId = null;
+            this.m_CrosshairTime = null;
+            this.m_NewLabelX = null;
+            this.m_NewLabelY = null;
+            this.RefreshChartImage();
             return;
         }
         if (this.m_CrosshairPdfId.Value < ApplicationGlobals.ManualIDOffset)
