@@ -1029,10 +1029,10 @@ namespace FENRETOR.Viewer.View
 
             ChartDataSeriesCollection series0 = chart.ChartGroups.Group0.ChartData.SeriesList;
             ChartDataSeriesCollection series1 = chart.ChartGroups.Group1.ChartData.SeriesList;
-            ChartDataSeries series0_selected = null;
-            ChartDataSeries series0_2ndSelect = null;
-            ChartDataSeries series1_selected = null;
-            ChartDataSeries series1_2ndSelect = null;
+            List<ChartDataSeries> series0_selected = new List<ChartDataSeries>();
+            List<ChartDataSeries> series0_2ndSelect = new List<ChartDataSeries>();
+            List<ChartDataSeries> series1_selected = new List<ChartDataSeries>();
+            List<ChartDataSeries> series1_2ndSelect = new List<ChartDataSeries>();
             List<ChartDataSeries> group0_toBeGhosted = new List<ChartDataSeries>();
             List<ChartDataSeries> group1_toBeGhosted = new List<ChartDataSeries>();
 
@@ -1060,15 +1060,15 @@ namespace FENRETOR.Viewer.View
                 {
                     serie.LineStyle.Color = c;
                     // The transit series and the normal series of a kept recording are remembered
-                    // separately. Only the last match of each kind per group is kept and re-added
-                    // after the ghosted series.
+                    // separately. All matches of each kind per group are kept and re-added after
+                    // the ghosted series.
                     if (((SeriesSettings)serie.Tag).IsEnabled)
                     {
-                        series0_selected = serie;
+                        series0_selected.Add(serie);
                     }
                     else
                     {
-                        series0_2ndSelect = serie;
+                        series0_2ndSelect.Add(serie);
                     }
                 }
                 else
@@ -1102,11 +1102,11 @@ namespace FENRETOR.Viewer.View
                     serie.LineStyle.Color = c;
                     if (((SeriesSettings)serie.Tag).IsEnabled)
                     {
-                        series1_selected = serie;
+                        series1_selected.Add(serie);
                     }
                     else
                     {
-                        series1_2ndSelect = serie;
+                        series1_2ndSelect.Add(serie);
                     }
                 }
                 else
@@ -1132,24 +1132,24 @@ namespace FENRETOR.Viewer.View
                 series1.Add(serie);
             }
 
-            if (series0_selected != null)
+            foreach (ChartDataSeries serie in series0_selected)
             {
-                series0.Add(series0_selected);
+                series0.Add(serie);
             }
 
-            if (series0_2ndSelect != null)
+            foreach (ChartDataSeries serie in series0_2ndSelect)
             {
-                series0.Add(series0_2ndSelect);
+                series0.Add(serie);
             }
 
-            if (series1_selected != null)
+            foreach (ChartDataSeries serie in series1_selected)
             {
-                series1.Add(series1_selected);
+                series1.Add(serie);
             }
 
-            if (series1_2ndSelect != null)
+            foreach (ChartDataSeries serie in series1_2ndSelect)
             {
-                series1.Add(series1_2ndSelect);
+                series1.Add(serie);
             }
 
             RefreshChartImage();
@@ -1332,7 +1332,7 @@ namespace FENRETOR.Viewer.View
                 }
                 else
                 {
-                    zoneHigh1.UpperExtent = zoneHigh2.LowerExtent;
+                    zoneHigh1.UpperExtent = zoneHigh2 != null ? zoneHigh2.LowerExtent : zoneHigh3.LowerExtent;
                 }
                 zoneHigh1.LowerExtent = high1.Threshold.Value;
                 Color color = ApplicationSettingsProfile.Instance.AlarmZoneColors[2];
@@ -1361,7 +1361,8 @@ namespace FENRETOR.Viewer.View
                 }
                 else
                 {
-                    zoneUpper.UpperExtent = zoneHigh1.LowerExtent;
+                    zoneUpper.UpperExtent = zoneHigh1 != null ? zoneHigh1.LowerExtent
+                        : (zoneHigh2 != null ? zoneHigh2.LowerExtent : zoneHigh3.LowerExtent);
                 }
                 zoneUpper.LowerExtent = upperLimit.Threshold.Value;
                 Color color = ApplicationSettingsProfile.Instance.AlarmZoneColors[3];
@@ -1635,6 +1636,7 @@ namespace FENRETOR.Viewer.View
                 {
                     Stream stream = new MemoryStream();
                     chart.SaveImage(stream, ImageFormat.Bmp);
+                    stream.Position = 0;
                     OnChartImageCreated(new Bitmap(stream, false));
                 }
                 catch (Exception e)
@@ -1899,7 +1901,7 @@ namespace FENRETOR.Viewer.View
                     // everything else in group 0.
                     foreach (IConfigurationSensor cs in dataPDF.Configuration.ConfigurationSensorList)
                     {
-                        bool seriesFound = false;
+                        bool seriesFound = !model.GetIsSelectedSensorForCurrentZoom(dataPDF.UniqueID, cs.ID);
 
                         if (model.GetIsSelectedSensorForCurrentZoom(dataPDF.UniqueID, cs.ID))
                         {
