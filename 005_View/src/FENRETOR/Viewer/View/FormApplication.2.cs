@@ -89,7 +89,7 @@ namespace FENRETOR.Viewer.View
 			// is raised and OpenZoom is not called again.
 			if (this.tabStrip.SelectedTab.Text != model.CurrentZoomName)
 			{
-				foreach (var tab in this.tabStrip.Tabs)
+				foreach (UltraTab tab in this.tabStrip.Tabs)
 				{
 					if (tab.Text != model.CurrentZoomName)
 						continue;
@@ -535,7 +535,7 @@ namespace FENRETOR.Viewer.View
 		/// </summary>
 		private void RefreshToolStates()
 		{
-			foreach (var cntrId in this.toolbarsManager.Tools)
+			foreach (ToolBase cntrId in this.toolbarsManager.Tools)
 				(cntrId).SharedProps.Enabled = settings.IsEnabled(cntrId.Key);
 
 			this.reportMain.RefreshTreePanel();
