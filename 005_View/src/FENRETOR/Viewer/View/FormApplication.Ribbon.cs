@@ -295,7 +295,8 @@ namespace FENRETOR.Viewer.View
             this.scaleValueList.ValueListItems.AddRange(new Infragistics.Win.ValueListItem[] {
             this.TimeUnitSecondItem,
             this.TimeUnitMinuteItem,
-            this.TimeUnitHourItem
+            this.TimeUnitHourItem,
+            this.TimeUnitDayItem
             });
             this.scaleComboTool.ValueList = this.scaleValueList;
             // Selection happens after ValueList is set, for the same reason as the grid combo.
