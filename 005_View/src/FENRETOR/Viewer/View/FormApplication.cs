@@ -558,7 +558,7 @@ namespace FENRETOR.Viewer.View
                 if (mutex.WaitOne(300, false))
                 {
                     int filesToAddCount = RemoteObject.FilesToAdd.Count;
-                    if (filesToAddCount > 0)
+                    if (filesToAddCount > 0 && this.IsHandleCreated)
                     {
                         // The queue is copied before the files are opened, because it is cleared
                         // right after. The named mutex is held the whole time, so another instance
