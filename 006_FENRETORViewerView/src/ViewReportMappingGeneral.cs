@@ -107,11 +107,11 @@ namespace FENRETOR.Viewer.View
       // The combo boxes hold resource strings, so the selection is mapped back to the enum by
       // comparing text. If the selection matches neither entry, the data range type is left
       // unchanged.
-      if (comboBoxReportDataRangeType.SelectedItem.ToString() == ResourceMenu.ComboBoxToolDataRangeCurrentChart)
+      if (Convert.ToString(comboBoxReportDataRangeType.SelectedItem, CultureInfo.CurrentCulture) == ResourceMenu.ComboBoxToolDataRangeCurrentChart)
       {
         controller.SetDataRangeType(ReportDataRangeType.CurrentChart);
       }
-      else if (comboBoxReportDataRangeType.SelectedItem.ToString() == ResourceMenu.ComboBoxToolDataRangeCursors)
+      else if (Convert.ToString(comboBoxReportDataRangeType.SelectedItem, CultureInfo.CurrentCulture) == ResourceMenu.ComboBoxToolDataRangeCursors)
       {
         controller.SetDataRangeType(ReportDataRangeType.Cursors);
       }
