@@ -735,13 +735,13 @@ namespace FENRETOR.Viewer.View
         public bool SaveDataToModel()
         {
             //Save data range type
-            if (comboBoxReportDataRangeType.SelectedItem.ToString() == ResourceMenu.ComboBoxToolDataRangeCurrentChart)
+            if (Convert.ToString(comboBoxReportDataRangeType.SelectedItem) == ResourceMenu.ComboBoxToolDataRangeCurrentChart)
 			{
 				// The range type is recognised by comparing the displayed localized text. If
 				// neither text matches, no range type is set.
 				controller.SetDataRangeType(ReportDataRangeType.CURRENT_CHART);
 			}
-			else if (comboBoxReportDataRangeType.SelectedItem.ToString() == ResourceMenu.ComboBoxToolDataRangeCursors)
+			else if (Convert.ToString(comboBoxReportDataRangeType.SelectedItem) == ResourceMenu.ComboBoxToolDataRangeCursors)
 			{
 				controller.SetDataRangeType(ReportDataRangeType.VISIBLE_AXIS);
 			}
