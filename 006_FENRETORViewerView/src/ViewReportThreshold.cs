@@ -725,7 +725,7 @@ namespace FENRETOR.Viewer.View
 
             bool isValid = true;
 
-            if (checkBoxEnableTemperatureHumidity.Checked && (comboBoxAlarmMode.SelectedIndex != 3))
+            if (checkBoxEnableTemperatureHumidity.Checked && (comboBoxAlarmMode.SelectedIndex != 3) && (comboBoxAlarmMode.SelectedIndex != -1))
             {
                 if (comboBoxAlarmMode.SelectedIndex == 0)
                 {
