@@ -80,7 +80,7 @@ namespace FENRETOR.ViewerHelper.VLMPDataChecker
             if (var != DataCheckerStatus.NotChecked && var != DataCheckerStatus.OK)
                 return;
 
-            using (Stream streamPDF = new FileStream(filePathPDF, FileMode.Open))
+            using (Stream streamPDF = new FileStream(filePathPDF, FileMode.Open, FileAccess.Read))
             {
                 if (sMD5.Equals(GetMd5Hash(streamPDF, true)))
                     var = DataCheckerStatus.OK;
