@@ -276,7 +276,7 @@ namespace Infragistics.Win.UltraWinTree
                 try
                 {
                     this.inPositionChanged = true;
-					this.treeControl.ActiveNode = this.GetActiveNode( parentBandName );
+					this.treeControl.ActiveNode = this.GetActiveNode( this.bandName );
                 }
                 finally
                 {
