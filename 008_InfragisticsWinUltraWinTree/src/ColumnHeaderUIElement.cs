@@ -910,19 +910,18 @@ namespace Infragistics.Win.UltraWinTree
             if (columnHeaderImageSize.Width == 0 || columnHeaderImageSize.Height == 0)
                 return null;
 
-            // Both sizes are ints, so this is integer division done before the result is widened
-            // to double. Example: 24x16 gives a ratio of 1, not 1.5, and 16x24 gives 0.
-            double imageRatio = columnHeaderImageSize.Width / columnHeaderImageSize.Height;
+            // The width is converted to double before dividing, so the ratio keeps its fraction.
+            // Example: 24x16 gives a ratio of 1.5, and 16x24 gives about 0.67.
+            double imageRatio = (double)columnHeaderImageSize.Width / columnHeaderImageSize.Height;
 
             // update the size of the image to scale it relative to the column header 
             // image size. however, maintain the aspect ratio of the image
             columnHeaderImageSize.Height = Math.Min(columnHeaderImageSize.Height, rect.Height - margins.Height * 2);
 
-            // When the header height clamp has made the image shorter than its source, the height
-            // is recomputed from the width and the ratio above. A ratio of 0, from a width smaller
-            // than the height, makes this a floating division by zero whose result is cast to int.
+            // When the header height clamp has made the image shorter than its source, the width
+            // is recomputed from the clamped height and the ratio above.
             if (columnHeaderImageSize.Height < image.Height)
-                columnHeaderImageSize.Height = (int)(columnHeaderImageSize.Width / imageRatio);
+                columnHeaderImageSize.Width = (int)(columnHeaderImageSize.Height * imageRatio);
 
             // now calculate the location of the image
             Point center = new Point(rect.Left + rect.Width / 2, rect.Top + rect.Height / 2);
