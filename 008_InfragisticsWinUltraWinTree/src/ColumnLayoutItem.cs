@@ -299,7 +299,7 @@ namespace Infragistics.Win.UltraWinTree
 				// 
 				if ( ! this.column.ColumnSet.SettingsResolved.HeadersInSeparateArea )
 				{
-					NodeLayoutLabelPosition lp = this.column.ColumnSet.SettingsResolved.LabelPosition;
+					NodeLayoutLabelPosition lp = this.column.SettingsResolved.LabelPosition;
 					UltraTreeNodeLayoutInfo li = this.column.LayoutInfo;
 					
 					if ( NodeLayoutLabelPosition.Left == lp || NodeLayoutLabelPosition.Right == lp )
