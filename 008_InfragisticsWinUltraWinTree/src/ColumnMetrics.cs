@@ -143,7 +143,7 @@ namespace Infragistics.Win.UltraWinTree
 				int newMetricsVersion = null != this.column.Control ? this.column.Control.MetricsVersion : -1;
 				// With no control the version is -1, which matches the initial value, so an
 				// unattached column keeps the initial cached size and never measures.
-				if ( this.metricsVersion != newMetricsVersion )
+				if ( this.metricsVersion != newMetricsVersion || -1 == this.cachedDefaultHeaderSize.Width )
 				{
 					this.metricsVersion = newMetricsVersion;
 					
@@ -191,7 +191,7 @@ namespace Infragistics.Win.UltraWinTree
 			bool isVImagePlacement = ! imageSize.IsEmpty 
 				&& Infragistics.Win.HAlign.Center == appearance.ImageHAlign 
 				&& ( Infragistics.Win.VAlign.Top == appearance.ImageVAlign || 
-					Infragistics.Win.HAlign.Right == appearance.ImageHAlign );
+					Infragistics.Win.VAlign.Bottom == appearance.ImageVAlign );
 			// Only left or right aligned images take horizontal space; a centered image adds to
 			// the height instead.
 			bool showImage = !imageSize.IsEmpty && ( HAlign.Left == appearance.ImageHAlign || 
@@ -377,8 +377,8 @@ namespace Infragistics.Win.UltraWinTree
 
 		internal void DirtyHeaderTextSize( )
 		{
-			// A -1 x -1 size marks the text size as dirty. DefaultHeaderSize does not check for it
-			// and recomputes only when MetricsVersion changes.
+			// A -1 x -1 size marks the text size as dirty. DefaultHeaderSize checks for it and
+			// recomputes, as it also does when MetricsVersion changes.
 			this.cachedDefaultHeaderSize = new System.Drawing.Size( -1, -1 );
 		}
 
