@@ -88,11 +88,6 @@ namespace Infragistics.Win.UltraWinTree
             if ( null == column )
                 throw new ArgumentNullException( "column" );
 
-            // If the AllowCellEdit property has not been set, then return text editor.
-            //
-            if ( !column.HasAllowCellEditPropertyBeenSet )
-                return this.EditorWithText;
-
             // Get the data type of the column.
             //
             EmbeddableEditorBase editor = null;
