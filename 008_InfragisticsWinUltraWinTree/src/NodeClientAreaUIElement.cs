@@ -299,7 +299,7 @@ namespace Infragistics.Win.UltraWinTree
 
                     bool flag = true;
 
-                    int start = tree.TopNode.VisibleIndex;
+                    int start = startNodeIndex;
 
                     // lastEndIndex is read once as x; index is moved forward inside the loop when
                     // a parent is skipped to, which also ends the pass when it moves past x.
