@@ -177,7 +177,8 @@ namespace Infragistics.Win.UltraWinTree
 
 				// Heights are evened out after the border merge, so the merged rect is the one
 				// that gets adjusted.
-				layoutColumnSet.LayoutManager.AdjustRectForEvenHeight(ref rect, item);
+				if (layoutColumnSet != null)
+					layoutColumnSet.LayoutManager.AdjustRectForEvenHeight(ref rect, item);
 
 				columnLabelElement.Rect = rect;
 
@@ -232,7 +233,8 @@ namespace Infragistics.Win.UltraWinTree
 						AdjustRectForBorderSides(ref rect, item, this.containerRect);
 				}
 
-				layoutColumnSet.LayoutManager.AdjustRectForEvenHeight(ref rect, item);
+				if (layoutColumnSet != null)
+					layoutColumnSet.LayoutManager.AdjustRectForEvenHeight(ref rect, item);
 
 				// Adjust the width for OutlookExpress even when the headers are turned off
 				// because the nodes will map to their containing columns.
