@@ -58,9 +58,8 @@ namespace Infragistics.Win.UltraWinTree
 			// but we want to show the expanded appearance in the tip
 			if ( this.IsToolTipElement )
 			{
-				// The last argument passes the node's current Expanded state through to appearance
-				// resolution.
-				this.Node.ResolveAppearance( ref appearance, ref requestedProps, true, false, false, this.Node.Expanded );
+				// The last argument asks appearance resolution for the expanded state.
+				this.Node.ResolveAppearance( ref appearance, ref requestedProps, true, false, false, true );
 				return;
 			}
 
@@ -132,9 +131,9 @@ namespace Infragistics.Win.UltraWinTree
 			// mode, it doesn't get used.
 			//
 			UltraTree tree = this.Control as UltraTree;
-			// With element regeneration optimized, the existing children are kept and nothing
-			// below runs.
-			if ( null != tree && tree.OptimizeElementRegeneration )
+			// With element regeneration optimized, existing children are kept and nothing
+			// below runs once they have been created.
+			if ( null != tree && tree.OptimizeElementRegeneration && this.ChildElements.Count > 0 )
 				return;
 
 			UltraTreeNode node = Node;	
