@@ -1271,6 +1271,8 @@ namespace Infragistics.Win.UltraWinTree
 				|| this.ShouldSerializeNodeDoubleClickAction()
 				|| this.ShouldSerializeNodeSpacingAfter()
 				|| this.ShouldSerializeNodeSpacingBefore()
+				|| this.ShouldSerializeGlyphPadding()
+				|| this.ShouldSerializeDrawImageBackground()
 				|| this.ShouldSerializeMaxLabelWidth()
 				|| this.ShouldSerializeMaxLabelHeight()
 				|| this.ShouldSerializeMultiline()
