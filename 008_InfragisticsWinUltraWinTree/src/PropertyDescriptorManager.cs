@@ -149,6 +149,9 @@ namespace Infragistics.Win.UltraWinTree
 		{
 			// Going through the lazy property means an empty array is returned, not null, when
 			// there are no non-chaptered columns.
+			if(null == this.nonChapteredPropHash)
+				return new string[0];
+
 			string[] descriptorNames = new string[this.NonChapteredPropHash.Keys.Count];
 			this.NonChapteredPropHash.Keys.CopyTo(descriptorNames, 0);
 			return descriptorNames;
@@ -170,6 +173,9 @@ namespace Infragistics.Win.UltraWinTree
 			// If the UltraTreeColumnSet is null then get the chaptered property descriptors 
 			// from the chaptered prop hash. Otherwise obtain it from the UltraTreeColumnSet object.
 			//
+			if ( null == this.chapteredPropHash )
+				return new string[0];
+
 			if ( null == columnSet )
 			{
 				string[] ret = new string[ this.ChapteredPropHash.Keys.Count ];
