@@ -71,6 +71,9 @@ namespace Infragistics.Win.UltraWinTree
 			// to 0 so content is not left scrolled off.
 			if (show)
 			{
+				// Make sure the scrollbar exists so the visibility setter applies the change
+				Infragistics.Win.UltraWinScrollBar.ScrollBarInfo createdScrollBar = this.VerticalScroll;
+
 				// Don't reset scrollpositions
 				if (!VScrollVisible)
 					VScrollVisible = true;
