@@ -614,11 +614,13 @@ namespace Infragistics.Win.UltraWinTree
 				// value is the same on every pass.
 				bool isClone = this.IsClone;
 
-                // SetSortType may already take the column out of this collection, so this[i] on
-                // the next line is not guaranteed to be the same column.
-                this[i].SetSortType(SortType.None, !isClone);
+                // SetSortType may already take the column out of this collection, so the column is
+                // held first and removed here only if it is still contained.
+                UltraTreeNodeColumn column = this[i];
+                column.SetSortType(SortType.None, !isClone);
                 
-                this.RemoveHelper( this[i], false );                
+                if (this.Contains(column))
+                    this.RemoveHelper( column, false );                
 			}
             
 
