@@ -159,7 +159,7 @@ namespace Infragistics.Win.UltraWinTree
 					new KeyActionMappingsBase.ActionStateMapping(UltraTreeAction.FirstCellInTree,					    (long)UltraTreeState.CellInEditMode,						  (long)UltraTreeState.ActiveCell),
 					new KeyActionMappingsBase.ActionStateMapping(UltraTreeAction.LastCellInTree,					    (long)UltraTreeState.CellInEditMode,						  (long)UltraTreeState.ActiveCell),
 					new KeyActionMappingsBase.ActionStateMapping(UltraTreeAction.AboveCell,							    (long)UltraTreeState.CellInEditMode,						  (long)UltraTreeState.ActiveCell),
-					new KeyActionMappingsBase.ActionStateMapping(UltraTreeAction.BelowCell,							    (long)UltraTreeState.CellInEditMode,						  (long)(UltraTreeState.ActiveCell | UltraTreeState.ActiveCellIsOnLastLogicalRow)),
+					new KeyActionMappingsBase.ActionStateMapping(UltraTreeAction.BelowCell,							    (long)UltraTreeState.CellInEditMode,						  (long)UltraTreeState.ActiveCell),
 					new KeyActionMappingsBase.ActionStateMapping(UltraTreeAction.EnterEditModeOnCell,				  (long)UltraTreeState.CellInEditMode,						  (long)UltraTreeState.ActiveCell),
 					new KeyActionMappingsBase.ActionStateMapping(UltraTreeAction.ExitEditModeOnCellSaveChanges,		0,									  (long)(UltraTreeState.ActiveCell | UltraTreeState.CellInEditMode)),
 					new KeyActionMappingsBase.ActionStateMapping(UltraTreeAction.UndoCellEdit,						    0,									  (long)(UltraTreeState.ActiveCell | UltraTreeState.CellInEditMode)),
