@@ -3263,7 +3263,7 @@ namespace Infragistics.Win.UltraWinTree
 
             // While initializing, only the fields are stored. Counting, events and population wait
             // until initialization ends.
-            if ( this.Control.Initializing )
+            if ( null != this.Control && this.Control.Initializing )
                 return;
 
 			// Binding adds one to the bound root descendant count of the ancestor chain and
@@ -3299,7 +3299,8 @@ namespace Infragistics.Win.UltraWinTree
 
             this.VerifyBoundNodes();
 			
-            this.Control.EnsureTreeColumnSetsGenerated();
+            if ( null != this.Control )
+                this.Control.EnsureTreeColumnSetsGenerated();
         }
 
         /// <summary>
