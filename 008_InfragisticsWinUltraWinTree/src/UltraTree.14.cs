@@ -1165,7 +1165,8 @@ namespace Infragistics.Win.UltraWinTree
 					UltraTreeNodeColumnDragManager.DragType.HeaderSpanResize : UltraTreeNodeColumnDragManager.DragType.CellSpanResize;
 				// A fresh drag manager is built for every span resize, with the type picked from
 				// whether the element is a header or a cell.
-				this.CreateDragStrategy( column, dragType );
+				if ( ! this.CreateDragStrategy( column, dragType ) )
+					return false;
 
 				bool headersInSeparateArea = columnSet.SettingsResolved.HeadersInSeparateArea;
 
