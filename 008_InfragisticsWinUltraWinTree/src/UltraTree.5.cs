@@ -426,9 +426,9 @@ namespace Infragistics.Win.UltraWinTree
 				{
 					UltraTreeNode intlSelNode = initialSelection[ i ];
 
-					// This compares the sibling Index with a pivot VisibleIndex, so the two values
-					// are taken from different numbering schemes.
-					if ( select || intlSelNode.Index != pivotIndex )
+					// This compares the node's VisibleIndex with the pivot VisibleIndex, so both
+					// values are taken from the same numbering scheme.
+					if ( select || intlSelNode.VisibleIndex != pivotIndex )
 						newSelection.InternalInsert( 0, intlSelNode );
 				}
 			}
