@@ -854,7 +854,7 @@ namespace Infragistics.Win.UltraWinTree
 			// then the Tab key is not an input key for view styles other than Standard.
 			//
 			if ( this.ViewStyleResolved != ViewStyle.Standard &&
-				( keyData & Keys.Tab ) == Keys.Tab &&
+				( keyData & Keys.KeyCode ) == Keys.Tab &&
 				(this.ColumnSettings.TabNavigationResolved == TabNavigation.NextControl) )
 			{
 				return false;
