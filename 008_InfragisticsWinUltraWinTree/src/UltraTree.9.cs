@@ -855,7 +855,7 @@ namespace Infragistics.Win.UltraWinTree
 		{
 			get
 			{
-				if (this.TopNode != null && this.TopNode.Level == 0)
+				if (this.TopNode == null || this.TopNode.Level == 0)
 					return this.TopNode;
 
 				// Walks up to the level-0 ancestor so scrolling can keep track of the root that
