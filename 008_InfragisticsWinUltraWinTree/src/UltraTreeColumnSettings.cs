@@ -73,7 +73,7 @@ namespace Infragistics.Win.UltraWinTree
 
 		private UltraTreeColumnSet rootColumnSet = null;
 
-		private ShowBandNodes showBandNodes;
+		private ShowBandNodes showBandNodes = defaultShowBandNodes;
 
 		private DefaultableBoolean showSortIndicators = DefaultableBoolean.Default;
 		
