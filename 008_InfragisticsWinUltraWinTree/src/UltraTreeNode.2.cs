@@ -247,7 +247,7 @@ namespace Infragistics.Win.UltraWinTree
             }
 
             // Collapsed Hot Tracked
-            if (isMouseOver)
+            if (!this.Expanded && isMouseOver)
             {
                 RoleState collapsedHotTracked = RoleState.HotTracked;
 
