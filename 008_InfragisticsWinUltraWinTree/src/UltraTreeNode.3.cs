@@ -831,7 +831,7 @@ namespace Infragistics.Win.UltraWinTree
             {
 				if ( this.owningControl != null )
 				{
-					this.owningControl.VisibleNodesManager.ProcessExpandedStateChanged( this, true );
+					this.owningControl.VisibleNodesManager.ProcessExpandedStateChanged( this, false );
 					this.NotifyPropChange( PropertyIds.IsExpanded );
 					this.owningControl.AccessibilityNotifyClientsInternal( AccessibleEvents.StateChange, this.visibleIndex );
 				}
@@ -926,9 +926,8 @@ namespace Infragistics.Win.UltraWinTree
 			else if ( relativePosition == NodePosition.Last )
 			{
 				// For Last, Count - 1 lands on the final slot once this node has been removed from
-				// the same collection; the range check below raises it to Count for a different
-				// collection.
-				newIndex = nodes.Count - 1;
+				// the same collection; a different collection uses Count.
+				newIndex = this.ParentNodesCollection == nodes ? nodes.Count - 1 : nodes.Count;
 			}
 			else if ( relativePosition == NodePosition.Next )
 			{
