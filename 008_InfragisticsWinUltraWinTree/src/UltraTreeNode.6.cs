@@ -1246,7 +1246,7 @@ namespace Infragistics.Win.UltraWinTree
                 return;
 
             // First, stop any active cell editing
-            if (this.owningControl.IsCellInEditMode && false == this.EndCellEdit(false))
+            if (this.owningControl.IsCellInEditMode && false == this.EndCellEdit(true))
                 return;
 
             this.UndoEdit(true, true);
@@ -1605,7 +1605,7 @@ namespace Infragistics.Win.UltraWinTree
 
             // first handle the situation where the node is way off to the left
             if ( myBounds.Left < viewableArea.Left )
-                newPosition = viewableArea.Left + myBounds.Left;
+                newPosition = myBounds.Left - viewableArea.Left;
             else if ( nodeRight > viewableArea.Right && !leftOnly )
             {
                 // The positive offset is capped at Left minus viewableArea.Left, so scrolling
