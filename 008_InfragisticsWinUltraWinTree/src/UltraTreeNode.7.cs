@@ -165,10 +165,10 @@ namespace Infragistics.Win.UltraWinTree
 				[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1065:DoNotRaiseExceptionsInUnexpectedLocations")]
 				get
 				{
-					// Expand and collapse are offered only when there are at least two child
-					// nodes, so a node with exactly one child reports no default action.
+					// Expand and collapse are offered only when there is at least one child
+					// node, so a node without children reports no default action.
 					// DoDefaultAction applies the same test.
-					if (this.node.HasNodes && this.node.Nodes.Count > 1)
+					if (this.node.HasNodes && this.node.Nodes.Count > 0)
 					{
 						if (this.node.Expanded)
 							return SR.GetString("DefaultAction_Collapse");
@@ -200,7 +200,7 @@ namespace Infragistics.Win.UltraWinTree
 			{
 				// This uses the same condition as DefaultAction, so the action only runs when one
 				// is advertised.
-				if (this.node.HasNodes && this.node.Nodes.Count > 1)
+				if (this.node.HasNodes && this.node.Nodes.Count > 0)
 					this.node.Expanded = !this.node.Expanded;
 			}
 
