@@ -353,9 +353,9 @@ namespace Infragistics.Win.UltraWinTree
 			if ( this.Expanded )
 				Utils.SerializeProperty( info, "Expanded", this.Expanded );
 
-			// This flag is written only when it is false, which is the reverse of the test used
+			// This flag is written only when it is true, which is the same test used
 			// for Expanded.
-			if ( !this.forceSuppresionOfExpansionIndicator )
+			if ( this.forceSuppresionOfExpansionIndicator )
 				Utils.SerializeProperty( info, "ForceSuppressionOfExpansionIndicator", this.forceSuppresionOfExpansionIndicator );
 
 			if ( !this.Visible )
