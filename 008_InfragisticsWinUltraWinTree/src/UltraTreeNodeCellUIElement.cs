@@ -480,7 +480,8 @@ namespace Infragistics.Win.UltraWinTree
 			EmbeddableEditorBase   embeddableEditor = null;
 
             // First get the embeddable editor
-            UltraTreeNodeCell treeNodeCell = ( node.Cells.HasCell( column ) ? node.Cells[column] : null );
+            UltraTreeNodeColumn dataColumn = this.DataColumn;
+            UltraTreeNodeCell treeNodeCell = ( node.Cells.HasCell( dataColumn ) ? node.Cells[dataColumn] : null );
 
 			// Get the cell editor
 			embeddableEditor = column.SettingsResolved.GetEditor( treeNodeCell );
