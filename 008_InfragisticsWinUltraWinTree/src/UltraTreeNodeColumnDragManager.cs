@@ -401,8 +401,8 @@ namespace Infragistics.Win.UltraWinTree
             else if ( labelPosition == NodeLayoutLabelPosition.LabelOnly )
                 return preferredLabelSize;
 
-            // Any other label position gives an empty size.
-            return new Size();
+            // Any other label position shows only the cell, so the cell size is used.
+            return preferredCellSize;
         }
 
         void IGridBagLayoutDragManager.SetConstraintsOfDragItem( GridBagConstraint newConstraint )
