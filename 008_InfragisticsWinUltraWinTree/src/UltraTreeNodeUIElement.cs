@@ -1110,6 +1110,9 @@ namespace Infragistics.Win.UltraWinTree
             /// <returns>The number of child elements supported by the object.</returns>
             public override int GetChildCount()
             {
+                if ((this.cell.IsActive) && (cell.IsInEditMode))
+                    return 1;
+
                 return 0;
             }
             #endregion GetChildCount
