@@ -277,14 +277,14 @@ namespace Infragistics.Win.UltraWinTree
             // The tree's own key handling runs first, so key action mappings and user handlers see
             // the key before it can end the edit.
             this.OnKeyDown(e);
-            // This is a bit test against Keys.Escape, so modifier combinations such as
+            // The key code alone is compared with Keys.Escape, so modifier combinations such as
             // Shift+Escape also cancel. F2 is tested the same way, while Return must match exactly
             // with no modifiers.
-            if ((e.KeyData & Keys.Escape) == Keys.Escape)
+            if ((e.KeyData & Keys.KeyCode) == Keys.Escape)
             {
                 this.ActiveNode.EndEdit(true);
             }
-            else if (e.KeyData == Keys.Return || (e.KeyData & Keys.F2) == Keys.F2)
+            else if (e.KeyData == Keys.Return || (e.KeyData & Keys.KeyCode) == Keys.F2)
             {
                 this.ActiveNode.EndEdit(false);
             }
