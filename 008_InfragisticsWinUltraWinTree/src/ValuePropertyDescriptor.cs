@@ -26,8 +26,8 @@ namespace Infragistics.Win.UltraWinTree
         // ------------------------------------------------------------------------------
         public override bool IsReadOnly
         {
-            // Always reports read-only, even though SetValue below can write.
-            get { return true; }
+            // Reports writable, since SetValue below can write.
+            get { return false; }
         }
         // ------------------------------------------------------------------------------
 
