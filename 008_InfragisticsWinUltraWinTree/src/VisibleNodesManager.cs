@@ -540,7 +540,7 @@ namespace Infragistics.Win.UltraWinTree
 
 			// Only a node whose own row is in the list can have its descendants inserted or
 			// removed.
-			if (!node.Visible || this.IsHiddenByAncestor(node))
+			if (!node.Visible || this.IsHiddenByAncestor(node) || node.VisibleIndex < 0)
 				return;
 
 			this.ProcessDescendantVisibilityChange(node, expand, node.VisibleIndex);
@@ -1091,8 +1091,8 @@ namespace Infragistics.Win.UltraWinTree
                 case ScrollBounds.ScrollToLastItem:
                 {
                     UltraTreeNode topNode = this.treeControl.TopNode;
-                    // Assumes a top node exists whenever the list is not empty.
-                    int visibleIndex = topNode.VisibleIndex;
+                    // With no top node, the position starts at the first row.
+                    int visibleIndex = null != topNode ? topNode.VisibleIndex : 0;
 
                     Size clientArea = this.treeControl.ViewableArea.Size;
                     Size visibleNodesSize = this.ScrollSize;
