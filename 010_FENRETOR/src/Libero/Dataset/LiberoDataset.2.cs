@@ -748,7 +748,7 @@ namespace FENRETOR.Libero.Dataset
             // The DST window check uses strict bounds, so a start exactly at the switch instant
             // gets no DST correction. With DaylightSaving off, the check short-circuits and the
             // zeroed rule fields above are never used.
-            if (Configuration.PDF.DaylightSaving && dtStartAt > dtDstStart && dtStartAt < dtDstEnd)
+            if (Configuration.PDF.DaylightSaving && ((dtDstStart <= dtDstEnd) ? (dtStartAt > dtDstStart && dtStartAt < dtDstEnd) : (dtStartAt > dtDstStart || dtStartAt < dtDstEnd)))
             {
               // Inside the DST window the local clock runs DstOffset minutes ahead, so that offset
               // is removed as well.
