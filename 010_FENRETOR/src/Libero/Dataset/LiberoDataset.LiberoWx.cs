@@ -123,8 +123,8 @@ namespace FENRETOR.Libero.Dataset
                     {
                         // The limits are converted to Celsius before DegCtoLiberoK, so the device
                         // always gets values on its own Celsius-based scale whatever unit the
-                        // report shows. The unit abbreviation for the PDF is only set here, inside
-                        // the alarm branch.
+                        // report shows. The unit abbreviation for the PDF is also set further down,
+                        // outside the alarm branch.
                         liberoWxConfig.sParameterAlarmZone[0].u32MeasZoneTempLimit = GlobalW.DegCtoLiberoK(LiberoConvert.FahrenheitToCelsius(Configuration.Alarm.Zone[0].Temperature));
                         liberoWxConfig.sParameterAlarmZone[1].u32MeasZoneTempLimit = GlobalW.DegCtoLiberoK(LiberoConvert.FahrenheitToCelsius(Configuration.Alarm.Zone[1].Temperature));
                         liberoWxConfig.sParameterAlarmZone[2].u32MeasZoneTempLimit = GlobalW.DegCtoLiberoK(LiberoConvert.FahrenheitToCelsius(Configuration.Alarm.Zone[2].Temperature));
@@ -471,6 +471,7 @@ namespace FENRETOR.Libero.Dataset
                     case ConfigurationPDF.TemperatureUnitType.Fahrenheit: liberoWxConfig.eTemperatureUnit = ConfigDataW.eCFG_TEMPERATURE_UINT_tW.eTEMPERATURE_UNIT_DEGREE_FAHRENHEIT; break;
                     default: liberoWxConfig.eTemperatureUnit = ConfigDataW.eCFG_TEMPERATURE_UINT_tW.eTEMPERATURE_UNIT_DEGREE_CELSIUS; break;
                 }
+                liberoWxStrings.szAbbrTemperatureUnit = (Configuration.PDF.TemperatureUnit == ConfigurationPDF.TemperatureUnitType.Fahrenheit) ? "°F" : "°C";
 
                 // Decimal Character
                 switch (Configuration.PDF.DecimalCharacter)
