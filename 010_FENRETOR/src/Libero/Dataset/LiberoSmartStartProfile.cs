@@ -505,6 +505,19 @@ namespace FENRETOR.Libero.Dataset
             }
 
             ////
+            // Check the items (count, order and content)
+            ////
+            XmlSerializer ItemSerializer = new XmlSerializer(typeof(SmartStartItem[]));
+            StringWriter ThisItems = new StringWriter();
+            StringWriter OtherItems = new StringWriter();
+            ItemSerializer.Serialize(ThisItems, Items);
+            ItemSerializer.Serialize(OtherItems, DataToCompare.Items);
+            if (ThisItems.ToString() != OtherItems.ToString())
+            {
+                return false;
+            }
+
+            ////
             // End of tests
             ////
             return true;
