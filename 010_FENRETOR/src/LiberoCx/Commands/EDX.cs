@@ -197,7 +197,7 @@ namespace FENRETOR.LiberoCx.Commands
 		/// <returns>a measurementLog fileNo</returns>
 		public MeasurementStruct[] ReadMeasurementData(int fileNo)
 		{
-			string cmd = cmdGMBn.Replace('n', (char)(fileNo + 1));
+			string cmd = cmdGMBn.Replace('n', (char)('1' + fileNo));
 			return ReadMeasurement(cmd);
 		}
 		/// <summary>
@@ -208,7 +208,7 @@ namespace FENRETOR.LiberoCx.Commands
 		/// <param name="data">a measurementLog "fileNo"</param>
 		public void ReadMeasurementData(int fileNo, ref MeasurementStruct[] data)
 		{
-			string cmd = cmdGMBn.Replace('n', (char)(fileNo + 1));
+			string cmd = cmdGMBn.Replace('n', (char)('1' + fileNo));
 			ReadMeasurement(cmd, ref (data));
 		}
 		/// <summary>
@@ -398,7 +398,7 @@ namespace FENRETOR.LiberoCx.Commands
 		/// <returns>Sets of 500 Events</returns>
 		public EventStruct[] ReadEventData(int fileNo)
 		{
-			string cmd = cmdGEBn.Replace('n', (char)(fileNo + 1));
+			string cmd = cmdGEBn.Replace('n', (char)('1' + fileNo));
 			return ReadEventCLCE(cmd);
 		}
 		/// <summary>
@@ -409,7 +409,7 @@ namespace FENRETOR.LiberoCx.Commands
 		/// <param name="data">Sets of 500 Events</param>
 		public void ReadEventData(int fileNo, ref EventStruct[] data)
 		{
-			string cmd = cmdGEBn.Replace('n', (char)(fileNo + 1));
+			string cmd = cmdGEBn.Replace('n', (char)('1' + fileNo));
 			ReadEventCLCE(cmd, ref (data));
 		}
 		#endregion
