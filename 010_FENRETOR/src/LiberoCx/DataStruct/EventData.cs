@@ -301,8 +301,9 @@ namespace FENRETOR.LiberoCx.DataStruct
         /// <returns> array of bytes</returns>
         public static byte[] ToArray(EventStruct s)
         {
-            // Every entry in aData is written, including default ones. Each needs a text array of
-            // at least TEXT_LENGTH bytes. The unused tail of a v5+ block stays 0.
+            // Every entry in aData is written, including default ones. A text array needs at least
+            // TEXT_LENGTH bytes; a null one (a skipped entry) is written as zeros. The unused tail
+            // of a v5+ block stays 0.
             byte[] data = new byte[BLOCK_SIZE];
             int index = 0;
 
@@ -328,7 +329,7 @@ namespace FENRETOR.LiberoCx.DataStruct
 
                 for (int j = 0; j < TEXT_LENGTH; j++)
                 {
-                    data[index] = s.aData[i].text[j];
+                    data[index] = s.aData[i].text != null ? s.aData[i].text[j] : (byte)0;
                     index += sizeof(byte);
                 }
 
