@@ -111,9 +111,9 @@ namespace FENRETOR.LiberoCx.DataStruct
             {
                 return string.Empty;
             }
-            // Clears from the terminator up to, but not including, the last byte, so anything left
+            // Clears from the terminator to the end of the buffer, so anything left
             // after the first zero is dropped.
-            Array.Clear(data, len, data.Length - len - 1);
+            Array.Clear(data, len, data.Length - len);
             // Uses the current CodePage, so the same bytes can decode differently after CodePage
             // is changed.
             return Encoding.GetEncoding(codePage).GetString(data).Replace("\0", string.Empty);
@@ -125,7 +125,7 @@ namespace FENRETOR.LiberoCx.DataStruct
             // Unlike GetString, a buffer with no zero byte is still decoded in full.
             if (len >= 0)
             {
-                Array.Clear(data, len, data.Length - len - 1);
+                Array.Clear(data, len, data.Length - len);
             }
             return Encoding.GetEncoding(1252).GetString(data).Replace("\0", string.Empty);
         }
@@ -142,7 +142,7 @@ namespace FENRETOR.LiberoCx.DataStruct
             int len = Array.FindIndex(utf16le, x => x == 0);
             if (len >= 0)
             {
-                Array.Clear(data, len * 2, data.Length - len * 2 - 1);
+                Array.Clear(data, len * 2, data.Length - len * 2);
             }
             // Only pairs of zero bytes are removed, which drops the cleared padding after the
             // terminator.

@@ -44,8 +44,7 @@ namespace FENRETOR.LiberoCx.DataStruct
         {
             InformationStruct s = default(InformationStruct);
             // The buffer is reused for every string; GetString_ANSI clears everything after the
-            // terminator but not the last byte, so a later, shorter field can pick up a byte left
-            // from an earlier one.
+            // terminator, so a later, shorter field picks up no byte left from an earlier one.
             byte[] buffer = new byte[32];
 
             int index = 0;
