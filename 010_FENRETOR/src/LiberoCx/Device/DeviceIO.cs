@@ -325,9 +325,8 @@ namespace FENRETOR.LiberoCx.Device
                     index = index + 5;
                 }
 
-                // Strictly greater: text ending exactly after the 24 id characters leaves the
-                // 25-zero default.
-                if (strData.Length > (index + 24))
+                // Text with fewer than 24 characters after index leaves the 25-zero default.
+                if (strData.Length >= (index + 24))
                 {
                     id = strData.Substring(index, 24);
                 }               
