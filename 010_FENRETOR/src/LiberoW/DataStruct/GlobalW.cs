@@ -118,9 +118,9 @@ namespace FENRETOR.LiberoW.DataStruct
         /// <returns></returns>
         public static string GetString_UTF16LE(byte[] data)
         {
-            // Unlike the other GetString variants, NUL characters are kept here, so zero padding
-            // remains in the result as '\0' characters.
-            return Encoding.Unicode.GetString(data);
+            // Like the other GetString variants, NUL characters are removed, so zero padding
+            // does not remain in the result.
+            return Encoding.Unicode.GetString(data).Replace("\0", string.Empty);
         }
 
         /// <summary>
