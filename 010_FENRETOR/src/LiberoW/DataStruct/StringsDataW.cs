@@ -1919,16 +1919,14 @@ namespace FENRETOR.LiberoW.DataStruct
             // checks.
             var crc32 = new CRC32W();
             byte[] b = ToArray(s);
-            // This runs over the full length, including the stored CRC, unlike CalcCRC and
-            // CalcCRCInternalData, which both stop 4 bytes short.
-            UInt32 crc = crc32.CalcCRC(b, b.Length);
+            // This leaves out the last 4 bytes, the same as CalcCRC and CalcCRCInternalData.
+            UInt32 crc = crc32.CalcCRC(b, b.Length - 4);
 
-            // ToArray has just written a fresh CRC into the last four bytes, so this checks the
-            // block as re-encoded from the strings, not the bytes as they were read. A zero result
-            // over the whole block, stored CRC included, counts as valid. The bytes run through
-            // GetString and SetString again, so any text that does not survive that round trip
-            // changes the CRC that is checked.
-            return crc == 0;
+            // The CRC of the block as re-encoded from the strings is compared with the CRC that
+            // was stored in the block when it was read. The bytes run through GetString and
+            // SetString again, so any text that does not survive that round trip changes the CRC
+            // that is checked.
+            return crc == s.u32Crc;
         }
 
         /// <summary>
@@ -2211,8 +2209,7 @@ namespace FENRETOR.LiberoW.DataStruct
             // The header numbers are copied as raw values with no check of their range or meaning.
             s.u32STR_ConfigVersion = internalData.u32STR_ConfigVersion;
             s.u32STR_DeviceType = internalData.u32STR_DeviceType;
-            // This value is the stored CRC, exposed for display. CheckCRC does not compare against
-            // it.
+            // This value is the stored CRC. CheckCRC compares against it.
             s.u32Crc = internalData.u32Crc;
 
         }
