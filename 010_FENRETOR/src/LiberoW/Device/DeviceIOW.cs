@@ -265,7 +265,7 @@ namespace FENRETOR.LiberoW.Device
         {
             // create array with multiple of 512 ==> Writeing of 512Bytes fits synchronous to 4kB SD CARD.
             // This is a MUST and therefore also reading should be in a multiple of 512Bytes
-            byte[] buffer = new byte[Math.Min(8192, ((length + 511) / 512) * 512)];
+            byte[] buffer = new byte[((length + 511) / 512) * 512];
 
             bool IsFinished = false;
             int LoopCnt = MaxTries;
@@ -279,10 +279,16 @@ namespace FENRETOR.LiberoW.Device
                     try
                     {
                         // With unbuffered access the read size must be a multiple of the sector
-                        // size, which the rounded buffer ensures; a single Read call may return
-                        // fewer bytes, which counts as a retry.
-                        stream = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.None, buffer.Length, FileFlagNoBuffering);
-                        int ReadSize = stream.Read(buffer, 0, buffer.Length);
+                        // size, which the rounded buffer ensures; reads of up to 8192 bytes are
+                        // repeated until the buffer is full or the file ends, and a short result
+                        // counts as a retry.
+                        stream = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.None, Math.Min(8192, buffer.Length), FileFlagNoBuffering);
+                        int ReadSize = 0;
+                        int Chunk;
+                        while (ReadSize < buffer.Length && (Chunk = stream.Read(buffer, ReadSize, Math.Min(8192, buffer.Length - ReadSize))) > 0)
+                        {
+                            ReadSize += Chunk;
+                        }
                         if (ReadSize >= length)
                         {
                             // Trims the sector padding so the caller gets exactly length bytes.
