@@ -890,9 +890,10 @@ namespace FENRETOR.Libero.SmartStart
                 }
 
                 // --- Create Footer
-                if ((smartStartProfile.ConfigurationReport.Footer != string.Empty) && (File.Exists(ReportFullPath)))
+                if (smartStartProfile.ConfigurationReport.Footer != string.Empty)
                 {
                     string FileContent = string.Empty;
+                    if (File.Exists(ReportFullPath))
                     using (StreamReader Reader = new StreamReader(ReportFullPath, Encoding.Unicode))
                     {
                         FileContent = Reader.ReadToEnd();
