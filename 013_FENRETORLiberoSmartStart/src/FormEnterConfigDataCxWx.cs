@@ -64,8 +64,8 @@ namespace FENRETOR.Libero.SmartStart
         /// </summary>
         private void ApplyDataToForm()
         {
-            // This holds the dropdown items. It is set only when a field's dropdown text is not
-            // empty.
+            // This holds the dropdown items. It is set for every field; an empty dropdown text
+            // gives a single empty entry.
             string[] splitString = null;
 
             // prefill Mandatory labels
@@ -96,8 +96,8 @@ namespace FENRETOR.Libero.SmartStart
             comboBoxReportTitle.Visible = false;
             // Dropdown entries are separated by a line feed. A text such as "A\nB\nC" gives three
             // entries.
-            if (ItemData.DropdownReportTitle != String.Empty)
-                splitString = ItemData.DropdownReportTitle.Split('\n');
+            splitString = ItemData.DropdownReportTitle != String.Empty
+                ? ItemData.DropdownReportTitle.Split('\n') : new string[] { String.Empty };
             if (ItemData.MandatoryReportTitle)
             {
                 labelMandatoryReportTitle.Visible = true;
@@ -186,8 +186,8 @@ namespace FENRETOR.Libero.SmartStart
             textBoxFixedInfoField1.Visible = false;
             textBoxInfoField1.Visible = false;
             comboBoxInfoField1.Visible = false;
-            if (ItemData.DropdownInfoField1 != String.Empty)
-                splitString = ItemData.DropdownInfoField1.Split('\n');
+            splitString = ItemData.DropdownInfoField1 != String.Empty
+                ? ItemData.DropdownInfoField1.Split('\n') : new string[] { String.Empty };
             if (ItemData.MandatoryInfoField1)
             {
                 labelMandatoryInfoField1.Visible = true;
@@ -262,8 +262,8 @@ namespace FENRETOR.Libero.SmartStart
             textBoxFixedInfoField2.Visible = false;
             textBoxInfoField2.Visible = false;
             comboBoxInfoField2.Visible = false;
-            if (ItemData.DropdownInfoField2 != String.Empty)
-                splitString = ItemData.DropdownInfoField2.Split('\n');
+            splitString = ItemData.DropdownInfoField2 != String.Empty
+                ? ItemData.DropdownInfoField2.Split('\n') : new string[] { String.Empty };
             if (ItemData.MandatoryInfoField2)
             {
                 labelMandatoryInfoField2.Visible = true;
@@ -337,8 +337,8 @@ namespace FENRETOR.Libero.SmartStart
             textBoxFixedInfoField3.Visible = false;
             textBoxInfoField3.Visible = false;
             comboBoxInfoField3.Visible = false;
-            if (ItemData.DropdownInfoField3 != String.Empty)
-                splitString = ItemData.DropdownInfoField3.Split('\n');
+            splitString = ItemData.DropdownInfoField3 != String.Empty
+                ? ItemData.DropdownInfoField3.Split('\n') : new string[] { String.Empty };
             if (ItemData.MandatoryInfoField3)
             {
                 labelMandatoryInfoField3.Visible = true;
@@ -410,8 +410,8 @@ namespace FENRETOR.Libero.SmartStart
             textBoxFixedInfoField4.Visible = false;
             textBoxInfoField4.Visible = false;
             comboBoxInfoField4.Visible = false;
-            if (ItemData.DropdownInfoField4 != String.Empty)
-                splitString = ItemData.DropdownInfoField4.Split('\n');
+            splitString = ItemData.DropdownInfoField4 != String.Empty
+                ? ItemData.DropdownInfoField4.Split('\n') : new string[] { String.Empty };
             if (ItemData.MandatoryInfoField4)
             {
                 labelMandatoryInfoField4.Visible = true;
@@ -483,8 +483,8 @@ namespace FENRETOR.Libero.SmartStart
             textBoxFixedInfoField5.Visible = false;
             textBoxInfoField5.Visible = false;
             comboBoxInfoField5.Visible = false;
-            if (ItemData.DropdownInfoField5 != String.Empty)
-                splitString = ItemData.DropdownInfoField5.Split('\n');
+            splitString = ItemData.DropdownInfoField5 != String.Empty
+                ? ItemData.DropdownInfoField5.Split('\n') : new string[] { String.Empty };
             if (ItemData.MandatoryInfoField5)
             {
                 labelMandatoryInfoField5.Visible = true;
@@ -556,8 +556,8 @@ namespace FENRETOR.Libero.SmartStart
             textBoxFixedInfoField6.Visible = false;
             textBoxInfoField6.Visible = false;
             comboBoxInfoField6.Visible = false;
-            if (ItemData.DropdownInfoField6 != String.Empty)
-                splitString = ItemData.DropdownInfoField6.Split('\n');
+            splitString = ItemData.DropdownInfoField6 != String.Empty
+                ? ItemData.DropdownInfoField6.Split('\n') : new string[] { String.Empty };
             if (ItemData.MandatoryInfoField6)
             {
                 labelMandatoryInfoField6.Visible = true;
@@ -629,8 +629,8 @@ namespace FENRETOR.Libero.SmartStart
             textBoxFixedInfoField7.Visible = false;
             textBoxInfoField7.Visible = false;
             comboBoxInfoField7.Visible = false;
-            if (ItemData.DropdownInfoField7 != String.Empty)
-                splitString = ItemData.DropdownInfoField7.Split('\n');
+            splitString = ItemData.DropdownInfoField7 != String.Empty
+                ? ItemData.DropdownInfoField7.Split('\n') : new string[] { String.Empty };
             if (ItemData.MandatoryInfoField7)
             {
                 labelMandatoryInfoField7.Visible = true;
@@ -702,8 +702,8 @@ namespace FENRETOR.Libero.SmartStart
             textBoxFixedInfoField8.Visible = false;
             textBoxInfoField8.Visible = false;
             comboBoxInfoField8.Visible = false;
-            if (ItemData.DropdownInfoField8 != String.Empty)
-                splitString = ItemData.DropdownInfoField8.Split('\n');
+            splitString = ItemData.DropdownInfoField8 != String.Empty
+                ? ItemData.DropdownInfoField8.Split('\n') : new string[] { String.Empty };
             if (ItemData.MandatoryInfoField8)
             {
                 labelMandatoryInfoField8.Visible = true;
@@ -775,7 +775,7 @@ namespace FENRETOR.Libero.SmartStart
             textBoxFixedInfoLine3.Visible = false;
             textBoxInfoLine3.Visible = false;
             comboBoxInfoLine3.Visible = false;
-            if (ItemData.DropdownInfoLine3 != String.Empty) splitString = ItemData.DropdownInfoLine3.Split('\n');
+            splitString = ItemData.DropdownInfoLine3 != String.Empty ? ItemData.DropdownInfoLine3.Split('\n') : new string[] { String.Empty };
             if (ItemData.MandatoryInfoLine3)
             {
                 labelMandatoryInfoLine3.Visible = true;
@@ -849,7 +849,7 @@ namespace FENRETOR.Libero.SmartStart
             textBoxFixedInfoLine4.Visible = false;
             textBoxInfoLine4.Visible = false;
             comboBoxInfoLine4.Visible = false;
-            if (ItemData.DropdownInfoLine4 != String.Empty) splitString = ItemData.DropdownInfoLine4.Split('\n');
+            splitString = ItemData.DropdownInfoLine4 != String.Empty ? ItemData.DropdownInfoLine4.Split('\n') : new string[] { String.Empty };
             if (ItemData.MandatoryInfoLine4)
             {
                 labelMandatoryInfoLine4.Visible = true;
@@ -921,7 +921,7 @@ namespace FENRETOR.Libero.SmartStart
             textBoxFixedInfoLine5.Visible = false;
             textBoxInfoLine5.Visible = false;
             comboBoxInfoLine5.Visible = false;
-            if (ItemData.DropdownInfoLine5 != String.Empty) splitString = ItemData.DropdownInfoLine5.Split('\n');
+            splitString = ItemData.DropdownInfoLine5 != String.Empty ? ItemData.DropdownInfoLine5.Split('\n') : new string[] { String.Empty };
             if (ItemData.MandatoryInfoLine5)
             {
                 labelMandatoryInfoLine5.Visible = true;
@@ -993,7 +993,7 @@ namespace FENRETOR.Libero.SmartStart
             textBoxFixedInfoLine6.Visible = false;
             textBoxInfoLine6.Visible = false;
             comboBoxInfoLine6.Visible = false;
-            if (ItemData.DropdownInfoLine6 != String.Empty) splitString = ItemData.DropdownInfoLine6.Split('\n');
+            splitString = ItemData.DropdownInfoLine6 != String.Empty ? ItemData.DropdownInfoLine6.Split('\n') : new string[] { String.Empty };
             if (ItemData.MandatoryInfoLine6)
             {
                 labelMandatoryInfoLine6.Visible = true;
@@ -1065,7 +1065,7 @@ namespace FENRETOR.Libero.SmartStart
             textBoxFixedInfoLine7.Visible = false;
             textBoxInfoLine7.Visible = false;
             comboBoxInfoLine7.Visible = false;
-            if (ItemData.DropdownInfoLine7 != String.Empty) splitString = ItemData.DropdownInfoLine7.Split('\n');
+            splitString = ItemData.DropdownInfoLine7 != String.Empty ? ItemData.DropdownInfoLine7.Split('\n') : new string[] { String.Empty };
             if (ItemData.MandatoryInfoLine7)
             {
                 labelMandatoryInfoLine7.Visible = true;
@@ -1137,7 +1137,7 @@ namespace FENRETOR.Libero.SmartStart
             textBoxFixedInfoLine8.Visible = false;
             textBoxInfoLine8.Visible = false;
             comboBoxInfoLine8.Visible = false;
-            if (ItemData.DropdownInfoLine8 != String.Empty) splitString = ItemData.DropdownInfoLine8.Split('\n');
+            splitString = ItemData.DropdownInfoLine8 != String.Empty ? ItemData.DropdownInfoLine8.Split('\n') : new string[] { String.Empty };
             if (ItemData.MandatoryInfoLine8)
             {
                 labelMandatoryInfoLine8.Visible = true;
@@ -1209,7 +1209,7 @@ namespace FENRETOR.Libero.SmartStart
             textBoxFixedHiddenLine1.Visible = false;
             textBoxHiddenLine1.Visible = false;
             comboBoxHiddenLine1.Visible = false;
-            if (ItemData.DropdownHiddenLine1 != String.Empty) splitString = ItemData.DropdownHiddenLine1.Split('\n');
+            splitString = ItemData.DropdownHiddenLine1 != String.Empty ? ItemData.DropdownHiddenLine1.Split('\n') : new string[] { String.Empty };
             if (ItemData.MandatoryHiddenLine1)
             {
                 labelMandatoryHiddenLine1.Visible = true;
@@ -1281,7 +1281,7 @@ namespace FENRETOR.Libero.SmartStart
             textBoxFixedHiddenLine2.Visible = false;
             textBoxHiddenLine2.Visible = false;
             comboBoxHiddenLine2.Visible = false;
-            if (ItemData.DropdownHiddenLine2 != String.Empty) splitString = ItemData.DropdownHiddenLine2.Split('\n');
+            splitString = ItemData.DropdownHiddenLine2 != String.Empty ? ItemData.DropdownHiddenLine2.Split('\n') : new string[] { String.Empty };
             if (ItemData.MandatoryHiddenLine2)
             {
                 labelMandatoryHiddenLine2.Visible = true;
@@ -1353,7 +1353,7 @@ namespace FENRETOR.Libero.SmartStart
             textBoxFixedFilename.Visible = false;
             textBoxFilename.Visible = false;
             comboBoxFilename.Visible = false;
-            if (ItemData.DropdownFilename != String.Empty) splitString = ItemData.DropdownFilename.Split('\n');
+            splitString = ItemData.DropdownFilename != String.Empty ? ItemData.DropdownFilename.Split('\n') : new string[] { String.Empty };
             if (ItemData.MandatoryFilename)
             {
                 labelMandatoryFilename.Visible = true;
