@@ -195,6 +195,26 @@ namespace DataConverter.Tests
             Assert.InRange(values.Array[0, 7999].Value, samples[8004].Values[0].Value - 0.05, samples[8004].Values[0].Value + 0.05);
         }
 
+        [Fact]
+        public void ValueRingFilledExactlyTwiceGivesEachValueOnce()
+        {
+            // 16000 values: the ring of 8000 slots has wrapped and the oldest value sits in slot 0.
+            List<PdfSample> samples = Samples(16000);
+            string path = Write(new PdfLoggerSettings(), samples);
+            string xml;
+            ValuesListStructArray values;
+
+            Assert.Equal(ConverterStatus.OKComplete, Convert(path, "", out xml, out values));
+            Assert.Equal(8000u, values.DatapointCount);
+            Assert.Equal(samples[8000].Time, values.Array[0, 0].Time);
+            Assert.Equal(samples[15999].Time, values.Array[1, 7999].Time);
+
+            Assert.Equal(ConverterStatus.OKComplete, Open(path, "").CreateXmlDocument(out xml));
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(xml);
+            Assert.Equal(8000, doc.SelectNodes("/*/Values/Sensor[@id='1']/DataPoint").Count);
+        }
+
         private static int IndexOf(byte[] data, string text, int start = 0)
         {
             byte[] pattern = System.Text.Encoding.ASCII.GetBytes(text);
