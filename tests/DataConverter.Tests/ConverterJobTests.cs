@@ -215,6 +215,75 @@ namespace DataConverter.Tests
             Assert.Equal(8000, doc.SelectNodes("/*/Values/Sensor[@id='1']/DataPoint").Count);
         }
 
+        /// <summary>
+        /// The data file of a Communication logger (file version 4): the record's blocks (test, information,
+        /// error, two status, configuration, texts, page count and 80 value pages), all zero but the status
+        /// given and one page of the values given (tenths of a kelvin), framed and hashed as the converter reads it.
+        /// </summary>
+        private string WriteCommunicationLogger(FENRETOR.LiberoC.DataStruct.StatusData.StatusStruct status, ushort[] rawValues)
+        {
+            MemoryStream record = new MemoryStream();
+            BinaryWriter w = new BinaryWriter(record);
+            w.Write(new byte[0x100 + 0x180 + 0x100]);
+            w.Write(FENRETOR.LiberoC.DataStruct.StatusData.ToArray(status));
+            w.Write(new byte[0x180 + 0x300 + 0xA00]);
+            w.Write(1u);
+            byte[] page = new byte[0x100];
+            BitConverter.GetBytes(status.timeStart.TimeStamp).CopyTo(page, 8);
+            BitConverter.GetBytes(300).CopyTo(page, 12);
+            for (int i = 0; i < rawValues.Length; i++)
+                BitConverter.GetBytes(rawValues[i]).CopyTo(page, 16 + 2 * i);
+            BitConverter.GetBytes((ushort)rawValues.Length).CopyTo(page, 236);
+            w.Write(page);
+            w.Write(new byte[79 * 0x100]);
+
+            System.Text.Encoding latin1 = System.Text.Encoding.GetEncoding(28591);
+            MemoryStream file = new MemoryStream();
+            Action<string> text = t => { byte[] b = latin1.GetBytes(t); file.Write(b, 0, b.Length); };
+            text("Libero_FENRETOR\n");
+            long obj1 = file.Position;
+            text("1 0 obj\n<< /Type /LiberoData /FileVersion 4 /EmbedDataVersion 1 /Data 2 0 R >>\nendobj\n");
+            long obj2 = file.Position;
+            using (System.Security.Cryptography.HMACSHA1 hmac = new System.Security.Cryptography.HMACSHA1(new byte[4]))
+            {
+                byte[] fileHash = hmac.ComputeHash(file.GetBuffer(), (int)obj1, (int)(obj2 - obj1));
+                text("2 0 obj\n<< /Length " + (record.Length + 40) + " >>\nstream\n");
+                file.Write(record.ToArray(), 0, (int)record.Length);
+                file.Write(hmac.ComputeHash(record.ToArray()), 0, 20);
+                file.Write(fileHash, 0, 20);
+            }
+            text("\nendstream\nendobj\n");
+            long xref = file.Position;
+            text("xref\n0 3\n0000000000 65535 f \n" + obj1.ToString("D10") + " 00000 n \n" + obj2.ToString("D10") + " 00000 n \ntrailer\n<< /Size 3 >>\nstartxref\n" + xref + "\n%%EOF\n");
+
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
+            files.Add(path);
+            File.WriteAllBytes(path, file.ToArray());
+            return path;
+        }
+
+        [Fact]
+        public void CommunicationLoggerWithoutValidTransitValuesIsRead()
+        {
+            // Five values at 5 °C were logged, none of them in a transit.
+            FENRETOR.LiberoC.DataStruct.StatusData.StatusStruct status = FENRETOR.LiberoC.DataStruct.StatusData.NewStruct();
+            status.timeStart.TimeStamp = 1709280000;
+            status.u32NumberOfMeasValues = 5;
+            status.u32MeasValueMax = 2782;
+            status.u32MeasValueMin = 2782;
+            string path = WriteCommunicationLogger(status, new ushort[] { 2782, 2782, 2782, 2782, 2782 });
+            string xml;
+            ValuesListStructArray values;
+
+            Assert.Equal(ConverterStatus.OKComplete, Convert(path, "", out xml, out values));
+            Assert.Equal(5u, values.DatapointCount);
+            Assert.Equal(5f, values.Array[0, 4].Value);
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(xml);
+            Assert.Equal("5.0", doc.SelectSingleNode("/*/LoggingResults/Sensor/HighestValue").InnerText);
+            Assert.Null(doc.SelectSingleNode("/*/LoggingResults/Sensor/AverageValue"));
+        }
+
         private static int IndexOf(byte[] data, string text, int start = 0)
         {
             byte[] pattern = System.Text.Encoding.ASCII.GetBytes(text);
