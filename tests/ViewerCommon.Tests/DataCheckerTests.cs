@@ -51,6 +51,15 @@ public class DataCheckerTests : System.IDisposable
     }
 
     [Fact]
+    public void PdfOpenForReadingElsewhereIsChecked()
+    {
+        using (File.OpenRead(pdf))
+        {
+            Assert.Equal(DataCheckerStatus.OK, new DataChecker().CheckConsistency(pdf, csv));
+        }
+    }
+
+    [Fact]
     public void ChangedPdfIsReportedAsCorrupted()
     {
         File.AppendAllText(pdf, "x");
