@@ -77,19 +77,20 @@ namespace FENRETOR.Viewer.View
             unit = string.Empty;
             value = string.Empty;
 
-            // The largest unit that fits is picked, so 36 hours shows as 1.5 days and 90 minutes
-            // as 1.5 hours. A value under one hour, including zero, is shown in minutes.
-            if (duration >= TimeSpan.FromDays(1d))
+            // The largest unit that fits and shows the span exactly with one decimal is picked, so
+            // 36 hours shows as 1.5 days, 25 hours as 25.0 hours and 90 minutes as 1.5 hours. Any
+            // other value, including zero, is shown in minutes.
+            if (duration >= TimeSpan.FromDays(1d) && duration.Ticks % TimeSpan.FromMinutes(144d).Ticks == 0)
             {
                 unit = ResourceMenu.UnitTimeDays;
                 value = duration.TotalDays.ToString("0.0", CultureInfo.CurrentCulture);
             }
-            else if (duration < TimeSpan.FromDays(1d) && duration >= TimeSpan.FromHours(1d))
+            else if (duration >= TimeSpan.FromHours(1d) && duration.Ticks % TimeSpan.FromMinutes(6d).Ticks == 0)
             {
                 unit = ResourceMenu.UnitTimeHours;
                 value = duration.TotalHours.ToString("0.0", CultureInfo.CurrentCulture);
             }
-            else if (duration < TimeSpan.FromHours(1d))
+            else
             {
                 unit = ResourceMenu.UnitTimeMinutes;
                 value = duration.TotalMinutes.ToString("0.0", CultureInfo.CurrentCulture);
