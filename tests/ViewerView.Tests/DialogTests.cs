@@ -190,5 +190,70 @@ namespace ViewerView.Tests
                 Assert.Contains("<ViewTableShowUnit>" + (!showUnit).ToString().ToLowerInvariant() + "</ViewTableShowUnit>", File.ReadAllText(ApplicationGlobals.ApplicatinSettingsFile));
             }
         }
+
+        /// <summary>Shows the dialog in manual mode with the given alarm mode (0 single, 1 with humidity, 2 zones).</summary>
+        private static void ChooseManualAlarmMode(DialogThresholdRange dialog, int mode)
+        {
+            dialog.Show();
+            Viewer.Get<RadioButton>(dialog, "RadioButtonThresholdsManual").Checked = true;
+            Viewer.Get<CheckBox>(dialog, "CheckBoxTemperatureHumidity").Checked = true;
+            Viewer.Get<ComboBox>(dialog, "ComboBoxAlarmMode").SelectedIndex = mode;
+        }
+
+        [Fact]
+        public void ThresholdDialogKeepsAnAlarmDelayOfOneDayAndOneHourWhenOpenedAgain()
+        {
+            using (Viewer viewer = new Viewer())
+            using (MessageBoxes messages = new MessageBoxes())
+            {
+                // The temperature alone, then temperature and humidity: each with a delay of 25 hours.
+                foreach (int mode in new[] { 0, 1 })
+                {
+                    using (DialogThresholdRange dialog = new DialogThresholdRange(viewer.Model, viewer.Controller))
+                    {
+                        ChooseManualAlarmMode(dialog, mode);
+                        UserControl range = Viewer.Get<UserControl>(dialog, mode == 0 ? "m_thresholdRangeSingle" : "m_thresholdRangeSingleWithHumidity");
+                        Viewer.Get<TextBox>(range, mode == 0 ? "textBoxLowerThreshold" : "textBoxLowerThresholdTemperature").Text = Number(2);
+                        Viewer.Get<TextBox>(range, mode == 0 ? "textBoxUpperThreshold" : "textBoxUpperThresholdTemperature").Text = Number(8);
+                        if (mode == 1)
+                            Viewer.Get<TextBox>(range, "textBoxUpperThresholdHumidity").Text = Number(80);
+                        Viewer.Get<ComboBox>(range, "comboBoxAlarmDelayTimeUnit").SelectedItem = ResourceMenu.UnitTimeHours;
+                        Viewer.Get<TextBox>(range, "textBoxAlarmDelayTime").Text = Number(25);
+                        Assert.True(MessageBoxes.Click(dialog, "ButtonOK"));
+                    }
+
+                    // Opened again and confirmed without a change.
+                    using (DialogThresholdRange dialog = new DialogThresholdRange(viewer.Model, viewer.Controller))
+                        Assert.True(MessageBoxes.Click(dialog, "ButtonOK"));
+
+                    Assert.Equal(TimeSpan.FromHours(25), viewer.Model.UserSpecifiedTempThreshold.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree).AllowedDuration);
+                }
+                Assert.Empty(messages.Seen);
+            }
+        }
+
+        [Fact]
+        public void ThresholdDialogRefusesZonesWithABlankAlarmDelay()
+        {
+            using (Viewer viewer = new Viewer())
+            using (MessageBoxes messages = new MessageBoxes())
+            using (DialogThresholdRange dialog = new DialogThresholdRange(viewer.Model, viewer.Controller))
+            {
+                ChooseManualAlarmMode(dialog, 2);
+                ThresholdRangeMulti zones = Viewer.Get<ThresholdRangeMulti>(dialog, "m_thresholdRangeMulti");
+                Viewer.Get<TextBox>(zones, "textBoxZone3Threshold").Text = Number(8);
+                Viewer.Get<TextBox>(zones, "textBoxZone5Threshold").Text = Number(2);
+                Viewer.Get<TextBox>(zones, "textBoxAlarmDelayZone3").Text = string.Empty;
+
+                Assert.False(MessageBoxes.Click(dialog, "ButtonOK"));
+                Assert.Contains(ResourceApplication.DialogThresholdRangeInvalidValue, messages.Seen);
+                Assert.Equal(ThresholdModeEnum.Master, viewer.Model.ThresholdMode);
+
+                Viewer.Get<TextBox>(zones, "textBoxAlarmDelayZone3").Text = "30";
+                Assert.True(MessageBoxes.Click(dialog, "ButtonOK"));
+                Assert.Equal(AlarmModeEnum.Zones, viewer.Model.UserSpecifiedTempThreshold.AlarmMode);
+                Assert.Equal(TimeSpan.FromMinutes(30), viewer.Model.UserSpecifiedTempThreshold.GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber.ZoneThree).AllowedDuration);
+            }
+        }
     }
 }
