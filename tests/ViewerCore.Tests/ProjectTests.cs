@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using FENRETOR.Viewer.Common;
+using FENRETOR.Viewer.Controller;
 using FENRETOR.Viewer.Model;
 using Xunit;
 
@@ -93,6 +96,37 @@ namespace ViewerCore.Tests
                 Assert.Equal(original, (bool)model.ReportSettingsStandardReadonly[key]);
                 Assert.Equal(ReportType.Standard, model.CurrentReportType);
                 Assert.Empty(dialogs.Seen);
+            }
+        }
+
+        [Fact]
+        public void CancelledLoadClosesItsProgressDialogAfterTheLeftProjectIsSaved()
+        {
+            using (Viewer v = new Viewer())
+            using (Dialogs dialogs = new Dialogs(f => Dialogs.Press(f, "Yes")))
+            {
+                string file = v.File("trip." + ApplicationGlobals.ViewerProjectFileEnding);
+                Assert.Equal(SaveProjectResult.Ok, (SaveProjectResult)Viewer.Call(v.Controller, "SaveProject", file));
+                DateTime start = new DateTime(2026, 1, 1);
+                v.Controller.SaveCurrentZoom("Week 1", start, start.AddDays(7), 0, 30, 0, 100, false);
+
+                // The load's progress dialog and batch as OpenProject and its worker start them; the
+                // worker then reports the load cancelled (a load gets no further here: the version
+                // check reads a hidden string).
+                BackgroundWorker load = Viewer.Get<BackgroundWorker>(v.Controller, "backgroundWorkerLoadProject");
+                Form progress = (Form)Activator.CreateInstance(typeof(MVCController).Assembly.GetType("FENRETOR.Viewer.Controller.FormProgress"),
+                    BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { load, "Load" }, null);
+                Viewer.Set(v.Controller, "_dlg_progress", progress);
+                progress.Show();
+                v.Controller.StartUpdateData();
+                Viewer.Call(v.Controller, "backgroundWorkerLoadProject_RunWorkerCompleted", load, new RunWorkerCompletedEventArgs(null, null, true));
+
+                // Closing the partial project asked to save it, saved it behind its own progress
+                // dialog, and the load's dialog closed.
+                Assert.Single(dialogs.Seen);
+                Assert.Contains("Week 1", File.ReadAllText(file));
+                Assert.True(v.Model.IsProjectClosed);
+                Assert.False(progress.Visible, "load progress dialog still open");
             }
         }
     }
