@@ -216,7 +216,11 @@ namespace FENRETOR.Viewer.Model
                 XmlSerializer serializer = GetCachedSerializer(GetType());
                 try
                 {
+                    // Deserialization runs the constructor, which fills XmlStoringElements with
+                    // defaults; the elements read are added to that list, so the defaults are removed.
+                    int defaultCount = projectSettings.XmlStoringElements.Count;
                     projectSettings = (ProjectSettings)serializer.Deserialize(reader);
+                    projectSettings.XmlStoringElements.RemoveRange(0, defaultCount);
                     return true;
                 }
                 catch (Exception e)
