@@ -40,6 +40,23 @@ namespace ViewerCore.Tests
         }
 
         [Fact]
+        public void JoinEndPastTheLastValueWestOfUtcKeepsEveryValue()
+        {
+            using (Viewer v = new Viewer())
+            {
+                IDataPDF pdf = Viewer.AddRecording(v.Model, 1);
+                v.Controller.SetTimeZoneManual(true);
+                v.Controller.SetTimeZone(TimeZoneEnum.Minus5);
+                // The last value, 09:00 UTC, shows as 04:00; the user moves the join end to 06:00.
+                DateTime lastShown = new DateTime(2026, 1, 1, 4, 0, 0);
+
+                v.Controller.SetJoinEndTime(1, lastShown.AddHours(2));
+
+                Assert.True(pdf.JoinEndTime >= lastShown, "join end " + pdf.JoinEndTime.ToString("s"));
+            }
+        }
+
+        [Fact]
         public void MemoBelongsToTheCurrentView()
         {
             using (Viewer v = new Viewer())

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using FENRETOR.Viewer.Common;
+using FENRETOR.Viewer.Model;
 using Xunit;
 
 namespace ViewerCore.Tests
@@ -29,6 +30,37 @@ namespace ViewerCore.Tests
                 Assert.Equal(TimeSpan.FromHours(1), temperature.Z5Time);
                 Assert.False(temperature.Z3Status);
                 Assert.Equal(54.5, statistics.StatisticSensors.Single(s => s.SensorID == 2).AverageValue, 3);
+            }
+        }
+
+        [Fact]
+        public void ExcursionOpenAtTheEndCountsItsLastValueBeyondEachThreshold()
+        {
+            using (Viewer v = new Viewer())
+            {
+                Viewer.AddRecording(v.Model, 1);
+                DateTime begin = new DateTime(2026, 1, 1);
+                // Zones set by the user: the last two values (3, then 5) go from beyond 2.5 to beyond 4.
+                IAlarmHandlingSensorUserSpecified temperature = v.Controller.CreateNewAlarmHandlingSensorUserSpecified(AlarmModeEnum.Zones);
+                temperature.MergeToInitiatedAlarmHandlingSensorZoneList(new List<IAlarmHandlingSensorZoneUserSpecified>
+                {
+                    new AlarmHandlingSensorZoneUserSpecified(ZoneNumber.ZoneZero, ZoneEnabledEnum.Enabled, 4, TimeSpan.Zero, true, 0, ZoneModeEnum.Cumulative),
+                    new AlarmHandlingSensorZoneUserSpecified(ZoneNumber.ZoneOne, ZoneEnabledEnum.Enabled, 3.5, TimeSpan.Zero, true, 0, ZoneModeEnum.Cumulative),
+                    new AlarmHandlingSensorZoneUserSpecified(ZoneNumber.ZoneTwo, ZoneEnabledEnum.Enabled, 2.5, TimeSpan.Zero, true, 0, ZoneModeEnum.Cumulative),
+                    new AlarmHandlingSensorZoneUserSpecified(ZoneNumber.ZoneThree, ZoneEnabledEnum.Enabled, 1.5, TimeSpan.Zero, true, 0, ZoneModeEnum.Cumulative),
+                    new AlarmHandlingSensorZoneUserSpecified(ZoneNumber.ZoneFive, ZoneEnabledEnum.Enabled, 0, TimeSpan.Zero, true, 0, ZoneModeEnum.Cumulative),
+                });
+                v.Controller.SetThresholdMode(ThresholdModeEnum.UserSpecified);
+                v.Controller.SetThresholdSettingsTemperature(temperature);
+
+                IDataReportStatistics statistics = v.Model.GetDataReportStatisticsNewInstance(begin, begin.AddHours(9),
+                    new Dictionary<int, List<uint>> { { 1, new List<uint> { 1 } } });
+
+                IDataReportStatisticSensor sensor = statistics.StatisticSensors.Single(s => s.SensorID == 1);
+                Assert.Equal(TimeSpan.FromHours(1), sensor.LastSegmentZ0TimeExcursion);
+                Assert.Equal(TimeSpan.FromHours(1), sensor.LastSegmentZ1TimeExcursion);
+                Assert.Equal(TimeSpan.FromHours(2), sensor.LastSegmentZ2TimeExcursion);
+                Assert.Equal(TimeSpan.FromHours(2), sensor.LastSegmentZ3TimeExcursion);
             }
         }
     }
