@@ -276,5 +276,92 @@ namespace Chart.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// A sensor taken off the chart leaves the recording's other sensor drawn once, however
+        /// often the series are rebuilt.
+        /// </summary>
+        [Fact]
+        public void SensorTakenOffLeavesTheOtherDrawnOnce()
+        {
+            using (ChartSetup setup = new ChartSetup())
+            {
+                C1Chart chart = (C1Chart)Window.Get(setup.Chart, "chart");
+                // The sensor's normal and transit series.
+                Assert.Equal(2, chart.ChartGroups.Group0.ChartData.SeriesList.Count);
+
+                Window.Call(setup.Model, "SetSensorSelected", 1, 2u, false);
+                setup.Chart.RebuildSeries();
+                setup.Chart.RebuildSeries();
+
+                Assert.Equal(2, chart.ChartGroups.Group0.ChartData.SeriesList.Count);
+                Assert.Equal(0, chart.ChartGroups.Group1.ChartData.SeriesList.Count);
+            }
+        }
+
+        /// <summary>
+        /// Alarm bands stack from the top down also where a zone between them is off: with High3 at
+        /// 30 and High1 at 20 (High2 off), High1's band reaches up to 30; with High2 and High1 off,
+        /// the upper limit's band at 10 reaches up to 30.
+        /// </summary>
+        [Fact]
+        public void AlarmBandsSpanAZoneThatIsOff()
+        {
+            using (ChartSetup setup = new ChartSetup())
+            {
+                C1Chart chart = (C1Chart)Window.Get(setup.Chart, "chart");
+                ShowAlarmZonesEnum shown = ApplicationSettingsProfile.Instance.ShowAlarmZones;
+                ApplicationSettingsProfile.Instance.ShowAlarmZones = ShowAlarmZonesEnum.Fill;
+                try
+                {
+                    Window.Call(setup.Chart, "SetAlarmZones", new Sensor(new Dictionary<ZoneNumber, double> { { ZoneNumber.ZoneZero, 30 }, { ZoneNumber.ZoneTwo, 20 }, { ZoneNumber.ZoneThree, 10 }, { ZoneNumber.ZoneFive, 0 } }));
+
+                    Assert.Equal(new[] { "1000..30", "30..20", "20..10", "10..0", "0..-1000" }, chart.ChartArea.PlotArea.AlarmZones.Cast<AlarmZone>().Select(z => z.UpperExtent + ".." + z.LowerExtent));
+
+                    Window.Call(setup.Chart, "SetAlarmZones", new Sensor(new Dictionary<ZoneNumber, double> { { ZoneNumber.ZoneZero, 30 }, { ZoneNumber.ZoneThree, 10 }, { ZoneNumber.ZoneFive, 0 } }));
+
+                    Assert.Equal(new[] { "1000..30", "30..10", "10..0", "0..-1000" }, chart.ChartArea.PlotArea.AlarmZones.Cast<AlarmZone>().Select(z => z.UpperExtent + ".." + z.LowerExtent));
+                }
+                finally
+                {
+                    ApplicationSettingsProfile.Instance.ShowAlarmZones = shown;
+                }
+            }
+        }
+
+        /// <summary>
+        /// A multi-level alarm sensor whose zones given have a threshold and are on; the others are off.
+        /// </summary>
+        sealed class Sensor : IAlarmHandlingSensor
+        {
+            readonly Dictionary<ZoneNumber, double> thresholds;
+
+            internal Sensor(Dictionary<ZoneNumber, double> thresholds)
+            {
+                this.thresholds = thresholds;
+            }
+
+            public uint ID { get { return 1; } }
+            public bool? AlarmOnMKT { get { return null; } }
+            public AlarmModeEnum AlarmMode { get { return AlarmModeEnum.MultiLevel; } }
+            public CoupledZone3And5Enum CoupledZone3And5 { get { return default(CoupledZone3And5Enum); } }
+            public TimeSpan DurationWithoutAlarm { get { return TimeSpan.Zero; } }
+            public bool? MKTUpperThresholdAlarmFlag { get { return null; } }
+            public bool? MKTLowerThresholdAlarmFlag { get { return null; } }
+            public double? MKTUpperThreshold { get { return null; } }
+            public double? MKTLowerThreshold { get { return null; } }
+
+            public IAlarmHandlingSensorZone GetAlarmHandlingSensorZoneByZoneNumber(ZoneNumber zoneNumber)
+            {
+                bool on = this.thresholds.ContainsKey(zoneNumber);
+                return new AlarmHandlingSensorZone(zoneNumber, on ? ZoneEnabledEnum.Enabled : ZoneEnabledEnum.No, on ? this.thresholds[zoneNumber] : (double?)null, null, null, null, null);
+            }
+
+            public void GetTopAndLowermostThresholds(out double? minThreshold, out double? maxThreshold)
+            {
+                minThreshold = this.thresholds.Values.Min();
+                maxThreshold = this.thresholds.Values.Max();
+            }
+        }
     }
 }
