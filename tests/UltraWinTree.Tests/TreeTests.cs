@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win;
@@ -117,6 +119,38 @@ namespace UltraWinTree.Tests
             this.Raise("OnKeyDown", new KeyEventArgs(Keys.Down));
             Assert.Equal(new[] { this.general, this.threshold }, this.afterSelect);
             Assert.Same(this.threshold, this.tree.ActiveNode);
+        }
+
+        [Fact]
+        public void GlyphPaddingAndImageBackgroundAloneAreKeptInASavedLayout()
+        {
+            this.tree.Override.GlyphPadding = 7;
+            this.tree.Override.DrawImageBackground = DefaultableBoolean.True;
+            using (MemoryStream stream = new MemoryStream())
+            {
+                this.tree.SaveAsBinary(stream);
+                stream.Position = 0;
+                UltraTree loaded = new UltraTree();
+                loaded.LoadFromBinary(stream);
+                Assert.Equal(7, loaded.Override.GlyphPadding);
+                Assert.Equal(DefaultableBoolean.True, loaded.Override.DrawImageBackground);
+            }
+        }
+
+        [Fact]
+        public void NodesBoundBeforeTheirNodeJoinsTheTreeShowTheRows()
+        {
+            DataTable table = new DataTable("Files");
+            table.Columns.Add("Name", typeof(string));
+            table.Rows.Add("a.pdf");
+            table.Rows.Add("b.pdf");
+            UltraTreeNode files = new UltraTreeNode("Files", "Files");
+            files.Nodes.SetDataBinding(table, null);
+            this.tree.Nodes.Add(files);
+            files.Expanded = true;
+            Application.DoEvents();
+            Assert.Equal(2, files.Nodes.Count);
+            Assert.Equal("b.pdf", files.Nodes[1].Text);
         }
     }
 }
