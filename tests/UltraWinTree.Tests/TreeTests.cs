@@ -152,5 +152,28 @@ namespace UltraWinTree.Tests
             Assert.Equal(2, files.Nodes.Count);
             Assert.Equal("b.pdf", files.Nodes[1].Text);
         }
+
+        [Fact]
+        public void ExpandAllBelowACollapsedNodeAndRepositionToLastOfAnotherParent()
+        {
+            UltraTreeNode child = this.general.Nodes.Add("Child", "Child");
+            UltraTreeNode grandChild = child.Nodes.Add("GrandChild", "Grand child");
+            grandChild.Nodes.Add("Leaf", "Leaf");
+            child.Expanded = true;
+            grandChild.Expanded = true;
+            Application.DoEvents();
+            // The general node stays collapsed, so its grandchild has no row of its own.
+            grandChild.ExpandAll();
+            this.general.Expanded = true;
+            Application.DoEvents();
+            Assert.True(this.TextRect(grandChild).Bottom <= this.TextRect(this.threshold).Top);
+
+            UltraTreeNode moved = this.threshold.Nodes.Add("Moved", "Moved");
+            moved.Reposition(child, NodePosition.Last);
+            Assert.Equal(2, this.general.Nodes.Count);
+            Assert.Same(moved, this.general.Nodes[1]);
+            child.Reposition(moved, NodePosition.Last);
+            Assert.Same(child, this.general.Nodes[1]);
+        }
     }
 }
