@@ -578,7 +578,7 @@ namespace FENRETOR.Libero.Dataset
                     // example, 14:30 with offsets 60 and 60 gives 12:30 UTC. Both comparisons are
                     // strict, so a start time exactly on a DST boundary is treated as standard
                     // time.
-                    if (Configuration.PDF.DaylightSaving == true && delayTimeDateTime > dstStart && delayTimeDateTime < dstEnd)
+                    if (Configuration.PDF.DaylightSaving == true && ((dstStart <= dstEnd) ? (delayTimeDateTime > dstStart && delayTimeDateTime < dstEnd) : (delayTimeDateTime > dstStart || delayTimeDateTime < dstEnd)))
                         delayTimeDateTimeUTC = delayTimeDateTimeUTC.AddMinutes(-Configuration.SettingsCx.DstOffset);
 
                     // The delay is counted from the PC's current UTC clock. The device clock is
