@@ -372,7 +372,7 @@ namespace FENRETOR.LiberoW.Device
                 }
 
                 // check if we can get a string of length 24
-                if (txt.Length > index + 24)
+                if (txt.Length >= index + 24)
                 {
                     // 24 characters, while the placeholder is 25 '0' characters, so a parsed ID
                     // never equals the placeholder.
