@@ -1,7 +1,9 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using FENRETOR.Libero.Dataset;
 using LiberoLogger;
 using Xunit;
 using Cx = FENRETOR.LiberoCx.DataStruct;
@@ -69,6 +71,17 @@ namespace SmartStart.Tests
             DeviceChange(Done(12345678), Drive("a"));
 
             Assert.Equal("Lot 42", Cx.StringsData.FromArray(PluggedStrings, 0).szAddInfoLine1Field1);
+        }
+
+        [Fact]
+        public void WxLogger_GetsTheReportUnitWithAlarmsOff()
+        {
+            Open("/NAME=Test", "/RUNMODE=CONTINUOUS");
+            Logger.Plug(Drive("a"), "Wx", 0xDF71, "6.50", 20000042, 400, "");
+
+            DeviceChange(Done(20000042), Drive("a"));
+
+            Assert.Equal("°C", Wx.StringsDataW.FromArray(PluggedStrings, 0).szAbbrTemperatureUnit);
         }
 
         [Theory]
