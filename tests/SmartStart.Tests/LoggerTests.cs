@@ -84,6 +84,33 @@ namespace SmartStart.Tests
             Assert.Equal("°C", Wx.StringsDataW.FromArray(PluggedStrings, 0).szAbbrTemperatureUnit);
         }
 
+        [Fact]
+        public void ConfigEntryDialog_ShowsDropdownFieldsWithoutEntries()
+        {
+            var settings = new LiberoSmartStartProfile();
+            settings.AddItem();
+            settings.Items[0].EditDuringConfig = true;
+            settings.Items[0].EditModeReportTitle = SmartStartItem.EditModeType.InsertDropdown;
+            settings.Items[0].EditModeInfoField1 = SmartStartItem.EditModeType.InsertDropdown;
+            settings.Items[0].DropdownInfoField1 = "Lot 1\nLot 2";
+            settings.Items[0].EditModeInfoField2 = SmartStartItem.EditModeType.InsertDropdown;
+            settings.SaveProfile(Path.Combine(Dir, "dropdown.sms"));
+            Open("/RUNMODE=CONTINUOUS", "/SMSFILE=" + WinPath("dropdown.sms"));
+            Logger.Plug(Drive("a"), "Cx", 57105, "9.12", 12345678, 400, "");
+            var user = new Thread(() =>
+            {
+                Form dialog = WaitFor("FormEnterConfigDataCxWx");
+                dialog.BeginInvoke(new Action(() => ((Button)dialog.Controls.Find("buttonApply", true)[0]).PerformClick()));
+            }) { IsBackground = true };
+            user.Start();
+
+            DeviceChange(Done(12345678), Drive("a"));
+
+            Cx.StringsData.StringsStruct stored = Cx.StringsData.FromArray(PluggedStrings, 0);
+            Assert.Equal("Lot 1", stored.szAddInfoLine1Field1);
+            Assert.Equal("", stored.szAddInfoLine1Field2);
+        }
+
         [Theory]
         [InlineData(18, "Please ensure only one", 57105, "9.12", true)]
         [InlineData(24, "The connected device cannot be configured", 57199, "9.12", false)]
