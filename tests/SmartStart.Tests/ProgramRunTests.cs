@@ -65,6 +65,28 @@ namespace SmartStart.Tests
             Assert.Contains("\"Vaccine shipment 42\"", report);
         }
 
+        [Fact]
+        public void SettingsReport_WithAFooterAndNoHeader_EndsWithTheFooter()
+        {
+            var settings = new LiberoSmartStartProfile();
+            settings.AddItem();
+            settings.ConfigurationReport.Enabled = true;
+            settings.ConfigurationReport.PathMode = SmartStartConfReport.PathModeType.SetPath;
+            settings.ConfigurationReport.Path = WinPath("reports") + "\\";
+            settings.ConfigurationReport.Subdirectories = string.Empty;
+            settings.ConfigurationReport.Filename = "%LoggerID%.csv";
+            settings.ConfigurationReport.Footer = "End of report";
+            settings.SaveProfile(Path.Combine(Dir, "footer.sms"));
+            Open("/RUNMODE=CONTINUOUS", "/SMSFILE=" + WinPath("footer.sms"));
+            Logger.Plug(Drive("a"), "Cx", 57105, "9.12", 12345678, 400, "");
+
+            DeviceChange(Done(12345678), Drive("a"));
+
+            string report = File.ReadAllText(Path.Combine(Dir, "reports", "12345678.csv"), Encoding.Unicode);
+            Assert.StartsWith("\"12345678\";", report);
+            Assert.EndsWith(System.Environment.NewLine + "End of report" + System.Environment.NewLine, report);
+        }
+
         [Theory]
         [InlineData(12, false)]
         [InlineData(14, true)]
