@@ -2,15 +2,14 @@ using System;
 using System.Collections.Generic;
 
 /// <summary>
-/// Growable int list used by DeflateEncoder's token list (the same list as IntList of the viewer):
-/// aip adds a value, aoe is the count.
+/// Growable int list used by DeflateEncoder's token list (the same list as IntList of the viewer).
 /// </summary>
-internal class v
+internal class IntList
 {
     private int[] items = new int[16];
     private int count;
 
-    public int aoe
+    public int Count
     {
         get { return count; }
     }
@@ -20,7 +19,7 @@ internal class v
         get { return items[index]; }
     }
 
-    public int aip(int value)
+    public int Add(int value)
     {
         if (count == items.Length)
             Array.Resize(ref items, count * 2);

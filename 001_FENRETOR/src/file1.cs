@@ -296,7 +296,7 @@ internal sealed class DeflateEncoder
             extraBits = 0;
             int index = 0;
             int extraIndex = 0;
-            while (index < tokens.Codes.aoe)
+            while (index < tokens.Codes.Count)
             {
                 ushort code = (ushort)tokens.Codes[index];
                 if (code <= 256)
@@ -436,7 +436,7 @@ internal sealed class DeflateEncoder
         {
             int index = 0;
             int extraIndex = 0;
-            while (index < tokens.Codes.aoe)
+            while (index < tokens.Codes.Count)
             {
                 int symbol = (ushort)tokens.Codes[index];
                 if (symbol <= 256)
@@ -1018,8 +1018,8 @@ internal sealed class DeflateEncoder
     public sealed class TokenList
     {
         internal int UncompressedLength;
-        internal v Codes = new v();
-        internal v ExtraBitCounts = new v();
+        internal IntList Codes = new IntList();
+        internal IntList ExtraBitCounts = new IntList();
 
         public TokenList()
         {
@@ -1027,7 +1027,7 @@ internal sealed class DeflateEncoder
 
         public void AddLiteral(byte value)
         {
-            Codes.aip(value);
+            Codes.Add(value);
             UncompressedLength++;
         }
 
@@ -1037,18 +1037,18 @@ internal sealed class DeflateEncoder
             r.aia(length, out lengthCode, out lengthExtra, out lengthExtraBits);
             int distanceCode, distanceExtra, distanceExtraBits;
             r.aib(distance, out distanceCode, out distanceExtra, out distanceExtraBits);
-            Codes.aip((ushort)lengthCode);
-            Codes.aip((ushort)lengthExtra);
-            ExtraBitCounts.aip((byte)lengthExtraBits);
-            Codes.aip((ushort)distanceCode);
-            Codes.aip((ushort)distanceExtra);
-            ExtraBitCounts.aip((byte)distanceExtraBits);
+            Codes.Add((ushort)lengthCode);
+            Codes.Add((ushort)lengthExtra);
+            ExtraBitCounts.Add((byte)lengthExtraBits);
+            Codes.Add((ushort)distanceCode);
+            Codes.Add((ushort)distanceExtra);
+            ExtraBitCounts.Add((byte)distanceExtraBits);
             UncompressedLength += length;
         }
 
         internal void AddEnd()
         {
-            Codes.aip(256);
+            Codes.Add(256);
         }
     }
 
