@@ -29,25 +29,24 @@ internal class IntList
 }
 
 /// <summary>
-/// Tables and code construction of the deflate format for DeflateEncoder: fixed codes (ahk, ahl),
-/// code-length order (ahn), code lengths from frequencies (aid, aic), canonical codes (ahu), bit
-/// costs (ahs, aht), run-length coding of code lengths (aif, aie) and the length and distance
-/// symbols (aia, aib).
+/// Tables and code construction of the deflate format for DeflateEncoder: fixed codes, code-length
+/// order, code lengths from frequencies, canonical codes, bit costs, run-length coding of code
+/// lengths and the length and distance symbols.
 /// </summary>
-internal static class r
+internal static class DeflateTables
 {
     private static readonly int[] LengthBase = { 3, 4, 5, 6, 7, 8, 9, 10, 11, 13, 15, 17, 19, 23, 27, 31, 35, 43, 51, 59, 67, 83, 99, 115, 131, 163, 195, 227, 258 };
     private static readonly int[] LengthExtra = { 0, 0, 0, 0, 0, 0, 0, 0, 1, 1, 1, 1, 2, 2, 2, 2, 3, 3, 3, 3, 4, 4, 4, 4, 5, 5, 5, 5, 0 };
     private static readonly int[] DistanceBase = { 1, 2, 3, 4, 5, 7, 9, 13, 17, 25, 33, 49, 65, 97, 129, 193, 257, 385, 513, 769, 1025, 1537, 2049, 3073, 4097, 6145, 8193, 12289, 16385, 24577 };
     private static readonly int[] DistanceExtra = { 0, 0, 0, 0, 1, 1, 2, 2, 3, 3, 4, 4, 5, 5, 6, 6, 7, 7, 8, 8, 9, 9, 10, 10, 11, 11, 12, 12, 13, 13 };
 
-    internal static readonly int[] ahn = { 16, 17, 18, 0, 8, 7, 9, 6, 10, 5, 11, 4, 12, 3, 13, 2, 14, 1, 15 };
+    internal static readonly int[] CodeLengthOrder = { 16, 17, 18, 0, 8, 7, 9, 6, 10, 5, 11, 4, 12, 3, 13, 2, 14, 1, 15 };
 
     private static readonly int[] FixedLiteralLengths = CreateFixedLiteralLengths();
     private static readonly int[] FixedDistanceLengths = { 5, 5, 5, 5, 5, 5, 5, 5, 5, 5, 5, 5, 5, 5, 5, 5, 5, 5, 5, 5, 5, 5, 5, 5, 5, 5, 5, 5, 5, 5 };
 
-    internal static readonly HuffmanCode[] ahk = ahu(FixedLiteralLengths);
-    internal static readonly HuffmanCode[] ahl = ahu(FixedDistanceLengths);
+    internal static readonly HuffmanCode[] FixedLiteralCodes = CreateCodes(FixedLiteralLengths);
+    internal static readonly HuffmanCode[] FixedDistanceCodes = CreateCodes(FixedDistanceLengths);
 
     private static int[] CreateFixedLiteralLengths()
     {
@@ -58,16 +57,16 @@ internal static class r
     }
 
     /// <summary>Code lengths of at most 15 bits.</summary>
-    internal static int[] aid(int[] frequencies)
+    internal static int[] CreateCodeLengths(int[] frequencies)
     {
-        return aic(frequencies, 15);
+        return CreateCodeLengths(frequencies, 15);
     }
 
     /// <summary>
     /// Huffman code lengths of at most maxBits. When the tree is too deep the frequencies are
     /// halved (used symbols keep at least 1) and the tree is built again.
     /// </summary>
-    internal static int[] aic(int[] frequencies, int maxBits)
+    internal static int[] CreateCodeLengths(int[] frequencies, int maxBits)
     {
         int[] weights = (int[])frequencies.Clone();
         while (true)
@@ -113,7 +112,7 @@ internal static class r
     }
 
     /// <summary>Canonical codes for the given code lengths; a length of 0 gives no code.</summary>
-    internal static HuffmanCode[] ahu(int[] lengths)
+    internal static HuffmanCode[] CreateCodes(int[] lengths)
     {
         int[] lengthCount = new int[16];
         foreach (int length in lengths)
@@ -137,7 +136,7 @@ internal static class r
     }
 
     /// <summary>Bits needed: the sum of code length times frequency.</summary>
-    internal static int ahs(int[] lengths, int[] frequencies)
+    internal static int BitCost(int[] lengths, int[] frequencies)
     {
         int bits = 0;
         for (int i = 0; i < Math.Min(lengths.Length, frequencies.Length); i++)
@@ -146,16 +145,16 @@ internal static class r
     }
 
     /// <summary>Bits needed with the fixed codes for the given literal and distance frequencies.</summary>
-    internal static int aht(int[] literalFrequencies, int[] distanceFrequencies)
+    internal static int FixedBitCost(int[] literalFrequencies, int[] distanceFrequencies)
     {
-        return ahs(FixedLiteralLengths, literalFrequencies) + ahs(FixedDistanceLengths, distanceFrequencies);
+        return BitCost(FixedLiteralLengths, literalFrequencies) + BitCost(FixedDistanceLengths, distanceFrequencies);
     }
 
     /// <summary>
     /// Run-length codes count code lengths from start: 16 repeats the previous length 3-6 times,
     /// 17 gives 3-10 zeros, 18 gives 11-138 zeros; each of them is followed by its operand.
     /// </summary>
-    internal static int[] aif(int[] lengths, int start, int count)
+    internal static int[] EncodeCodeLengths(int[] lengths, int start, int count)
     {
         List<int> encoded = new List<int>();
         int end = start + count;
@@ -190,13 +189,13 @@ internal static class r
     }
 
     /// <summary>Operand bits of the run-length symbols 16, 17 and 18.</summary>
-    internal static int aie(int symbol)
+    internal static int OperandBits(int symbol)
     {
         return symbol == 16 ? 2 : symbol == 17 ? 3 : symbol == 18 ? 7 : 0;
     }
 
     /// <summary>Length symbol (257-285), extra value and extra bit count of a match length (3-258).</summary>
-    internal static void aia(int length, out int code, out int extra, out int extraBits)
+    internal static void GetLengthSymbol(int length, out int code, out int extra, out int extraBits)
     {
         int index = LengthBase.Length - 1;
         while (LengthBase[index] > length)
@@ -207,7 +206,7 @@ internal static class r
     }
 
     /// <summary>Distance symbol (0-29), extra value and extra bit count of a match distance.</summary>
-    internal static void aib(int distance, out int code, out int extra, out int extraBits)
+    internal static void GetDistanceSymbol(int distance, out int code, out int extra, out int extraBits)
     {
         int index = DistanceBase.Length - 1;
         while (DistanceBase[index] > distance)

@@ -331,7 +331,7 @@ internal sealed class DeflateEncoder
             else
             {
                 _bitWriter.WriteBits(FixedBlockType, BlockTypeBits);
-                HuffmanCode endCode = r.ahk[256];
+                HuffmanCode endCode = DeflateTables.FixedLiteralCodes[256];
                 _bitWriter.WriteCode(endCode.Code, endCode.Length);
             }
             if (final)
@@ -359,8 +359,8 @@ internal sealed class DeflateEncoder
             int[] literalFrequencies, distanceFrequencies;
             int extraBits;
             CountFrequencies(tokens, out literalFrequencies, out distanceFrequencies, out extraBits);
-            int[] literalLengths = r.aid(literalFrequencies);
-            int[] distanceLengths = r.aid(distanceFrequencies);
+            int[] literalLengths = DeflateTables.CreateCodeLengths(literalFrequencies);
+            int[] distanceLengths = DeflateTables.CreateCodeLengths(distanceFrequencies);
             // The stored size estimate includes 4 bytes of header and length for each byte of
             // data, plus the bits of padding needed to reach a byte boundary after the block
             // header.
@@ -373,8 +373,8 @@ internal sealed class DeflateEncoder
             {
                 storedSize += _bitWriter.PaddingBits - 3;
             }
-            int dynamicSize = r.ahs(literalLengths, literalFrequencies) + r.ahs(distanceLengths, distanceFrequencies) + extraBits;
-            int fixedSize = r.aht(literalLengths, distanceLengths) + extraBits;
+            int dynamicSize = DeflateTables.BitCost(literalLengths, literalFrequencies) + DeflateTables.BitCost(distanceLengths, distanceFrequencies) + extraBits;
+            int fixedSize = DeflateTables.FixedBitCost(literalLengths, distanceLengths) + extraBits;
             // The dynamic header is costed only when dynamic encoding would win without it, which
             // avoids running the header estimate for blocks that will not use it.
             bool notDynamic = fixedSize <= dynamicSize || storedSize <= dynamicSize;
@@ -405,15 +405,15 @@ internal sealed class DeflateEncoder
                 if (notDynamic)
                 {
                     _bitWriter.WriteBits(FixedBlockType, BlockTypeBits);
-                    literalCodes = r.ahk;
-                    distanceCodes = r.ahl;
+                    literalCodes = DeflateTables.FixedLiteralCodes;
+                    distanceCodes = DeflateTables.FixedDistanceCodes;
                 }
                 else
                 {
                     _bitWriter.WriteBits(DynamicBlockType, BlockTypeBits);
                     WriteDynamicHeader(literalLengths, distanceLengths);
-                    literalCodes = r.ahu(literalLengths);
-                    distanceCodes = r.ahu(distanceLengths);
+                    literalCodes = DeflateTables.CreateCodes(literalLengths);
+                    distanceCodes = DeflateTables.CreateCodes(distanceLengths);
                 }
                 // The end code added in CompressBlock is the last token, so every non-stored block
                 // ends with an end-of-block code.
@@ -490,7 +490,7 @@ internal sealed class DeflateEncoder
             int[] combined = new int[literalCount + distanceCount];
             Array.Copy(literalLengths, 0, combined, 0, literalCount);
             Array.Copy(distanceLengths, 0, combined, literalCount, distanceCount);
-            int[] encoded = r.aif(combined, 0, combined.Length);
+            int[] encoded = DeflateTables.EncodeCodeLengths(combined, 0, combined.Length);
             for (int i = 0; i < encoded.Length; i++)
             {
                 codeLengthFrequencies[encoded[i]]++;
@@ -504,10 +504,10 @@ internal sealed class DeflateEncoder
             }
             // Code-length codes are capped at 7 bits, which is the most the 3-bit fields written
             // below can hold.
-            int[] codeLengthLengths = r.aic(codeLengthFrequencies, 7);
-            int[] order = r.ahn;
+            int[] codeLengthLengths = DeflateTables.CreateCodeLengths(codeLengthFrequencies, 7);
+            int[] order = DeflateTables.CodeLengthOrder;
             int codeLengthCount = 19;
-            // Trailing unused code-length codes are dropped in the order given by r.ahn, keeping
+            // Trailing unused code-length codes are dropped in the order given by CodeLengthOrder, keeping
             // at least 4. The count is written as that number minus 4.
             for (; codeLengthCount > 4 && codeLengthLengths[order[codeLengthCount - 1]] == 0; codeLengthCount--)
             {
@@ -515,7 +515,7 @@ internal sealed class DeflateEncoder
             int literalCountField = literalCount - 257;
             int distanceCountField = distanceCount - 1;
             int codeLengthCountField = codeLengthCount - 4;
-            HuffmanCode[] codeLengthCodes = r.ahu(codeLengthLengths);
+            HuffmanCode[] codeLengthCodes = DeflateTables.CreateCodes(codeLengthLengths);
             _bitWriter.WriteBits(literalCountField, 5);
             _bitWriter.WriteBits(distanceCountField, 5);
             _bitWriter.WriteBits(codeLengthCountField, 4);
@@ -531,7 +531,7 @@ internal sealed class DeflateEncoder
                 if (symbol >= 16)
                 {
                     i++;
-                    _bitWriter.WriteBits(encoded[i], r.aie(symbol));
+                    _bitWriter.WriteBits(encoded[i], DeflateTables.OperandBits(symbol));
                 }
             }
         }
@@ -548,13 +548,13 @@ internal sealed class DeflateEncoder
             for (; literalCount > 257 && literalLengths[literalCount - 1] == 0; literalCount--)
             {
             }
-            int[] encodedLiterals = r.aif(literalLengths, 0, literalCount);
+            int[] encodedLiterals = DeflateTables.EncodeCodeLengths(literalLengths, 0, literalCount);
             for (int i = 0; i < encodedLiterals.Length; i++)
             {
                 codeLengthFrequencies[encodedLiterals[i]]++;
                 if (encodedLiterals[i] >= 16)
                 {
-                    extraBits += r.aie(encodedLiterals[i]);
+                    extraBits += DeflateTables.OperandBits(encodedLiterals[i]);
                     i++;
                 }
             }
@@ -562,21 +562,21 @@ internal sealed class DeflateEncoder
             for (; distanceCount > 1 && distanceLengths[distanceCount - 1] == 0; distanceCount--)
             {
             }
-            int[] encodedDistances = r.aif(distanceLengths, 0, distanceCount);
+            int[] encodedDistances = DeflateTables.EncodeCodeLengths(distanceLengths, 0, distanceCount);
             for (int i = 0; i < encodedDistances.Length; i++)
             {
                 codeLengthFrequencies[encodedDistances[i]]++;
                 if (encodedDistances[i] >= 16)
                 {
-                    extraBits += r.aie(encodedDistances[i]);
+                    extraBits += DeflateTables.OperandBits(encodedDistances[i]);
                     i++;
                 }
             }
-            // The code lengths here come from r.aid and are not capped at 7 as in
+            // The code lengths here come from CreateCodeLengths and are not capped at 7 as in
             // WriteDynamicHeader, so the estimate can differ from the header actually written.
-            int[] codeLengthLengths = r.aid(codeLengthFrequencies);
-            int codeLengthBits = r.ahs(codeLengthFrequencies, codeLengthLengths);
-            int[] order = r.ahn;
+            int[] codeLengthLengths = DeflateTables.CreateCodeLengths(codeLengthFrequencies);
+            int codeLengthBits = DeflateTables.BitCost(codeLengthFrequencies, codeLengthLengths);
+            int[] order = DeflateTables.CodeLengthOrder;
             int codeLengthCount = 19;
             for (; codeLengthCount > 4 && codeLengthLengths[order[codeLengthCount - 1]] == 0; codeLengthCount--)
             {
@@ -1034,9 +1034,9 @@ internal sealed class DeflateEncoder
         public void AddMatch(int distance, int length)
         {
             int lengthCode, lengthExtra, lengthExtraBits;
-            r.aia(length, out lengthCode, out lengthExtra, out lengthExtraBits);
+            DeflateTables.GetLengthSymbol(length, out lengthCode, out lengthExtra, out lengthExtraBits);
             int distanceCode, distanceExtra, distanceExtraBits;
-            r.aib(distance, out distanceCode, out distanceExtra, out distanceExtraBits);
+            DeflateTables.GetDistanceSymbol(distance, out distanceCode, out distanceExtra, out distanceExtraBits);
             Codes.Add((ushort)lengthCode);
             Codes.Add((ushort)lengthExtra);
             ExtraBitCounts.Add((byte)lengthExtraBits);
