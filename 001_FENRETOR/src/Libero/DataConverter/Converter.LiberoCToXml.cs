@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using System.Xml;
 using FENRETOR.Common.Crypto;
 using static FENRETOR.LiberoC.DataStruct.Global;
 using DataStruct = FENRETOR.LiberoC.DataStruct;
@@ -26,7 +25,7 @@ namespace FENRETOR.Libero.DataConverter
 		{
 			LoggerDataDoc doc = new LoggerDataDoc();
 			LoggerDataType loggerData = new LoggerDataType(doc, string.Empty, string.Empty, "LoggerData");
-			XmlNode _loggerDataNamespaceAddDummy = loggerData.AddVersion(new SchemaString(_Version));
+			loggerData.AddVersion(new SchemaString(_Version));
 
 			TemperatureUnit unitTemperature = TemperatureUnit.Celsius;
 
