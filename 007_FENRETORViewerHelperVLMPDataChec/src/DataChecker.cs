@@ -165,7 +165,7 @@ namespace FENRETOR.ViewerHelper.VLMPDataChecker
         {
             var cipherData = new RijndaelManaged();
             byte[] PlainText = Encoding.Unicode.GetBytes(plain);
-            byte[] salt = Encoding.ASCII.GetBytes(cipherKey.Length.ToString((IFormatProvider)CultureInfo.InvariantCulture));
+            byte[] salt = Encoding.ASCII.GetBytes(cipherKey.Length.ToString(CultureInfo.InvariantCulture));
             PasswordDeriveBytes cd = new PasswordDeriveBytes(cipherKey, salt);
             ICryptoTransform crypto = cipherData.CreateEncryptor(cd.GetBytes(32), cd.GetBytes(16));
 
@@ -188,7 +188,7 @@ namespace FENRETOR.ViewerHelper.VLMPDataChecker
         {
             var cipherData = new System.Security.Cryptography.RijndaelManaged();
             byte[] encryptedData = Convert.FromBase64String(cipherText);
-            byte[] salt = Encoding.ASCII.GetBytes(cipherKey.Length.ToString((IFormatProvider)CultureInfo.InvariantCulture));
+            byte[] salt = Encoding.ASCII.GetBytes(cipherKey.Length.ToString(CultureInfo.InvariantCulture));
             PasswordDeriveBytes secretKey = new PasswordDeriveBytes(cipherKey, salt);
             ICryptoTransform decryptor = cipherData.CreateDecryptor(
                                                          secretKey.GetBytes(32), secretKey.GetBytes(16));
