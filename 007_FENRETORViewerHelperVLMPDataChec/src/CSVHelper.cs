@@ -34,8 +34,7 @@ namespace FENRETOR.ViewerHelper.VLMPDataChecker
 
         public void Add(string value)
         {
-            string[] v = new string[] { value };
-            Add(v);
+            Add(new string[] { value });
         }
 
         public MemoryStream GetCSVStream(char mask)

@@ -109,8 +109,7 @@ namespace FENRETOR.ViewerHelper.VLMPDataChecker
                 System.IO.TextReader tr = new StreamReader(filePathCSV);
                 string line = tr.ReadLine();
                 csv = new CSVHelper(line, ";", '\"');
-                int F = csv.Count;
-                if (F == 1)
+                if (csv.Count == 1)
                 {
                     string[] fields = csv[0];
                     ulong res;
