@@ -18,7 +18,7 @@ internal class ReportDataBuilder : ReportBase
 	#region fields
 
 	private AssessmentReportBuilder _reportWriterTemperatureJoin;
-	private ReportDataBuilder2 _legendUserControlJoin;
+	private StandardReportBuilder _legendUserControlJoin;
 	private string _gstrStopTime;
 	private Dictionary<int, byte[]> _dictionaryOfColorPictures;
 	private Dictionary<int, IDataReportStatistics> _dicDataReportStatistics;
@@ -38,7 +38,7 @@ internal class ReportDataBuilder : ReportBase
 		this._dicDataReportStatistics = new Dictionary<int, IDataReportStatistics>();
         this._dicSensorStatus = new Dictionary<string, List<char>>();
 		_reportWriterTemperatureJoin = new AssessmentReportBuilder(model, controller);
-		_legendUserControlJoin = new ReportDataBuilder2(model, controller);
+		_legendUserControlJoin = new StandardReportBuilder(model, controller);
 	}
 
 	#endregion

@@ -10,7 +10,7 @@ using FENRETOR.Viewer.Common;
 using FENRETOR.Viewer.Common.Report;
 
 // Collects the report data (statistics, zoom images, markers, legend) and builds the data set of the standard report.
-internal class ReportDataBuilder2 : ReportBase
+internal class StandardReportBuilder : ReportBase
 {
     private IModel m_model;
     private IController m_controller;
@@ -28,7 +28,7 @@ internal class ReportDataBuilder2 : ReportBase
     /// </summary>
     private StatisticsState m_state;
 
-    public ReportDataBuilder2(IModel model, IController controller)
+    public StandardReportBuilder(IModel model, IController controller)
     {
         this.m_model = model;
         this.m_controller = controller;

@@ -1631,7 +1631,7 @@ namespace FENRETOR.Viewer.Controller
             switch (_modelWritable.CurrentReportType)
             {
                 case ReportType.Standard:
-                    _currentReporter = new ReportDataBuilder2(_modelWritable, this);
+                    _currentReporter = new StandardReportBuilder(_modelWritable, this);
                     break;
                 case ReportType.Assessment:
                     if (_modelWritable.MultiGraphSetting == MultiGraphSettingEnum.JoinNow)
