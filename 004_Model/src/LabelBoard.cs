@@ -52,13 +52,13 @@ internal class LabelBoard
     /// <summary>
     ///     setzt und blendet nächsten frei einzusetzenden Marker ein, falls noch in dieser Ansicht Platz vorhanden ist.
     /// </summary>
-    /// <param name="rA">Marker-Zeit-Wert</param>
-    /// <param name="rN">Marker-ID-Wert</param>
-    /// <param name="rU">Sensor-ID-Wert</param>
-    /// <param name="rTS">Zeit-Differenz-Wert</param>
-    /// <param name="rD">Differenz-Wert</param>
+    /// <param name="pdfDateTimeUTC">Marker-Zeit-Wert</param>
+    /// <param name="pdfId">Marker-ID-Wert</param>
+    /// <param name="sensorId">Sensor-ID-Wert</param>
+    /// <param name="labelTimeSpanDeltaX">Zeit-Differenz-Wert</param>
+    /// <param name="labelDataCoordDeltaY">Differenz-Wert</param>
     /// <returns>true wenn ein Marker eingefügt werden hat können, ansonsten false</returns>
-    internal bool FillFirstEmpty(DateTime rA, int? rN, uint? rU, TimeSpan? rTS, double? rD)
+    internal bool FillFirstEmpty(DateTime pdfDateTimeUTC, int? pdfId, uint? sensorId, TimeSpan? labelTimeSpanDeltaX, double? labelDataCoordDeltaY)
     {
         //Index nächster freier Marker erfragen
         int? index = GetFirstEmptyIndex();
@@ -66,7 +66,7 @@ internal class LabelBoard
         if (index != null)
         {
             //Marker-Wert setzen
-            _markers[index.Value].SetValues(rA, rN, rU, rTS, rD);
+            _markers[index.Value].SetValues(pdfDateTimeUTC, pdfId, sensorId, labelTimeSpanDeltaX, labelDataCoordDeltaY);
             return true;
         }
         return false;
@@ -75,14 +75,14 @@ internal class LabelBoard
     /// <summary>
     ///     entfernt den Marker mit der angegeben Pdf-ID von der Anzeige
     /// </summary>
-    /// <param name="rU">ID des im Graph markierten Messwerts</param>
-    internal void ClearByPdfId(int rU)
+    /// <param name="pdfId">ID des im Graph markierten Messwerts</param>
+    internal void ClearByPdfId(int pdfId)
     {
         // Every marker with this id is reset, not only the first, so duplicates are all cleared.
         foreach (PdfDataMarker marker in _markers)
         {
             //korrespondiert der Marker mit der Messwert-ID?
-            if (marker.PdfId != rU)
+            if (marker.PdfId != pdfId)
             {
                 continue;
             }
@@ -93,12 +93,12 @@ internal class LabelBoard
     /// <summary>
     ///     entfernt die Marker mit der angegebenen Beschriftung von der Anzeige
     /// </summary>
-    /// <param name="rSt">Beschriftung des Markers</param>
-    internal void ClearByLabel(char rSt)
+    /// <param name="label">Beschriftung des Markers</param>
+    internal void ClearByLabel(char label)
     {
         foreach (PdfDataMarker marker in _markers)
         {
-            if (marker.Label != rSt)
+            if (marker.Label != label)
             {
                 continue;
             }
@@ -109,17 +109,17 @@ internal class LabelBoard
     /// <summary>
     ///     setzt den Kommentar des Markers mit der angegebenen Beschriftung
     /// </summary>
-    /// <param name="rSt">Beschriftung des Markers</param>
-    /// <param name="rS">Kommentar</param>
-    internal void SetComment(char rSt, string rS)
+    /// <param name="label">Beschriftung des Markers</param>
+    /// <param name="comment">Kommentar</param>
+    internal void SetComment(char label, string comment)
     {
         foreach (PdfDataMarker marker in _markers)
         {
-            if (marker.Label != rSt)
+            if (marker.Label != label)
             {
                 continue;
             }
-            marker.Comment = rS;
+            marker.Comment = comment;
             // Labels are unique, so the search stops at the first match; an unknown label changes
             // nothing.
             break;
@@ -147,22 +147,22 @@ internal class LabelBoard
     /// Overwrites every field of the labelled marker, including Empty, so passing false can mark a
     /// slot used without values; an unknown label is ignored.
     /// </summary>
-    internal void UpdateByLabel(char rSt, bool rEm, DateTime rDTU, int? rPdfId, uint? rSId, TimeSpan? rTiSpDe,
-        double? rPdfDaCoDe, string rCo)
+    internal void UpdateByLabel(char label, bool empty, DateTime pdfDateTimeUTC, int? pdfId, uint? sensorId, TimeSpan? labelTimeSpanDeltaX,
+        double? labelDataCoordDeltaY, string comment)
     {
         foreach (PdfDataMarker marker in _markers)
         {
-            if (marker.Label != rSt)
+            if (marker.Label != label)
             {
                 continue;
             }
-            marker.Empty = rEm;
-            marker.PdfDateTimeUTC = rDTU;
-            marker.PdfId = rPdfId;
-            marker.SensorId = rSId;
-            marker.LabelTimeSpanDeltaX = rTiSpDe;
-            marker.LabelDataCoordDeltaY = rPdfDaCoDe;
-            marker.Comment = rCo;
+            marker.Empty = empty;
+            marker.PdfDateTimeUTC = pdfDateTimeUTC;
+            marker.PdfId = pdfId;
+            marker.SensorId = sensorId;
+            marker.LabelTimeSpanDeltaX = labelTimeSpanDeltaX;
+            marker.LabelDataCoordDeltaY = labelDataCoordDeltaY;
+            marker.Comment = comment;
             break;
         }
     }
