@@ -9,18 +9,18 @@ namespace FENRETOR.Viewer.Common
   public class ApplicationSettingsProfileChangedEventArgs 
    : EventArgs
   {
-    private Applicationsettingsprofilchangedtype d;
+    private Applicationsettingsprofilchangedtype _type;
 
     public ApplicationSettingsProfileChangedEventArgs( Applicationsettingsprofilchangedtype type )
     {
-      d = type;
+      _type = type;
     }
 
     public Applicationsettingsprofilchangedtype Type
     {
       get
       {
-        return d;
+        return _type;
       }
     }
   }
