@@ -302,8 +302,8 @@ namespace FENRETOR.Viewer.Common.Report {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.il != null)) {
-                    this.il(this, new PDFDataRowChangeEvent(((PDFDataRow)(e.Row)), e.Action));
+                if ((this.pdfDataRowDeleted != null)) {
+                    this.pdfDataRowDeleted(this, new PDFDataRowChangeEvent(((PDFDataRow)(e.Row)), e.Action));
                 }
             }
             
@@ -311,8 +311,8 @@ namespace FENRETOR.Viewer.Common.Report {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.ik != null)) {
-                    this.ik(this, new PDFDataRowChangeEvent(((PDFDataRow)(e.Row)), e.Action));
+                if ((this.pdfDataRowDeleting != null)) {
+                    this.pdfDataRowDeleting(this, new PDFDataRowChangeEvent(((PDFDataRow)(e.Row)), e.Action));
                 }
             }
             

@@ -14,11 +14,11 @@ namespace FENRETOR.Viewer.Common.Report {
             public event PDFDataRowChangeEventHandler PDFDataRowDeleting {
                 [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
                 add {
-                    this.ik = ((global::FENRETOR.Viewer.Common.Report.DataSetReportAssessment.PDFDataRowChangeEventHandler)(global::System.Delegate.Combine(this.ik, value)));
+                    this.pdfDataRowDeleting = ((global::FENRETOR.Viewer.Common.Report.DataSetReportAssessment.PDFDataRowChangeEventHandler)(global::System.Delegate.Combine(this.pdfDataRowDeleting, value)));
                 }
                 [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
                 remove {
-                    this.ik = ((global::FENRETOR.Viewer.Common.Report.DataSetReportAssessment.PDFDataRowChangeEventHandler)(global::System.Delegate.Remove(this.ik, value)));
+                    this.pdfDataRowDeleting = ((global::FENRETOR.Viewer.Common.Report.DataSetReportAssessment.PDFDataRowChangeEventHandler)(global::System.Delegate.Remove(this.pdfDataRowDeleting, value)));
                 }
             }
             
@@ -26,11 +26,11 @@ namespace FENRETOR.Viewer.Common.Report {
             public event PDFDataRowChangeEventHandler PDFDataRowDeleted {
                 [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
                 add {
-                    this.il = ((global::FENRETOR.Viewer.Common.Report.DataSetReportAssessment.PDFDataRowChangeEventHandler)(global::System.Delegate.Combine(this.il, value)));
+                    this.pdfDataRowDeleted = ((global::FENRETOR.Viewer.Common.Report.DataSetReportAssessment.PDFDataRowChangeEventHandler)(global::System.Delegate.Combine(this.pdfDataRowDeleted, value)));
                 }
                 [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
                 remove {
-                    this.il = ((global::FENRETOR.Viewer.Common.Report.DataSetReportAssessment.PDFDataRowChangeEventHandler)(global::System.Delegate.Remove(this.il, value)));
+                    this.pdfDataRowDeleted = ((global::FENRETOR.Viewer.Common.Report.DataSetReportAssessment.PDFDataRowChangeEventHandler)(global::System.Delegate.Remove(this.pdfDataRowDeleted, value)));
                 }
             }
 

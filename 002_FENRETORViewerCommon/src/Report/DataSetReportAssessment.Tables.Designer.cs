@@ -392,9 +392,9 @@ namespace FENRETOR.Viewer.Common.Report {
 
             private global::System.Data.DataColumn columnAssessmentDecisionLine4;
 
-            private PDFDataRowChangeEventHandler ik;
+            private PDFDataRowChangeEventHandler pdfDataRowDeleting;
 
-            private PDFDataRowChangeEventHandler il;
+            private PDFDataRowChangeEventHandler pdfDataRowDeleted;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public PDFDataDataTable() {
