@@ -178,14 +178,14 @@ namespace FENRETOR.Viewer.Common
 
         List<ReportType> GetReportTypesShownForThisViewerEdition();
 
-        string Es(string str);
+        string EncryptString(string str);
 
-        string Ds(string str);
+        string DecryptString(string str);
 
         void Clk();
 
         /// <summary>
-        /// Encrypts / decrypts a text kept in the settings (saved PDF passwords), as Es / Ds do.
+        /// Encrypts / decrypts a text kept in the settings (saved PDF passwords), as EncryptString / DecryptString do.
         /// </summary>
         string SerializeString(string str);
 

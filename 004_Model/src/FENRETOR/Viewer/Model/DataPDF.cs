@@ -479,8 +479,8 @@ namespace FENRETOR.Viewer.Model
                             foreach (var password in ApplicationSettingsProfile.Instance.UserPasswordDic.Values)
                             {
                                 // Saved passwords are stored in encoded form and decoded with
-                                // _model.Ds before use.
-                                string unencryptedPassword = _model.Ds(password);
+                                // _model.DecryptString before use.
+                                string unencryptedPassword = _model.DecryptString(password);
                                 libero.LiberoPdfPassword = unencryptedPassword;
                                 convStatus = libero.CreateXmlDocument(out xmlContent, out xmlvalues);
                                 if (convStatus == ConverterStatus.OKComplete)

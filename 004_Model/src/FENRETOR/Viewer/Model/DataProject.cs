@@ -2567,24 +2567,24 @@ namespace FENRETOR.Viewer.Model
             return returnList;
         }
 
-        public string Es(string str)
+        public string EncryptString(string str)
         {
             return StringCipher(str, CipherPassphrase);
         }
 
-        public string Ds(string str)
+        public string DecryptString(string str)
         {
             return StringDecipher(str, CipherPassphrase);
         }
 
         public string SerializeString(string str)
         {
-            return this.Es(str);
+            return this.EncryptString(str);
         }
 
         public string DeserializeString(string str)
         {
-            return this.Ds(str);
+            return this.DecryptString(str);
         }
 
         private void ApplicationSettingsProfile_ApplicationSettingsProfileChanged(object sender, ApplicationSettingsProfileChangedEventArgs e)
