@@ -99,14 +99,13 @@ internal class ReportDataBuilder : ReportBase
 
 					if (_model.DataPDFDictionary.TryGetValue(intLoggerFileIndex, out objRow))
 					{
-						Int32 intLoggerIndex = intLoggerFileIndex;
 						//the stop time is taken from the last file joined
 						_gstrStopTime = objRow.JoinEndTime.ToString(ApplicationGlobals.DateAndTimeFormat, CultureInfo.CurrentCulture);
 
 						IDataPDF ddpdf;
 						// A logger without loaded PDF data adds neither source rows, nor manual
 						// entries, nor a moved graph line.
-						if (_model.DataPDFDictionary.TryGetValue(intLoggerIndex, out ddpdf))
+						if (_model.DataPDFDictionary.TryGetValue(intLoggerFileIndex, out ddpdf))
 						{
 							foreach (IConfigurationSensor sConfig in ddpdf.Configuration.ConfigurationSensorList)
                             {
@@ -133,7 +132,7 @@ internal class ReportDataBuilder : ReportBase
 							}
 
 							//join manual entry in this section so we are sure the next section is the correct graph section
-							int intManualIndex = intLoggerIndex + ApplicationGlobals.ManualIDOffset;
+							int intManualIndex = intLoggerFileIndex + ApplicationGlobals.ManualIDOffset;
 							// The manual entry index is the logger index plus ManualIDOffset, so
 							// each manual entry follows directly after its own logger's rows.
 							IDataManualEntryJoin objManualEntry;
