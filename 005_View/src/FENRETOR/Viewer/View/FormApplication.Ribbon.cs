@@ -17,203 +17,203 @@ namespace FENRETOR.Viewer.View
         private void InitializeRibbon()
         {
             // label tool to display the most recently opened projects
-            this.titleLabelTool = new Infragistics.Win.UltraWinToolbars.LabelTool("labelToolRecentProject");
+            this.recentProjectLabelTool = new Infragistics.Win.UltraWinToolbars.LabelTool("labelToolRecentProject");
             // SharedProps are shared by every instance of this key. A caption or appearance set
             // here shows up wherever the tool is placed later.
-            this.titleLabelTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.LabelToolRecentProject;
-            this.titleLabelTool.SharedProps.AppearancesLarge.Appearance.FontData.Bold = Infragistics.Win.DefaultableBoolean.True;
-            this.titleLabelTool.SharedProps.AppearancesSmall.Appearance.FontData.Bold = Infragistics.Win.DefaultableBoolean.True;
+            this.recentProjectLabelTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.LabelToolRecentProject;
+            this.recentProjectLabelTool.SharedProps.AppearancesLarge.Appearance.FontData.Bold = Infragistics.Win.DefaultableBoolean.True;
+            this.recentProjectLabelTool.SharedProps.AppearancesSmall.Appearance.FontData.Bold = Infragistics.Win.DefaultableBoolean.True;
 
             // button tool for creating a new project
-            this.openFileTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolProjectNew");
-            this.openFileTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolProjectNew;
-            this.openFileTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Project_New_32x32;
+            this.projectNewTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolProjectNew");
+            this.projectNewTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolProjectNew;
+            this.projectNewTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Project_New_32x32;
 
             // button tool for opening an existing project
-            this.saveFileTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolProjectOpen");
-            this.saveFileTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolProjectOpen;
-            this.saveFileTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Project_Open_32x32;
+            this.projectOpenTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolProjectOpen");
+            this.projectOpenTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolProjectOpen;
+            this.projectOpenTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Project_Open_32x32;
 
             // button tool for saving the current project
-            this.printTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolProjectSave");
-            this.printTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolProjectSave;
-            this.printTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Project_Save_32x32;
+            this.projectSaveTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolProjectSave");
+            this.projectSaveTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolProjectSave;
+            this.projectSaveTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Project_Save_32x32;
 
             // button tool for saving the current project under a different path
-            this.exportTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolProjectSaveAs");
-            this.exportTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolProjectSaveAs;
-            this.exportTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Project_SaveAs_32x32;
+            this.projectSaveAsTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolProjectSaveAs");
+            this.projectSaveAsTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolProjectSaveAs;
+            this.projectSaveAsTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Project_SaveAs_32x32;
 
             // button tool for closing the current project
-            this.refreshTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolProjectClose");
-            this.refreshTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolProjectClose;
-            this.refreshTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Project_Close_32x32;
+            this.projectCloseTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolProjectClose");
+            this.projectCloseTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolProjectClose;
+            this.projectCloseTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Project_Close_32x32;
 
             // button tool displaying information about the application
-            this.zoomInTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("buttonToolAbout");
-            this.zoomInTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolAbout;
-            this.zoomInTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Project_About_16x16;
+            this.aboutTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("buttonToolAbout");
+            this.aboutTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolAbout;
+            this.aboutTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Project_About_16x16;
             // TextOnlyAlways keeps this entry as text in the application menu footer even though
             // it carries a 16x16 image.
-            this.zoomInTool.SharedProps.DisplayStyle = Infragistics.Win.UltraWinToolbars.ToolDisplayStyle.TextOnlyAlways;
+            this.aboutTool.SharedProps.DisplayStyle = Infragistics.Win.UltraWinToolbars.ToolDisplayStyle.TextOnlyAlways;
 
             // button tool for opening application settings
-            this.zoomOutTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolOptionsOpen");
-            this.zoomOutTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolOptionsOpen;
-            this.zoomOutTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Project_Options_16x16;
-            this.zoomOutTool.SharedProps.DisplayStyle = Infragistics.Win.UltraWinToolbars.ToolDisplayStyle.TextOnlyAlways;
+            this.optionsOpenTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolOptionsOpen");
+            this.optionsOpenTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolOptionsOpen;
+            this.optionsOpenTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Project_Options_16x16;
+            this.optionsOpenTool.SharedProps.DisplayStyle = Infragistics.Win.UltraWinToolbars.ToolDisplayStyle.TextOnlyAlways;
 
             // button tool for exiting the application
-            this.resetZoomTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolApplicationExit");
-            this.resetZoomTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolApplicationExit;
-            this.resetZoomTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Project_Exit_16x16;
-            this.resetZoomTool.SharedProps.DisplayStyle = Infragistics.Win.UltraWinToolbars.ToolDisplayStyle.TextOnlyAlways;
+            this.applicationExitTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolApplicationExit");
+            this.applicationExitTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolApplicationExit;
+            this.applicationExitTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Project_Exit_16x16;
+            this.applicationExitTool.SharedProps.DisplayStyle = Infragistics.Win.UltraWinToolbars.ToolDisplayStyle.TextOnlyAlways;
 
             // The key "ButtonToolHelp" is reused below for the instance placed on the ribbon's tab
             // item toolbar. This tool has no caption of its own.
-            this.undoTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolHelp");
-            this.undoTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Help_16x16;
-            this.undoTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Help_32x32;
+            this.helpTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolHelp");
+            this.helpTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Help_16x16;
+            this.helpTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Help_32x32;
             // ImageOnlyOnToolbars shows only the icon on the tab item toolbar, which is why the
             // tool is given 16x16 and 32x32 images but no caption.
-            this.undoTool.SharedProps.DisplayStyle = Infragistics.Win.UltraWinToolbars.ToolDisplayStyle.ImageOnlyOnToolbars;
+            this.helpTool.SharedProps.DisplayStyle = Infragistics.Win.UltraWinToolbars.ToolDisplayStyle.ImageOnlyOnToolbars;
             // 
             // buttonToolDataAddPDFFile
             // 
-            this.redoTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolDataAddPdfFile");
-            this.redoTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolAddPDFFile;
-            this.redoTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_AddPDF_16x16;
-            this.redoTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_AddPDF_32x32;
+            this.addPdfFileTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolDataAddPdfFile");
+            this.addPdfFileTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolAddPDFFile;
+            this.addPdfFileTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_AddPDF_16x16;
+            this.addPdfFileTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_AddPDF_32x32;
             // 
             // buttonToolDataAddPdfFolder
             // 
-            this.copyTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolDataAddPdfFolder");
-            this.copyTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolAddPdfFolder;
-            this.copyTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_AddFolder_16x16;
-            this.copyTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_AddFolder_32x32;
+            this.addPdfFolderTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolDataAddPdfFolder");
+            this.addPdfFolderTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolAddPdfFolder;
+            this.addPdfFolderTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_AddFolder_16x16;
+            this.addPdfFolderTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_AddFolder_32x32;
             // 
             // buttonToolDataAddLiberoManagerPackage
             // 
-            this.pasteTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolAddLiberoManagerPackage");
-            this.pasteTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolAddLiberoManagerPackage;
-            this.pasteTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_AddLiberoManager_16x16;
-            this.pasteTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_AddLiberoManager_32x32;
+            this.addLiberoManagerPackageTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolAddLiberoManagerPackage");
+            this.addLiberoManagerPackageTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolAddLiberoManagerPackage;
+            this.addLiberoManagerPackageTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_AddLiberoManager_16x16;
+            this.addLiberoManagerPackageTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_AddLiberoManager_32x32;
             // 
             // buttonToolSetTimeZone
             // 
-            this.deleteTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolSetTimeZone");
-            this.deleteTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolSetTimeZone;
-            this.deleteTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_SetTimeZone_16x16;
-            this.deleteTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_SetTimeZone_32x32;
+            this.setTimeZoneTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolSetTimeZone");
+            this.setTimeZoneTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolSetTimeZone;
+            this.setTimeZoneTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_SetTimeZone_16x16;
+            this.setTimeZoneTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_SetTimeZone_32x32;
             // 
             // buttonToolViewPrintReport
             // 
-            this.fitTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolViewPrintReport");
-            this.fitTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolViewReport;
-            this.fitTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_ViewPrintReport_16x16;
-            this.fitTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_ViewPrintReport_32x32;
+            this.viewPrintReportTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolViewPrintReport");
+            this.viewPrintReportTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolViewReport;
+            this.viewPrintReportTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_ViewPrintReport_16x16;
+            this.viewPrintReportTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_ViewPrintReport_32x32;
             // 
             // buttonToolSetThreshold
             // 
-            this.newFileTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolSetThreshold");
-            this.newFileTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolEditThreshold;
-            this.newFileTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_EditThresholds_16x16;
-            this.newFileTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_EditThresholds_32x32;
+            this.setThresholdTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolSetThreshold");
+            this.setThresholdTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolEditThreshold;
+            this.setThresholdTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_EditThresholds_16x16;
+            this.setThresholdTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Data_EditThresholds_32x32;
             // 
             // stateButtonToolZoom
             // 
-            this.timeAxisToggleTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomString);
-            this.timeAxisToggleTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoom;
-            this.timeAxisToggleTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_Zoom_16x16;
-            this.timeAxisToggleTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_Zoom_32x32;
+            this.zoomTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomString);
+            this.zoomTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoom;
+            this.zoomTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_Zoom_16x16;
+            this.zoomTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_Zoom_32x32;
             // 
             // stateButtonToolChartZoomYAxisBoth
             // 
-            this.legendToggleTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.CheckBoxZoomYAxisBothString);
-            this.legendToggleTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.CheckBoxZoomYAxisBoth;
-            this.legendToggleTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomBoth_16x16;
+            this.zoomYAxisBothTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.CheckBoxZoomYAxisBothString);
+            this.zoomYAxisBothTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.CheckBoxZoomYAxisBoth;
+            this.zoomYAxisBothTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomBoth_16x16;
             // 
             // stateButtonToolChartZoomYAxisLeft
             // 
-            this.splitViewTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.CheckBoxZoomYAxisLeftString);
-            this.splitViewTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.CheckBoxZoomYAxisLeft;
-            this.splitViewTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomLeftOnly_16x16;
+            this.zoomYAxisLeftTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.CheckBoxZoomYAxisLeftString);
+            this.zoomYAxisLeftTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.CheckBoxZoomYAxisLeft;
+            this.zoomYAxisLeftTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomLeftOnly_16x16;
             // 
             // stateButtonToolChartZoomYAxisRight
             // 
-            this.markerToggleTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.CheckBoxZoomYAxisRightString);
-            this.markerToggleTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.CheckBoxZoomYAxisRight;
-            this.markerToggleTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomRightOnly_16x16;
+            this.zoomYAxisRightTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.CheckBoxZoomYAxisRightString);
+            this.zoomYAxisRightTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.CheckBoxZoomYAxisRight;
+            this.zoomYAxisRightTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomRightOnly_16x16;
             // 
             // buttonToolChartZoomPrevious
             // 
-            this.settingsTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomPrevious");
-            this.settingsTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomPrevious;
-            this.settingsTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomPrevious_16x16;
-            this.settingsTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomPrevious_32x32;
+            this.zoomPreviousTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomPrevious");
+            this.zoomPreviousTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomPrevious;
+            this.zoomPreviousTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomPrevious_16x16;
+            this.zoomPreviousTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomPrevious_32x32;
             // 
             // buttonToolChartZoomAllData
             // 
-            this.exitTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomAllData");
-            this.exitTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomAllData;
-            this.exitTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomAll_16x16;
-            this.exitTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomAll_32x32;
+            this.zoomAllDataTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomAllData");
+            this.zoomAllDataTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomAllData;
+            this.zoomAllDataTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomAll_16x16;
+            this.zoomAllDataTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomAll_32x32;
             // 
             // stateButtonToolChartZoomPan
             // 
-            this.lineToggleTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool("StateButtonToolChartZoomPan");
-            this.lineToggleTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomPan;
-            this.lineToggleTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_Move_16x16;
-            this.lineToggleTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_Move_32x32;
+            this.zoomPanTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool("StateButtonToolChartZoomPan");
+            this.zoomPanTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomPan;
+            this.zoomPanTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_Move_16x16;
+            this.zoomPanTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_Move_32x32;
             // 
             // buttonToolChartZoomSetVertical
             // 
-            this.exportPdfTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomSetVertical");
-            this.exportPdfTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomSetVertical;
-            this.exportPdfTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomVertical_16x16;
-            this.exportPdfTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomVertical_32x32;
+            this.zoomSetVerticalTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomSetVertical");
+            this.zoomSetVerticalTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomSetVertical;
+            this.zoomSetVerticalTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomVertical_16x16;
+            this.zoomSetVerticalTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomVertical_32x32;
             // 
             // buttonToolChartZoomSetHorizontal
             // 
-            this.exportImageTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomSetHorizontal");
-            this.exportImageTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomSetHorizontal;
-            this.exportImageTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomHorizontal_16x16;
-            this.exportImageTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomHorizontal_32x32;
+            this.zoomSetHorizontalTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomSetHorizontal");
+            this.zoomSetHorizontalTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomSetHorizontal;
+            this.zoomSetHorizontalTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomHorizontal_16x16;
+            this.zoomSetHorizontalTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_ZoomHorizontal_32x32;
             // 
             // buttonToolChartZoomSkipBackward
             // 
-            this.exportDataTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomSkipBackward");
-            this.exportDataTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomSkipBackward;
-            this.exportDataTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_SkipBack_16x16;
-            this.exportDataTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_SkipBack_32x32;
+            this.zoomSkipBackwardTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomSkipBackward");
+            this.zoomSkipBackwardTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomSkipBackward;
+            this.zoomSkipBackwardTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_SkipBack_16x16;
+            this.zoomSkipBackwardTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_SkipBack_32x32;
             // 
             // buttonToolChartZoomSkipForward
             // 
-            this.importTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomSkipForward");
-            this.importTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomSkipForward;
-            this.importTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_SkipForward_16x16;
-            this.importTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_SkipForward_32x32;
+            this.zoomSkipForwardTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomSkipForward");
+            this.zoomSkipForwardTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomSkipForward;
+            this.zoomSkipForwardTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_SkipForward_16x16;
+            this.zoomSkipForwardTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_SkipForward_32x32;
             // 
             // buttonToolChartZoomSave
             //
-            this.reloadTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomSave");
-            this.reloadTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomSave;
-            this.reloadTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_CreateView_16x16;
-            this.reloadTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_CreateView_32x32;
+            this.zoomSaveTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomSave");
+            this.zoomSaveTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomSave;
+            this.zoomSaveTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_CreateView_16x16;
+            this.zoomSaveTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_CreateView_32x32;
             // 
             // buttonToolChartZoomRename
             //
-            this.clearTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomRename");
-            this.clearTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomRename;
-            this.clearTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_RenameView_16x16;
-            this.clearTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_RenameView_32x32;
+            this.zoomRenameTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomRename");
+            this.zoomRenameTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomRename;
+            this.zoomRenameTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_RenameView_16x16;
+            this.zoomRenameTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_RenameView_32x32;
             // 
             // buttonToolChartZoomDelete
             //
-            this.searchTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomDelete");
-            this.searchTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomDelete;
-            this.searchTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_DeleteView_16x16;
-            this.searchTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_DeleteView_32x32;
+            this.zoomDeleteTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomDelete");
+            this.zoomDeleteTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomDelete;
+            this.zoomDeleteTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_DeleteView_16x16;
+            this.zoomDeleteTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_DeleteView_32x32;
             // 
             // comboBoxToolChartGrid
             // 
@@ -306,24 +306,24 @@ namespace FENRETOR.Viewer.View
             // 
             // stateButtonToolChartAddMarker
             // 
-            this.gridToggleTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool("StateButtonToolChartAddMarker");
-            this.gridToggleTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAddMarker;
-            this.gridToggleTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_AddMarker_16x16;
-            this.gridToggleTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_AddMarker_32x32;
+            this.addMarkerTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool("StateButtonToolChartAddMarker");
+            this.addMarkerTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAddMarker;
+            this.addMarkerTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_AddMarker_16x16;
+            this.addMarkerTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_AddMarker_32x32;
             // 
             // buttonToolChartAddMarkerTimeBased
             // 
-            this.helpTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartAddMarkerTimeBased");
-            this.helpTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolAddMarkerTimeBased;
-            this.helpTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_AddMarkerTimeBased_16x16;
-            this.helpTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_AddMarkerTimeBased_32x32;
+            this.addMarkerTimeBasedTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartAddMarkerTimeBased");
+            this.addMarkerTimeBasedTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolAddMarkerTimeBased;
+            this.addMarkerTimeBasedTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_AddMarkerTimeBased_16x16;
+            this.addMarkerTimeBasedTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_AddMarkerTimeBased_32x32;
             // 
             // buttonToolChartAddMemo
             // 
-            this.aboutTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartAddMemo");
-            this.aboutTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolAddMemo;
-            this.aboutTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_AddMemo_16x16;
-            this.aboutTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_AddMemo_32x32;
+            this.addMemoTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartAddMemo");
+            this.addMemoTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ButtonToolAddMemo;
+            this.addMemoTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_AddMemo_16x16;
+            this.addMemoTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Chart_AddMemo_32x32;
             // 
             // comboBoxToolDataReportType
             // 
@@ -378,24 +378,24 @@ namespace FENRETOR.Viewer.View
             // 
             // stateButtonToolChartMultigraphRealTime
             // 
-            this.multiGraphOffTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphRealtime);
-            this.multiGraphOffTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphRealtime;
-            this.multiGraphOffTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_Multigraph_RealTime_16x16;
-            this.multiGraphOffTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_Multigraph_RealTime_32x32;
+            this.multiGraphRealtimeTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphRealtime);
+            this.multiGraphRealtimeTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphRealtime;
+            this.multiGraphRealtimeTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_Multigraph_RealTime_16x16;
+            this.multiGraphRealtimeTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_Multigraph_RealTime_32x32;
             // 
             // stateButtonToolChartMultigraphOverlay
             // 
-            this.multiGraphStackedTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphOverlay);
-            this.multiGraphStackedTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphOverlay; 
-            this.multiGraphStackedTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_Multigraph_Overlay_16x16;
-            this.multiGraphStackedTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_Multigraph_Overlay_32x32;
+            this.multiGraphOverlayTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphOverlay);
+            this.multiGraphOverlayTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphOverlay; 
+            this.multiGraphOverlayTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_Multigraph_Overlay_16x16;
+            this.multiGraphOverlayTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_Multigraph_Overlay_32x32;
             // 
             // stateButtonToolChartMultigraphJoin
             // 
-            this.multiGraphOnTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphJoin);
-            this.multiGraphOnTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphJoin;
-            this.multiGraphOnTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_Multigraph_Join_16x16;
-            this.multiGraphOnTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_Multigraph_Join_32x32;
+            this.multiGraphJoinTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphJoin);
+            this.multiGraphJoinTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphJoin;
+            this.multiGraphJoinTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_Multigraph_Join_16x16;
+            this.multiGraphJoinTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_Multigraph_Join_32x32;
             // Called only after all three multigraph tools exist, because setting the checked
             // state needs every member of the group.
             this.InitializeMultiGraphChecked();
@@ -412,17 +412,17 @@ namespace FENRETOR.Viewer.View
             //            
             // StateButtonToolChartCursorOne
             // 
-            this.cursorVisibleTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolCursorsOne);
-            this.cursorVisibleTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolCursorsOne;
-            this.cursorVisibleTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_OneCursor_16x16;
-            this.cursorVisibleTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_OneCursor_32x32;
+            this.oneCursorTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolCursorsOne);
+            this.oneCursorTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolCursorsOne;
+            this.oneCursorTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_OneCursor_16x16;
+            this.oneCursorTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_OneCursor_32x32;
             // 
             // stateButtonToolChartCursorsTwo
             // 
-            this.cursorAutoTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolCursorsTwo);
-            this.cursorAutoTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolCursorsTwo;
-            this.cursorAutoTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_TwoCursors_16x16;
-            this.cursorAutoTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_TwoCursors_32x32;
+            this.twoCursorsTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolCursorsTwo);
+            this.twoCursorsTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolCursorsTwo;
+            this.twoCursorsTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_TwoCursors_16x16;
+            this.twoCursorsTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_TwoCursors_32x32;
             // Initializes the cursor radio group only once all three cursor tools exist.
             this.InitializeCursorSettingChecked();
             // 
@@ -435,17 +435,17 @@ namespace FENRETOR.Viewer.View
             //
             // StateButtonToolChartAlarmLimitShowLine
             // 
-            this.alarmZonesShownTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAlarmLimitLine);
-            this.alarmZonesShownTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAlarmLimitLine;
-            this.alarmZonesShownTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_LimitLines_16x16;
-            this.alarmZonesShownTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_LimitLines_32x32;
+            this.alarmZonesLinesTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAlarmLimitLine);
+            this.alarmZonesLinesTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAlarmLimitLine;
+            this.alarmZonesLinesTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_LimitLines_16x16;
+            this.alarmZonesLinesTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_LimitLines_32x32;
             //
             // StateButtonToolChartAlarmLimitShowArea
             // 
-            this.alarmZonesAllTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAlarmLimitArea);
-            this.alarmZonesAllTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAlarmLimitArea;
-            this.alarmZonesAllTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_LimitAreas_16x16;
-            this.alarmZonesAllTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_LimitAreas_32x32;
+            this.alarmZonesFillTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAlarmLimitArea);
+            this.alarmZonesFillTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAlarmLimitArea;
+            this.alarmZonesFillTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_LimitAreas_16x16;
+            this.alarmZonesFillTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_LimitAreas_32x32;
             this.InitializeAlarmZonesChecked();
             // Saves the alarm zone state after the checked state has been initialized, so the
             // saved value matches what the ribbon shows.
@@ -453,71 +453,71 @@ namespace FENRETOR.Viewer.View
             // 
             // stateButtonToolChartTransitArrivedMakeThicker
             // 
-            this.stackTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolTransitArrivedStrongLine);
-            this.stackTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolTransitArrivedStrongLine;
-            this.stackTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_TransitStrong_16x16;
-            this.stackTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_TransitStrong_32x32;
+            this.thickTransitLineTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolTransitArrivedStrongLine);
+            this.thickTransitLineTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolTransitArrivedStrongLine;
+            this.thickTransitLineTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_TransitStrong_16x16;
+            this.thickTransitLineTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_TransitStrong_32x32;
             // InitializeChecked sets the starting state from the application settings profile.
-            this.stackTool.InitializeChecked(FENRETOR.Viewer.Common.ApplicationSettingsProfile.Instance.MakeTransitLineThick);
+            this.thickTransitLineTool.InitializeChecked(FENRETOR.Viewer.Common.ApplicationSettingsProfile.Instance.MakeTransitLineThick);
             // 
             // stateButtonToolChartTransitArrivedHide
             // 
-            this.pinTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonShowLastTransitArrived);
-            this.pinTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonShowLastTransitArrived;
-            this.pinTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_HideArrived_16x16;
-            this.pinTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_HideArrived_32x32;
-            this.pinTool.InitializeChecked(FENRETOR.Viewer.Common.ApplicationSettingsProfile.Instance.ShowLastTransitArrived); 
+            this.showLastTransitArrivedTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonShowLastTransitArrived);
+            this.showLastTransitArrivedTool.SharedProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.StateButtonShowLastTransitArrived;
+            this.showLastTransitArrivedTool.SharedProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_HideArrived_16x16;
+            this.showLastTransitArrivedTool.SharedProps.AppearancesLarge.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_HideArrived_32x32;
+            this.showLastTransitArrivedTool.InitializeChecked(FENRETOR.Viewer.Common.ApplicationSettingsProfile.Instance.ShowLastTransitArrived); 
            // 
            // UltraToolbarsManagerMain
            //   
             this.toolbarsManager.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
-            this.titleLabelTool,
-            this.openFileTool,
-            this.saveFileTool,
-            this.printTool,
-            this.exportTool,
-            this.refreshTool,
-            this.zoomInTool,
-            this.zoomOutTool,
-            this.resetZoomTool,
-            this.undoTool,
-            this.redoTool,
-            this.copyTool,
-            this.pasteTool,
-            this.deleteTool,
-            this.newFileTool,
-            this.timeAxisToggleTool,
-            this.legendToggleTool,
-            this.splitViewTool,
-            this.markerToggleTool,
-            this.lineToggleTool,
-            this.settingsTool,
-            this.exitTool,
-            this.exportPdfTool,
-            this.exportImageTool,
-            this.exportDataTool,
-            this.importTool,
-            this.reloadTool,
-            this.clearTool,
-            this.searchTool,
+            this.recentProjectLabelTool,
+            this.projectNewTool,
+            this.projectOpenTool,
+            this.projectSaveTool,
+            this.projectSaveAsTool,
+            this.projectCloseTool,
+            this.aboutTool,
+            this.optionsOpenTool,
+            this.applicationExitTool,
+            this.helpTool,
+            this.addPdfFileTool,
+            this.addPdfFolderTool,
+            this.addLiberoManagerPackageTool,
+            this.setTimeZoneTool,
+            this.setThresholdTool,
+            this.zoomTool,
+            this.zoomYAxisBothTool,
+            this.zoomYAxisLeftTool,
+            this.zoomYAxisRightTool,
+            this.zoomPanTool,
+            this.zoomPreviousTool,
+            this.zoomAllDataTool,
+            this.zoomSetVerticalTool,
+            this.zoomSetHorizontalTool,
+            this.zoomSkipBackwardTool,
+            this.zoomSkipForwardTool,
+            this.zoomSaveTool,
+            this.zoomRenameTool,
+            this.zoomDeleteTool,
             this.unitComboTool,
             this.scaleComboTool,
-            this.gridToggleTool,
-            this.helpTool,
-            this.aboutTool,
+            this.addMarkerTool,
+            this.addMarkerTimeBasedTool,
+            this.addMemoTool,
             this.rangeComboTool,
-            this.fitTool,
-            this.multiGraphOffTool,
-            this.multiGraphStackedTool,
-            this.multiGraphOnTool,
+            this.viewPrintReportTool,
+            this.multiGraphRealtimeTool,
+            this.multiGraphOverlayTool,
+            this.multiGraphJoinTool,
             this.cursorHiddenTool,
-            this.cursorVisibleTool,
-            this.cursorAutoTool,
+            this.oneCursorTool,
+            this.twoCursorsTool,
             this.alarmZonesHiddenTool,
-            this.alarmZonesShownTool,
-            this.alarmZonesAllTool,
-            this.stackTool, // bold line
-            this.pinTool})
+            this.alarmZonesLinesTool,
+            this.alarmZonesFillTool,
+            this.thickTransitLineTool, // bold line
+            this.showLastTransitArrivedTool})
             ;
             // 
             // option set for zooming the left, the right or both y axes

@@ -114,10 +114,10 @@ namespace FENRETOR.Viewer.View
 					this.alarmZonesHiddenTool.InitializeChecked(true);
 					break;
 				case ShowAlarmZonesEnum.Lines:
-					this.alarmZonesShownTool.InitializeChecked(true);
+					this.alarmZonesLinesTool.InitializeChecked(true);
 					break;
 				case ShowAlarmZonesEnum.Fill:
-					this.alarmZonesAllTool.InitializeChecked(true);
+					this.alarmZonesFillTool.InitializeChecked(true);
 					break;
 				default:
 					throw new InvalidOperationException(DynamicProxyLoader.LookupString(27210));
@@ -141,10 +141,10 @@ namespace FENRETOR.Viewer.View
 					this.cursorHiddenTool.InitializeChecked(true);
 					break;
 				case ShowCursorSettingEnum.One:
-					this.cursorVisibleTool.InitializeChecked(true);
+					this.oneCursorTool.InitializeChecked(true);
 					break;
 				case ShowCursorSettingEnum.Two:
-					this.cursorAutoTool.InitializeChecked(true);
+					this.twoCursorsTool.InitializeChecked(true);
 					break;
 				default:
 					throw new InvalidOperationException(DynamicProxyLoader.LookupString(27210));
@@ -158,13 +158,13 @@ namespace FENRETOR.Viewer.View
 			switch (this.chartView.ActiveSeries)
 			{
 				case ChartWorkspace.SeriesSide.Both:
-					this.legendToggleTool.InitializeChecked(true);
+					this.zoomYAxisBothTool.InitializeChecked(true);
 					break;
 				case ChartWorkspace.SeriesSide.First:
-					this.splitViewTool.InitializeChecked(true);
+					this.zoomYAxisLeftTool.InitializeChecked(true);
 					break;
 				case ChartWorkspace.SeriesSide.Second:
-					this.markerToggleTool.InitializeChecked(true);
+					this.zoomYAxisRightTool.InitializeChecked(true);
 					break;
 				default:
 					throw new InvalidOperationException(DynamicProxyLoader.LookupString(27210));
@@ -202,13 +202,13 @@ namespace FENRETOR.Viewer.View
 			{
 				case MultiGraphSettingEnum.JoinNow:
 				case MultiGraphSettingEnum.JoinEdit:
-					this.multiGraphOnTool.InitializeChecked(true);
+					this.multiGraphJoinTool.InitializeChecked(true);
 					break;
 				case MultiGraphSettingEnum.Realtime:
-					this.multiGraphOffTool.InitializeChecked(true);
+					this.multiGraphRealtimeTool.InitializeChecked(true);
 					break;
 				case MultiGraphSettingEnum.Overlay:
-					this.multiGraphStackedTool.InitializeChecked(true);
+					this.multiGraphOverlayTool.InitializeChecked(true);
 					break;
 			}
 		}

@@ -132,69 +132,69 @@ namespace FENRETOR.Viewer.View
 
         private UltraToolbarsDockArea dockAreaBottom2;
 
-        private LabelTool titleLabelTool;
+        private LabelTool recentProjectLabelTool;
 
-        private ButtonTool openFileTool;
+        private ButtonTool projectNewTool;
 
-        private ButtonTool saveFileTool;
+        private ButtonTool projectOpenTool;
 
-        private ButtonTool printTool;
+        private ButtonTool projectSaveTool;
 
-        private ButtonTool exportTool;
+        private ButtonTool projectSaveAsTool;
 
-        private ButtonTool refreshTool;
-
-        private ButtonTool zoomInTool;
-
-        private ButtonTool zoomOutTool;
-
-        private ButtonTool resetZoomTool;
-
-        private ButtonTool undoTool;
-
-        private ButtonTool redoTool;
-
-        private ButtonTool copyTool;
-
-        private ButtonTool pasteTool;
-
-        private ButtonTool deleteTool;
-
-        private ButtonTool newFileTool;
-
-        private StateButtonTool gridToggleTool;
-
-        private ButtonTool helpTool;
+        private ButtonTool projectCloseTool;
 
         private ButtonTool aboutTool;
 
-        private StateButtonTool timeAxisToggleTool;
+        private ButtonTool optionsOpenTool;
 
-        private StateButtonTool legendToggleTool;
+        private ButtonTool applicationExitTool;
 
-        private StateButtonTool splitViewTool;
+        private ButtonTool helpTool;
 
-        private StateButtonTool markerToggleTool;
+        private ButtonTool addPdfFileTool;
 
-        private StateButtonTool lineToggleTool;
+        private ButtonTool addPdfFolderTool;
 
-        private ButtonTool settingsTool;
+        private ButtonTool addLiberoManagerPackageTool;
 
-        private ButtonTool exitTool;
+        private ButtonTool setTimeZoneTool;
 
-        private ButtonTool exportPdfTool;
+        private ButtonTool setThresholdTool;
 
-        private ButtonTool exportImageTool;
+        private StateButtonTool addMarkerTool;
 
-        private ButtonTool exportDataTool;
+        private ButtonTool addMarkerTimeBasedTool;
 
-        private ButtonTool importTool;
+        private ButtonTool addMemoTool;
 
-        private ButtonTool reloadTool;
+        private StateButtonTool zoomTool;
 
-        private ButtonTool clearTool;
+        private StateButtonTool zoomYAxisBothTool;
 
-        private ButtonTool searchTool;
+        private StateButtonTool zoomYAxisLeftTool;
+
+        private StateButtonTool zoomYAxisRightTool;
+
+        private StateButtonTool zoomPanTool;
+
+        private ButtonTool zoomPreviousTool;
+
+        private ButtonTool zoomAllDataTool;
+
+        private ButtonTool zoomSetVerticalTool;
+
+        private ButtonTool zoomSetHorizontalTool;
+
+        private ButtonTool zoomSkipBackwardTool;
+
+        private ButtonTool zoomSkipForwardTool;
+
+        private ButtonTool zoomSaveTool;
+
+        private ButtonTool zoomRenameTool;
+
+        private ButtonTool zoomDeleteTool;
 
         private ComboBoxTool unitComboTool;
 
@@ -236,29 +236,29 @@ namespace FENRETOR.Viewer.View
 
         private ValueListItem ReportTypeThirdItem;
 
-        private ButtonTool fitTool;
+        private ButtonTool viewPrintReportTool;
 
-        private StateButtonTool multiGraphOffTool;
+        private StateButtonTool multiGraphRealtimeTool;
 
-        private StateButtonTool multiGraphStackedTool;
+        private StateButtonTool multiGraphOverlayTool;
 
-        private StateButtonTool multiGraphOnTool;
+        private StateButtonTool multiGraphJoinTool;
 
         private StateButtonTool cursorHiddenTool;
 
-        private StateButtonTool cursorVisibleTool;
+        private StateButtonTool oneCursorTool;
 
-        private StateButtonTool cursorAutoTool;
+        private StateButtonTool twoCursorsTool;
 
         private StateButtonTool alarmZonesHiddenTool;
 
-        private StateButtonTool alarmZonesShownTool;
+        private StateButtonTool alarmZonesLinesTool;
 
-        private StateButtonTool alarmZonesAllTool;
+        private StateButtonTool alarmZonesFillTool;
 
-        private StateButtonTool stackTool;
+        private StateButtonTool thickTransitLineTool;
 
-        private StateButtonTool pinTool;
+        private StateButtonTool showLastTransitArrivedTool;
 
         private LabelTool infoLabelTool;
 
