@@ -217,53 +217,53 @@ namespace FENRETOR.Viewer.View
             // 
             // comboBoxToolChartGrid
             // 
-            this.unitComboTool = new Infragistics.Win.UltraWinToolbars.ComboBoxTool("ComboBoxToolChartGrid");
+            this.chartGridComboTool = new Infragistics.Win.UltraWinToolbars.ComboBoxTool("ComboBoxToolChartGrid");
             // Each grid combo item stores a ChartXAxisGridModeEnum value as DataValue and a
             // localized text as DisplayText. Selection and persistence code can then compare
             // against the enum instead of the display text.
-            this.unitValueList = new Infragistics.Win.ValueList();
+            this.chartGridValueList = new Infragistics.Win.ValueList();
 
-            this.GridItemNone = new Infragistics.Win.ValueListItem();
-            this.GridItemNone.DataValue = FENRETOR.Viewer.Common.ChartXAxisGridModeEnum.Automatically;
-            this.GridItemNone.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolChartGridAutomatically;
+            this.GridItemAutomatically = new Infragistics.Win.ValueListItem();
+            this.GridItemAutomatically.DataValue = FENRETOR.Viewer.Common.ChartXAxisGridModeEnum.Automatically;
+            this.GridItemAutomatically.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolChartGridAutomatically;
 
-            this.GridItemMinute = new Infragistics.Win.ValueListItem();
-            this.GridItemMinute.DataValue = FENRETOR.Viewer.Common.ChartXAxisGridModeEnum.OneDay;
-            this.GridItemMinute.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolChartGridOneDay;
+            this.GridItemOneDay = new Infragistics.Win.ValueListItem();
+            this.GridItemOneDay.DataValue = FENRETOR.Viewer.Common.ChartXAxisGridModeEnum.OneDay;
+            this.GridItemOneDay.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolChartGridOneDay;
 
-            this.GridItemHour = new Infragistics.Win.ValueListItem();
-            this.GridItemHour.DataValue = FENRETOR.Viewer.Common.ChartXAxisGridModeEnum.TwelveHour;
-            this.GridItemHour.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolChartGrid12Hour;
+            this.GridItemTwelveHour = new Infragistics.Win.ValueListItem();
+            this.GridItemTwelveHour.DataValue = FENRETOR.Viewer.Common.ChartXAxisGridModeEnum.TwelveHour;
+            this.GridItemTwelveHour.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolChartGrid12Hour;
 
-            this.GridItemDay = new Infragistics.Win.ValueListItem();
-            this.GridItemDay.DataValue = FENRETOR.Viewer.Common.ChartXAxisGridModeEnum.SixHour;
-            this.GridItemDay.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolChartGrid6Hour;
+            this.GridItemSixHour = new Infragistics.Win.ValueListItem();
+            this.GridItemSixHour.DataValue = FENRETOR.Viewer.Common.ChartXAxisGridModeEnum.SixHour;
+            this.GridItemSixHour.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolChartGrid6Hour;
 
-            this.GridItemWeek = new Infragistics.Win.ValueListItem();
-            this.GridItemWeek.DataValue = FENRETOR.Viewer.Common.ChartXAxisGridModeEnum.ThreeHour;
-            this.GridItemWeek.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolChartGridThreeHour;
+            this.GridItemThreeHour = new Infragistics.Win.ValueListItem();
+            this.GridItemThreeHour.DataValue = FENRETOR.Viewer.Common.ChartXAxisGridModeEnum.ThreeHour;
+            this.GridItemThreeHour.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolChartGridThreeHour;
 
-            this.GridItemMonth = new Infragistics.Win.ValueListItem();
-            this.GridItemMonth.DataValue = FENRETOR.Viewer.Common.ChartXAxisGridModeEnum.OneHour;
-            this.GridItemMonth.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolChartGridOneHour;
+            this.GridItemOneHour = new Infragistics.Win.ValueListItem();
+            this.GridItemOneHour.DataValue = FENRETOR.Viewer.Common.ChartXAxisGridModeEnum.OneHour;
+            this.GridItemOneHour.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolChartGridOneHour;
 
-            this.GridItemYear = new Infragistics.Win.ValueListItem();
-            this.GridItemYear.DataValue = FENRETOR.Viewer.Common.ChartXAxisGridModeEnum.HalfHour;
-            this.GridItemYear.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolChartGridHalfHour;
+            this.GridItemHalfHour = new Infragistics.Win.ValueListItem();
+            this.GridItemHalfHour.DataValue = FENRETOR.Viewer.Common.ChartXAxisGridModeEnum.HalfHour;
+            this.GridItemHalfHour.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolChartGridHalfHour;
 
             // The order of this array is the order shown in the drop-down, from automatic down to
             // half an hour.
-            this.unitValueList.ValueListItems.AddRange(new Infragistics.Win.ValueListItem[] {
-            this.GridItemNone,
-            this.GridItemMinute,
-            this.GridItemHour,
-            this.GridItemDay,
-            this.GridItemWeek,
-            this.GridItemMonth,
-            this.GridItemYear});
+            this.chartGridValueList.ValueListItems.AddRange(new Infragistics.Win.ValueListItem[] {
+            this.GridItemAutomatically,
+            this.GridItemOneDay,
+            this.GridItemTwelveHour,
+            this.GridItemSixHour,
+            this.GridItemThreeHour,
+            this.GridItemOneHour,
+            this.GridItemHalfHour});
             // The value list must be assigned before SelectXAxisGridItem runs, so the current
             // setting can be matched against existing items.
-            this.unitComboTool.ValueList = this.unitValueList;
+            this.chartGridComboTool.ValueList = this.chartGridValueList;
             this.SelectXAxisGridItem();
             // Runs only after the combo is populated and selected, so the state it records
             // reflects the initial selection.
@@ -271,34 +271,34 @@ namespace FENRETOR.Viewer.View
             //
             // comboBoxToolXAxisTimeUnit
             //
-            this.scaleComboTool = new Infragistics.Win.UltraWinToolbars.ComboBoxTool("ComboBoxToolXAxisTimeUnit");
-            this.scaleValueList = new Infragistics.Win.ValueList();
-
-            this.TimeUnitSecondItem = new Infragistics.Win.ValueListItem();
-            this.TimeUnitSecondItem.DataValue = FENRETOR.Viewer.Common.ChartXAxisTimeUnitEnum.Day;
-            this.TimeUnitSecondItem.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolXAxisTimeUnitDay;
-
-            this.TimeUnitMinuteItem = new Infragistics.Win.ValueListItem();
-            this.TimeUnitMinuteItem.DataValue = FENRETOR.Viewer.Common.ChartXAxisTimeUnitEnum.Hour;
-            this.TimeUnitMinuteItem.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolXAxisTimeUnitHour;
-
-            this.TimeUnitHourItem = new Infragistics.Win.ValueListItem();
-            this.TimeUnitHourItem.DataValue = FENRETOR.Viewer.Common.ChartXAxisTimeUnitEnum.Minute;
-            this.TimeUnitHourItem.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolXAxisTimeUnitMinute;
+            this.timeUnitComboTool = new Infragistics.Win.UltraWinToolbars.ComboBoxTool("ComboBoxToolXAxisTimeUnit");
+            this.timeUnitValueList = new Infragistics.Win.ValueList();
 
             this.TimeUnitDayItem = new Infragistics.Win.ValueListItem();
-            this.TimeUnitDayItem.DataValue = FENRETOR.Viewer.Common.ChartXAxisTimeUnitEnum.Second;
-            this.TimeUnitDayItem.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolXAxisTimeUnitSecond;
+            this.TimeUnitDayItem.DataValue = FENRETOR.Viewer.Common.ChartXAxisTimeUnitEnum.Day;
+            this.TimeUnitDayItem.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolXAxisTimeUnitDay;
+
+            this.TimeUnitHourItem = new Infragistics.Win.ValueListItem();
+            this.TimeUnitHourItem.DataValue = FENRETOR.Viewer.Common.ChartXAxisTimeUnitEnum.Hour;
+            this.TimeUnitHourItem.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolXAxisTimeUnitHour;
+
+            this.TimeUnitMinuteItem = new Infragistics.Win.ValueListItem();
+            this.TimeUnitMinuteItem.DataValue = FENRETOR.Viewer.Common.ChartXAxisTimeUnitEnum.Minute;
+            this.TimeUnitMinuteItem.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolXAxisTimeUnitMinute;
+
+            this.TimeUnitSecondItem = new Infragistics.Win.ValueListItem();
+            this.TimeUnitSecondItem.DataValue = FENRETOR.Viewer.Common.ChartXAxisTimeUnitEnum.Second;
+            this.TimeUnitSecondItem.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolXAxisTimeUnitSecond;
 
             // Only the items listed in this array are offered in the time unit drop-down. Its
             // order is the display order.
-            this.scaleValueList.ValueListItems.AddRange(new Infragistics.Win.ValueListItem[] {
-            this.TimeUnitSecondItem,
-            this.TimeUnitMinuteItem,
+            this.timeUnitValueList.ValueListItems.AddRange(new Infragistics.Win.ValueListItem[] {
+            this.TimeUnitDayItem,
             this.TimeUnitHourItem,
-            this.TimeUnitDayItem
+            this.TimeUnitMinuteItem,
+            this.TimeUnitSecondItem
             });
-            this.scaleComboTool.ValueList = this.scaleValueList;
+            this.timeUnitComboTool.ValueList = this.timeUnitValueList;
             // Selection happens after ValueList is set, for the same reason as the grid combo.
             this.SelectXAxisTimeUnitItem();
             this.SaveXAxisTimeUnitEnabled();
@@ -327,23 +327,23 @@ namespace FENRETOR.Viewer.View
             // 
             // comboBoxToolDataReportType
             // 
-            this.rangeComboTool = new Infragistics.Win.UltraWinToolbars.ComboBoxTool("ComboBoxToolDataReportType");
-            this.rangeValueList = new Infragistics.Win.ValueList();
+            this.reportTypeComboTool = new Infragistics.Win.UltraWinToolbars.ComboBoxTool("ComboBoxToolDataReportType");
+            this.reportTypeValueList = new Infragistics.Win.ValueList();
 
             // Unlike the grid and time unit combos, report type items store a resource string as
             // DataValue rather than an enum value. Code reading the selection compares these
             // strings.
-            this.ReportTypeDefaultItem = new Infragistics.Win.ValueListItem();
-            this.ReportTypeDefaultItem.DataValue = FENRETOR.Viewer.Common.ResourceMenu.ReportTypeNameStandard;
-            this.ReportTypeDefaultItem.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolReportTypeStandard;
+            this.ReportTypeStandardItem = new Infragistics.Win.ValueListItem();
+            this.ReportTypeStandardItem.DataValue = FENRETOR.Viewer.Common.ResourceMenu.ReportTypeNameStandard;
+            this.ReportTypeStandardItem.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolReportTypeStandard;
 
-            this.ReportTypeSecondItem = new Infragistics.Win.ValueListItem();
-            this.ReportTypeSecondItem.DataValue = FENRETOR.Viewer.Common.ResourceMenu.ReportTypeNameAssessment;
-            this.ReportTypeSecondItem.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolReportTypeAssessment;
+            this.ReportTypeAssessmentItem = new Infragistics.Win.ValueListItem();
+            this.ReportTypeAssessmentItem.DataValue = FENRETOR.Viewer.Common.ResourceMenu.ReportTypeNameAssessment;
+            this.ReportTypeAssessmentItem.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolReportTypeAssessment;
 
-            this.ReportTypeThirdItem = new Infragistics.Win.ValueListItem();
-            this.ReportTypeThirdItem.DataValue = FENRETOR.Viewer.Common.ResourceMenu.ReportTypeNameMapping;
-            this.ReportTypeThirdItem.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolReportTypeMapping;
+            this.ReportTypeMappingItem = new Infragistics.Win.ValueListItem();
+            this.ReportTypeMappingItem.DataValue = FENRETOR.Viewer.Common.ResourceMenu.ReportTypeNameMapping;
+            this.ReportTypeMappingItem.DisplayText = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolReportTypeMapping;
 
 
             // The model decides which report types this viewer edition offers. Items are added in
@@ -355,13 +355,13 @@ namespace FENRETOR.Viewer.View
                 switch (reportType)
                 {
                     case FENRETOR.Viewer.Common.ReportType.Standard:
-                        this.rangeValueList.ValueListItems.Add(this.ReportTypeDefaultItem);
+                        this.reportTypeValueList.ValueListItems.Add(this.ReportTypeStandardItem);
                         break;
                     case FENRETOR.Viewer.Common.ReportType.Assessment:
-                        this.rangeValueList.ValueListItems.Add(this.ReportTypeSecondItem);
+                        this.reportTypeValueList.ValueListItems.Add(this.ReportTypeAssessmentItem);
                         break;
                     case FENRETOR.Viewer.Common.ReportType.Mapping:
-                        this.rangeValueList.ValueListItems.Add(this.ReportTypeThirdItem);
+                        this.reportTypeValueList.ValueListItems.Add(this.ReportTypeMappingItem);
                         break;
                     default:
                         // Any ReportType value without a matching item ends ribbon construction
@@ -371,7 +371,7 @@ namespace FENRETOR.Viewer.View
                 }
             }
             //Set values of ComboBox and current selected Value
-            this.rangeComboTool.ValueList = this.rangeValueList;
+            this.reportTypeComboTool.ValueList = this.reportTypeValueList;
             // Runs after the items are filled, so the current report type can only be selected if
             // the edition offers it.
             this.SelectReportTypeItem();
@@ -500,12 +500,12 @@ namespace FENRETOR.Viewer.View
             this.zoomSaveTool,
             this.zoomRenameTool,
             this.zoomDeleteTool,
-            this.unitComboTool,
-            this.scaleComboTool,
+            this.chartGridComboTool,
+            this.timeUnitComboTool,
             this.addMarkerTool,
             this.addMarkerTimeBasedTool,
             this.addMemoTool,
-            this.rangeComboTool,
+            this.reportTypeComboTool,
             this.viewPrintReportTool,
             this.multiGraphRealtimeTool,
             this.multiGraphOverlayTool,
@@ -614,7 +614,7 @@ namespace FENRETOR.Viewer.View
             this.groupComboTool.InstanceProps.PreferredSizeOnRibbon = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Normal;
             // The minimum width is computed from the root report type combo, which is already
             // filled with the items for this edition. That way the longest entry fits.
-            this.groupComboTool.InstanceProps.MinWidth = this.ComputeDropDownWidth(this.rangeComboTool);
+            this.groupComboTool.InstanceProps.MinWidth = this.ComputeDropDownWidth(this.reportTypeComboTool);
             // Spring lets the combo stretch to the width available in the group.
             this.groupComboTool.InstanceProps.Spring = Infragistics.Win.DefaultableBoolean.True;
             this.ungroupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolViewPrintReport");

@@ -86,15 +86,15 @@ namespace FENRETOR.Viewer.View
 			switch (this.model.CurrentReportType)
 			{
 				case ReportType.Standard:
-					this.rangeComboTool.SelectedItem = this.ReportTypeDefaultItem;
+					this.reportTypeComboTool.SelectedItem = this.ReportTypeStandardItem;
 						break;
 					
 				case ReportType.Assessment:
-					this.rangeComboTool.SelectedItem = this.ReportTypeSecondItem;
+					this.reportTypeComboTool.SelectedItem = this.ReportTypeAssessmentItem;
 					break;
 
 				case ReportType.Mapping:
-					this.rangeComboTool.SelectedItem = this.ReportTypeThirdItem;
+					this.reportTypeComboTool.SelectedItem = this.ReportTypeMappingItem;
 					break;
 
 				default:
@@ -225,25 +225,25 @@ namespace FENRETOR.Viewer.View
 			switch (ApplicationSettingsProfile.Instance.ChartXAxisGridMode)
 			{
 				case ChartXAxisGridModeEnum.Automatically:
-					this.unitComboTool.SelectedItem = this.GridItemNone;
+					this.chartGridComboTool.SelectedItem = this.GridItemAutomatically;
 					break;
 				case ChartXAxisGridModeEnum.OneDay:
-					this.unitComboTool.SelectedItem = this.GridItemMinute;
+					this.chartGridComboTool.SelectedItem = this.GridItemOneDay;
 					break;
 				case ChartXAxisGridModeEnum.TwelveHour:
-					this.unitComboTool.SelectedItem = this.GridItemHour;
+					this.chartGridComboTool.SelectedItem = this.GridItemTwelveHour;
 					break;
 				case ChartXAxisGridModeEnum.SixHour:
-					this.unitComboTool.SelectedItem = this.GridItemDay;
+					this.chartGridComboTool.SelectedItem = this.GridItemSixHour;
 					break;
 				case ChartXAxisGridModeEnum.ThreeHour:
-					this.unitComboTool.SelectedItem = this.GridItemWeek;
+					this.chartGridComboTool.SelectedItem = this.GridItemThreeHour;
 					break;
 				case ChartXAxisGridModeEnum.OneHour:
-					this.unitComboTool.SelectedItem = this.GridItemMonth;
+					this.chartGridComboTool.SelectedItem = this.GridItemOneHour;
 					break;
 				case ChartXAxisGridModeEnum.HalfHour:
-					this.unitComboTool.SelectedItem = this.GridItemYear;
+					this.chartGridComboTool.SelectedItem = this.GridItemHalfHour;
 					break;
 				default:
 					throw new InvalidOperationException(DynamicProxyLoader.LookupString(27210));
@@ -260,16 +260,16 @@ namespace FENRETOR.Viewer.View
 			switch (ApplicationSettingsProfile.Instance.ChartXAxisTimeUnit)
 			{
 				case ChartXAxisTimeUnitEnum.Second:
-					this.scaleComboTool.SelectedItem = this.TimeUnitDayItem;
+					this.timeUnitComboTool.SelectedItem = this.TimeUnitSecondItem;
 					break;
 				case ChartXAxisTimeUnitEnum.Minute:
-					this.scaleComboTool.SelectedItem = this.TimeUnitHourItem;
+					this.timeUnitComboTool.SelectedItem = this.TimeUnitMinuteItem;
 					break;
 				case ChartXAxisTimeUnitEnum.Hour:
-					this.scaleComboTool.SelectedItem = this.TimeUnitMinuteItem;
+					this.timeUnitComboTool.SelectedItem = this.TimeUnitHourItem;
 					break;
 				case ChartXAxisTimeUnitEnum.Day:
-					this.scaleComboTool.SelectedItem = this.TimeUnitSecondItem;
+					this.timeUnitComboTool.SelectedItem = this.TimeUnitDayItem;
 					break;
 				default:
 					throw new InvalidOperationException(DynamicProxyLoader.LookupString(27210));

@@ -196,45 +196,45 @@ namespace FENRETOR.Viewer.View
 
         private ButtonTool zoomDeleteTool;
 
-        private ComboBoxTool unitComboTool;
+        private ComboBoxTool chartGridComboTool;
 
-        private ValueList unitValueList;
+        private ValueList chartGridValueList;
 
-        private ValueListItem GridItemNone;
+        private ValueListItem GridItemAutomatically;
 
-        private ValueListItem GridItemMinute;
+        private ValueListItem GridItemOneDay;
 
-        private ValueListItem GridItemHour;
+        private ValueListItem GridItemTwelveHour;
 
-        private ValueListItem GridItemDay;
+        private ValueListItem GridItemSixHour;
 
-        private ValueListItem GridItemWeek;
+        private ValueListItem GridItemThreeHour;
 
-        private ValueListItem GridItemMonth;
+        private ValueListItem GridItemOneHour;
 
-        private ValueListItem GridItemYear;
+        private ValueListItem GridItemHalfHour;
 
-        private ComboBoxTool scaleComboTool;
+        private ComboBoxTool timeUnitComboTool;
 
-        private ValueList scaleValueList;
-
-        private ValueListItem TimeUnitSecondItem;
-
-        private ValueListItem TimeUnitMinuteItem;
-
-        private ValueListItem TimeUnitHourItem;
+        private ValueList timeUnitValueList;
 
         private ValueListItem TimeUnitDayItem;
 
-        private ComboBoxTool rangeComboTool;
+        private ValueListItem TimeUnitHourItem;
 
-        private ValueList rangeValueList;
+        private ValueListItem TimeUnitMinuteItem;
 
-        private ValueListItem ReportTypeDefaultItem;
+        private ValueListItem TimeUnitSecondItem;
 
-        private ValueListItem ReportTypeSecondItem;
+        private ComboBoxTool reportTypeComboTool;
 
-        private ValueListItem ReportTypeThirdItem;
+        private ValueList reportTypeValueList;
+
+        private ValueListItem ReportTypeStandardItem;
+
+        private ValueListItem ReportTypeAssessmentItem;
+
+        private ValueListItem ReportTypeMappingItem;
 
         private ButtonTool viewPrintReportTool;
 
