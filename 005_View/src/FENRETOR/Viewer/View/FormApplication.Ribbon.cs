@@ -561,38 +561,38 @@ namespace FENRETOR.Viewer.View
             this.toolbarsManager.Ribbon.FileMenuButtonCaption = FENRETOR.Viewer.Common.ResourceMenu.FileMenuButtonCaption;
             // One slot more than the maximum number of recent projects, because index 0 holds the
             // label tool that serves as the list header.
-            this.allTools = new Infragistics.Win.UltraWinToolbars.ToolBase[FENRETOR.Viewer.Common.ApplicationGlobals.RecentProject_MaxItemsToDisplay + 1]; //include label as toolbase
+            this.recentProjectMenuTools = new Infragistics.Win.UltraWinToolbars.ToolBase[FENRETOR.Viewer.Common.ApplicationGlobals.RecentProject_MaxItemsToDisplay + 1]; //include label as toolbase
             // This is a second instance of "labelToolRecentProject". It shares its caption and
             // bold font with the root label tool.
-            this.infoLabelTool = new Infragistics.Win.UltraWinToolbars.LabelTool("labelToolRecentProject");
-            this.zoomFitTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolProjectNew");
-            this.panTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolProjectOpen");
-            this.selectTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolProjectSave");
-            this.cursorTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolProjectSaveAs");
-            this.rulerTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolProjectClose");
-            this.annotateTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("buttonToolAbout");
-            this.copyImageTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolOptionsOpen");
-            this.printPreviewTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolApplicationExit");
+            this.recentProjectMenuLabelTool = new Infragistics.Win.UltraWinToolbars.LabelTool("labelToolRecentProject");
+            this.projectNewMenuTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolProjectNew");
+            this.projectOpenMenuTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolProjectOpen");
+            this.projectSaveMenuTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolProjectSave");
+            this.projectSaveAsMenuTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolProjectSaveAs");
+            this.projectCloseMenuTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolProjectClose");
+            this.aboutMenuTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("buttonToolAbout");
+            this.optionsOpenMenuTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolOptionsOpen");
+            this.applicationExitMenuTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolApplicationExit");
             // These instances by key form the project commands on the left side of the application
             // menu.
             this.toolbarsManager.Ribbon.ApplicationMenu.ToolAreaLeft.NonInheritedTools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
-            this.zoomFitTool,
-            this.panTool,
-            this.selectTool,
-            this.cursorTool,
-            this.rulerTool});
+            this.projectNewMenuTool,
+            this.projectOpenMenuTool,
+            this.projectSaveMenuTool,
+            this.projectSaveAsMenuTool,
+            this.projectCloseMenuTool});
             // The help button is placed on the tab item toolbar beside the ribbon tabs, not inside
             // a group.
-            this.pageSetupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolHelp");
+            this.helpTabItemTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolHelp");
             this.toolbarsManager.Ribbon.TabItemToolbar.NonInheritedTools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
-            this.pageSetupTool});
+            this.helpTabItemTool});
             // The header label must be at index 0 before BuildRecentProjectTools fills the
             // remaining slots.
-            this.allTools[0] = this.infoLabelTool;
+            this.recentProjectMenuTools[0] = this.recentProjectMenuLabelTool;
             // This fills only the remaining array slots. The array is then added to the menu in
             // one call.
             this.BuildRecentProjectTools(); //fills only the tool array (visible menu labeled "recent projects" will be added later)
-            this.toolbarsManager.Ribbon.ApplicationMenu.ToolAreaRight.NonInheritedTools.AddRange(this.allTools);
+            this.toolbarsManager.Ribbon.ApplicationMenu.ToolAreaRight.NonInheritedTools.AddRange(this.recentProjectMenuTools);
             // With the Header display style, the label at index 0 is shown as a caption heading
             // above the recent project entries.
             this.toolbarsManager.Ribbon.ApplicationMenu.ToolAreaRight.Settings.LabelDisplayStyle = LabelMenuDisplayStyle.Header;
@@ -600,24 +600,24 @@ namespace FENRETOR.Viewer.View
             // About, options and exit appear in the application menu footer. Their root tools use
             // text-only display.
             this.toolbarsManager.Ribbon.ApplicationMenu.FooterToolbar.NonInheritedTools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
-            this.annotateTool,
-            this.copyImageTool,
-            this.printPreviewTool});
+            this.aboutMenuTool,
+            this.optionsOpenMenuTool,
+            this.applicationExitMenuTool});
             //
             // labelToolReport, comboBoxToolDataReportType and buttonToolViewPrintReport shown on every tab
             //
-            this.groupLabelTool = new Infragistics.Win.UltraWinToolbars.LabelTool("LabelToolReport");
-            this.groupLabelTool.InstanceProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.LabelToolReportCaption;
-            this.groupLabelTool.InstanceProps.PreferredSizeOnRibbon = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Normal;
-            this.groupLabelTool.InstanceProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Tabs_Report;
-            this.groupComboTool = new Infragistics.Win.UltraWinToolbars.ComboBoxTool("ComboBoxToolDataReportType");
-            this.groupComboTool.InstanceProps.PreferredSizeOnRibbon = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Normal;
+            this.reportLabelTool = new Infragistics.Win.UltraWinToolbars.LabelTool("LabelToolReport");
+            this.reportLabelTool.InstanceProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.LabelToolReportCaption;
+            this.reportLabelTool.InstanceProps.PreferredSizeOnRibbon = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Normal;
+            this.reportLabelTool.InstanceProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Tabs_Report;
+            this.reportTypeGroupComboTool = new Infragistics.Win.UltraWinToolbars.ComboBoxTool("ComboBoxToolDataReportType");
+            this.reportTypeGroupComboTool.InstanceProps.PreferredSizeOnRibbon = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Normal;
             // The minimum width is computed from the root report type combo, which is already
             // filled with the items for this edition. That way the longest entry fits.
-            this.groupComboTool.InstanceProps.MinWidth = this.ComputeDropDownWidth(this.reportTypeComboTool);
+            this.reportTypeGroupComboTool.InstanceProps.MinWidth = this.ComputeDropDownWidth(this.reportTypeComboTool);
             // Spring lets the combo stretch to the width available in the group.
-            this.groupComboTool.InstanceProps.Spring = Infragistics.Win.DefaultableBoolean.True;
-            this.ungroupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolViewPrintReport");
+            this.reportTypeGroupComboTool.InstanceProps.Spring = Infragistics.Win.DefaultableBoolean.True;
+            this.viewPrintReportGroupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolViewPrintReport");
             // 
             // ribbonTabData
             // 
@@ -630,9 +630,9 @@ namespace FENRETOR.Viewer.View
             this.fileRibbonGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupPermanent;
             this.fileRibbonGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
             this.fileRibbonGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
-            this.groupLabelTool,
-            this.groupComboTool,
-            this.ungroupTool});
+            this.reportLabelTool,
+            this.reportTypeGroupComboTool,
+            this.viewPrintReportGroupTool});
             //
             // ribbonGroupDataPDF
             //
@@ -641,13 +641,13 @@ namespace FENRETOR.Viewer.View
             this.viewRibbonGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
             // These are instances by key of the PDF file, PDF folder and manager package import
             // buttons defined above.
-            this.saveViewTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolDataAddPdfFile");
-            this.duplicateViewTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolDataAddPdfFolder");
-            this.loadViewTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolAddLiberoManagerPackage");
+            this.addPdfFileGroupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolDataAddPdfFile");
+            this.addPdfFolderGroupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolDataAddPdfFolder");
+            this.addLiberoManagerPackageGroupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolAddLiberoManagerPackage");
             this.viewRibbonGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
-            this.saveViewTool,
-            this.duplicateViewTool,
-            this.loadViewTool});
+            this.addPdfFileGroupTool,
+            this.addPdfFolderGroupTool,
+            this.addLiberoManagerPackageGroupTool});
             //
             // ribbonGroupSetRange
             //
@@ -655,18 +655,18 @@ namespace FENRETOR.Viewer.View
             this.dataRibbonGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupRange;
             this.dataRibbonGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
             // This instance of "ButtonToolSetThreshold" is the only tool in the range group.
-            this.deleteViewTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolSetThreshold");
+            this.setThresholdGroupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolSetThreshold");
             this.dataRibbonGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
-            this.deleteViewTool});
+            this.setThresholdGroupTool});
             //
             // ribbonGroupDataSetTimeZone
             //
             this.exportRibbonGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupDataSetTimeZone");
             this.exportRibbonGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGoupTimeZone;
             this.exportRibbonGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
-            this.renameViewTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolSetTimeZone");
+            this.setTimeZoneGroupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolSetTimeZone");
             this.exportRibbonGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
-            this.renameViewTool});
+            this.setTimeZoneGroupTool});
             //
             // ribbonTabData
             //
@@ -684,65 +684,65 @@ namespace FENRETOR.Viewer.View
             this.reportGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupPermanent;
             this.reportGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
             this.reportGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
-            this.groupLabelTool,
-            this.groupComboTool,
-            this.ungroupTool});
+            this.reportLabelTool,
+            this.reportTypeGroupComboTool,
+            this.viewPrintReportGroupTool});
             //
             // ribbonGroupLayoutMultigraph
             //
-            this.showHeaderTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphRealtime);
-            this.showFooterTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphOverlay);
-            this.wrapTextTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphJoin);
+            this.multiGraphRealtimeGroupTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphRealtime);
+            this.multiGraphOverlayGroupTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphOverlay);
+            this.multiGraphJoinGroupTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphJoin);
             this.printGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupLayoutMultigraph");
             this.printGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupMultiGraph;
             this.printGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
             this.printGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
-            this.showHeaderTool,
-            this.showFooterTool,
-            this.wrapTextTool});
+            this.multiGraphRealtimeGroupTool,
+            this.multiGraphOverlayGroupTool,
+            this.multiGraphJoinGroupTool});
             //
             // ribbonGroupLayoutCursors
             //
-            this.boldTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolCursorsHide);
-            this.italicTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolCursorsOne);
-            this.underlineTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolCursorsTwo);
+            this.cursorHiddenGroupTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolCursorsHide);
+            this.oneCursorGroupTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolCursorsOne);
+            this.twoCursorsGroupTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolCursorsTwo);
             this.layoutGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupLayoutCursors");
             this.layoutGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupCursors;
             this.layoutGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
             this.layoutGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
-            this.boldTool,
-            this.italicTool,
-            this.underlineTool});
+            this.cursorHiddenGroupTool,
+            this.oneCursorGroupTool,
+            this.twoCursorsGroupTool});
             //
             // ribbonGroupLayoutAlarmLimits
             //
-            this.alignLeftTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAlarmLimitsHide);
-            this.alignCenterTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAlarmLimitLine);
-            this.alignRightTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAlarmLimitArea);
+            this.alarmZonesHiddenGroupTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAlarmLimitsHide);
+            this.alarmZonesLinesGroupTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAlarmLimitLine);
+            this.alarmZonesFillGroupTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAlarmLimitArea);
             this.formatGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupLayoutLimits");
             this.formatGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupAlarmLimits;
             this.formatGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
             this.formatGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
-            this.alignLeftTool,
-            this.alignCenterTool,
-            this.alignRightTool});
+            this.alarmZonesHiddenGroupTool,
+            this.alarmZonesLinesGroupTool,
+            this.alarmZonesFillGroupTool});
             //
             // comboBoxToolChartGrid
             //
-            this.filterLabelTool = new Infragistics.Win.UltraWinToolbars.LabelTool("ToolChartGrid");
-            this.filterLabelTool.InstanceProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.LabelToolGrid;
-            this.filterLabelTool.InstanceProps.PreferredSizeOnRibbon = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Normal;
-            this.filterLabelTool.InstanceProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_GridScale_16x16;
+            this.chartGridLabelTool = new Infragistics.Win.UltraWinToolbars.LabelTool("ToolChartGrid");
+            this.chartGridLabelTool.InstanceProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.LabelToolGrid;
+            this.chartGridLabelTool.InstanceProps.PreferredSizeOnRibbon = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Normal;
+            this.chartGridLabelTool.InstanceProps.AppearancesSmall.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Layout_GridScale_16x16;
             //
-            this.filterComboTool = new Infragistics.Win.UltraWinToolbars.ComboBoxTool("ComboBoxToolChartGrid");
-            this.filterComboTool.InstanceProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolChartGridCaption;
-            this.filterComboTool.InstanceProps.PreferredSizeOnRibbon = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Normal;
+            this.chartGridGroupComboTool = new Infragistics.Win.UltraWinToolbars.ComboBoxTool("ComboBoxToolChartGrid");
+            this.chartGridGroupComboTool.InstanceProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolChartGridCaption;
+            this.chartGridGroupComboTool.InstanceProps.PreferredSizeOnRibbon = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Normal;
             //
             // comboBoxToolXAxisTimeUnit
             //
-            this.sortComboTool = new Infragistics.Win.UltraWinToolbars.ComboBoxTool("ComboBoxToolXAxisTimeUnit");
-            this.sortComboTool.InstanceProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolXAxisTimeUnitCaption;
-            this.sortComboTool.InstanceProps.PreferredSizeOnRibbon = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Normal;
+            this.timeUnitGroupComboTool = new Infragistics.Win.UltraWinToolbars.ComboBoxTool("ComboBoxToolXAxisTimeUnit");
+            this.timeUnitGroupComboTool.InstanceProps.Caption = FENRETOR.Viewer.Common.ResourceMenu.ComboBoxToolXAxisTimeUnitCaption;
+            this.timeUnitGroupComboTool.InstanceProps.PreferredSizeOnRibbon = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Normal;
             //
             // ribbonGroupLayoutGrid
             //
@@ -750,20 +750,20 @@ namespace FENRETOR.Viewer.View
             this.displayGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupGrid;
             this.displayGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
             this.displayGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
-            this.filterLabelTool,
-            this.filterComboTool,
-            this.sortComboTool});
+            this.chartGridLabelTool,
+            this.chartGridGroupComboTool,
+            this.timeUnitGroupComboTool});
             //
             // ribbonGroupLayoutTransitArrived
             //
-            this.lockTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolTransitArrivedStrongLine);
-            this.hideTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonShowLastTransitArrived);
+            this.thickTransitLineGroupTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolTransitArrivedStrongLine);
+            this.showLastTransitArrivedGroupTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonShowLastTransitArrived);
             this.toolsGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupLayoutArrived");
             this.toolsGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupTransitArrived;
             this.toolsGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
             this.toolsGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
-            this.lockTool,
-            this.hideTool});
+            this.thickTransitLineGroupTool,
+            this.showLastTransitArrivedGroupTool});
             //
             // ribbonTabLayout
             //
@@ -788,46 +788,46 @@ namespace FENRETOR.Viewer.View
              this.helpGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupPermanent;
              this.helpGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
              this.helpGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
-             this.groupLabelTool,
-             this.groupComboTool,
-             this.ungroupTool});
+             this.reportLabelTool,
+             this.reportTypeGroupComboTool,
+             this.viewPrintReportGroupTool});
             
             // 
             // ribbonGroupScaling
             // 
-            this.showSeriesTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomString);
-            this.showFlagsTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.CheckBoxZoomYAxisBothString);
-            this.showFlagsTool.InstanceProps.PreferredSizeOnRibbon = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Normal;
-            this.showFlagsTool.InstanceProps.Spring = Infragistics.Win.DefaultableBoolean.True;
-            this.showEventsTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.CheckBoxZoomYAxisLeftString);
-            this.showEventsTool.InstanceProps.PreferredSizeOnRibbon = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Normal;
-            this.showEventsTool.InstanceProps.Spring = Infragistics.Win.DefaultableBoolean.True;
-            this.showNotesTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.CheckBoxZoomYAxisRightString);
-            this.showNotesTool.InstanceProps.Spring = Infragistics.Win.DefaultableBoolean.True;
-            this.showNotesTool.InstanceProps.PreferredSizeOnRibbon = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Normal;
-            this.importDataTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomPrevious");
-            this.refreshDataTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomAllData");
+            this.zoomGroupTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.ButtonToolZoomString);
+            this.zoomYAxisBothGroupTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.CheckBoxZoomYAxisBothString);
+            this.zoomYAxisBothGroupTool.InstanceProps.PreferredSizeOnRibbon = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Normal;
+            this.zoomYAxisBothGroupTool.InstanceProps.Spring = Infragistics.Win.DefaultableBoolean.True;
+            this.zoomYAxisLeftGroupTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.CheckBoxZoomYAxisLeftString);
+            this.zoomYAxisLeftGroupTool.InstanceProps.PreferredSizeOnRibbon = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Normal;
+            this.zoomYAxisLeftGroupTool.InstanceProps.Spring = Infragistics.Win.DefaultableBoolean.True;
+            this.zoomYAxisRightGroupTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.CheckBoxZoomYAxisRightString);
+            this.zoomYAxisRightGroupTool.InstanceProps.Spring = Infragistics.Win.DefaultableBoolean.True;
+            this.zoomYAxisRightGroupTool.InstanceProps.PreferredSizeOnRibbon = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Normal;
+            this.zoomPreviousGroupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomPrevious");
+            this.zoomAllDataGroupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomAllData");
             // The pan tool is a state button, so it stays pressed while pan mode is active.
-            this.autoRefreshTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool("StateButtonToolChartZoomPan");
-            this.backupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomSetVertical");
-            this.restoreTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomSetHorizontal");
-            this.validateTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomSkipBackward");
-            this.compareTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomSkipForward");
+            this.zoomPanGroupTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool("StateButtonToolChartZoomPan");
+            this.zoomSetVerticalGroupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomSetVertical");
+            this.zoomSetHorizontalGroupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomSetHorizontal");
+            this.zoomSkipBackwardGroupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomSkipBackward");
+            this.zoomSkipForwardGroupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomSkipForward");
             // The save, rename and delete view buttons are grouped as Views.
-            this.mergeTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomSave");
-            this.splitTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomRename");
-            this.filterTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomDelete");
+            this.zoomSaveGroupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomSave");
+            this.zoomRenameGroupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomRename");
+            this.zoomDeleteGroupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomDelete");
             this.supportGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupChartZoom");
             this.supportGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupZoom;
             this.supportGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
             this.supportGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
-            this.showSeriesTool,
-            this.showFlagsTool,
-            this.showEventsTool,
-            this.showNotesTool,
-            this.importDataTool,
-            this.refreshDataTool,
-            this.autoRefreshTool});
+            this.zoomGroupTool,
+            this.zoomYAxisBothGroupTool,
+            this.zoomYAxisLeftGroupTool,
+            this.zoomYAxisRightGroupTool,
+            this.zoomPreviousGroupTool,
+            this.zoomAllDataGroupTool,
+            this.zoomPanGroupTool});
             // 
             // ribbonGroupChartZoomManually
             // 
@@ -835,8 +835,8 @@ namespace FENRETOR.Viewer.View
             this.aboutGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupZoomManually;
             this.aboutGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
             this.aboutGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
-            this.backupTool,
-            this.restoreTool});
+            this.zoomSetVerticalGroupTool,
+            this.zoomSetHorizontalGroupTool});
             // 
             // ribbonGroupChartZoomSkipping
             // 
@@ -844,8 +844,8 @@ namespace FENRETOR.Viewer.View
             this.updatesGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupZoomSkipping;
             this.updatesGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
             this.updatesGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
-            this.validateTool,
-            this.compareTool});
+            this.zoomSkipBackwardGroupTool,
+            this.zoomSkipForwardGroupTool});
             // 
             // ribbonGroupChartViews
             // 
@@ -853,22 +853,22 @@ namespace FENRETOR.Viewer.View
             this.linksGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupViews;
             this.linksGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
             this.linksGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
-            this.mergeTool,
-            this.splitTool,
-            this.filterTool});
+            this.zoomSaveGroupTool,
+            this.zoomRenameGroupTool,
+            this.zoomDeleteGroupTool});
             // 
             // ribbonGroupAddMarker
             // 
-            this.sortDescendingTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool("StateButtonToolChartAddMarker");
-            this.sortTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartAddMarkerTimeBased");
-            this.groupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartAddMemo");
+            this.addMarkerGroupTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool("StateButtonToolChartAddMarker");
+            this.addMarkerTimeBasedGroupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartAddMarkerTimeBased");
+            this.addMemoGroupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartAddMemo");
             this.licenseGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupAddMarker");
             this.licenseGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupMarker;
             this.licenseGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
             this.licenseGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
-            this.sortDescendingTool,
-            this.sortTool,
-            this.groupTool});         
+            this.addMarkerGroupTool,
+            this.addMarkerTimeBasedGroupTool,
+            this.addMemoGroupTool});         
             // 
             // ribbonTabChart
             // 

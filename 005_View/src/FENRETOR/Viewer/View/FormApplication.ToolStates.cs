@@ -278,11 +278,11 @@ namespace FENRETOR.Viewer.View
 
 		private void BuildRecentProjectTools()
 		{
-			// Slot 0 of allTools is left alone; recent-project slots run from 1 to allTools.Length
-			// - 1, and slot i shows RecentProject[i - 1]. For example, with allTools.Length 5 and
+			// Slot 0 of recentProjectMenuTools is left alone; recent-project slots run from 1 to recentProjectMenuTools.Length
+			// - 1, and slot i shows RecentProject[i - 1]. For example, with recentProjectMenuTools.Length 5 and
 			// two recent projects, RecentFile1 and RecentFile2 are visible and RecentFile3 and
 			// RecentFile4 are hidden.
-			for (int i = 1; i < this.allTools.Length; i++)
+			for (int i = 1; i < this.recentProjectMenuTools.Length; i++)
 			{
 				string filepath = String.Empty;
 
@@ -294,7 +294,7 @@ namespace FENRETOR.Viewer.View
 				}
 
 				// The tool registered with the manager carries the shared caption, tooltip and
-				// visibility; the instance kept in allTools has the same key, so it shares those
+				// visibility; the instance kept in recentProjectMenuTools has the same key, so it shares those
 				// props.
 				var toolToCreate = new ButtonTool(String.Format(CultureInfo.CurrentCulture, "RecentFile{0}", i))
 				{
@@ -316,7 +316,7 @@ namespace FENRETOR.Viewer.View
 					RFTool.InstanceProps.IsFirstInGroup = true;
 				}
 
-				allTools[i] = RFTool;
+				recentProjectMenuTools[i] = RFTool;
 			}
 		}
 
@@ -324,7 +324,7 @@ namespace FENRETOR.Viewer.View
 		{
 			// Tools are looked up by the same "RecentFile{i}" keys that BuildRecentProjectTools
 			// created, so it must have run first or the lookup fails.
-			for (int i = 1; i < this.allTools.Length; i++)
+			for (int i = 1; i < this.recentProjectMenuTools.Length; i++)
 			{
 				string filepath = String.Empty;
 

@@ -260,103 +260,103 @@ namespace FENRETOR.Viewer.View
 
         private StateButtonTool showLastTransitArrivedTool;
 
-        private LabelTool infoLabelTool;
+        private LabelTool recentProjectMenuLabelTool;
 
-        private ButtonTool zoomFitTool;
+        private ButtonTool projectNewMenuTool;
 
-        private ButtonTool panTool;
+        private ButtonTool projectOpenMenuTool;
 
-        private ButtonTool selectTool;
+        private ButtonTool projectSaveMenuTool;
 
-        private ButtonTool cursorTool;
+        private ButtonTool projectSaveAsMenuTool;
 
-        private ButtonTool rulerTool;
+        private ButtonTool projectCloseMenuTool;
 
-        private ButtonTool annotateTool;
+        private ButtonTool aboutMenuTool;
 
-        private ButtonTool copyImageTool;
+        private ButtonTool optionsOpenMenuTool;
 
-        private ButtonTool printPreviewTool;
+        private ButtonTool applicationExitMenuTool;
 
-        private ButtonTool pageSetupTool;
+        private ButtonTool helpTabItemTool;
 
-        private ButtonTool saveViewTool;
+        private ButtonTool addPdfFileGroupTool;
 
-        private ButtonTool loadViewTool;
+        private ButtonTool addLiberoManagerPackageGroupTool;
 
-        private ButtonTool duplicateViewTool;
+        private ButtonTool addPdfFolderGroupTool;
 
-        private ButtonTool renameViewTool;
+        private ButtonTool setTimeZoneGroupTool;
 
-        private ButtonTool deleteViewTool;
+        private ButtonTool setThresholdGroupTool;
 
-        private StateButtonTool showSeriesTool;
+        private StateButtonTool zoomGroupTool;
 
-        private StateButtonTool showFlagsTool;
+        private StateButtonTool zoomYAxisBothGroupTool;
 
-        private StateButtonTool showEventsTool;
+        private StateButtonTool zoomYAxisLeftGroupTool;
 
-        private StateButtonTool showNotesTool;
+        private StateButtonTool zoomYAxisRightGroupTool;
 
-        private ButtonTool importDataTool;
+        private ButtonTool zoomPreviousGroupTool;
 
-        private ButtonTool refreshDataTool;
+        private ButtonTool zoomAllDataGroupTool;
 
-        private StateButtonTool autoRefreshTool;
+        private StateButtonTool zoomPanGroupTool;
 
-        private ButtonTool backupTool;
+        private ButtonTool zoomSetVerticalGroupTool;
 
-        private ButtonTool restoreTool;
+        private ButtonTool zoomSetHorizontalGroupTool;
 
-        private ButtonTool validateTool;
+        private ButtonTool zoomSkipBackwardGroupTool;
 
-        private ButtonTool compareTool;
+        private ButtonTool zoomSkipForwardGroupTool;
 
-        private ButtonTool mergeTool;
+        private ButtonTool zoomSaveGroupTool;
 
-        private ButtonTool splitTool;
+        private ButtonTool zoomRenameGroupTool;
 
-        private ButtonTool filterTool;
+        private ButtonTool zoomDeleteGroupTool;
 
-        private LabelTool filterLabelTool;
+        private LabelTool chartGridLabelTool;
 
-        private ComboBoxTool filterComboTool;
+        private ComboBoxTool chartGridGroupComboTool;
 
-        private ComboBoxTool sortComboTool;
+        private ComboBoxTool timeUnitGroupComboTool;
 
-        private StateButtonTool sortDescendingTool;
+        private StateButtonTool addMarkerGroupTool;
 
-        private ButtonTool sortTool;
+        private ButtonTool addMarkerTimeBasedGroupTool;
 
-        private ButtonTool groupTool;
+        private ButtonTool addMemoGroupTool;
 
-        private LabelTool groupLabelTool;
+        private LabelTool reportLabelTool;
 
-        private ComboBoxTool groupComboTool;
+        private ComboBoxTool reportTypeGroupComboTool;
 
-        private ButtonTool ungroupTool;
+        private ButtonTool viewPrintReportGroupTool;
 
-        private StateButtonTool showHeaderTool;
+        private StateButtonTool multiGraphRealtimeGroupTool;
 
-        private StateButtonTool showFooterTool;
+        private StateButtonTool multiGraphOverlayGroupTool;
 
-        private StateButtonTool wrapTextTool;
+        private StateButtonTool multiGraphJoinGroupTool;
 
-        private StateButtonTool boldTool;
+        private StateButtonTool cursorHiddenGroupTool;
 
-        private StateButtonTool italicTool;
+        private StateButtonTool oneCursorGroupTool;
 
-        private StateButtonTool underlineTool;
+        private StateButtonTool twoCursorsGroupTool;
 
-        private StateButtonTool alignLeftTool;
+        private StateButtonTool alarmZonesHiddenGroupTool;
 
-        private StateButtonTool alignCenterTool;
+        private StateButtonTool alarmZonesLinesGroupTool;
 
-        private StateButtonTool alignRightTool;
+        private StateButtonTool alarmZonesFillGroupTool;
 
-        private StateButtonTool lockTool;
+        private StateButtonTool thickTransitLineGroupTool;
 
-        private StateButtonTool hideTool;
+        private StateButtonTool showLastTransitArrivedGroupTool;
 
         private RibbonTab homeRibbonTab;
 
@@ -396,7 +396,7 @@ namespace FENRETOR.Viewer.View
 
         private RibbonGroup licenseGroup;
 
-        private ToolBase[] allTools;
+        private ToolBase[] recentProjectMenuTools;
 
         #endregion
 
