@@ -621,69 +621,69 @@ namespace FENRETOR.Viewer.View
             // 
             // ribbonTabData
             // 
-            this.homeRibbonTab = new Infragistics.Win.UltraWinToolbars.RibbonTab("RibbonTabData");
-            this.homeRibbonTab.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonTabData;
+            this.dataRibbonTab = new Infragistics.Win.UltraWinToolbars.RibbonTab("RibbonTabData");
+            this.dataRibbonTab.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonTabData;
             //
             // ribbonGroupDataPermanent
             //
-            this.fileRibbonGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupDataPermanent");
-            this.fileRibbonGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupPermanent;
-            this.fileRibbonGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
-            this.fileRibbonGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.dataPermanentRibbonGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupDataPermanent");
+            this.dataPermanentRibbonGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupPermanent;
+            this.dataPermanentRibbonGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+            this.dataPermanentRibbonGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             this.reportLabelTool,
             this.reportTypeGroupComboTool,
             this.viewPrintReportGroupTool});
             //
             // ribbonGroupDataPDF
             //
-            this.viewRibbonGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupDataPDFFiles");
-            this.viewRibbonGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupPDFFiles;
-            this.viewRibbonGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+            this.pdfFilesRibbonGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupDataPDFFiles");
+            this.pdfFilesRibbonGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupPDFFiles;
+            this.pdfFilesRibbonGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
             // These are instances by key of the PDF file, PDF folder and manager package import
             // buttons defined above.
             this.addPdfFileGroupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolDataAddPdfFile");
             this.addPdfFolderGroupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolDataAddPdfFolder");
             this.addLiberoManagerPackageGroupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolAddLiberoManagerPackage");
-            this.viewRibbonGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.pdfFilesRibbonGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             this.addPdfFileGroupTool,
             this.addPdfFolderGroupTool,
             this.addLiberoManagerPackageGroupTool});
             //
             // ribbonGroupSetRange
             //
-            this.dataRibbonGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupSetRange");
-            this.dataRibbonGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupRange;
-            this.dataRibbonGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+            this.setRangeRibbonGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupSetRange");
+            this.setRangeRibbonGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupRange;
+            this.setRangeRibbonGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
             // This instance of "ButtonToolSetThreshold" is the only tool in the range group.
             this.setThresholdGroupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolSetThreshold");
-            this.dataRibbonGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.setRangeRibbonGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             this.setThresholdGroupTool});
             //
             // ribbonGroupDataSetTimeZone
             //
-            this.exportRibbonGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupDataSetTimeZone");
-            this.exportRibbonGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGoupTimeZone;
-            this.exportRibbonGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+            this.timeZoneRibbonGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupDataSetTimeZone");
+            this.timeZoneRibbonGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGoupTimeZone;
+            this.timeZoneRibbonGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
             this.setTimeZoneGroupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolSetTimeZone");
-            this.exportRibbonGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.timeZoneRibbonGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             this.setTimeZoneGroupTool});
             //
             // ribbonTabData
             //
-            this.homeRibbonTab.Groups.AddRange(new Infragistics.Win.UltraWinToolbars.RibbonGroup[] {
-            this.fileRibbonGroup,
-            this.viewRibbonGroup,
-            this.dataRibbonGroup,
-            this.exportRibbonGroup});
+            this.dataRibbonTab.Groups.AddRange(new Infragistics.Win.UltraWinToolbars.RibbonGroup[] {
+            this.dataPermanentRibbonGroup,
+            this.pdfFilesRibbonGroup,
+            this.setRangeRibbonGroup,
+            this.timeZoneRibbonGroup});
             // 
             // ribbonTabLayout
             // 
-            this.reportRibbonTab = new Infragistics.Win.UltraWinToolbars.RibbonTab("RibbonTabLayout");
-            this.reportRibbonTab.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonTabLayout;
-            this.reportGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupLayoutPermanent");
-            this.reportGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupPermanent;
-            this.reportGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
-            this.reportGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.layoutRibbonTab = new Infragistics.Win.UltraWinToolbars.RibbonTab("RibbonTabLayout");
+            this.layoutRibbonTab.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonTabLayout;
+            this.layoutPermanentRibbonGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupLayoutPermanent");
+            this.layoutPermanentRibbonGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupPermanent;
+            this.layoutPermanentRibbonGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+            this.layoutPermanentRibbonGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             this.reportLabelTool,
             this.reportTypeGroupComboTool,
             this.viewPrintReportGroupTool});
@@ -693,10 +693,10 @@ namespace FENRETOR.Viewer.View
             this.multiGraphRealtimeGroupTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphRealtime);
             this.multiGraphOverlayGroupTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphOverlay);
             this.multiGraphJoinGroupTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolMultiGraphJoin);
-            this.printGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupLayoutMultigraph");
-            this.printGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupMultiGraph;
-            this.printGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
-            this.printGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.multiGraphRibbonGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupLayoutMultigraph");
+            this.multiGraphRibbonGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupMultiGraph;
+            this.multiGraphRibbonGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+            this.multiGraphRibbonGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             this.multiGraphRealtimeGroupTool,
             this.multiGraphOverlayGroupTool,
             this.multiGraphJoinGroupTool});
@@ -706,10 +706,10 @@ namespace FENRETOR.Viewer.View
             this.cursorHiddenGroupTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolCursorsHide);
             this.oneCursorGroupTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolCursorsOne);
             this.twoCursorsGroupTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolCursorsTwo);
-            this.layoutGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupLayoutCursors");
-            this.layoutGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupCursors;
-            this.layoutGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
-            this.layoutGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.cursorsRibbonGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupLayoutCursors");
+            this.cursorsRibbonGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupCursors;
+            this.cursorsRibbonGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+            this.cursorsRibbonGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             this.cursorHiddenGroupTool,
             this.oneCursorGroupTool,
             this.twoCursorsGroupTool});
@@ -719,10 +719,10 @@ namespace FENRETOR.Viewer.View
             this.alarmZonesHiddenGroupTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAlarmLimitsHide);
             this.alarmZonesLinesGroupTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAlarmLimitLine);
             this.alarmZonesFillGroupTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolAlarmLimitArea);
-            this.formatGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupLayoutLimits");
-            this.formatGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupAlarmLimits;
-            this.formatGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
-            this.formatGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.alarmLimitsRibbonGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupLayoutLimits");
+            this.alarmLimitsRibbonGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupAlarmLimits;
+            this.alarmLimitsRibbonGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+            this.alarmLimitsRibbonGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             this.alarmZonesHiddenGroupTool,
             this.alarmZonesLinesGroupTool,
             this.alarmZonesFillGroupTool});
@@ -746,10 +746,10 @@ namespace FENRETOR.Viewer.View
             //
             // ribbonGroupLayoutGrid
             //
-            this.displayGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupLayoutGrid");
-            this.displayGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupGrid;
-            this.displayGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
-            this.displayGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.gridRibbonGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupLayoutGrid");
+            this.gridRibbonGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupGrid;
+            this.gridRibbonGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+            this.gridRibbonGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             this.chartGridLabelTool,
             this.chartGridGroupComboTool,
             this.timeUnitGroupComboTool});
@@ -758,36 +758,36 @@ namespace FENRETOR.Viewer.View
             //
             this.thickTransitLineGroupTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonToolTransitArrivedStrongLine);
             this.showLastTransitArrivedGroupTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool(FENRETOR.Viewer.Common.ResourceMenu.StateButtonShowLastTransitArrived);
-            this.toolsGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupLayoutArrived");
-            this.toolsGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupTransitArrived;
-            this.toolsGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
-            this.toolsGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.transitArrivedRibbonGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupLayoutArrived");
+            this.transitArrivedRibbonGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupTransitArrived;
+            this.transitArrivedRibbonGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+            this.transitArrivedRibbonGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             this.thickTransitLineGroupTool,
             this.showLastTransitArrivedGroupTool});
             //
             // ribbonTabLayout
             //
-            this.reportRibbonTab.Groups.AddRange(new Infragistics.Win.UltraWinToolbars.RibbonGroup[] {
-            this.reportGroup,
-            this.printGroup,
-            this.layoutGroup,
-            this.formatGroup,
-            this.displayGroup,
-            this.toolsGroup});
+            this.layoutRibbonTab.Groups.AddRange(new Infragistics.Win.UltraWinToolbars.RibbonGroup[] {
+            this.layoutPermanentRibbonGroup,
+            this.multiGraphRibbonGroup,
+            this.cursorsRibbonGroup,
+            this.alarmLimitsRibbonGroup,
+            this.gridRibbonGroup,
+            this.transitArrivedRibbonGroup});
 
             // 
             // ribbonTabChart
             // 
-            this.helpRibbonTab = new Infragistics.Win.UltraWinToolbars.RibbonTab("RibbonTabChart");
-            this.helpRibbonTab.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonTabChart;
+            this.chartRibbonTab = new Infragistics.Win.UltraWinToolbars.RibbonTab("RibbonTabChart");
+            this.chartRibbonTab.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonTabChart;
           
             // 
             // ribbonGroupChartPermanent
             //
-             this.helpGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupChartPermanent");
-             this.helpGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupPermanent;
-             this.helpGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
-             this.helpGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+             this.chartPermanentRibbonGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupChartPermanent");
+             this.chartPermanentRibbonGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupPermanent;
+             this.chartPermanentRibbonGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+             this.chartPermanentRibbonGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
              this.reportLabelTool,
              this.reportTypeGroupComboTool,
              this.viewPrintReportGroupTool});
@@ -817,10 +817,10 @@ namespace FENRETOR.Viewer.View
             this.zoomSaveGroupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomSave");
             this.zoomRenameGroupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomRename");
             this.zoomDeleteGroupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartZoomDelete");
-            this.supportGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupChartZoom");
-            this.supportGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupZoom;
-            this.supportGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
-            this.supportGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.zoomRibbonGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupChartZoom");
+            this.zoomRibbonGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupZoom;
+            this.zoomRibbonGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+            this.zoomRibbonGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             this.zoomGroupTool,
             this.zoomYAxisBothGroupTool,
             this.zoomYAxisLeftGroupTool,
@@ -831,28 +831,28 @@ namespace FENRETOR.Viewer.View
             // 
             // ribbonGroupChartZoomManually
             // 
-            this.aboutGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupZoomManually");
-            this.aboutGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupZoomManually;
-            this.aboutGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
-            this.aboutGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.zoomManuallyRibbonGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupZoomManually");
+            this.zoomManuallyRibbonGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupZoomManually;
+            this.zoomManuallyRibbonGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+            this.zoomManuallyRibbonGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             this.zoomSetVerticalGroupTool,
             this.zoomSetHorizontalGroupTool});
             // 
             // ribbonGroupChartZoomSkipping
             // 
-            this.updatesGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupZoomSkipping");
-            this.updatesGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupZoomSkipping;
-            this.updatesGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
-            this.updatesGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.zoomSkippingRibbonGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupZoomSkipping");
+            this.zoomSkippingRibbonGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupZoomSkipping;
+            this.zoomSkippingRibbonGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+            this.zoomSkippingRibbonGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             this.zoomSkipBackwardGroupTool,
             this.zoomSkipForwardGroupTool});
             // 
             // ribbonGroupChartViews
             // 
-            this.linksGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupChartViews");
-            this.linksGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupViews;
-            this.linksGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
-            this.linksGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.viewsRibbonGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupChartViews");
+            this.viewsRibbonGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupViews;
+            this.viewsRibbonGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+            this.viewsRibbonGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             this.zoomSaveGroupTool,
             this.zoomRenameGroupTool,
             this.zoomDeleteGroupTool});
@@ -862,30 +862,30 @@ namespace FENRETOR.Viewer.View
             this.addMarkerGroupTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool("StateButtonToolChartAddMarker");
             this.addMarkerTimeBasedGroupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartAddMarkerTimeBased");
             this.addMemoGroupTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ButtonToolChartAddMemo");
-            this.licenseGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupAddMarker");
-            this.licenseGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupMarker;
-            this.licenseGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
-            this.licenseGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            this.markerRibbonGroup = new Infragistics.Win.UltraWinToolbars.RibbonGroup("RibbonGroupAddMarker");
+            this.markerRibbonGroup.Caption = FENRETOR.Viewer.Common.ResourceMenu.RibbonGroupMarker;
+            this.markerRibbonGroup.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
+            this.markerRibbonGroup.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             this.addMarkerGroupTool,
             this.addMarkerTimeBasedGroupTool,
             this.addMemoGroupTool});         
             // 
             // ribbonTabChart
             // 
-            this.helpRibbonTab.Groups.AddRange(new Infragistics.Win.UltraWinToolbars.RibbonGroup[] {
-            this.helpGroup,
-            this.supportGroup,
-            this.aboutGroup,
-            this.updatesGroup,
-            this.linksGroup,
-            this.licenseGroup});
+            this.chartRibbonTab.Groups.AddRange(new Infragistics.Win.UltraWinToolbars.RibbonGroup[] {
+            this.chartPermanentRibbonGroup,
+            this.zoomRibbonGroup,
+            this.zoomManuallyRibbonGroup,
+            this.zoomSkippingRibbonGroup,
+            this.viewsRibbonGroup,
+            this.markerRibbonGroup});
             //
             // this.UltraToolbarsManagerMain.Ribbon.NonInheritedRibbonTabs
             //
             this.toolbarsManager.Ribbon.NonInheritedRibbonTabs.AddRange(new Infragistics.Win.UltraWinToolbars.RibbonTab[] {
-            this.homeRibbonTab,
-            this.reportRibbonTab,
-            this.helpRibbonTab});
+            this.dataRibbonTab,
+            this.layoutRibbonTab,
+            this.chartRibbonTab});
             //
             // this.UltraToolbarsManagerMain.Ribbon
             //

@@ -358,43 +358,43 @@ namespace FENRETOR.Viewer.View
 
         private StateButtonTool showLastTransitArrivedGroupTool;
 
-        private RibbonTab homeRibbonTab;
+        private RibbonTab dataRibbonTab;
 
-        private RibbonGroup fileRibbonGroup;
+        private RibbonGroup dataPermanentRibbonGroup;
 
-        private RibbonGroup viewRibbonGroup;
+        private RibbonGroup pdfFilesRibbonGroup;
 
-        private RibbonGroup dataRibbonGroup;
+        private RibbonGroup setRangeRibbonGroup;
 
-        private RibbonGroup exportRibbonGroup;
+        private RibbonGroup timeZoneRibbonGroup;
 
-        private RibbonTab reportRibbonTab;
+        private RibbonTab layoutRibbonTab;
 
-        private RibbonGroup reportGroup;
+        private RibbonGroup layoutPermanentRibbonGroup;
 
-        private RibbonGroup printGroup;
+        private RibbonGroup multiGraphRibbonGroup;
 
-        private RibbonGroup layoutGroup;
+        private RibbonGroup cursorsRibbonGroup;
 
-        private RibbonGroup formatGroup;
+        private RibbonGroup alarmLimitsRibbonGroup;
 
-        private RibbonGroup displayGroup;
+        private RibbonGroup gridRibbonGroup;
 
-        private RibbonGroup toolsGroup;
+        private RibbonGroup transitArrivedRibbonGroup;
 
-        private RibbonTab helpRibbonTab;
+        private RibbonTab chartRibbonTab;
 
-        private RibbonGroup helpGroup;
+        private RibbonGroup chartPermanentRibbonGroup;
 
-        private RibbonGroup supportGroup;
+        private RibbonGroup zoomRibbonGroup;
 
-        private RibbonGroup aboutGroup;
+        private RibbonGroup zoomManuallyRibbonGroup;
 
-        private RibbonGroup updatesGroup;
+        private RibbonGroup zoomSkippingRibbonGroup;
 
-        private RibbonGroup linksGroup;
+        private RibbonGroup viewsRibbonGroup;
 
-        private RibbonGroup licenseGroup;
+        private RibbonGroup markerRibbonGroup;
 
         private ToolBase[] recentProjectMenuTools;
 
