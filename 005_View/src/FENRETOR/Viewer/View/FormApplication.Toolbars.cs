@@ -246,9 +246,9 @@ namespace FENRETOR.Viewer.View
 
             contentPanel = new Panel();
             dockAreaLeft = new UltraToolbarsDockArea();
+            dockAreaRight = new UltraToolbarsDockArea();
+            dockAreaTop = new UltraToolbarsDockArea();
             dockAreaBottom = new UltraToolbarsDockArea();
-            dockAreaLeft2 = new UltraToolbarsDockArea();
-            dockAreaBottom2 = new UltraToolbarsDockArea();
 
             ((ISupportInitialize)toolbarsManager).BeginInit();
 
@@ -275,45 +275,45 @@ namespace FENRETOR.Viewer.View
             dockAreaLeft.Size = new Size(8, 241);
             dockAreaLeft.ToolbarsManager = toolbarsManager;
 
-            dockAreaBottom.AccessibleRole = AccessibleRole.Grouping;
-            dockAreaBottom.BackColor = Color.FromArgb(191, 219, 255);
-            dockAreaBottom.DockedPosition = DockedPosition.Right;
-            dockAreaBottom.ForeColor = SystemColors.ControlText;
-            dockAreaBottom.InitialResizeAreaExtent = 8;
-            dockAreaBottom.Location = new Point(292, 51);
-            dockAreaBottom.Name = DynamicProxyLoader.LookupString(25518);
-            dockAreaBottom.Size = new Size(8, 241);
-            dockAreaBottom.ToolbarsManager = toolbarsManager;
+            dockAreaRight.AccessibleRole = AccessibleRole.Grouping;
+            dockAreaRight.BackColor = Color.FromArgb(191, 219, 255);
+            dockAreaRight.DockedPosition = DockedPosition.Right;
+            dockAreaRight.ForeColor = SystemColors.ControlText;
+            dockAreaRight.InitialResizeAreaExtent = 8;
+            dockAreaRight.Location = new Point(292, 51);
+            dockAreaRight.Name = DynamicProxyLoader.LookupString(25518);
+            dockAreaRight.Size = new Size(8, 241);
+            dockAreaRight.ToolbarsManager = toolbarsManager;
 
-            dockAreaLeft2.AccessibleRole = AccessibleRole.Grouping;
-            dockAreaLeft2.BackColor = Color.FromArgb(191, 219, 255);
+            dockAreaTop.AccessibleRole = AccessibleRole.Grouping;
+            dockAreaTop.BackColor = Color.FromArgb(191, 219, 255);
             // This area holds the ribbon, which is why it is the only one given a full-width
             // height of 51 and no resize extent.
-            dockAreaLeft2.DockedPosition = DockedPosition.Top;
-            dockAreaLeft2.ForeColor = SystemColors.ControlText;
-            dockAreaLeft2.Location = new Point(0, 0);
-            dockAreaLeft2.Name = DynamicProxyLoader.LookupString(25488);
-            dockAreaLeft2.Size = new Size(300, 51);
-            dockAreaLeft2.ToolbarsManager = toolbarsManager;
+            dockAreaTop.DockedPosition = DockedPosition.Top;
+            dockAreaTop.ForeColor = SystemColors.ControlText;
+            dockAreaTop.Location = new Point(0, 0);
+            dockAreaTop.Name = DynamicProxyLoader.LookupString(25488);
+            dockAreaTop.Size = new Size(300, 51);
+            dockAreaTop.ToolbarsManager = toolbarsManager;
 
-            dockAreaBottom2.AccessibleRole = AccessibleRole.Grouping;
-            dockAreaBottom2.BackColor = Color.FromArgb(191, 219, 255);
-            dockAreaBottom2.DockedPosition = DockedPosition.Bottom;
-            dockAreaBottom2.ForeColor = SystemColors.ControlText;
-            dockAreaBottom2.InitialResizeAreaExtent = 8;
-            dockAreaBottom2.Location = new Point(0, 292);
-            dockAreaBottom2.Name = DynamicProxyLoader.LookupString(24696);
-            dockAreaBottom2.Size = new Size(300, 8);
-            dockAreaBottom2.ToolbarsManager = toolbarsManager;
+            dockAreaBottom.AccessibleRole = AccessibleRole.Grouping;
+            dockAreaBottom.BackColor = Color.FromArgb(191, 219, 255);
+            dockAreaBottom.DockedPosition = DockedPosition.Bottom;
+            dockAreaBottom.ForeColor = SystemColors.ControlText;
+            dockAreaBottom.InitialResizeAreaExtent = 8;
+            dockAreaBottom.Location = new Point(0, 292);
+            dockAreaBottom.Name = DynamicProxyLoader.LookupString(24696);
+            dockAreaBottom.Size = new Size(300, 8);
+            dockAreaBottom.ToolbarsManager = toolbarsManager;
 
             // The fill panel is added first so it gets the lowest position in the docking order.
             // Windows Forms docks it after the edge areas, so it takes only the remaining space.
             // Adding it later would let it cover the dock areas.
             this.Controls.Add(contentPanel);
             this.Controls.Add(dockAreaLeft);
+            this.Controls.Add(dockAreaRight);
+            this.Controls.Add(dockAreaTop);
             this.Controls.Add(dockAreaBottom);
-            this.Controls.Add(dockAreaLeft2);
-            this.Controls.Add(dockAreaBottom2);
 
             ((ISupportInitialize)toolbarsManager).EndInit();
         }

@@ -126,11 +126,11 @@ namespace FENRETOR.Viewer.View
 
         private UltraToolbarsDockArea dockAreaLeft;
 
+        private UltraToolbarsDockArea dockAreaRight;
+
+        private UltraToolbarsDockArea dockAreaTop;
+
         private UltraToolbarsDockArea dockAreaBottom;
-
-        private UltraToolbarsDockArea dockAreaLeft2;
-
-        private UltraToolbarsDockArea dockAreaBottom2;
 
         private LabelTool recentProjectLabelTool;
 
