@@ -51,7 +51,7 @@ namespace Viewer.Tests
                 w.AddRecording(1);
                 lower.Tabs[1].Selected = true;
                 Application.DoEvents();
-                UltraDataSource table = (UltraDataSource)Window.Get(Window.Get(w.Form, "reportPanel"), "theTableDataSource");
+                UltraDataSource table = (UltraDataSource)Window.Get(Window.Get(w.Form, "tableView"), "theTableDataSource");
                 Assert.Equal(Window.Temperatures.Length, table.Rows.Count);
                 lower.Tabs[0].Selected = true;
 
@@ -103,7 +103,7 @@ namespace Viewer.Tests
                 w.AddRecording(1);
                 // A window low enough that the table shows fewer rows than the recording has.
                 w.Form.Height = 500;
-                object table = Window.Get(w.Form, "reportPanel");
+                object table = Window.Get(w.Form, "tableView");
                 int requests = 0;
 
                 // Showing the tab rebuilds the table; it is drawn from the message loop.

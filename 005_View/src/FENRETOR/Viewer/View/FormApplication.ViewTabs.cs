@@ -139,7 +139,7 @@ namespace FENRETOR.Viewer.View
 			// Passing true leaves the project name out of the title.
 			UpdateTitle(true);
 			chartView.Enabled = false;
-			reportPanel.Enabled = false;
+			tableView.Enabled = false;
 			filesView.Enabled = false;
 			reportMain.Enabled = false;
 			memoView.Enabled = false;
@@ -154,7 +154,7 @@ namespace FENRETOR.Viewer.View
 				(var items in new Control[]
 											{
 												chartView,
-												reportPanel,
+												tableView,
 												filesView,
 												reportMain,
 												memoView,
@@ -188,7 +188,7 @@ namespace FENRETOR.Viewer.View
 			this.chartView.CreateChartControls();
 			this.InitializeViewModeChecked();
 
-			this.reportPanel = new DataTableView(model, controller, chartView);
+			this.tableView = new DataTableView(model, controller, chartView);
 			this.filesView = new ViewFiles(model, controller);
 			this.reportMain = new ViewReportMain(model, controller, this);
 			this.memoView = new ViewMemo(model, controller);
@@ -196,20 +196,20 @@ namespace FENRETOR.Viewer.View
 
 			this.contentTabs = new UltraTabControl();
 			this.chartTab = new UltraTab();
-			this.tabReports = new UltraTab();
+			this.tableTab = new UltraTab();
 			this.reportTab = new UltraTab();
 			this.filesTab = new UltraTab();
 			this.memoTab = new UltraTab();
 			this.markerTab = new UltraTab();
 			this.extraTab = new UltraTab();
 			this.chartTabPage = new UltraTabPageControl();
-			this.tabPageReports = new UltraTabPageControl();
+			this.tableTabPage = new UltraTabPageControl();
 			this.reportTabPage = new UltraTabPageControl();
 			this.filesTabPage = new UltraTabPageControl();
 			this.memoTabPage = new UltraTabPageControl();
 			this.markerTabPage = new UltraTabPageControl();
 			this.chartTabPage.SuspendLayout();
-			this.tabPageReports.SuspendLayout();
+			this.tableTabPage.SuspendLayout();
 			this.reportTabPage.SuspendLayout();
 			this.filesTabPage.SuspendLayout();
 			this.memoTabPage.SuspendLayout();
@@ -270,8 +270,8 @@ namespace FENRETOR.Viewer.View
 			this.chartPanel.Dock = DockStyle.Fill;
 
 			this.chartPanel.TabStop = false;
-			this.reportPanel.Dock = DockStyle.Fill;
-			this.reportPanel.TabStop = false;
+			this.tableView.Dock = DockStyle.Fill;
+			this.tableView.TabStop = false;
 			this.filesView.Dock = DockStyle.Fill;
 
 			this.filesView.TabStop = false;
@@ -284,8 +284,8 @@ namespace FENRETOR.Viewer.View
 			this.markerPanel.TabStop = false;
 			this.chartTabPage.Controls.Add(this.chartPanel);
 			this.chartTabPage.Name = DynamicProxyLoader.LookupString(26731);
-			this.tabPageReports.Controls.Add(this.reportPanel);
-			this.tabPageReports.Name = DynamicProxyLoader.LookupString(26698);
+			this.tableTabPage.Controls.Add(this.tableView);
+			this.tableTabPage.Name = DynamicProxyLoader.LookupString(26698);
 			this.reportTabPage.Controls.Add(this.reportMain);
 			this.reportTabPage.Name = DynamicProxyLoader.LookupString(26668);
 			this.filesTabPage.Controls.Add(this.filesView);
@@ -309,7 +309,7 @@ namespace FENRETOR.Viewer.View
 			this.contentTabs.ClientAreaAppearance = CreateClientAppearance();
 
 			this.contentTabs.Controls.Add(this.chartTabPage);
-			this.contentTabs.Controls.Add(this.tabPageReports);
+			this.contentTabs.Controls.Add(this.tableTabPage);
 			this.contentTabs.Controls.Add(this.reportTabPage);
 			this.contentTabs.Controls.Add(this.filesTabPage);
 			this.contentTabs.Controls.Add(this.memoTabPage);
@@ -320,10 +320,10 @@ namespace FENRETOR.Viewer.View
 			this.chartTab.Text = FENRETOR.Viewer.Common.ResourceMenu.FormAppTabChart;
 			this.chartTab.Appearance = CreateTabAppearance();
 			this.chartTab.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Tabs_Chart;
-			this.tabReports.TabPage = this.tabPageReports;
-			this.tabReports.Text = FENRETOR.Viewer.Common.ResourceMenu.FormAppTabTable;
-			this.tabReports.Appearance = CreateTabAppearance();
-			this.tabReports.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Tabs_Table;
+			this.tableTab.TabPage = this.tableTabPage;
+			this.tableTab.Text = FENRETOR.Viewer.Common.ResourceMenu.FormAppTabTable;
+			this.tableTab.Appearance = CreateTabAppearance();
+			this.tableTab.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Tabs_Table;
 			this.reportTab.TabPage = this.reportTabPage;
 			this.reportTab.Text = FENRETOR.Viewer.Common.ResourceMenu.FormAppTabReport;
 			this.reportTab.Appearance = CreateTabAppearance();
@@ -342,14 +342,14 @@ namespace FENRETOR.Viewer.View
 			this.markerTab.Appearance = CreateTabAppearance();
 			this.markerTab.Appearance.Image = FENRETOR.Viewer.Common.ResourceMenu.fenretorVIEWER_Tabs_Marker;
 
-			this.contentTabs.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] { chartTab, tabReports, reportTab, markerTab, memoTab, filesTab });
+			this.contentTabs.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] { chartTab, tableTab, reportTab, markerTab, memoTab, filesTab });
 			this.mainSplit.Panel2.Controls.Add(this.contentTabs);
 
 			((ISupportInitialize)(this.tabStrip)).EndInit();
 			this.tabStrip.ResumeLayout(false);
 			this.sharedControlsPage.ResumeLayout(false);
 			this.chartTabPage.ResumeLayout(false);
-			this.tabPageReports.ResumeLayout(false);
+			this.tableTabPage.ResumeLayout(false);
 			this.reportTabPage.ResumeLayout(false);
 			this.filesTabPage.ResumeLayout(false);
 			this.memoTabPage.ResumeLayout(false);

@@ -55,7 +55,7 @@ namespace FENRETOR.Viewer.View
 
         private UltraTabPageControl chartTabPage;
 
-        private UltraTabPageControl tabPageReports;
+        private UltraTabPageControl tableTabPage;
 
         private UltraTabPageControl reportTabPage;
 
@@ -67,7 +67,7 @@ namespace FENRETOR.Viewer.View
 
         private UltraTab chartTab;
 
-        private UltraTab tabReports;
+        private UltraTab tableTab;
 
         private UltraTab reportTab;
 
@@ -85,7 +85,7 @@ namespace FENRETOR.Viewer.View
 
         private ChartWorkspace chartView;
 
-        private DataTableView reportPanel;
+        private DataTableView tableView;
 
         /// <summary>
         /// User control for listing files.
