@@ -96,20 +96,20 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
 
     #region eventhandling
 
-    public event EventHandler LeftCursorMoved;
-    private void OnLeftCursorMoved()
+    public event EventHandler InteractionModeChanged;
+    private void OnInteractionModeChanged()
     {
-        EventHandler handler = this.LeftCursorMoved;
+        EventHandler handler = this.InteractionModeChanged;
         if (handler != null)
         {
             handler(this, new EventArgs());
         }
     }
 
-    public event EventHandler RightCursorMoved;
-    private void OnRightCursorMoved()
+    public event EventHandler OverviewChanged;
+    private void OnOverviewChanged()
     {
-        EventHandler handler = this.RightCursorMoved;
+        EventHandler handler = this.OverviewChanged;
         if (handler != null)
         {
             handler(this, new EventArgs());
@@ -165,7 +165,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
                     break;
             }
             this.Refresh();
-            this.OnLeftCursorMoved();
+            this.OnInteractionModeChanged();
         }
     }
 
@@ -831,7 +831,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
             this.m_LegendTable = value;
             this.m_LegendTable.LegendChanged += new LegendTablePanel.LegendChangedHandler(this.OnLegendChanged);
             this.m_LegendTable.Dock = DockStyle.Fill;
-            this.OnRightCursorMoved();
+            this.OnOverviewChanged();
         }
     }
 

@@ -485,8 +485,8 @@ namespace FENRETOR.Viewer.View
             this.controller.UpdateView += new EventHandler<DataProjectEventArgs>(this.HandleProjectChange);
             this.controller.UpdateViewFromView += new EventHandler<DataViewEventArgs>(this.OnDataViewChanged);
             this.settings.FlagChanged += new EventHandler(this.OnViewerRefresh);
-            this.chartView.LeftCursorMoved += new EventHandler(this.ApplyZoomMode);
-            this.chartView.RightCursorMoved += new EventHandler(this.OnChartPanelChanged);
+            this.chartView.InteractionModeChanged += new EventHandler(this.ApplyZoomMode);
+            this.chartView.OverviewChanged += new EventHandler(this.OnChartPanelChanged);
             this.contentTabs.SelectedTabChanged += new SelectedTabChangedEventHandler(this.OnSelectedTabChanged2);
             this.tabStrip.SelectedTabChanged += new SelectedTabChangedEventHandler(this.OnSelectedTabChanged);
             this.tabStrip.DoubleClick += new EventHandler(this.OnTabStripMouseDown);
@@ -513,8 +513,8 @@ namespace FENRETOR.Viewer.View
 
             if (this.chartView != null)
             {
-                this.chartView.LeftCursorMoved -= new EventHandler(this.ApplyZoomMode);
-                this.chartView.RightCursorMoved -= new EventHandler(this.OnChartPanelChanged);
+                this.chartView.InteractionModeChanged -= new EventHandler(this.ApplyZoomMode);
+                this.chartView.OverviewChanged -= new EventHandler(this.OnChartPanelChanged);
             }
 
             if (this.contentTabs != null)
