@@ -27,7 +27,7 @@ namespace FENRETOR.Viewer.View
 
         /// <summary>
         /// Handles ToolClick for every ribbon button and dispatches on the tool key; combo value
-        /// changes go to OnToolEvent.
+        /// changes go to OnToolValueChanged.
         /// </summary>
         private void OnToolClick(object sender, ToolClickEventArgs e)
         {
@@ -213,7 +213,7 @@ namespace FENRETOR.Viewer.View
                     break;
                 case "ButtonToolViewPrintReport":
                     this.reportMain.SaveAllReportData();
-                    this.ShowSettingsDialog();
+                    this.ShowReportPreview();
                     break;
                 case "ButtonToolChartZoomPrevious":
                     this.chartView.RestoreZoomHistory();
@@ -275,7 +275,7 @@ namespace FENRETOR.Viewer.View
 
         /// <summary>
         /// Ends a zoom, pan or marker mode of the chart; the mode tools are reset through
-        /// ApplyZoomMode.
+        /// OnInteractionModeChanged.
         /// </summary>
         private void ClearChartMode()
         {

@@ -58,21 +58,21 @@ namespace FENRETOR.Viewer.View
 			return (int)(maxWidth * 1.3);
 		}
 
-		private void ResetFirstToolChecked()
+		private void ResetZoomToolChecked()
 		{
 			var stateButtonTool = (StateButtonTool)this.toolbarsManager.Tools[ResourceMenu.ButtonToolZoomString];
 
 			stateButtonTool.ResetChecked();
 		}
 
-		private void ResetSecondToolChecked()
+		private void ResetZoomPanToolChecked()
 		{
 			var stateButtonTool = (StateButtonTool)this.toolbarsManager.Tools["StateButtonToolChartZoomPan"];
 
 			stateButtonTool.ResetChecked();
 		}
 
-		private void ResetThirdToolChecked()
+		private void ResetAddMarkerToolChecked()
 		{
 			var stateButtonTool = (StateButtonTool)this.toolbarsManager.Tools["StateButtonToolChartAddMarker"];
 
@@ -344,13 +344,13 @@ namespace FENRETOR.Viewer.View
 
 		#region Event Handlers
 
-		private void HandleProjectChanged(DataProjectEventArgs e)
+		private void UpdateToolsForProjectChange(DataProjectEventArgs e)
 		{
 			// ToolValueChanged is detached while the toolbar is brought in line with the project,
-			// so setting checked states or selected items here does not raise OnToolEvent and
+			// so setting checked states or selected items here does not raise OnToolValueChanged and
 			// write the same change back to the model. It is attached again at the end; an
 			// exception from one of the called methods leaves it detached.
-			this.toolbarsManager.ToolValueChanged -= new ToolEventHandler(this.OnToolEvent);
+			this.toolbarsManager.ToolValueChanged -= new ToolEventHandler(this.OnToolValueChanged);
 			switch (e.ChangeType)
 			{
 				case DataProjectEventArgs.DataProjectChangeType.CurrentReportType:
@@ -387,7 +387,7 @@ namespace FENRETOR.Viewer.View
 					break;
 			}
 
-			this.toolbarsManager.ToolValueChanged += new ToolEventHandler(this.OnToolEvent);
+			this.toolbarsManager.ToolValueChanged += new ToolEventHandler(this.OnToolValueChanged);
 		}
 
 		#endregion

@@ -20,7 +20,7 @@ namespace FENRETOR.Viewer.View
         /// the new value. A value that matches no known entry throws, so every item added to one of
         /// these combo boxes needs its own branch here.
         /// </summary>
-        private void OnToolEvent(object sender, ToolEventArgs e)
+        private void OnToolValueChanged(object sender, ToolEventArgs e)
         {
             string key = e.Tool.Key;
             if (key == null)
@@ -164,7 +164,7 @@ namespace FENRETOR.Viewer.View
             }
         }
 
-        internal void ShowSettingsDialog()
+        internal void ShowReportPreview()
         {
             ClearChartMode();
             // The wait cursor covers only the construction of the preview form. It is reset before
@@ -203,7 +203,7 @@ namespace FENRETOR.Viewer.View
             }
         }
 
-        private void OnSelectedTabChanged2(object sender, SelectedTabChangedEventArgs e)
+        private void OnContentTabChanged(object sender, SelectedTabChangedEventArgs e)
         {
             // After the project is closed, tab changes neither clear the chart mode nor refresh
             // tool states.
@@ -241,8 +241,8 @@ namespace FENRETOR.Viewer.View
             toolbarsManager.BeforeToolbarListDropdown += new BeforeToolbarListDropdownEventHandler(OnBeforeToolbarListDropdown);
             toolbarsManager.ToolClick += new ToolClickEventHandler(OnToolClick);
             // Handlers are attached before BeginInit, so value changes made during initialization
-            // can already reach OnToolEvent.
-            toolbarsManager.ToolValueChanged += new ToolEventHandler(OnToolEvent);
+            // can already reach OnToolValueChanged.
+            toolbarsManager.ToolValueChanged += new ToolEventHandler(OnToolValueChanged);
 
             contentPanel = new Panel();
             dockAreaLeft = new UltraToolbarsDockArea();

@@ -432,15 +432,15 @@ namespace FENRETOR.Viewer.View
 		/// Clears the checked state of each tool group that does not match the chart's current
 		/// interaction mode, so only the active mode's group can stay checked.
 		/// </summary>
-		private void ApplyZoomMode(object sender, System.EventArgs e)
+		private void OnInteractionModeChanged(object sender, System.EventArgs e)
 		{
 			var mode = this.chartView.InteractionMode;
 			if (mode != ChartWorkspace.InteractionState.Crosshair && mode != ChartWorkspace.InteractionState.MovingCrosshair)
-				this.ResetThirdToolChecked();
+				this.ResetAddMarkerToolChecked();
 			if (mode != ChartWorkspace.InteractionState.Panning && mode != ChartWorkspace.InteractionState.SelectingRange)
-				this.ResetFirstToolChecked();
+				this.ResetZoomToolChecked();
 			if (mode != ChartWorkspace.InteractionState.ZoomingRange && mode != ChartWorkspace.InteractionState.DraggingCursor)
-				this.ResetSecondToolChecked();
+				this.ResetZoomPanToolChecked();
 		}
 
 		private void OnViewerRefresh(object sender, EventArgs e)
@@ -497,7 +497,7 @@ namespace FENRETOR.Viewer.View
 
 
 		// set the dialog for changing a new view title
-		private void OnTabStripMouseDown(object sender, EventArgs e)
+		private void OnTabStripDoubleClick(object sender, EventArgs e)
 		{
 			try
 			{
@@ -541,7 +541,7 @@ namespace FENRETOR.Viewer.View
 			this.reportMain.RefreshTreePanel();
 		}
 
-		private void OnZoomPanelMouseDown(object sender, MouseEventArgs e)
+		private void OnMainSplitMouseUp(object sender, MouseEventArgs e)
 		{
 			this.chartView.Focus();
 		}

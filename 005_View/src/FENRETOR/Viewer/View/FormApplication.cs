@@ -485,12 +485,12 @@ namespace FENRETOR.Viewer.View
             this.controller.UpdateView += new EventHandler<DataProjectEventArgs>(this.HandleProjectChange);
             this.controller.UpdateViewFromView += new EventHandler<DataViewEventArgs>(this.OnDataViewChanged);
             this.settings.FlagChanged += new EventHandler(this.OnViewerRefresh);
-            this.chartView.InteractionModeChanged += new EventHandler(this.ApplyZoomMode);
+            this.chartView.InteractionModeChanged += new EventHandler(this.OnInteractionModeChanged);
             this.chartView.OverviewChanged += new EventHandler(this.OnChartPanelChanged);
-            this.contentTabs.SelectedTabChanged += new SelectedTabChangedEventHandler(this.OnSelectedTabChanged2);
+            this.contentTabs.SelectedTabChanged += new SelectedTabChangedEventHandler(this.OnContentTabChanged);
             this.tabStrip.SelectedTabChanged += new SelectedTabChangedEventHandler(this.OnSelectedTabChanged);
-            this.tabStrip.DoubleClick += new EventHandler(this.OnTabStripMouseDown);
-            this.mainSplit.MouseUp += new MouseEventHandler(this.OnZoomPanelMouseDown);
+            this.tabStrip.DoubleClick += new EventHandler(this.OnTabStripDoubleClick);
+            this.mainSplit.MouseUp += new MouseEventHandler(this.OnMainSplitMouseUp);
         }
 
         /// <summary>
@@ -513,13 +513,13 @@ namespace FENRETOR.Viewer.View
 
             if (this.chartView != null)
             {
-                this.chartView.InteractionModeChanged -= new EventHandler(this.ApplyZoomMode);
+                this.chartView.InteractionModeChanged -= new EventHandler(this.OnInteractionModeChanged);
                 this.chartView.OverviewChanged -= new EventHandler(this.OnChartPanelChanged);
             }
 
             if (this.contentTabs != null)
             {
-                this.contentTabs.SelectedTabChanged -= new SelectedTabChangedEventHandler(this.OnSelectedTabChanged2);
+                this.contentTabs.SelectedTabChanged -= new SelectedTabChangedEventHandler(this.OnContentTabChanged);
             }
             
             if (this.tabStrip != null)
@@ -529,7 +529,7 @@ namespace FENRETOR.Viewer.View
 
             if (this.mainSplit != null)
             {
-                this.mainSplit.MouseUp -= new MouseEventHandler(this.OnZoomPanelMouseDown);
+                this.mainSplit.MouseUp -= new MouseEventHandler(this.OnMainSplitMouseUp);
             }
         }
 
@@ -827,7 +827,7 @@ namespace FENRETOR.Viewer.View
 
                 // Runs for every change type, including those with no case above, after the
                 // type-specific handling.
-                this.HandleProjectChanged(e);
+                this.UpdateToolsForProjectChange(e);
             }
         }
 
