@@ -61,7 +61,7 @@ namespace FENRETOR.Viewer.View
 				{
 					// Set before changing SelectedTab so that OnSelectedTabChanged sees it and
 					// skips applying a zoom for this programmatic switch.
-					isInitialized = true;
+					newViewTabSelectedByCode = true;
 					this.tabStrip.Tabs[ViewGlobals.TabStripKeyNewView].Visible = true;
 					this.tabStrip.SelectedTab = this.tabStrip.Tabs[ViewGlobals.TabStripKeyNewView];
 				}
@@ -414,13 +414,13 @@ namespace FENRETOR.Viewer.View
 		}
 
 		/// <summary>
-		/// With setIt false and a non-empty project name, the title is the project name, a
+		/// With withoutProjectName false and a non-empty project name, the title is the project name, a
 		/// separator and the application text; otherwise only the application text.
 		/// </summary>
-		private void UpdateTitle(bool setIt)
+		private void UpdateTitle(bool withoutProjectName)
 		{
 			var description = new StringBuilder();
-			if (!setIt)
+			if (!withoutProjectName)
 				description.Append(model.ProjectName);
 			if (description.Length > 0)
 				description.Append(DynamicProxyLoader.LookupString(26875));
@@ -458,9 +458,9 @@ namespace FENRETOR.Viewer.View
 				//Tabulatoren für Neue Ansicht Funktionen.----------------------------
 				if (e.Tab.TabControl.Tabs.TabControl.ActiveTab.Key == ViewGlobals.TabStripKeyNewView)
 				{
-					if (isInitialized)
+					if (newViewTabSelectedByCode)
 					{
-						isInitialized = false;
+						newViewTabSelectedByCode = false;
 						return;
 					}
 					else

@@ -31,7 +31,7 @@ namespace FENRETOR.Viewer.View
         /// </summary>
         private SplitContainer mainSplit;
 
-        private bool isInitialized;
+        private bool newViewTabSelectedByCode;
 
         #region Child user controls
 
