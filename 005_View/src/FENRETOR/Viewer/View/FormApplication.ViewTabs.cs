@@ -151,7 +151,7 @@ namespace FENRETOR.Viewer.View
 			foreach (ToolBase tool in this.toolbarsManager.Tools)
 				tool.SharedProps.Enabled = true;
 			foreach
-				(var items in new Control[]
+				(var control in new Control[]
 											{
 												chartView,
 												tableView,
@@ -161,7 +161,7 @@ namespace FENRETOR.Viewer.View
 												markerPanel
 											})
 			{
-				items.Enabled = true;
+				control.Enabled = true;
 			}
 		}
 
@@ -503,12 +503,12 @@ namespace FENRETOR.Viewer.View
 			{
 				int xc = ((MouseEventArgs)e).X;
 				int yc = ((MouseEventArgs)e).Y;
-				System.Drawing.Point m_pnt = new Point(xc, yc);
+				System.Drawing.Point point = new Point(xc, yc);
 				
 				// Only a click on a UI element of a certain type acts; the new-view flag saves the
 				// current zoom, otherwise the rename flag opens the rename dialog for the current
 				// zoom.
-				UIElement element = ((UltraTabStripControl)sender).UIElement.ElementFromPoint(m_pnt);
+				UIElement element = ((UltraTabStripControl)sender).UIElement.ElementFromPoint(point);
 				if (element != null && element.GetType().Name == DynamicProxyLoader.LookupString(26804))
 				{
 					if (settings.IsEnabled(DynamicProxyLoader.LookupString(27425)))
@@ -535,8 +535,8 @@ namespace FENRETOR.Viewer.View
 		/// </summary>
 		private void RefreshToolStates()
 		{
-			foreach (ToolBase cntrId in this.toolbarsManager.Tools)
-				(cntrId).SharedProps.Enabled = settings.IsEnabled(cntrId.Key);
+			foreach (ToolBase tool in this.toolbarsManager.Tools)
+				(tool).SharedProps.Enabled = settings.IsEnabled(tool.Key);
 
 			this.reportMain.RefreshTreePanel();
 		}
