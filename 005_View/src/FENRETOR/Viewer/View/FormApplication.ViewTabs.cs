@@ -123,7 +123,7 @@ namespace FENRETOR.Viewer.View
 				// Tools whose key matches this prefix or one of these keys stay in their current
 				// state; all others are disabled.
 				if
-					((tool).Key.StartsWith(DynamicProxyLoader.LookupString(27452), StringComparison.Ordinal)
+					(tool.Key.StartsWith(DynamicProxyLoader.LookupString(27452), StringComparison.Ordinal)
 					 || tool.Key == DynamicProxyLoader.LookupString(27412)
 					 || tool.Key == DynamicProxyLoader.LookupString(27619)
 					 || tool.Key == DynamicProxyLoader.LookupString(27640)
@@ -362,40 +362,34 @@ namespace FENRETOR.Viewer.View
 
 		private AppearanceBase CreateTabHeaderAppearance()
 		{
-			var appearence = new Infragistics.Win.Appearance
+			return new Infragistics.Win.Appearance
 			{
 				BackColor = ViewGlobals.TabViewHeaderBackColor
 			};
-
-			return appearence;
 		}
 
 		private AppearanceBase CreateClientAppearance()
 		{
-			var appearence = new Infragistics.Win.Appearance
+			return new Infragistics.Win.Appearance
 			{
 				BackColor = ViewGlobals.TabViewClientBackColor
 			};
-			return appearence;
 		}
 
 		private AppearanceBase CreateActiveTabAppearance()
 		{
-			var appearence = new Infragistics.Win.Appearance
+			return new Infragistics.Win.Appearance
 			{
 				BackColor = ViewGlobals.TabViewActivTabBackColor
 			};
-			return appearence;
 		}
 
 		private AppearanceBase CreateTabAppearance()
 		{
-			AppearanceBase appearence = new Infragistics.Win.Appearance()
+			return new Infragistics.Win.Appearance()
 			{
 				BackColor = System.Drawing.Color.FromArgb(120, 120, 120)
 			};
-
-			return appearence;
 		}
 
 		/// <summary>
@@ -536,7 +530,7 @@ namespace FENRETOR.Viewer.View
 		private void RefreshToolStates()
 		{
 			foreach (ToolBase tool in this.toolbarsManager.Tools)
-				(tool).SharedProps.Enabled = settings.IsEnabled(tool.Key);
+				tool.SharedProps.Enabled = settings.IsEnabled(tool.Key);
 
 			this.reportMain.RefreshTreePanel();
 		}
