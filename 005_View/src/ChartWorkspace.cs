@@ -1204,7 +1204,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
             return CursorRelation.Inside;
         }
         int x = 0;
-        if (!this.m_Chart.TryGetYCoordFromData(cursor.Opacity.Value, ref x))
+        if (!this.m_Chart.TryGetXCoordFromData(cursor.Opacity.Value, ref x))
         {
             return CursorRelation.Inside;
         }
@@ -1254,7 +1254,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
             Font font = new Font(this.Font.SystemFontName, 10f);
             SizeF size = e.Graphics.MeasureString(text, font);
             int x = 0;
-            if (this.m_Chart.TryGetYCoordFromData(cursor.Opacity.Value, ref x))
+            if (this.m_Chart.TryGetXCoordFromData(cursor.Opacity.Value, ref x))
             {
                 int top;
                 if (atTop)
@@ -1300,7 +1300,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
     {
         Point location = e.Location;
         double dataX = 0d;
-        if (!this.m_Chart.TryGetYDataCoord(location.X, ref dataX))
+        if (!this.m_Chart.TryGetXDataCoord(location.X, ref dataX))
         {
             return;
         }
@@ -1334,7 +1334,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
     private void MoveCursorToLeftEdge(IStyledItem cursor)
     {
         double dataX = 0d;
-        if (this.m_Chart.TryGetYDataCoord(this.m_Chart.GetPlotAreaBounds().Left, ref dataX))
+        if (this.m_Chart.TryGetXDataCoord(this.m_Chart.GetPlotAreaBounds().Left, ref dataX))
         {
             cursor.Opacity = dataX;
         }
@@ -1343,7 +1343,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
     private void MoveCursorToRightEdge(IStyledItem cursor)
     {
         double dataX = 0d;
-        if (this.m_Chart.TryGetYDataCoord(this.m_Chart.GetPlotAreaBounds().Right, ref dataX))
+        if (this.m_Chart.TryGetXDataCoord(this.m_Chart.GetPlotAreaBounds().Right, ref dataX))
         {
             cursor.Opacity = dataX;
         }
@@ -1363,7 +1363,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
             if (this.m_RightCursor.Opacity.HasValue)
             {
                 int rightX = 0;
-                if (this.m_Chart.TryGetYCoordFromData(this.m_RightCursor.Opacity.Value, ref rightX) && rightX - 5 < location.X && rightX + 5 > location.X)
+                if (this.m_Chart.TryGetXCoordFromData(this.m_RightCursor.Opacity.Value, ref rightX) && rightX - 5 < location.X && rightX + 5 > location.X)
                 {
                     this.m_HoverTarget = HoverTarget.Right;
                     this.m_PictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
@@ -1372,7 +1372,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
             if (this.m_LeftCursor.Opacity.HasValue)
             {
                 int leftX = 0;
-                if (this.m_Chart.TryGetYCoordFromData(this.m_LeftCursor.Opacity.Value, ref leftX) && leftX - 5 < location.X && leftX + 5 > location.X)
+                if (this.m_Chart.TryGetXCoordFromData(this.m_LeftCursor.Opacity.Value, ref leftX) && leftX - 5 < location.X && leftX + 5 > location.X)
                 {
                     this.m_HoverTarget = HoverTarget.Left;
                     this.m_PictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
@@ -1427,7 +1427,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
     {
         Point location = e.Location;
         double dataX = 0d;
-        if (!this.m_Chart.TryGetYDataCoord(location.X, ref dataX))
+        if (!this.m_Chart.TryGetXDataCoord(location.X, ref dataX))
         {
             return;
         }
@@ -1444,7 +1444,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
             kind = ClickKind.MoveChartEnd;
             int firstX = 0;
             int firstY = 0;
-            if (this.m_FirstLimitLine.Limit.HasValue && this.m_Chart.TryGetYCoordFromData(this.m_FirstLimitLine.Limit.Value, ref firstX))
+            if (this.m_FirstLimitLine.Limit.HasValue && this.m_Chart.TryGetXCoordFromData(this.m_FirstLimitLine.Limit.Value, ref firstX))
             {
                 // Only the first point's X is known here; its Y is passed as 0.
                 this.ShowCoordinateStatus(firstX, firstY, location.X, location.Y, kind);
@@ -1849,7 +1849,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         try
         {
             double dataX = 0d;
-            if (this.m_Chart.TryGetYDataCoord(x, ref dataX))
+            if (this.m_Chart.TryGetXDataCoord(x, ref dataX))
             {
                 string representation;
                 if (!this.m_Chart.GetStringRepresentationOfXDataCoord(dataX, out representation))
@@ -2234,7 +2234,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
                 {
                     Rectangle plotArea = this.m_Chart.GetPlotAreaBounds();
                     int x = 0;
-                    if (this.m_Chart.TryGetYCoordFromData(dataX, ref x))
+                    if (this.m_Chart.TryGetXCoordFromData(dataX, ref x))
                     {
                         // One pixel of tolerance on either side keeps markers drawn when they sit
                         // exactly on a plot edge.

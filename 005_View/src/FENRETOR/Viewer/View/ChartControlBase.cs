@@ -2273,7 +2273,7 @@ namespace FENRETOR.Viewer.View
             return chart.ChartGroups.Group1.CoordToDataCoord(x, y, ref xDataCoord, ref yDataCoord);
         }
 
-        internal bool TryGetYDataCoord(int x, ref double xDataCoord)
+        internal bool TryGetXDataCoord(int x, ref double xDataCoord)
         {
             double yDataCoord = 0d;
             xDataCoord = 0d;
@@ -2311,7 +2311,7 @@ namespace FENRETOR.Viewer.View
             return chart.ChartGroups.Group1.DataCoordToCoord(xDataCoord, yDataCoord, ref x, ref y);
         }
 
-        internal bool TryGetYCoordFromData(double xDataCoord, ref int x)
+        internal bool TryGetXCoordFromData(double xDataCoord, ref int x)
         {
             int y = 0;
             x = 0;
