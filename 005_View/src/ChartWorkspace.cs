@@ -181,7 +181,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         {
             DateTime? ret = null;
             DateTime time;
-            if (this.m_LeftCursor.Opacity.HasValue && this.m_Chart.GetDateTimeFromXAxisDataCoord(this.m_LeftCursor.Opacity.Value, out time))
+            if (this.m_LeftCursor.Position.HasValue && this.m_Chart.GetDateTimeFromXAxisDataCoord(this.m_LeftCursor.Position.Value, out time))
             {
                 ret = time;
             }
@@ -195,7 +195,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         {
             DateTime? ret = null;
             DateTime time;
-            if (this.m_RightCursor.Opacity.HasValue && this.m_Chart.GetDateTimeFromXAxisDataCoord(this.m_RightCursor.Opacity.Value, out time))
+            if (this.m_RightCursor.Position.HasValue && this.m_Chart.GetDateTimeFromXAxisDataCoord(this.m_RightCursor.Position.Value, out time))
             {
                 ret = time;
             }
@@ -676,10 +676,10 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         }
         DateTime xMin, xMax;
         double yMin, yMax, y2Min, y2Max;
-        if (this.m_LeftCursor.Opacity.HasValue && this.m_RightCursor.Opacity.HasValue
+        if (this.m_LeftCursor.Position.HasValue && this.m_RightCursor.Position.HasValue
             && this.m_Chart.TryGetAllAxisRanges(out xMin, out xMax, out yMin, out yMax, out y2Min, out y2Max))
         {
-            this.m_Chart.SetAxisMinMaxAll(this.m_LeftCursor.Opacity.Value, this.m_RightCursor.Opacity.Value, yMin, yMax, y2Min, y2Max);
+            this.m_Chart.SetAxisMinMaxAll(this.m_LeftCursor.Position.Value, this.m_RightCursor.Position.Value, yMin, yMax, y2Min, y2Max);
         }
     }
 
@@ -1197,14 +1197,14 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         {
             return CursorRelation.None;
         }
-        if (!cursor.Opacity.HasValue)
+        if (!cursor.Position.HasValue)
         {
             // A cursor with no position, or one that cannot be mapped to a pixel, reports Inside;
             // the paint handler then places it at an edge.
             return CursorRelation.Inside;
         }
         int x = 0;
-        if (!this.m_Chart.TryGetXCoordFromData(cursor.Opacity.Value, ref x))
+        if (!this.m_Chart.TryGetXCoordFromData(cursor.Position.Value, ref x))
         {
             return CursorRelation.Inside;
         }
@@ -1240,12 +1240,12 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         // the rest of the paint pass.
         try
         {
-            if (!cursor.Opacity.HasValue)
+            if (!cursor.Position.HasValue)
             {
                 return;
             }
             string text = string.Empty;
-            if (!this.m_Chart.GetStringRepresentationOfXDataCoord(cursor.Opacity.Value, out text))
+            if (!this.m_Chart.GetStringRepresentationOfXDataCoord(cursor.Position.Value, out text))
             {
                 return;
             }
@@ -1254,7 +1254,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
             Font font = new Font(this.Font.SystemFontName, 10f);
             SizeF size = e.Graphics.MeasureString(text, font);
             int x = 0;
-            if (this.m_Chart.TryGetXCoordFromData(cursor.Opacity.Value, ref x))
+            if (this.m_Chart.TryGetXCoordFromData(cursor.Position.Value, ref x))
             {
                 int top;
                 if (atTop)
@@ -1308,24 +1308,24 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         {
             if (this.m_HoverTarget == HoverTarget.Right)
             {
-                if (this.m_LeftCursor.Opacity.HasValue && this.m_LeftCursor.Opacity.Value > dataX)
+                if (this.m_LeftCursor.Position.HasValue && this.m_LeftCursor.Position.Value > dataX)
                 {
-                    this.m_LeftCursor.Opacity = dataX;
+                    this.m_LeftCursor.Position = dataX;
                 }
-                this.m_RightCursor.Opacity = dataX;
+                this.m_RightCursor.Position = dataX;
             }
             else if (this.m_HoverTarget == HoverTarget.Left)
             {
-                if (this.m_RightCursor.Opacity.HasValue && this.m_RightCursor.Opacity.Value < dataX)
+                if (this.m_RightCursor.Position.HasValue && this.m_RightCursor.Position.Value < dataX)
                 {
-                    this.m_RightCursor.Opacity = dataX;
+                    this.m_RightCursor.Position = dataX;
                 }
-                this.m_LeftCursor.Opacity = dataX;
+                this.m_LeftCursor.Position = dataX;
             }
         }
         else
         {
-            this.m_LeftCursor.Opacity = dataX;
+            this.m_LeftCursor.Position = dataX;
         }
         this.Refresh();
         this.Overview.Refresh();
@@ -1336,7 +1336,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         double dataX = 0d;
         if (this.m_Chart.TryGetXDataCoord(this.m_Chart.GetPlotAreaBounds().Left, ref dataX))
         {
-            cursor.Opacity = dataX;
+            cursor.Position = dataX;
         }
     }
 
@@ -1345,7 +1345,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         double dataX = 0d;
         if (this.m_Chart.TryGetXDataCoord(this.m_Chart.GetPlotAreaBounds().Right, ref dataX))
         {
-            cursor.Opacity = dataX;
+            cursor.Position = dataX;
         }
     }
 
@@ -1360,19 +1360,19 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         this.m_PictureBox.Cursor = System.Windows.Forms.Cursors.Default;
         if (this.m_Model.ShowCursorSetting == ShowCursorSettingEnum.TwoCursorsColored)
         {
-            if (this.m_RightCursor.Opacity.HasValue)
+            if (this.m_RightCursor.Position.HasValue)
             {
                 int rightX = 0;
-                if (this.m_Chart.TryGetXCoordFromData(this.m_RightCursor.Opacity.Value, ref rightX) && rightX - 5 < location.X && rightX + 5 > location.X)
+                if (this.m_Chart.TryGetXCoordFromData(this.m_RightCursor.Position.Value, ref rightX) && rightX - 5 < location.X && rightX + 5 > location.X)
                 {
                     this.m_HoverTarget = HoverTarget.Right;
                     this.m_PictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
                 }
             }
-            if (this.m_LeftCursor.Opacity.HasValue)
+            if (this.m_LeftCursor.Position.HasValue)
             {
                 int leftX = 0;
-                if (this.m_Chart.TryGetXCoordFromData(this.m_LeftCursor.Opacity.Value, ref leftX) && leftX - 5 < location.X && leftX + 5 > location.X)
+                if (this.m_Chart.TryGetXCoordFromData(this.m_LeftCursor.Position.Value, ref leftX) && leftX - 5 < location.X && leftX + 5 > location.X)
                 {
                     this.m_HoverTarget = HoverTarget.Left;
                     this.m_PictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
@@ -2671,7 +2671,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         this.m_Chart.RedrawAllSeries(1d);
         this.m_Chart.ApplyThresholdMode();
         this.m_LegendTable.ResetLayoutAndTable();
-        this.m_LegendTable.UpdateCursorRows(this.m_LeftCursor.Opacity, this.m_RightCursor.Opacity);
+        this.m_LegendTable.UpdateCursorRows(this.m_LeftCursor.Position, this.m_RightCursor.Position);
         this.m_Controller.OpenZoom(DynamicProxyLoader.LookupString(27496));
         this.m_ZoomHistory.Clear();
         this.ResumeLayout(false);
@@ -2692,15 +2692,15 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         switch (this.m_Model.ShowCursorSetting)
         {
             case ShowCursorSettingEnum.NoCursor:
-                this.m_LeftCursor.Opacity = null;
-                this.m_RightCursor.Opacity = null;
+                this.m_LeftCursor.Position = null;
+                this.m_RightCursor.Position = null;
                 break;
             case ShowCursorSettingEnum.OneCursor:
-                this.m_RightCursor.Opacity = null;
+                this.m_RightCursor.Position = null;
                 break;
         }
         this.m_LegendTable.ApplyCursorColumnVisibility();
-        this.m_LegendTable.UpdateCursorRows(this.m_LeftCursor.Opacity, this.m_RightCursor.Opacity);
+        this.m_LegendTable.UpdateCursorRows(this.m_LeftCursor.Position, this.m_RightCursor.Position);
         this.Refresh();
     }
 
@@ -2764,7 +2764,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         }
         this.m_LegendTable.PruneHighlights();
         this.m_LegendTable.RebuildTable();
-        this.m_LegendTable.UpdateCursorRows(this.m_LeftCursor.Opacity, this.m_RightCursor.Opacity);
+        this.m_LegendTable.UpdateCursorRows(this.m_LeftCursor.Position, this.m_RightCursor.Position);
         this.ResumeLayout(false);
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
     }
@@ -2787,7 +2787,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
             this.m_Chart.RebuildSeries();
         }
         this.m_LegendTable.RebuildTable();
-        this.m_LegendTable.UpdateCursorRows(this.m_LeftCursor.Opacity, this.m_RightCursor.Opacity);
+        this.m_LegendTable.UpdateCursorRows(this.m_LeftCursor.Position, this.m_RightCursor.Position);
         this.ResumeLayout(false);
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
     }
@@ -2814,7 +2814,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
             this.ResetZoom();
         }
         this.m_LegendTable.RebuildTable();
-        this.m_LegendTable.UpdateCursorRows(this.m_LeftCursor.Opacity, this.m_RightCursor.Opacity);
+        this.m_LegendTable.UpdateCursorRows(this.m_LeftCursor.Position, this.m_RightCursor.Position);
         this.ResumeLayout(false);
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
     }
@@ -2837,7 +2837,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         this.m_Chart.RedrawAllSeries(1d);
         this.m_Chart.ApplyThresholdMode();
         this.m_LegendTable.RebuildTable();
-        this.m_LegendTable.UpdateCursorRows(this.m_LeftCursor.Opacity, this.m_RightCursor.Opacity);
+        this.m_LegendTable.UpdateCursorRows(this.m_LeftCursor.Position, this.m_RightCursor.Position);
         this.ApplyCurrentZoom();
         this.ResumeLayout(false);
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
@@ -2849,7 +2849,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         this.SuspendLayout();
         this.m_Chart.RedrawAllSeries(1d);
         this.m_LegendTable.RebuildTable();
-        this.m_LegendTable.UpdateCursorRows(this.m_LeftCursor.Opacity, this.m_RightCursor.Opacity);
+        this.m_LegendTable.UpdateCursorRows(this.m_LeftCursor.Position, this.m_RightCursor.Position);
         if (this.m_Model.CurrentZoomName == DynamicProxyLoader.LookupString(27496))
         {
             this.ResetZoom();
@@ -2875,7 +2875,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
             this.m_Chart.ResetAutoScale();
         }
         this.RefreshChartImage();
-        this.m_LegendTable.UpdateCursorRows(this.m_LeftCursor.Opacity, this.m_RightCursor.Opacity);
+        this.m_LegendTable.UpdateCursorRows(this.m_LeftCursor.Position, this.m_RightCursor.Position);
     }
 
     private void OnUnitPreferenceChanged()
@@ -2884,7 +2884,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         this.SuspendLayout();
         this.m_Chart.RedrawAllSeries(1d);
         this.m_LegendTable.RebuildTable();
-        this.m_LegendTable.UpdateCursorRows(this.m_LeftCursor.Opacity, this.m_RightCursor.Opacity);
+        this.m_LegendTable.UpdateCursorRows(this.m_LeftCursor.Position, this.m_RightCursor.Position);
         if (this.m_Model.CurrentZoomName == DynamicProxyLoader.LookupString(27496))
         {
             this.ResetZoom();
@@ -2899,7 +2899,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         this.SuspendLayout();
         this.m_Chart.RedrawAllSeries(1d);
         this.m_LegendTable.RebuildTable();
-        this.m_LegendTable.UpdateCursorRows(this.m_LeftCursor.Opacity, this.m_RightCursor.Opacity);
+        this.m_LegendTable.UpdateCursorRows(this.m_LeftCursor.Position, this.m_RightCursor.Position);
         this.ResumeLayout(false);
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
     }
@@ -3068,13 +3068,13 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
     private void OnLeftCursorChanged(object sender, EventArgs e)
     {
         DateTime time = DateTime.MinValue;
-        if (!this.m_LeftCursor.Opacity.HasValue)
+        if (!this.m_LeftCursor.Position.HasValue)
         {
             this.m_Controller.SetCursorLeftPosition(DateTime.MinValue);
             return;
         }
-        this.m_LegendTable.UpdateCursorRowValues(this.m_LeftCursor.Opacity.Value, true);
-        if (this.m_Chart.GetDateTimeFromXAxisDataCoord(this.m_LeftCursor.Opacity.Value, out time))
+        this.m_LegendTable.UpdateCursorRowValues(this.m_LeftCursor.Position.Value, true);
+        if (this.m_Chart.GetDateTimeFromXAxisDataCoord(this.m_LeftCursor.Position.Value, out time))
         {
             this.m_Controller.SetCursorLeftPosition(time);
             return;
@@ -3085,13 +3085,13 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
     private void OnRightCursorChanged(object sender, EventArgs e)
     {
         DateTime time = DateTime.MaxValue;
-        if (!this.m_RightCursor.Opacity.HasValue)
+        if (!this.m_RightCursor.Position.HasValue)
         {
             this.m_Controller.SetCursorRightPosition(DateTime.MaxValue);
             return;
         }
-        this.m_LegendTable.UpdateCursorRowValues(this.m_RightCursor.Opacity.Value, false);
-        if (this.m_Chart.GetDateTimeFromXAxisDataCoord(this.m_RightCursor.Opacity.Value, out time))
+        this.m_LegendTable.UpdateCursorRowValues(this.m_RightCursor.Position.Value, false);
+        if (this.m_Chart.GetDateTimeFromXAxisDataCoord(this.m_RightCursor.Position.Value, out time))
         {
             this.m_Controller.SetCursorRightPosition(time);
             return;

@@ -40,7 +40,7 @@ class CursorLine : IStyledItem
     }
 
     event EventHandler IStyledItem.Changed { add { ValueChanged += value; } remove { ValueChanged -= value; } }
-    double? IStyledItem.Opacity { get { return Position; } set { Position = value; } }
+    double? IStyledItem.Position { get { return Position; } set { Position = value; } }
     Brush IStyledItem.Fill { get { return Brush; } set { Brush = value; } }
     void IStyledItem.DrawLine(PaintEventArgs e, Point from, Point to) { Draw(e, from, to); }
 

@@ -3,13 +3,13 @@ using System.Drawing;
 using System.Windows.Forms;
 
 /// <summary>
-/// A chart item whose opacity and fill can be set, raising Changed for observers.
+/// A chart item whose position and fill can be set, raising Changed for observers.
 /// </summary>
 internal interface IStyledItem
 {
     event EventHandler Changed;
 
-    double? Opacity { get; set; }
+    double? Position { get; set; }
 
     Brush Fill { get; set; }
 

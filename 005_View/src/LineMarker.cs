@@ -43,7 +43,7 @@ class LineMarker : IStyledItem
     }
 
     event EventHandler IStyledItem.Changed { add { ValueChanged += value; } remove { ValueChanged -= value; } }
-    double? IStyledItem.Opacity { get { return Limit; } set { Limit = value; } }
+    double? IStyledItem.Position { get { return Limit; } set { Limit = value; } }
     Brush IStyledItem.Fill { get { return LineBrush; } set { LineBrush = value; } }
 
     public void DrawLine(PaintEventArgs e, Point pointFrom, Point pointTo)
