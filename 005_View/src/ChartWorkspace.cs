@@ -1882,7 +1882,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         Point location = e.Location;
         this.m_PanStartX = location.X;
         this.m_PanStartY = location.Y;
-        this.InteractionMode = InteractionState.DraggingCursor;
+        this.InteractionMode = InteractionState.Panning;
         this.m_PictureBox.Refresh();
     }
 
@@ -3124,8 +3124,8 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         switch (this.InteractionMode)
         {
             case InteractionState.None:
-            case InteractionState.ZoomingRange:
-            case InteractionState.DraggingCursor:
+            case InteractionState.Pan:
+            case InteractionState.Panning:
                 switch (this.m_Model.ShowCursorSetting)
                 {
                     case ShowCursorSettingEnum.OneCursor:
@@ -3174,7 +3174,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
                     default:
                         return;
                 }
-            case InteractionState.Panning:
+            case InteractionState.Zoom:
                 this.DrawCrosshair(e);
                 this.DrawCrosshairLabels(e, false);
                 return;
@@ -3216,7 +3216,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         {
             switch (this.InteractionMode)
             {
-                case InteractionState.DraggingCursor:
+                case InteractionState.Panning:
                     this.PushZoomHistory(true);
                     this.InteractionMode = InteractionState.None;
                     this.m_PanStartX = null;
@@ -3234,7 +3234,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         }
         if (e.Button == MouseButtons.Middle)
         {
-            if (this.InteractionMode != InteractionState.DraggingCursor)
+            if (this.InteractionMode != InteractionState.Panning)
             {
                 return;
             }
@@ -3261,7 +3261,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
                         this.MoveCursorTo(e);
                     }
                     return;
-                case InteractionState.Panning:
+                case InteractionState.Zoom:
                     this.StartSelection(e);
                     return;
                 case InteractionState.SelectingRange:
@@ -3274,7 +3274,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
                 case InteractionState.JoinMoveEnd:
                     this.ApplyJoinTime();
                     return;
-                case InteractionState.ZoomingRange:
+                case InteractionState.Pan:
                     this.StartPanning(e);
                     return;
                 case InteractionState.MovingCrosshair:
@@ -3288,7 +3288,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         {
             // The middle button starts panning from any mode, without setting a start point;
             // PanChart skips the first move until StartPanning has recorded one.
-            this.InteractionMode = InteractionState.DraggingCursor;
+            this.InteractionMode = InteractionState.Panning;
         }
     }
 
@@ -3296,8 +3296,8 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
     {
         switch (this.InteractionMode)
         {
-            case InteractionState.ZoomingRange:
-            case InteractionState.DraggingCursor:
+            case InteractionState.Pan:
+            case InteractionState.Panning:
                 this.m_PictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
                 break;
             default:
@@ -3322,14 +3322,14 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
                     this.UpdateHoveredLabel(e);
                 }
                 return;
-            case InteractionState.Panning:
+            case InteractionState.Zoom:
                 this.ResetCrosshair();
                 this.StartCrosshair(e);
                 return;
             case InteractionState.SelectingRange:
                 this.UpdateSelection(e);
                 return;
-            case InteractionState.DraggingCursor:
+            case InteractionState.Panning:
                 // Each move pans by the distance since the previous event, then makes the current
                 // position the new start.
                 this.PanChart(e);
@@ -3397,10 +3397,10 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
     internal enum InteractionState : int
     {
         None = 0,
-        Panning = 1,
+        Zoom = 1,
         SelectingRange = 2,
-        ZoomingRange = 3,
-        DraggingCursor = 4,
+        Pan = 3,
+        Panning = 4,
         Crosshair = 5,
         MovingCrosshair = 6,
         JoinStart = 7,

@@ -251,7 +251,7 @@ namespace Chart.Tests
                 Assert.True(setup.Chart.TryGetDataCoordFromCoord(true, from.X, from.Y, ref fromX, ref fromY));
                 Assert.True(setup.Chart.TryGetDataCoordFromCoord(true, to.X, to.Y, ref toX, ref toY));
 
-                setup.Workspace.InteractionMode = ChartWorkspace.InteractionState.Panning;
+                setup.Workspace.InteractionMode = ChartWorkspace.InteractionState.Zoom;
                 setup.Mouse("OnPictureBoxMouseDown", MouseButtons.Left, from);
                 setup.Mouse("OnPictureBoxMouseMove", MouseButtons.Left, to);
                 setup.Image = null;

@@ -420,10 +420,10 @@ namespace Viewer.Tests
                 UltraToolbarsManager manager = (UltraToolbarsManager)Window.Get(w.Form, "toolbarsManager");
 
                 w.Click(ResourceMenu.ButtonToolZoomString);
-                Assert.Equal("Panning", Window.Get(chartView, "InteractionMode").ToString());
+                Assert.Equal("Zoom", Window.Get(chartView, "InteractionMode").ToString());
 
                 w.Click("StateButtonToolChartZoomPan");
-                Assert.Equal("ZoomingRange", Window.Get(chartView, "InteractionMode").ToString());
+                Assert.Equal("Pan", Window.Get(chartView, "InteractionMode").ToString());
                 Assert.False(((StateButtonTool)manager.Tools[ResourceMenu.ButtonToolZoomString]).Checked);
 
                 // Changing the lower tab ends the chart mode.

@@ -48,12 +48,12 @@ namespace FENRETOR.Viewer.View
             // The state tools of the chart modes set the interaction mode while checked.
             if (key == ResourceMenu.ButtonToolZoomString)
             {
-                this.chartView.InteractionMode = stateTool.Checked ? ChartWorkspace.InteractionState.Panning : ChartWorkspace.InteractionState.None;
+                this.chartView.InteractionMode = stateTool.Checked ? ChartWorkspace.InteractionState.Zoom : ChartWorkspace.InteractionState.None;
                 return;
             }
             if (key == "StateButtonToolChartZoomPan")
             {
-                this.chartView.InteractionMode = stateTool.Checked ? ChartWorkspace.InteractionState.ZoomingRange : ChartWorkspace.InteractionState.None;
+                this.chartView.InteractionMode = stateTool.Checked ? ChartWorkspace.InteractionState.Pan : ChartWorkspace.InteractionState.None;
                 return;
             }
             if (key == "StateButtonToolChartAddMarker")

@@ -431,9 +431,9 @@ namespace FENRETOR.Viewer.View
 			var mode = this.chartView.InteractionMode;
 			if (mode != ChartWorkspace.InteractionState.Crosshair && mode != ChartWorkspace.InteractionState.MovingCrosshair)
 				this.ResetAddMarkerToolChecked();
-			if (mode != ChartWorkspace.InteractionState.Panning && mode != ChartWorkspace.InteractionState.SelectingRange)
+			if (mode != ChartWorkspace.InteractionState.Zoom && mode != ChartWorkspace.InteractionState.SelectingRange)
 				this.ResetZoomToolChecked();
-			if (mode != ChartWorkspace.InteractionState.ZoomingRange && mode != ChartWorkspace.InteractionState.DraggingCursor)
+			if (mode != ChartWorkspace.InteractionState.Pan && mode != ChartWorkspace.InteractionState.Panning)
 				this.ResetZoomPanToolChecked();
 		}
 
