@@ -9,52 +9,52 @@ using FENRETOR.Viewer.Common;
 /// </summary>
 internal class SeriesSettings
 {
-    private int timeOffsetOfCollector;
+    private int pdfId;
 
-    private UInt32 timeOffset;
+    private UInt32 sensorId;
 
-    private bool isDSTActive;
+    private bool isTransit;
 
-    private TimeSpan utcOffset;
+    private TimeSpan offsetFromMaster;
 
 
 
-    public SeriesSettings(int c_timeOffsetOfCollector, UInt32 c_timeOffset, bool c_isDSTActive,
-        TimeSpan c_utcOffset)
+    public SeriesSettings(int c_pdfId, UInt32 c_sensorId, bool c_isTransit,
+        TimeSpan c_offsetFromMaster)
     {
-        this.timeOffsetOfCollector = c_timeOffsetOfCollector;
-        this.timeOffset = c_timeOffset;
-        this.isDSTActive = c_isDSTActive;
-        this.utcOffset = c_utcOffset;
+        this.pdfId = c_pdfId;
+        this.sensorId = c_sensorId;
+        this.isTransit = c_isTransit;
+        this.offsetFromMaster = c_offsetFromMaster;
     }
 
 
 
     /// <summary>
-    /// Slot returns the collector time offset field, Version the time offset, IsEnabled the DST
-    /// flag and Delay the UTC offset, each unchanged.
+    /// PdfId returns the recording's unique id, SensorId the sensor id, IsTransit the transit
+    /// flag and OffsetFromMaster the time offset from the master recording, each unchanged.
     /// </summary>
-    public int Slot
+    public int PdfId
     {
-        get { return timeOffsetOfCollector; }
-        private set { timeOffsetOfCollector = value; }
+        get { return pdfId; }
+        private set { pdfId = value; }
     }
 
-    public UInt32 Version
+    public UInt32 SensorId
     {
-        get { return timeOffset; }
-        private set { timeOffset = value; }
+        get { return sensorId; }
+        private set { sensorId = value; }
     }
 
-    public bool IsEnabled
+    public bool IsTransit
     {
-        get { return isDSTActive; }
-        private set { isDSTActive = value; }
+        get { return isTransit; }
+        private set { isTransit = value; }
     }
 
-    public TimeSpan Delay
+    public TimeSpan OffsetFromMaster
     {
-        get { return utcOffset; }
-        private set { utcOffset = value; }
+        get { return offsetFromMaster; }
+        private set { offsetFromMaster = value; }
     }
 }

@@ -229,7 +229,7 @@ namespace Chart.Tests
                 C1Chart chart = (C1Chart)Window.Get(workspace.Chart, "chart");
                 foreach (ChartGroup group in new[] { chart.ChartGroups.Group0, chart.ChartGroups.Group1 })
                 {
-                    ChartDataSeries line = group.ChartData.SeriesList.Cast<ChartDataSeries>().Single(s => ((SeriesSettings)s.Tag).Slot == 1001);
+                    ChartDataSeries line = group.ChartData.SeriesList.Cast<ChartDataSeries>().Single(s => ((SeriesSettings)s.Tag).PdfId == 1001);
                     Assert.Equal(new object[] { group == chart.ChartGroups.Group0 ? 12.5 : 55d, group == chart.ChartGroups.Group0 ? 12.5 : 55d }, line.Y.Cast<object>());
                 }
             }

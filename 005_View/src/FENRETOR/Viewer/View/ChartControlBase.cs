@@ -233,7 +233,7 @@ namespace FENRETOR.Viewer.View
         #region paint methods
 
         /// <summary>
-        /// Transit series (IsEnabled in the tag) are drawn thick when that setting is on. All other
+        /// Transit series (IsTransit in the tag) are drawn thick when that setting is on. All other
         /// series, manual lines included, are drawn thin.
         /// </summary>
         void UpdateGraphColors()
@@ -242,7 +242,7 @@ namespace FENRETOR.Viewer.View
 
             foreach (ChartDataSeries cds in chart.ChartGroups.Group0.ChartData.SeriesList)
             {
-                if (ApplicationSettingsProfile.Instance.MakeTransitLineThick && ((SeriesSettings)cds.Tag).IsEnabled)
+                if (ApplicationSettingsProfile.Instance.MakeTransitLineThick && ((SeriesSettings)cds.Tag).IsTransit)
                 {
                     cds.LineStyle.Thickness = ApplicationSettingsProfile.Instance.ThickLineWidthView;
                 }
@@ -254,7 +254,7 @@ namespace FENRETOR.Viewer.View
 
             foreach (ChartDataSeries cds in chart.ChartGroups.Group1.ChartData.SeriesList)
             {
-                if (ApplicationSettingsProfile.Instance.MakeTransitLineThick && ((SeriesSettings)cds.Tag).IsEnabled)
+                if (ApplicationSettingsProfile.Instance.MakeTransitLineThick && ((SeriesSettings)cds.Tag).IsTransit)
                 {
                     cds.LineStyle.Thickness = ApplicationSettingsProfile.Instance.ThickLineWidthView;
                 }
@@ -904,21 +904,21 @@ namespace FENRETOR.Viewer.View
                 {
                     Color c;
 
-                    // A slot that is not a recording is looked up as a manual entry line. The
-                    // Version field holds the sensor ID used to pick the colour.
-                    if (model.DataPDFDictionary.ContainsKey(((SeriesSettings)serie.Tag).Slot))
+                    // A PdfId that is not a recording is looked up as a manual entry line. The
+                    // SensorId field holds the sensor ID used to pick the colour.
+                    if (model.DataPDFDictionary.ContainsKey(((SeriesSettings)serie.Tag).PdfId))
                     {
-                        c = model.DataPDFDictionary[((SeriesSettings)serie.Tag).Slot].GetChartColor(((SeriesSettings)serie.Tag).Version);
+                        c = model.DataPDFDictionary[((SeriesSettings)serie.Tag).PdfId].GetChartColor(((SeriesSettings)serie.Tag).SensorId);
                     }
                     else
                     {
-                        c = model.DataManualEntryListJoin[((SeriesSettings)serie.Tag).Slot].GetChartColor(((SeriesSettings)serie.Tag).Version);
+                        c = model.DataManualEntryListJoin[((SeriesSettings)serie.Tag).PdfId].GetChartColor(((SeriesSettings)serie.Tag).SensorId);
                     }
 
                     List<uint> lstServie;
 
-                    if ((controller.GetHighlightedSeriesDict().TryGetValue(((SeriesSettings)serie.Tag).Slot, out lstServie)) &&
-                                                                                         lstServie.Contains(((SeriesSettings)serie.Tag).Version))
+                    if ((controller.GetHighlightedSeriesDict().TryGetValue(((SeriesSettings)serie.Tag).PdfId, out lstServie)) &&
+                                                                                         lstServie.Contains(((SeriesSettings)serie.Tag).SensorId))
                     {
                         // Selected Series
                         serie.LineStyle.Color = c;
@@ -937,19 +937,19 @@ namespace FENRETOR.Viewer.View
                 {
                     Color c;
 
-                    if (model.DataPDFDictionary.ContainsKey(((SeriesSettings)serie.Tag).Slot))
+                    if (model.DataPDFDictionary.ContainsKey(((SeriesSettings)serie.Tag).PdfId))
                     {
-                        c = model.DataPDFDictionary[((SeriesSettings)serie.Tag).Slot].GetChartColor(((SeriesSettings)serie.Tag).Version);
+                        c = model.DataPDFDictionary[((SeriesSettings)serie.Tag).PdfId].GetChartColor(((SeriesSettings)serie.Tag).SensorId);
                     }
                     else
                     {
-                        c = model.DataManualEntryListJoin[((SeriesSettings)serie.Tag).Slot].GetChartColor(((SeriesSettings)serie.Tag).Version);
+                        c = model.DataManualEntryListJoin[((SeriesSettings)serie.Tag).PdfId].GetChartColor(((SeriesSettings)serie.Tag).SensorId);
                     }
 
                     List<uint> lstSerie;
 
-                    if ((controller.GetHighlightedSeriesDict().TryGetValue(((SeriesSettings)serie.Tag).Slot, out lstSerie)) &&
-                                                   lstSerie.Contains(((SeriesSettings)serie.Tag).Version))
+                    if ((controller.GetHighlightedSeriesDict().TryGetValue(((SeriesSettings)serie.Tag).PdfId, out lstSerie)) &&
+                                                   lstSerie.Contains(((SeriesSettings)serie.Tag).SensorId))
                     {
                         // Selected Series
                         serie.LineStyle.Color = c;
@@ -994,25 +994,25 @@ namespace FENRETOR.Viewer.View
             {
                 foreach (ChartDataSeries serie in series0)
                 {
-                    if (model.DataPDFDictionary.ContainsKey(((SeriesSettings)serie.Tag).Slot))
+                    if (model.DataPDFDictionary.ContainsKey(((SeriesSettings)serie.Tag).PdfId))
                     {
-                        serie.LineStyle.Color = model.DataPDFDictionary[((SeriesSettings)serie.Tag).Slot].GetChartColor(((SeriesSettings)serie.Tag).Version);
+                        serie.LineStyle.Color = model.DataPDFDictionary[((SeriesSettings)serie.Tag).PdfId].GetChartColor(((SeriesSettings)serie.Tag).SensorId);
                     }
                     else
                     {
-                        serie.LineStyle.Color = model.DataManualEntryListJoin[((SeriesSettings)serie.Tag).Slot].GetChartColor(((SeriesSettings)serie.Tag).Version);
+                        serie.LineStyle.Color = model.DataManualEntryListJoin[((SeriesSettings)serie.Tag).PdfId].GetChartColor(((SeriesSettings)serie.Tag).SensorId);
                     }
                 }
 
                 foreach (ChartDataSeries serie in series1)
                 {
-                    if (model.DataPDFDictionary.ContainsKey(((SeriesSettings)serie.Tag).Slot))
+                    if (model.DataPDFDictionary.ContainsKey(((SeriesSettings)serie.Tag).PdfId))
                     {
-                        serie.LineStyle.Color = model.DataPDFDictionary[((SeriesSettings)serie.Tag).Slot].GetChartColor(((SeriesSettings)serie.Tag).Version);
+                        serie.LineStyle.Color = model.DataPDFDictionary[((SeriesSettings)serie.Tag).PdfId].GetChartColor(((SeriesSettings)serie.Tag).SensorId);
                     }
                     else
                     {
-                        serie.LineStyle.Color = model.DataManualEntryListJoin[((SeriesSettings)serie.Tag).Slot].GetChartColor(((SeriesSettings)serie.Tag).Version);
+                        serie.LineStyle.Color = model.DataManualEntryListJoin[((SeriesSettings)serie.Tag).PdfId].GetChartColor(((SeriesSettings)serie.Tag).SensorId);
                     }
                 }
             }
@@ -1040,13 +1040,13 @@ namespace FENRETOR.Viewer.View
             {
                 Color c;
 
-                if (model.DataPDFDictionary.ContainsKey(((SeriesSettings)serie.Tag).Slot))
+                if (model.DataPDFDictionary.ContainsKey(((SeriesSettings)serie.Tag).PdfId))
                 {
-                    c = model.DataPDFDictionary[((SeriesSettings)serie.Tag).Slot].GetChartColor(((SeriesSettings)serie.Tag).Version);
+                    c = model.DataPDFDictionary[((SeriesSettings)serie.Tag).PdfId].GetChartColor(((SeriesSettings)serie.Tag).SensorId);
                 }
                 else
                 {
-                    c = model.DataManualEntryListJoin[((SeriesSettings)serie.Tag).Slot].GetChartColor(((SeriesSettings)serie.Tag).Version);
+                    c = model.DataManualEntryListJoin[((SeriesSettings)serie.Tag).PdfId].GetChartColor(((SeriesSettings)serie.Tag).SensorId);
                 }
 
                 // A series stays in colour when its slot is the overlay, join start or join end
@@ -1054,15 +1054,15 @@ namespace FENRETOR.Viewer.View
                 var overlayId = workspace.GetOverlayPdfId();
                 var joinStartId = workspace.GetJoinStartId();
                 var joinEndId = workspace.GetJoinEndId();
-                if (overlayId.HasValue && overlayId.Value == ((SeriesSettings)serie.Tag).Slot
-                    || joinStartId.HasValue && joinStartId.Value == ((SeriesSettings)serie.Tag).Slot
-                    || joinEndId.HasValue && joinEndId.Value == ((SeriesSettings)serie.Tag).Slot)
+                if (overlayId.HasValue && overlayId.Value == ((SeriesSettings)serie.Tag).PdfId
+                    || joinStartId.HasValue && joinStartId.Value == ((SeriesSettings)serie.Tag).PdfId
+                    || joinEndId.HasValue && joinEndId.Value == ((SeriesSettings)serie.Tag).PdfId)
                 {
                     serie.LineStyle.Color = c;
                     // The transit series and the normal series of a kept recording are remembered
                     // separately. All matches of each kind per group are kept and re-added after
                     // the ghosted series.
-                    if (((SeriesSettings)serie.Tag).IsEnabled)
+                    if (((SeriesSettings)serie.Tag).IsTransit)
                     {
                         series0_selected.Add(serie);
                     }
@@ -1083,24 +1083,24 @@ namespace FENRETOR.Viewer.View
             {
                 Color c;
 
-                if (model.DataPDFDictionary.ContainsKey(((SeriesSettings)serie.Tag).Slot))
+                if (model.DataPDFDictionary.ContainsKey(((SeriesSettings)serie.Tag).PdfId))
                 {
-                    c = model.DataPDFDictionary[((SeriesSettings)serie.Tag).Slot].GetChartColor(((SeriesSettings)serie.Tag).Version);
+                    c = model.DataPDFDictionary[((SeriesSettings)serie.Tag).PdfId].GetChartColor(((SeriesSettings)serie.Tag).SensorId);
                 }
                 else
                 {
-                    c = model.DataManualEntryListJoin[((SeriesSettings)serie.Tag).Slot].GetChartColor(((SeriesSettings)serie.Tag).Version);
+                    c = model.DataManualEntryListJoin[((SeriesSettings)serie.Tag).PdfId].GetChartColor(((SeriesSettings)serie.Tag).SensorId);
                 }
 
                 var overlayId = workspace.GetOverlayPdfId();
                 var joinStartId = workspace.GetJoinStartId();
                 var joinEndId = workspace.GetJoinEndId();
-                if (overlayId.HasValue && overlayId.Value == ((SeriesSettings)serie.Tag).Slot
-                    || joinStartId.HasValue && joinStartId.Value == ((SeriesSettings)serie.Tag).Slot
-                    || joinEndId.HasValue && joinEndId.Value == ((SeriesSettings)serie.Tag).Slot)
+                if (overlayId.HasValue && overlayId.Value == ((SeriesSettings)serie.Tag).PdfId
+                    || joinStartId.HasValue && joinStartId.Value == ((SeriesSettings)serie.Tag).PdfId
+                    || joinEndId.HasValue && joinEndId.Value == ((SeriesSettings)serie.Tag).PdfId)
                 {
                     serie.LineStyle.Color = c;
-                    if (((SeriesSettings)serie.Tag).IsEnabled)
+                    if (((SeriesSettings)serie.Tag).IsTransit)
                     {
                         series1_selected.Add(serie);
                     }
@@ -1170,9 +1170,9 @@ namespace FENRETOR.Viewer.View
             {
                 foreach (ChartDataSeries serie in chart.ChartGroups.Group0.ChartData.SeriesList)
                 {
-                    if (((SeriesSettings)serie.Tag).Slot == dataPDFUniqueID && ((SeriesSettings)serie.Tag).Version == sensorID)
+                    if (((SeriesSettings)serie.Tag).PdfId == dataPDFUniqueID && ((SeriesSettings)serie.Tag).SensorId == sensorID)
                     {
-                        if (!isTransit.HasValue || ((SeriesSettings)serie.Tag).IsEnabled == isTransit.Value)
+                        if (!isTransit.HasValue || ((SeriesSettings)serie.Tag).IsTransit == isTransit.Value)
                         {
                             seriesIndex = chart.ChartGroups.Group0.ChartData.SeriesList.IndexOf(serie);
                             return true;
@@ -1184,9 +1184,9 @@ namespace FENRETOR.Viewer.View
             {
                 foreach (ChartDataSeries serie in chart.ChartGroups.Group1.ChartData.SeriesList)
                 {
-                    if (((SeriesSettings)serie.Tag).Slot == dataPDFUniqueID && ((SeriesSettings)serie.Tag).Version == sensorID)
+                    if (((SeriesSettings)serie.Tag).PdfId == dataPDFUniqueID && ((SeriesSettings)serie.Tag).SensorId == sensorID)
                     {
-                        if (!isTransit.HasValue || ((SeriesSettings)serie.Tag).IsEnabled == isTransit.Value)
+                        if (!isTransit.HasValue || ((SeriesSettings)serie.Tag).IsTransit == isTransit.Value)
                         {
                             seriesIndex = chart.ChartGroups.Group1.ChartData.SeriesList.IndexOf(serie);
                             return true;
@@ -1824,22 +1824,22 @@ namespace FENRETOR.Viewer.View
                 // A series is removed when its slot is neither a loaded recording nor a manual
                 // entry line, or when its recording or sensor is no longer selected for the
                 // current zoom. Manual entry lines are kept.
-                if (!model.DataPDFDictionary.ContainsKey(((SeriesSettings)cds.Tag).Slot) &&
-                    !model.MultiGraphManualEntryList.Contains(((SeriesSettings)cds.Tag).Slot))
+                if (!model.DataPDFDictionary.ContainsKey(((SeriesSettings)cds.Tag).PdfId) &&
+                    !model.MultiGraphManualEntryList.Contains(((SeriesSettings)cds.Tag).PdfId))
                 {
                     suppressionList.Add(cds);
                     continue;
                 }
 
-                if (model.GetIsSelectedForCurrentZoom(((SeriesSettings)cds.Tag).Slot))
+                if (model.GetIsSelectedForCurrentZoom(((SeriesSettings)cds.Tag).PdfId))
                 {
-                    if (model.GetIsSelectedSensorForCurrentZoom(((SeriesSettings)cds.Tag).Slot, ((SeriesSettings)cds.Tag).Version))
+                    if (model.GetIsSelectedSensorForCurrentZoom(((SeriesSettings)cds.Tag).PdfId, ((SeriesSettings)cds.Tag).SensorId))
                     {
                         continue;
                     }
                 }
 
-                if (model.MultiGraphManualEntryList.Contains(((SeriesSettings)cds.Tag).Slot))
+                if (model.MultiGraphManualEntryList.Contains(((SeriesSettings)cds.Tag).PdfId))
                 {
                     continue;
                 }
@@ -1858,22 +1858,22 @@ namespace FENRETOR.Viewer.View
 
             foreach (ChartDataSeries cds in chart.ChartGroups.Group1.ChartData.SeriesList)
             {
-                if (!model.DataPDFDictionary.ContainsKey(((SeriesSettings)cds.Tag).Slot)
-                    && !model.MultiGraphManualEntryList.Contains(((SeriesSettings)cds.Tag).Slot))
+                if (!model.DataPDFDictionary.ContainsKey(((SeriesSettings)cds.Tag).PdfId)
+                    && !model.MultiGraphManualEntryList.Contains(((SeriesSettings)cds.Tag).PdfId))
                 {
                     suppressionList.Add(cds);
                     continue;
                 }
 
-                if (model.GetIsSelectedForCurrentZoom(((SeriesSettings)cds.Tag).Slot))
+                if (model.GetIsSelectedForCurrentZoom(((SeriesSettings)cds.Tag).PdfId))
                 {
-                    if (model.GetIsSelectedSensorForCurrentZoom(((SeriesSettings)cds.Tag).Slot, ((SeriesSettings)cds.Tag).Version))
+                    if (model.GetIsSelectedSensorForCurrentZoom(((SeriesSettings)cds.Tag).PdfId, ((SeriesSettings)cds.Tag).SensorId))
                     {
                         continue;
                     }
                 }
 
-                if (model.MultiGraphManualEntryList.Contains(((SeriesSettings)cds.Tag).Slot))
+                if (model.MultiGraphManualEntryList.Contains(((SeriesSettings)cds.Tag).PdfId))
                 {
                     continue;
                 }
@@ -1909,7 +1909,7 @@ namespace FENRETOR.Viewer.View
                             {
                                 foreach (ChartDataSeries cds in chart.ChartGroups.Group1.ChartData.SeriesList)
                                 {
-                                    if (((SeriesSettings)cds.Tag).Slot == dataPDF.UniqueID)
+                                    if (((SeriesSettings)cds.Tag).PdfId == dataPDF.UniqueID)
                                     {
                                         seriesFound = true;
                                     }
@@ -1919,7 +1919,7 @@ namespace FENRETOR.Viewer.View
                             {
                                 foreach (ChartDataSeries cds in chart.ChartGroups.Group0.ChartData.SeriesList)
                                 {
-                                    if (((SeriesSettings)cds.Tag).Slot == dataPDF.UniqueID)
+                                    if (((SeriesSettings)cds.Tag).PdfId == dataPDF.UniqueID)
                                     {
                                         seriesFound = true;
                                     }
@@ -1998,7 +1998,7 @@ namespace FENRETOR.Viewer.View
                 {
                     // The requested recording time is moved by the series delay to compare it with
                     // chart X values. An overflow ends the search with no result.
-                    shiftedTime = time.Add(((SeriesSettings)series.Tag).Delay);
+                    shiftedTime = time.Add(((SeriesSettings)series.Tag).OffsetFromMaster);
                 }
                 catch (ArgumentOutOfRangeException)
                 {
@@ -2006,7 +2006,7 @@ namespace FENRETOR.Viewer.View
                     return false;
                 }
 
-                if (((SeriesSettings)series.Tag).Slot != dataPDFUniqueID || ((SeriesSettings)series.Tag).Version != sensorID)
+                if (((SeriesSettings)series.Tag).PdfId != dataPDFUniqueID || ((SeriesSettings)series.Tag).SensorId != sensorID)
                 {
                     continue;
                 }
@@ -2081,8 +2081,8 @@ namespace FENRETOR.Viewer.View
                 pointIndex = pointIndex1;
             }
 
-            dataPDFUniqueID = ((SeriesSettings)series.Tag).Slot;
-            sensorID = ((SeriesSettings)series.Tag).Version;
+            dataPDFUniqueID = ((SeriesSettings)series.Tag).PdfId;
+            sensorID = ((SeriesSettings)series.Tag).SensorId;
 
             try
             {
@@ -2091,7 +2091,7 @@ namespace FENRETOR.Viewer.View
                     // The delay is subtracted so the time returned is the recording's own time.
                     // Any exception during the conversion makes the hit fail instead of
                     // propagating.
-                    time = time.Subtract(((SeriesSettings)series.Tag).Delay);
+                    time = time.Subtract(((SeriesSettings)series.Tag).OffsetFromMaster);
                     return true;
                 }
             }
@@ -2174,7 +2174,7 @@ namespace FENRETOR.Viewer.View
                     try
                     {
                         if (lastDateTime == xDateTime
-                            || lastDateTime.Add(model.DataPDFDictionary[((SeriesSettings)series.Tag).Slot].Configuration.LogInterval) >= xDateTime)
+                            || lastDateTime.Add(model.DataPDFDictionary[((SeriesSettings)series.Tag).PdfId].Configuration.LogInterval) >= xDateTime)
                         {
                             pointIndex = series.X.Length - 1;
                             result = true;
@@ -2242,7 +2242,7 @@ namespace FENRETOR.Viewer.View
                     {
                         // The series delay is subtracted so the caller gets the recorded time, not
                         // the shifted chart time.
-                        time = pointDateTime.Subtract(((SeriesSettings)series.Tag).Delay);
+                        time = pointDateTime.Subtract(((SeriesSettings)series.Tag).OffsetFromMaster);
                         pointXDataCoord = (double)series.X[pointIndex];
                     }
                     catch (ArgumentOutOfRangeException e)
@@ -2357,21 +2357,21 @@ namespace FENRETOR.Viewer.View
 
             foreach (ChartDataSeries series in cdsc)
             {
-                if (dataPDFUniqueID != ((SeriesSettings)series.Tag).Slot)
+                if (dataPDFUniqueID != ((SeriesSettings)series.Tag).PdfId)
                 {
                     continue;
                 }
 
                 // Only the series with the same transit state as the value is checked, and the
                 // loop stops at the first series of that recording and state.
-                if (isTransit != ((SeriesSettings)series.Tag).IsEnabled)
+                if (isTransit != ((SeriesSettings)series.Tag).IsTransit)
                 {
                     continue;
                 }
 
                 try
                 {
-                    DateTime shiftedTime = value.Time.Add(((SeriesSettings)series.Tag).Delay);
+                    DateTime shiftedTime = value.Time.Add(((SeriesSettings)series.Tag).OffsetFromMaster);
                     DateTime firstDateTime;
                     DateTime lastDateTime;
 
