@@ -928,12 +928,12 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
         {
             return false;
         }
-        if (!snapshot.StartTime.HasValue || !snapshot.EndTime.HasValue || !snapshot.MinValue.HasValue || !snapshot.MaxValue.HasValue || !snapshot.LowValue.HasValue || !snapshot.HighValue.HasValue
-            || !this.SetAxisRangeAndRefresh(snapshot.StartTime.Value, snapshot.EndTime.Value, snapshot.MinValue.Value, snapshot.MaxValue.Value, snapshot.LowValue.Value, snapshot.HighValue.Value))
+        if (!snapshot.StartTime.HasValue || !snapshot.EndTime.HasValue || !snapshot.MinValue.HasValue || !snapshot.MaxValue.HasValue || !snapshot.SecondMinValue.HasValue || !snapshot.SecondMaxValue.HasValue
+            || !this.SetAxisRangeAndRefresh(snapshot.StartTime.Value, snapshot.EndTime.Value, snapshot.MinValue.Value, snapshot.MaxValue.Value, snapshot.SecondMinValue.Value, snapshot.SecondMaxValue.Value))
         {
             return false;
         }
-        this.m_Controller.SetAllSelectedSensorsPerPDF(snapshot.Permissions);
+        this.m_Controller.SetAllSelectedSensorsPerPDF(snapshot.SelectedSensors);
         if (this.m_Model.CurrentZoomName != DynamicProxyLoader.LookupString(27467))
         {
             this.m_Controller.SetCurrentZoomName(DynamicProxyLoader.LookupString(27467));
@@ -3043,7 +3043,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
                     Snapshot snapshot = this.m_ZoomHistory.Peek();
                     if (snapshot != null)
                     {
-                        snapshot.Permissions = this.m_Model.SelectedSensorsPerPDFForCurrentZoom;
+                        snapshot.SelectedSensors = this.m_Model.SelectedSensorsPerPDFForCurrentZoom;
                     }
                     return;
                 }

@@ -5,9 +5,9 @@ using System.Windows.Forms;
 namespace FENRETOR.Viewer.View
 {
     /// <summary>
-    /// Immutable record of one chart view: time window, value range, low and high limits, and
-    /// per-item visibility. Null in any field means that part of the view was not set when
-    /// captured.
+    /// Immutable record of one chart view: time window, value ranges of the first and the second
+    /// y axis, and the sensors selected per recording. Null in any field means that part of the
+    /// view was not set when captured.
     /// </summary>
     internal class Snapshot
     {
@@ -15,23 +15,23 @@ namespace FENRETOR.Viewer.View
         private DateTime? endTime;
         private double? minValue;
         private double? maxValue;
-        private double? lowValue;
-        private double? highValue;
+        private double? secondMinValue;
+        private double? secondMaxValue;
         /// <summary>
         /// Stored by reference, not copied, so later changes to the caller's dictionaries also
         /// change this snapshot.
         /// </summary>
-        private Dictionary<int, Dictionary<uint, bool>> permissions;
+        private Dictionary<int, Dictionary<uint, bool>> selectedSensors;
 
-        public Snapshot(DateTime? startTime, DateTime? endTime, double? minValue, double? maxValue, double? lowValue, double? highValue, Dictionary<int, Dictionary<uint, bool>> permissions)
+        public Snapshot(DateTime? startTime, DateTime? endTime, double? minValue, double? maxValue, double? secondMinValue, double? secondMaxValue, Dictionary<int, Dictionary<uint, bool>> selectedSensors)
         {
             this.startTime = startTime;
             this.endTime = endTime;
             this.minValue = minValue;
             this.maxValue = maxValue;
-            this.lowValue = lowValue;
-            this.highValue = highValue;
-            this.permissions = permissions;
+            this.secondMinValue = secondMinValue;
+            this.secondMaxValue = secondMaxValue;
+            this.selectedSensors = selectedSensors;
         }
 
         public DateTime? StartTime
@@ -66,33 +66,33 @@ namespace FENRETOR.Viewer.View
             }
         }
 
-        public double? LowValue
+        public double? SecondMinValue
         {
             get
             {
-                return this.lowValue;
+                return this.secondMinValue;
             }
         }
 
-        public double? HighValue
+        public double? SecondMaxValue
         {
             get
             {
-                return this.highValue;
+                return this.secondMaxValue;
             }
         }
 
-        public Dictionary<int, Dictionary<uint, bool>> Permissions
+        public Dictionary<int, Dictionary<uint, bool>> SelectedSensors
         {
             get
             {
-                return this.permissions;
+                return this.selectedSensors;
             }
             // The only writable member, allowing visibility to be replaced after capture while the
-            // window and limits stay fixed.
+            // window and ranges stay fixed.
             set
             {
-                this.permissions = value;
+                this.selectedSensors = value;
             }
         }
 
