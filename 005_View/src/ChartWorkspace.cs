@@ -141,7 +141,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
                 this.m_Chart.UpdateSelectionMode();
                 this.m_FirstLimitLine.ClearLimit();
                 this.m_SecondLimitLine.ClearLimit();
-                this.m_LegendTable.ClearLeftJoinSelection();
+                this.m_LegendTable.ClearOverlaySelection();
             }
             else if ((this.m_InteractionMode == InteractionState.JoinMoveEnd || this.m_InteractionMode == InteractionState.JoinMoveStart)
                 && value != InteractionState.JoinMoveEnd && value != InteractionState.JoinMoveStart)
@@ -224,7 +224,7 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
 
     internal int? GetOverlayPdfId()
     {
-        return this.m_LegendTable.SelectedLeftJoinIndex;
+        return this.m_LegendTable.SelectedOverlayIndex;
     }
 
     internal int? GetJoinStartId()
@@ -1468,13 +1468,13 @@ internal partial class ChartWorkspace : System.Windows.Forms.UserControl
     {
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
         this.SuspendLayout();
-        int? pdfId = this.m_LegendTable.SelectedLeftJoinIndex;
+        int? pdfId = this.m_LegendTable.SelectedOverlayIndex;
         DateTime start, end;
         if (pdfId.HasValue && this.m_FirstLimitLine.Limit.HasValue && this.m_SecondLimitLine.Limit.HasValue
             && this.m_Chart.GetDateTimeFromXAxisDataCoord(this.m_FirstLimitLine.Limit.Value, out start)
             && this.m_Chart.GetDateTimeFromXAxisDataCoord(this.m_SecondLimitLine.Limit.Value, out end))
         {
-            this.m_Controller.AddOverlayOffsetToPDFData(this.m_LegendTable.SelectedLeftJoinIndex.Value, end - start);
+            this.m_Controller.AddOverlayOffsetToPDFData(this.m_LegendTable.SelectedOverlayIndex.Value, end - start);
         }
         this.m_FirstLimitLine.Limit = this.m_SecondLimitLine.Limit;
         this.ResumeLayout(false);

@@ -27,9 +27,9 @@ abstract class LegendTablePanel : UserControl
     private Button ButtonExpandUnexpandLegend;
     public DataSet Data;
     private Dictionary<int, List<uint>> _highlightedSeriesDict;
-    private int? _multigraphthreeID;
-    private int? _multigraphlseteID;
-    private int? _multigraphlsetID;
+    private int? _overlayMoveID;
+    private int? _joinEndID;
+    private int? _joinStartID;
     private int? _manualJoinedPointsUniqueID;
     private uint? _manualJoinedPointsSensorID;
     private int? _mouseX;
@@ -64,17 +64,17 @@ abstract class LegendTablePanel : UserControl
     /// <summary>
     /// Returns the Move target's unique ID, or null when no file is picked.
     /// </summary>
-    internal int? SelectedLeftJoinIndex
+    internal int? SelectedOverlayIndex
     {
-        get { return _multigraphthreeID; }
+        get { return _overlayMoveID; }
     }
     internal int? SelectedStartJoinIndex
     {
-        get { return _multigraphlsetID; }
+        get { return _joinStartID; }
     }
     internal int? SelectedEndJoinIndex
     {
-        get { return _multigraphlseteID; }
+        get { return _joinEndID; }
     }
 
     internal abstract void SetCursorColumnVisibility(ColumnsCollection fileTableColumns);
@@ -205,9 +205,9 @@ abstract class LegendTablePanel : UserControl
         }
     }
 
-    internal void ClearLeftJoinSelection()
+    internal void ClearOverlaySelection()
     {
-        this._multigraphthreeID = null;
+        this._overlayMoveID = null;
         this.UpdateHighlighting();
     }
 
@@ -217,8 +217,8 @@ abstract class LegendTablePanel : UserControl
     /// </summary>
     internal void ClearJoinSelections()
     {
-        this._multigraphlseteID = null;
-        this._multigraphlsetID = null;
+        this._joinEndID = null;
+        this._joinStartID = null;
         this.ModeChanged(ChartWorkspace.InteractionState.None);
         this.UpdateHighlighting();
     }
@@ -1328,9 +1328,9 @@ abstract class LegendTablePanel : UserControl
             int tableUniqueID = (int)row.Cells[ViewGlobals.TBVColumnNameUniqueID].Value;
             UInt32 tableSensorID = (UInt32)row.Cells[ViewGlobals.TBVColumnNameSensorID].Value;
 
-            // A row is green as the Move target only in Preview mode. If _multigraphthreeID is
+            // A row is green as the Move target only in Preview mode. If _overlayMoveID is
             // still set in another mode, the row falls through to the later checks.
-            if (this.Model.MultiGraphSetting == MultiGraphSettingEnum.Overlay && this._multigraphthreeID != null && this._multigraphthreeID == tableUniqueID)
+            if (this.Model.MultiGraphSetting == MultiGraphSettingEnum.Overlay && this._overlayMoveID != null && this._overlayMoveID == tableUniqueID)
             {
                 row.Cells[ViewGlobals.TBVColumnNameHighlight].ButtonAppearance.Image = ResourceApplication.fenretorVIEWER_Table_HighlightOff;
                 row.Cells[ViewGlobals.TBVColumnNameMove].ButtonAppearance.BackColor = Color.LimeGreen;
@@ -1339,7 +1339,7 @@ abstract class LegendTablePanel : UserControl
             }
             // For the start-time target the start button is white and the end button green. The
             // end-time target below uses the opposite colours.
-            if (this.Model.MultiGraphSetting == MultiGraphSettingEnum.JoinEdit && this._multigraphlsetID != null && this._multigraphlsetID == tableUniqueID)
+            if (this.Model.MultiGraphSetting == MultiGraphSettingEnum.JoinEdit && this._joinStartID != null && this._joinStartID == tableUniqueID)
             {
                 row.Cells[ViewGlobals.TBVColumnNameHighlight].ButtonAppearance.Image = ResourceApplication.fenretorVIEWER_Table_HighlightOff;
                 row.Cells[ViewGlobals.TBVColumnNameMoveStartTimeGraph].ButtonAppearance.BackColor = Color.White;
@@ -1347,7 +1347,7 @@ abstract class LegendTablePanel : UserControl
                 row.Appearance.BackColor = Color.LimeGreen;
                 continue;
             }
-            if (this.Model.MultiGraphSetting == MultiGraphSettingEnum.JoinEdit && this._multigraphlseteID != null && this._multigraphlseteID == tableUniqueID)
+            if (this.Model.MultiGraphSetting == MultiGraphSettingEnum.JoinEdit && this._joinEndID != null && this._joinEndID == tableUniqueID)
             {
                 row.Cells[ViewGlobals.TBVColumnNameHighlight].ButtonAppearance.Image = ResourceApplication.fenretorVIEWER_Table_HighlightOff;
                 row.Cells[ViewGlobals.TBVColumnNameMoveEndTimeGraph].ButtonAppearance.BackColor = Color.White;
@@ -1587,20 +1587,20 @@ abstract class LegendTablePanel : UserControl
                 // Picking a first Move target drops all normal highlights, so the target is shown
                 // clearly. Clicking the same row again ends the move, and clicking another row
                 // moves the target without clearing highlights again.
-                if (this._multigraphthreeID == null)
+                if (this._overlayMoveID == null)
                 {
                     this._highlightedSeriesDict.Clear();
-                    this._multigraphthreeID = cellFileID;
+                    this._overlayMoveID = cellFileID;
                     this.ModeChanged(ChartWorkspace.InteractionState.JoinMoveStart);
                 }
-                else if ((int)this._multigraphthreeID == cellFileID)
+                else if ((int)this._overlayMoveID == cellFileID)
                 {
-                    this._multigraphthreeID = null;
+                    this._overlayMoveID = null;
                     this.ModeChanged(ChartWorkspace.InteractionState.None);
                 }
                 else
                 {
-                    this._multigraphthreeID = cellFileID;
+                    this._overlayMoveID = cellFileID;
                     this.ModeChanged(ChartWorkspace.InteractionState.JoinMoveStart);
                 }
                 this.UpdateHighlighting();
@@ -1608,22 +1608,22 @@ abstract class LegendTablePanel : UserControl
             case ViewGlobals.TBVColumnNameMoveStartTimeGraph:
                 // Start and end targets exclude each other. Choosing a first start target clears
                 // any end target, so only one time can be set on the chart at a time.
-                if (this._multigraphlsetID == null)
+                if (this._joinStartID == null)
                 {
                     this._highlightedSeriesDict.Clear();
-                    this._multigraphlsetID = cellFileID;
+                    this._joinStartID = cellFileID;
 
-                    this._multigraphlseteID = null;
+                    this._joinEndID = null;
                     this.ModeChanged(ChartWorkspace.InteractionState.JoinStart);
                 }
-                else if ((int)this._multigraphlsetID == cellFileID)
+                else if ((int)this._joinStartID == cellFileID)
                 {
-                    this._multigraphlsetID = null;
+                    this._joinStartID = null;
                     this.ModeChanged(ChartWorkspace.InteractionState.None);
                 }
                 else
                 {
-                    this._multigraphlsetID = cellFileID;
+                    this._joinStartID = cellFileID;
                     this.ModeChanged(ChartWorkspace.InteractionState.JoinStart);
                 }
                 this.UpdateHighlighting();
@@ -1631,22 +1631,22 @@ abstract class LegendTablePanel : UserControl
             case ViewGlobals.TBVColumnNameMoveEndTimeGraph:
                 // This mirrors the start-time case: a first end target clears the highlights and
                 // any start target.
-                if (this._multigraphlseteID == null)
+                if (this._joinEndID == null)
                 {
                     this._highlightedSeriesDict.Clear();
-                    this._multigraphlseteID = cellFileID;
+                    this._joinEndID = cellFileID;
 
-                    this._multigraphlsetID = null;
+                    this._joinStartID = null;
                     this.ModeChanged(ChartWorkspace.InteractionState.JoinEnd);
                 }
-                else if ((int)this._multigraphlseteID == cellFileID)
+                else if ((int)this._joinEndID == cellFileID)
                 {
-                    this._multigraphlseteID = null;
+                    this._joinEndID = null;
                     this.ModeChanged(ChartWorkspace.InteractionState.None);
                 }
                 else
                 {
-                    this._multigraphlseteID = cellFileID;
+                    this._joinEndID = cellFileID;
                     this.ModeChanged(ChartWorkspace.InteractionState.JoinEnd);
                 }
                 this.UpdateHighlighting();
