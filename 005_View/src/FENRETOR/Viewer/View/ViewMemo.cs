@@ -283,10 +283,9 @@ namespace FENRETOR.Viewer.View
             this.SetTableLayouts();
             this.CreateDataSet();
 
-            // The handler is named OnMouseDown but is attached to Click, whose EventArgs are cast
-            // to MouseEventArgs inside the handler; if the cast fails, the catch block logs the
-            // error.
-            this.tableMemos.Click += this.OnMouseDown;
+            // The handler is attached to Click, whose EventArgs are cast to MouseEventArgs inside
+            // the handler; if the cast fails, the catch block logs the error.
+            this.tableMemos.Click += this.OnTableMemosClick;
         }
 
         /// <summary>
@@ -531,7 +530,7 @@ namespace FENRETOR.Viewer.View
         /// </summary>
         /// <param name="sender"> Die angeklickte Tabelle. </param>
         /// <param name="e"> Die Mausargumente des Klicks. </param>
-        private void OnMouseDown(object sender, EventArgs e)
+        private void OnTableMemosClick(object sender, EventArgs e)
         {
             try
             {
