@@ -540,8 +540,7 @@ namespace FENRETOR.Viewer.View
 
                 System.Drawing.Point point = new System.Drawing.Point(mouseX, mouseY);
 
-                Infragistics.Win.UIElement elementUnderMousePointerAtMouseDown = ((UltraGrid)sender).DisplayLayout.UIElement.ElementFromPoint(point);
-                Infragistics.Win.UIElement element = elementUnderMousePointerAtMouseDown;
+                Infragistics.Win.UIElement element = ((UltraGrid)sender).DisplayLayout.UIElement.ElementFromPoint(point);
 
                 if (element == null)
                 {
