@@ -26,7 +26,7 @@ namespace FENRETOR.Viewer.View
         public ViewFiles(IModel dataProject, IController controller)
         {
             this.controller = controller;
-            this.controller.UpdateView += new EventHandler<DataProjectEventArgs>(this.BeforeUpdatetViewList);            
+            this.controller.UpdateView += new EventHandler<DataProjectEventArgs>(this.OnControllerUpdateView);            
             this.dataProject = dataProject;
 
             // Order matters: the grid and splitter must exist before CreateViewGrid configures
@@ -42,7 +42,7 @@ namespace FENRETOR.Viewer.View
             // control. A new delegate for the same method and target compares equal, so the
             // removal works.
             base.Dispose(disposing);
-            this.controller.UpdateView -= new EventHandler<DataProjectEventArgs>(this.BeforeUpdatetViewList);         
+            this.controller.UpdateView -= new EventHandler<DataProjectEventArgs>(this.OnControllerUpdateView);         
         }
 
         private void CreateViewGridLayout()
@@ -1824,13 +1824,13 @@ namespace FENRETOR.Viewer.View
             }
         }
 
-        private void BeforeUpdatetViewList(object sender, DataProjectEventArgs e)
+        private void OnControllerUpdateView(object sender, DataProjectEventArgs e)
         {
             // Update events can come from other threads. Invoke runs the handler again on the UI
             // thread and waits for it to finish before returning.
             if (this.InvokeRequired)
             {
-                EventHandler<DataProjectEventArgs> delUpdate = new EventHandler<DataProjectEventArgs>(this.BeforeUpdatetViewList);
+                EventHandler<DataProjectEventArgs> delUpdate = new EventHandler<DataProjectEventArgs>(this.OnControllerUpdateView);
                 object[] args = new object[] { sender, e };
                 this.Invoke(delUpdate, args);
             }
