@@ -151,7 +151,6 @@ class MarkerView : UserControl
                 filc.Width = ViewGlobals.CalcWithFromGivenWithAndString(50,
                                                                         string.Format(CultureInfo.CurrentCulture, ResourceApplication.FenretorViewerFileIndex, Application.ProductName),
                                                                         dataGrid.Font);
-                // ISSUE.17-2: No edit
                 filc.CellActivation = Activation.NoEdit;
             }
 
@@ -161,7 +160,6 @@ class MarkerView : UserControl
                 seic.Width = ViewGlobals.CalcWithFromGivenWithAndString(40,
                                                                         ResourceApplication.FenretorViewerSensorID,
                                                                         dataGrid.Font);
-                // ISSUE.17-2: No edit
                 seic.CellActivation = Activation.NoEdit;
             }
 
@@ -171,7 +169,6 @@ class MarkerView : UserControl
                 filec.Width = ViewGlobals.CalcWithFromGivenWithAndString(200,
                                                                          ResourceApplication.ViewMarkerFileName,
                                                                          dataGrid.Font);
-                // ISSUE.17-2: No edit
                 filec.CellActivation = Activation.NoEdit;
             }
 
@@ -190,7 +187,6 @@ class MarkerView : UserControl
                 valc.Width = ViewGlobals.CalcWithFromGivenWithAndString(60,
                                                                         ResourceApplication.ViewMarkerValue,
                                                                         dataGrid.Font);
-                // ISSUE.17-2: No edit
                 valc.CellActivation = Activation.NoEdit;
             }
 
