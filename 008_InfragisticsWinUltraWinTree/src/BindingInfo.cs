@@ -266,7 +266,6 @@ namespace Infragistics.Win.UltraWinTree
 
 		private void OnPositionChanged( object sender, EventArgs e )
 		{
-			// UWT583
 			// Don't synchronize while the tree itself is setting the binding manager
 			// position or while in design mode.
 			//

@@ -164,7 +164,6 @@ namespace Infragistics.Win.UltraWinTree
 			return GetChapteredPropertyDescriptorNames( null );
 		}
 
-		// UWT361
 		// Added an overload of GetChapteredPropertyDescriptorNames that takes in
 		// an optional column set to consider.
 		//
@@ -207,7 +206,6 @@ namespace Infragistics.Win.UltraWinTree
 		}
 
 
-		// UWT361
 		// Added an overload of GetFirstChapteredPropertyDescriptorName that takes in
 		// an optional column set to consider.
 		//

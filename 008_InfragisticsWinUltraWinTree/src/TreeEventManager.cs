@@ -36,14 +36,14 @@ namespace Infragistics.Win.UltraWinTree
 			return base.InProgress( (int)eventid );
 		}
 
-		// UWT36 Combining UltraTreeEventEnabledFlags and NotificationEnabledFlags
+		// Combining UltraTreeEventEnabledFlags and NotificationEnabledFlags
 		//
 		public bool IsEnabled( TreeEventIds eventid )
 		{
 			return base.IsEnabled( (int)eventid );
 		}
 
-		// UWT36 Combining UltraTreeEventEnabledFlags and NotificationEnabledFlags
+		// Combining UltraTreeEventEnabledFlags and NotificationEnabledFlags
 		//
 		public void SetEnabled( TreeEventIds eventid, bool enabled )
 		{

@@ -100,7 +100,6 @@ namespace Infragistics.Win.UltraWinTree
 		
 		private ColumnAutoSizeMode columnAutoSizeMode = ColumnAutoSizeMode.Default;
 
-		// v5.3 Feature 7071
 		private AppearanceHolder activeCellAppearanceHolder = null;
 		private AllowCellEdit allowCellEdit = Infragistics.Win.UltraWinTree.AllowCellEdit.Default;
 		private TipStyleCell tipStyleCell = TipStyleCell.Default;
@@ -248,7 +247,6 @@ namespace Infragistics.Win.UltraWinTree
 		}
 				#endregion // ActiveCellAppearance
 
-				// v5.3 Feature 7071
 				#region AllowCellEdit
 
 		/// <summary>
@@ -1956,7 +1954,6 @@ namespace Infragistics.Win.UltraWinTree
 			// raised here, though the base class is still told.
 			PropertyIds propId = 0;
 
-			// UWT43
 			// Appearance changes are made directly on the appearance, so map the source
 			// appearance to the property that it belongs to.
 			//
@@ -2012,7 +2009,6 @@ namespace Infragistics.Win.UltraWinTree
 			// get the border style for the columnset's cell
 			bool bCanMerge = this.CanMergeAdjacentBorders( borderStyle1 );
  
-			// UWT61
 			// Even if the border styles are the same, we need to make sure if they are merge worthy.
 			//
 			if ( !bCanMerge )
@@ -2036,7 +2032,6 @@ namespace Infragistics.Win.UltraWinTree
 			UltraTree ctl = this.Control;
 			bool isFlatMode = null != ctl && ctl.UseFlatModeResolved;
 
-			// UWT40
 			// Three dimensional borders can only be merged in flat mode.
 			//
 			switch (borderStyle)
@@ -2133,7 +2128,6 @@ namespace Infragistics.Win.UltraWinTree
 			Infragistics.Win.UltraWinTree.UltraTreeNodeColumn newColumn = column.Clone( );
 			newColumn.SetSortType( sortType, false );
 
-			// UWT83
 			// The index may be out of range so limit it to the count of the collection.
 			index = Math.Min( index, newSortedColumns.Count );
 

@@ -26,7 +26,6 @@ namespace Infragistics.Win.UltraWinTree
             if (null == this.owningControl || !this.VisibleResolved)
                 return;
 
-            // SSP 11/28/08 - BRNC6411
             // If the tree hasn't painted yet then we can't call BringIntoView. If the tree isn't 
             // updating then simply cache the information and return. Otherwise next time the screen 
             // flags a repaint we will perform the BringIntoView.
@@ -51,7 +50,6 @@ namespace Infragistics.Win.UltraWinTree
             if ( !includeHorizontal )
             {
                 UIElement nodeUIElem = this.UIElement;
-				// SSP 4/13/07 BR22000
 				// We should check for null.
 				//
                 if ( null != nodeUIElem )
@@ -72,7 +70,6 @@ namespace Infragistics.Win.UltraWinTree
                 }
             }
 
-			// SSP 1/2/04 UWT729
 			// If any parent nodes are not visible then we can't do expansion.
 			// Instead of just checking if our parent is expanded, we should
 			// check all parents for visible by calling the VisibleResolved as
@@ -100,7 +97,6 @@ namespace Infragistics.Win.UltraWinTree
 
             if ( ViewStyle.Standard == viewStyleResolved )
             {
-				// SSP 3/28/05 BR02960
 				// Verify the child elements rather than forcing the whole element tree
 				// to be synchronized.
 				// 
@@ -364,7 +360,6 @@ namespace Infragistics.Win.UltraWinTree
                     if ( node.VisibleResolved )
                     {
                         toReturn += node.ItemHeightResolvedWithSpacing;
-						// SSP 12/17/02 UWT824
 						// If a node is collapsed, then don't recurse into its children.
 						// Use the Expanded flag instead of ExpandedResolved.
 						//
@@ -372,7 +367,6 @@ namespace Infragistics.Win.UltraWinTree
                         {
                             toReturn += node.CalcAllDescendantsHeight( ref rightExtent );
                         }
-						// SSP 12/17/02 UWT824
 						// If a node is collapsed, then don't recurse into its children. Instead
 						// get the right extent for that node and return.
 						// 
@@ -756,7 +750,6 @@ namespace Infragistics.Win.UltraWinTree
 		{
 			get
 			{
-                // SSP 1/28/05 BR02138
                 // There isn't a save way of synchronous way of getting the topnode from the tree
                 // so we will simply return 0 meaning that the top node is the first node. At this
                 // point this means that the tree never synchronously forced a resolution of a node
@@ -821,7 +814,6 @@ namespace Infragistics.Win.UltraWinTree
 						}
 						else
 						{
-							// MD 2/4/09 - TFS13481
 							// We now store the top node visible index in a local variable in this method so the consumer can
 							// pass it in rather than having the method figure it our every time.
 							toReturn = this.IsFirstVisibleNodeInIslandHelper(topNodeVisibleIndex);
@@ -829,7 +821,6 @@ namespace Infragistics.Win.UltraWinTree
 					}
 					else
 					{
-						// MD 2/4/09 - TFS13481
 						// We now store the top node visible index in a local variable in this method so the consumer can
 						// pass it in rather than having the method figure it our every time.
 						toReturn = this.IsFirstVisibleNodeInIslandHelper(topNodeVisibleIndex);
@@ -851,7 +842,6 @@ namespace Infragistics.Win.UltraWinTree
 						}
 						else
 						{
-							// MD 2/4/09 - TFS13481
 							// We now store the top node visible index in a local variable in this method so the consumer can
 							// pass it in rather than having the method figure it our every time.
 							toReturn = this.IsFirstVisibleNodeInIslandHelper(topNodeVisibleIndex);
@@ -859,7 +849,6 @@ namespace Infragistics.Win.UltraWinTree
                     }
                     else
                     {
-						// MD 2/4/09 - TFS13481
 						// We now store the top node visible index in a local variable in this method so the consumer can
 						// pass it in rather than having the method figure it our every time.
 						toReturn = this.IsFirstVisibleNodeInIslandHelper(topNodeVisibleIndex);
@@ -871,7 +860,6 @@ namespace Infragistics.Win.UltraWinTree
             return toReturn;
         }
 
-		// SSP 9/30/02 UWT621
 		// Moved the following bit from the ProcessMouseDown and ProcessLButtonDoubleClickMessage methods 
 		// into this new method.
 		//
@@ -899,7 +887,6 @@ namespace Infragistics.Win.UltraWinTree
             {
                 UltraTreeColumnSet dcs = this.DataColumnSetResolved;
 
-                // SSP 12/6/05 BR07784 BR07781
                 // If data columns don't show, there's no need to check for node text column.
                 // For data bindings, we still do that since data bindings fill two roles.
                 //
@@ -1203,7 +1190,6 @@ namespace Infragistics.Win.UltraWinTree
 			return this.VerifyNullCellValue( column, value, out tempObject );
 		}
 
-		// SSP 8/7/03 UWT154
 		// Added overload of VerifyNullCellValue that returns the value that the proposed
 		// null value is to be replaced with.
 		//
@@ -1353,7 +1339,6 @@ namespace Infragistics.Win.UltraWinTree
 
 		#region CommitCellValues
 
-		// SSP 8/14/03 UWT154
 		// Added CommitCellValues method.
 		//
 		internal bool CommitCellValues( )
@@ -1613,7 +1598,6 @@ namespace Infragistics.Win.UltraWinTree
             // change notification.
             if ( !object.Equals( this.GetCellValueHelper( column, false ), value ) )
             {
-				// SSP 8/20/03 UWT154
 				// Check to make sure the value being assigned is compatible with the column's
 				// data type.
 				//
@@ -1673,7 +1657,6 @@ namespace Infragistics.Win.UltraWinTree
 			if ( null == propertyDescriptor )
 				return;
 
-			// MD 1/15/08 - BR29599
 			// Begin the edit on the list object before reading and setting the value.
 			//
 			this.ListObjectBeginEdit();

@@ -7,7 +7,6 @@ namespace Infragistics.Win.UltraWinTree
     {
         private TreeNodesCollection nodes = null;
 
-        // UWT217 UWT79
         // Added a constructor that takes in the propertyType parameter because
         // we will not have the property descriptor when dynamically generating
         // cells in auto generated columns.
@@ -18,7 +17,6 @@ namespace Infragistics.Win.UltraWinTree
             this.nodes = nodes;
         }
 
-        // UWT85
         // Added IsReadOnly property that overrides the base implemenation and returns whether
         // this instance is read only or not. Made the IsReadOnly property virtual in the
         // base implementation (ValuePropertyDescriptorBase).
