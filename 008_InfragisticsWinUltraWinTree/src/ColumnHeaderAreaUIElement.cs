@@ -244,8 +244,8 @@ namespace Infragistics.Win.UltraWinTree
 			{
 				// Children are clipped to the inside of the control element; the base rect is used
 				// when that is empty or missing.
-				UIElement buv = ControlElement;
-				Rectangle rect = null != buv ? buv.RectInsideBorders : Rectangle.Empty;
+				UIElement controlElement = ControlElement;
+				Rectangle rect = null != controlElement ? controlElement.RectInsideBorders : Rectangle.Empty;
 				return rect.IsEmpty ? base.ClipRectChildren : rect;
 			}
 		}

@@ -2936,8 +2936,8 @@ namespace Infragistics.Win.UltraWinTree
                     node = new UltraTreeNode( owningControl, parentNode, (string)null, colName );
 
                 node.isBandNode = true;
-                PropertyDescriptor uffd = properties.Find( colName, true );
-                PropertyDescriptorInfo psWrapper = this.Control.PropertyDescriptorManager.GetPropDescWrapper( uffd );
+                PropertyDescriptor propertyDescriptor = properties.Find( colName, true );
+                PropertyDescriptorInfo psWrapper = this.Control.PropertyDescriptorManager.GetPropDescWrapper( propertyDescriptor );
                 node.listObject = null;
                 node.PropertyDescriptorInfo = psWrapper;
                 

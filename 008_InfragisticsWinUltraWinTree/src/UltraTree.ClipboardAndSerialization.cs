@@ -1250,7 +1250,7 @@ namespace Infragistics.Win.UltraWinTree
 
     private void LoadHelper( Stream stream, bool loadAsBinary )
     {
-        UltraTreeStreamer grid = null;
+        UltraTreeStreamer streamer = null;
         IFormatter 
             formatter;
 
@@ -1281,7 +1281,7 @@ namespace Infragistics.Win.UltraWinTree
 
             try
 			{
-				grid = formatter.Deserialize( stream ) as UltraTreeStreamer;
+				streamer = formatter.Deserialize( stream ) as UltraTreeStreamer;
 			}
             catch ( Exception e )
             {			
@@ -1294,7 +1294,7 @@ namespace Infragistics.Win.UltraWinTree
 
             this.ActiveNode	= null;
 
-            if (grid != null)
+            if (streamer != null)
             {	
 				// clear out the node key dictionary so we don't end up
 				// with duplicate node key exceptions (since the tree
@@ -1305,7 +1305,7 @@ namespace Infragistics.Win.UltraWinTree
 
                 this.Reset(false, false);
                 
-                this.InitializeFrom( grid );
+                this.InitializeFrom( streamer );
 			}
 
 			this.HookupDeserializedObjects();

@@ -271,8 +271,8 @@ namespace Infragistics.Win.UltraWinTree
 				// In the other view styles, scrolling works on visible indices and per-node
 				// heights, including header areas, not on pixel bounds.
 				UltraTreeNode topNode = this.owningControl.TopNode;
-				// This is indexed by VisibleIndex, so nit[i] is the node at visible position i.
-				ArrayList nit = this.owningControl.VisibleNodesArray;
+				// This is indexed by VisibleIndex, so visibleNodes[i] is the node at visible position i.
+				ArrayList visibleNodes = this.owningControl.VisibleNodesArray;
 
 				// The node is above the top node so we set it as the top node.
 				//
@@ -293,7 +293,7 @@ namespace Infragistics.Win.UltraWinTree
 
 					for ( int i = topNode.VisibleIndex; i <= thisNodeIndex; i++ )
 					{
-						UltraTreeNode tempNode = nit[ i ] as UltraTreeNode;
+						UltraTreeNode tempNode = visibleNodes[ i ] as UltraTreeNode;
 
 						// A node whose header area shows at this top position also needs the
 						// header height. Leaving it out would put this node under the bottom edge.
@@ -323,7 +323,7 @@ namespace Infragistics.Win.UltraWinTree
 
 							if ( totalVertSpace <= viewableArea.Height )
 							{
-								this.owningControl.TopNode = nit[ i ] as UltraTreeNode;
+								this.owningControl.TopNode = visibleNodes[ i ] as UltraTreeNode;
 								break;
 							}
 						}

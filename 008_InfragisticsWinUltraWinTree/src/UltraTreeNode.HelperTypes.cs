@@ -1022,9 +1022,9 @@ namespace Infragistics.Win.UltraWinTree
 			// From here on, provider and the editor service are used without null checks, unlike
 			// the IUIService lookup above.
 			edSvc = (System.Windows.Forms.Design.IWindowsFormsEditorService)provider.GetService(typeof(System.Windows.Forms.Design.IWindowsFormsEditorService));
-			NodePropertyEditor ilp = new NodePropertyEditor(((TreeNodesCollection)value).Control);
-			edSvc.ShowDialog(ilp);
-			ilp.Dispose();
+			NodePropertyEditor nodeEditor = new NodePropertyEditor(((TreeNodesCollection)value).Control);
+			edSvc.ShowDialog(nodeEditor);
+			nodeEditor.Dispose();
 			// The dialog edits the control's nodes in place, so the same collection instance is
 			// returned.
 			return value;

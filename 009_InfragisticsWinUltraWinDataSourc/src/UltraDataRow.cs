@@ -972,9 +972,9 @@ namespace Infragistics.Win.UltraWinDataSource
                 //
 				if (ds.dummyRowsCollection != this.parentCollection)
 				{	
-					InitializeDataRowEventArgs v = new InitializeDataRowEventArgs( this );
+					InitializeDataRowEventArgs args = new InitializeDataRowEventArgs( this );
 
-					ds.FireEvent( DataSourceEventIds.InitializeDataRow, v );
+					ds.FireEvent( DataSourceEventIds.InitializeDataRow, args );
 				}
 			}
 		}
