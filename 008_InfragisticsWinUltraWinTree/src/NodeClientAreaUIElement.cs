@@ -740,7 +740,7 @@ namespace Infragistics.Win.UltraWinTree
             if (nodeUI.Node.HasExpansionIndicator)
             {
                 UltraTree tree = nodeUI.Control as UltraTree;
-                offset = tree != null ? tree.ExpansionIndicatorSizeResolved.Height / 2 : (int)4;
+                offset = tree != null ? tree.ExpansionIndicatorSizeResolved.Height / 2 : 4;
             }
 
             return nodeUI.Rect.Top + nodeUI.Rect.Height / 2 - offset;

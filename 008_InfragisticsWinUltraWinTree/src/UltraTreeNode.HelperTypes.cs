@@ -382,7 +382,7 @@ namespace Infragistics.Win.UltraWinTree
 							// the firstchild is the first sub node
 							if (this.node.Nodes.Count > 0 && this.node.Expanded)
 							{
-								targetNode = (UltraTreeNode)this.node.Nodes[0];
+								targetNode = this.node.Nodes[0];
 
 								// Should not return Invisible nodes
 								if (targetNode.Visible == false)
@@ -426,7 +426,7 @@ namespace Infragistics.Win.UltraWinTree
 							// the lastchild is the last subnode
 							if (this.node.Nodes.Count > 0 && this.node.Expanded)
 							{
-								targetNode = (UltraTreeNode)this.node.Nodes[ this.node.Nodes.Count - 1];
+								targetNode = this.node.Nodes[ this.node.Nodes.Count - 1];
 
 								// Select the visible sibling
 								if (targetNode.Visible == false)
@@ -465,10 +465,10 @@ namespace Infragistics.Win.UltraWinTree
 						targetNode = GetVisibleSibling(this.node, NodePosition.Previous);
 						break;
 					case AccessibleNavigation.Next:
-						targetNode = (UltraTreeNode)this.node.GetNextVisibleNode( false );
+						targetNode = this.node.GetNextVisibleNode( false );
 						break;
 					case AccessibleNavigation.Previous:
-						targetNode = (UltraTreeNode)this.node.GetPrevVisibleNode( false );
+						targetNode = this.node.GetPrevVisibleNode( false );
 						break;
 					// The right navigation will return the first visible node.
 					// If no sibling is found then we should return null
@@ -477,7 +477,7 @@ namespace Infragistics.Win.UltraWinTree
 						// otherwise the result is null.
 						if (this.node.Expanded && this.node.Nodes.Count > 0)
 						{
-							targetNode = (UltraTreeNode)this.node.Nodes[ 0 ];
+							targetNode = this.node.Nodes[ 0 ];
 
 							if (targetNode.Visible == false)
 								targetNode = GetVisibleSibling(targetNode, NodePosition.Next);
@@ -1022,7 +1022,7 @@ namespace Infragistics.Win.UltraWinTree
 			// From here on, provider and the editor service are used without null checks, unlike
 			// the IUIService lookup above.
 			edSvc = (System.Windows.Forms.Design.IWindowsFormsEditorService)provider.GetService(typeof(System.Windows.Forms.Design.IWindowsFormsEditorService));
-			NodePropertyEditor nodeEditor = new NodePropertyEditor(((TreeNodesCollection)value).Control);
+			NodePropertyEditor nodeEditor = new NodePropertyEditor(nodeCollection.Control);
 			edSvc.ShowDialog(nodeEditor);
 			nodeEditor.Dispose();
 			// The dialog edits the control's nodes in place, so the same collection instance is
