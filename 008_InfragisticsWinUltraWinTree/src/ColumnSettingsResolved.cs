@@ -225,8 +225,7 @@ namespace Infragistics.Win.UltraWinTree
 		{
 			get
 			{
-				NodeLayoutLabelPosition position = this.ColumnSet != null ? this.ColumnSet.SettingsResolved.LabelPosition : ColumnSettingsUltimateDefaults.LabelPosition;
-				return position;
+				return this.ColumnSet != null ? this.ColumnSet.SettingsResolved.LabelPosition : ColumnSettingsUltimateDefaults.LabelPosition;
 			}
 		}
 

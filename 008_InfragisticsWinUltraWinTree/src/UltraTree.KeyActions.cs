@@ -1163,8 +1163,7 @@ namespace Infragistics.Win.UltraWinTree
 
 			if ( null != element )
 			{
-				UltraTreeNode node = (UltraTreeNode)element.GetContext( typeof(UltraTreeNode), true );
-				return node;
+				return (UltraTreeNode)element.GetContext( typeof(UltraTreeNode), true );
 			}
 
 			return null;

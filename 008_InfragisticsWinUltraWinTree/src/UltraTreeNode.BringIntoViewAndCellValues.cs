@@ -1466,8 +1466,7 @@ namespace Infragistics.Win.UltraWinTree
 				if ( changedBoundCellsHash_.ContainsKey( column ) )
 				{
 					// This assumes that every entry in the flags table is a bool.
-					bool dirty = (bool)changedBoundCellsHash_[ column ];
-					return dirty;
+					return (bool)changedBoundCellsHash_[ column ];
 				}
 			}
 

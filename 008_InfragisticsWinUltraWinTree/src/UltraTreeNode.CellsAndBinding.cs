@@ -68,8 +68,7 @@ namespace Infragistics.Win.UltraWinTree
             else
                 owner = column;
 
-            string text = editor.DataValueToText(val, column.EditorOwner, owner);
-            return text;
+            return editor.DataValueToText(val, column.EditorOwner, owner);
         }
 
 		/// <summary>
@@ -1418,8 +1417,7 @@ namespace Infragistics.Win.UltraWinTree
             int nextIndex = owningControl == null ? -1 : owningControl.GetNextNodeIndexAndIncrement();
 
             string defVal = nextIndex >= 0 ? nextIndex.ToString() : string.Empty;
-            string retString = SR.GetString("UltraTreeNode_DefaultText", defVal);
-			return retString;
+            return SR.GetString("UltraTreeNode_DefaultText", defVal);
 		}
 
 		#endregion GetDefaultText
