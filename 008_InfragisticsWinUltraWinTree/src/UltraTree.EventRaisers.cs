@@ -33,8 +33,8 @@ namespace Infragistics.Win.UltraWinTree
     {
 		#region Private Members
 
-		private int imagePadding = 3;
-		private int indent = 19;
+		private int imagePadding = DEFAULT_IMAGE_PADDING;
+		private int indent = DEFAULT_INDENT;
 		private Scrollbar	scrollable	= Scrollbar.Default;
 
 		private bool showLines = true;
@@ -48,8 +48,8 @@ namespace Infragistics.Win.UltraWinTree
 		/// <summary>
 		/// Both image sizes start at 16 by 16 pixels.
 		/// </summary>
-		private Size leftImagesSize = new Size( 16, 16 );
-		private Size rightImagesSize = new Size( 16, 16 );
+		private Size leftImagesSize = new Size( DEFAULT_IMAGES_SIZE, DEFAULT_IMAGES_SIZE );
+		private Size rightImagesSize = new Size( DEFAULT_IMAGES_SIZE, DEFAULT_IMAGES_SIZE );
 
 
 		/// <summary>
@@ -77,7 +77,7 @@ namespace Infragistics.Win.UltraWinTree
 		/// The delay is in milliseconds, so 2000 is two seconds of hovering during a drag before a
 		/// node expands.
 		/// </summary>
-		private int autoDragExpandDelay = 2000;
+		private int autoDragExpandDelay = AUTO_DRAG_HOVER_INTERVAL_DEFAULT;
 
 
 		private Color imageTransparentColor = System.Drawing.Color.Empty;

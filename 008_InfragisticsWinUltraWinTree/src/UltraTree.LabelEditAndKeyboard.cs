@@ -663,7 +663,7 @@ namespace Infragistics.Win.UltraWinTree
         {
             // 3 is the default padding. ResetImagePadding restores the same value, and the two
             // must stay in step.
-            return ( this.ImagePadding != 3 );
+            return ( this.ImagePadding != DEFAULT_IMAGE_PADDING );
         }
 
         /// <summary>
@@ -672,7 +672,7 @@ namespace Infragistics.Win.UltraWinTree
         [EditorBrowsable(EditorBrowsableState.Advanced)]
         public void ResetImagePadding()
         {
-            this.ImagePadding = 3;
+            this.ImagePadding = DEFAULT_IMAGE_PADDING;
             // This explicit notification repeats the one the setter already sends when the value
             // changes. It also covers the case where the padding is already 3.
             this.NotifyPropChange( PropertyIds.ImagePadding );

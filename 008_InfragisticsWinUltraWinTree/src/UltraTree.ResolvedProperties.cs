@@ -990,13 +990,13 @@ public partial class UltraTree : UltraControlBase,
 		//
 		if ( this.expansionIndicatorAlpha > this.expansionIndicatorAlphaTarget )
 		{
-			// This tick subtracts autoDragScrollThreshold while fading down but adds a fixed 60
+			// This tick subtracts the fade-out increment while fading down but adds the fade-in increment
 			// while fading up, so the two directions move by different steps.
-			this.expansionIndicatorAlpha -= autoDragScrollThreshold;
+			this.expansionIndicatorAlpha -= expansionIndicatorAlphaFadeOutIncrement;
 		}
 		else
 		{
-			this.expansionIndicatorAlpha += 60;
+			this.expansionIndicatorAlpha += expansionIndicatorAlphaFadeInIncrement;
 		}
 
 		// The alpha is clamped to 0..255 so that overshooting by a whole step still lands on a
@@ -1039,7 +1039,7 @@ public partial class UltraTree : UltraControlBase,
 
 		// Each tick moves at most 6 pixels toward the target. With a distance of -14 the moves are
 		// -6, -6 and then -2.
-		int movementAmount = Math.Min( 6, Math.Abs( difference ) ) * direction;
+		int movementAmount = Math.Min( horizontalScrollAnimationIncrement, Math.Abs( difference ) ) * direction;
 
 		// Calculate where the the scroll would be scrolled to based on "movementAmount"
 		//

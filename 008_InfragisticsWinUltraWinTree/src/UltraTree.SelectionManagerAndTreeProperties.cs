@@ -880,7 +880,7 @@ namespace Infragistics.Win.UltraWinTree
 		public bool ShouldSerializeLeftImagesSize()
 		{
 			// 16x16 is the default size; any other width or height is persisted.
-			return this.leftImagesSize.Height != 16 || this.leftImagesSize.Width != 16;
+			return this.leftImagesSize.Height != DEFAULT_IMAGES_SIZE || this.leftImagesSize.Width != DEFAULT_IMAGES_SIZE;
 		}
 
 		/// <summary>
@@ -891,7 +891,7 @@ namespace Infragistics.Win.UltraWinTree
 		{			
 			// Reset assigns the field directly, so BumpMetricsVersion is not called as it is in
 			// the setter.
-			this.leftImagesSize = new System.Drawing.Size(16,16);
+			this.leftImagesSize = new System.Drawing.Size(DEFAULT_IMAGES_SIZE,DEFAULT_IMAGES_SIZE);
 			NotifyPropChange( PropertyIds.LeftImagesSize );
 		}
 
@@ -934,7 +934,7 @@ namespace Infragistics.Win.UltraWinTree
 		[EditorBrowsable(EditorBrowsableState.Advanced)]
 		public bool ShouldSerializeRightImagesSize()
 		{
-			return this.rightImagesSize.Height != 16 || this.rightImagesSize.Width != 16;
+			return this.rightImagesSize.Height != DEFAULT_IMAGES_SIZE || this.rightImagesSize.Width != DEFAULT_IMAGES_SIZE;
 		}
 
 		/// <summary>
@@ -945,7 +945,7 @@ namespace Infragistics.Win.UltraWinTree
 		{
 			// Reset assigns the field directly, so BumpMetricsVersion is not called as it is in
 			// the setter.
-			this.rightImagesSize = new System.Drawing.Size(16,16);
+			this.rightImagesSize = new System.Drawing.Size(DEFAULT_IMAGES_SIZE,DEFAULT_IMAGES_SIZE);
 			NotifyPropChange( PropertyIds.RightImagesSize );
 		}
 
