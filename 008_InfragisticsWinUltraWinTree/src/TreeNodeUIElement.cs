@@ -233,8 +233,8 @@ namespace Infragistics.Win.UltraWinTree
 			{
 				// adjust our rect to account for the checkbox
 				//
-				rectForChildElements.Width -= checkboxSize.Width + 3;
-				rectForChildElements.X += checkboxSize.Width + 3;
+				rectForChildElements.Width -= checkboxSize.Width + UltraTreeNode.CHECKBOX_PADDING;
+				rectForChildElements.X += checkboxSize.Width + UltraTreeNode.CHECKBOX_PADDING;
 
 				int glyphPadding = node.GlyphPaddingResolved;
 				

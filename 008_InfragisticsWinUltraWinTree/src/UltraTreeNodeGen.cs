@@ -135,11 +135,11 @@ namespace Infragistics.Win.UltraWinTree
 			// add the checkbox's width if needed
 			if ( IsStyleCheckBox || ReserveCheckBoxSpaceResolved || IsStyleOptionButton )
 			{
-				width += glyphSize.Width + 3;
+				width += glyphSize.Width + CHECKBOX_PADDING;
 				// The checkbox or option glyph takes its width plus a 3-pixel gap, and its height
 				// plus 3 sets the starting height. For example, a 13x13 glyph adds 16 to the width
 				// and sets the height to 16.
-				height = glyphSize.Height+3;
+				height = glyphSize.Height+CHECKBOX_PADDING;
 			}
 
 			// Images from the control's ImageList all use the list's fixed ImageSize. Any other
@@ -243,10 +243,10 @@ namespace Infragistics.Win.UltraWinTree
 				height = this.owningControl.ExpansionIndicatorSizeResolved.Height;
 
 			// Ensure minimum allowed size
-			width = Math.Max( 4, width );
+			width = Math.Max( MINIMUM_SIZE.Width, width );
 			// The floors are a width of 4 and a height of 16. These apply after the
 			// expansion-indicator height has been taken into account.
-			height = Math.Max( 16, height );
+			height = Math.Max( MINIMUM_SIZE.Height, height );
 
 			this.size = new Size ( width, height );
 		}
