@@ -219,9 +219,9 @@ namespace FENRETOR.Libero.Dataset
 
         public static UInt32 GetCRC32(byte[] DataToCalcCRC)
         {
-            CryptoCRC32 keccak512 = new CryptoCRC32();
-            keccak512.Initialize();
-            byte[] result = keccak512.ComputeHash(DataToCalcCRC);
+            CryptoCRC32 crc32 = new CryptoCRC32();
+            crc32.Initialize();
+            byte[] result = crc32.ComputeHash(DataToCalcCRC);
             // The big-endian hash is reversed so that BitConverter on a little-endian machine
             // returns the CRC as a number.
             Array.Reverse(result);
