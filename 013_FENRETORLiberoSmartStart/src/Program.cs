@@ -37,12 +37,12 @@ namespace FENRETOR.Libero.SmartStart
       // workaround: wait until old instance is completely closed in case of a restart.
       Thread.Sleep(500);
 
-      bool notNeededByClr;
+      bool createdNew;
       string mutexName = @"Local\" + "LiberoCommunication";
       // The initial-ownership flag is false when another process already holds this named mutex,
       // so only the first copy in this session continues.
-      var mutex = new Mutex(true, mutexName, out notNeededByClr);
-      if (notNeededByClr == false)
+      var mutex = new Mutex(true, mutexName, out createdNew);
+      if (createdNew == false)
       {
         MessageBox.Show(ResourceApplication.ApplicationAlreadyRunning, Application.ProductName, MessageBoxButtons.OK,
           MessageBoxIcon.Exclamation);
