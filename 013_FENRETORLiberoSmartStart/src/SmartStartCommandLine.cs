@@ -290,7 +290,7 @@ namespace FENRETOR.Libero.SmartStart
 		{
             bool isLockSplashScreenUsed = false;
             bool isSaveRealNames = false;
-			int xxSrNumber;
+			int parsedNumber;
 			
 
 			// An empty or all-blank command line returns NoArguments before any option is parsed.
@@ -330,7 +330,7 @@ namespace FENRETOR.Libero.SmartStart
                         // This flag and isSaveRealNames below sort the options into two groups
                         // that cannot be used together.
                         isLockSplashScreenUsed = true;
-                        if (!int.TryParse(keyvalue, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out xxSrNumber))
+                        if (!int.TryParse(keyvalue, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out parsedNumber))
 						{
 							return ParseResult.ParameterMismatch;
 						}
@@ -339,7 +339,7 @@ namespace FENRETOR.Libero.SmartStart
 							// Hex parsing of "FFFFFFFF" yields -1, so the negative check is needed
 							// to hold the colour to 0x000000..0xFFFFFF. "1000000" is rejected as
 							// too large.
-							if ((xxSrNumber < 0) || (xxSrNumber > 0xFFFFFF))
+							if ((parsedNumber < 0) || (parsedNumber > 0xFFFFFF))
 							{
 								return ParseResult.ParameterMismatch;
 							}
@@ -447,7 +447,7 @@ namespace FENRETOR.Libero.SmartStart
                         isSaveRealNames = true;
                         // Any value int.TryParse accepts passes here, including zero and negative
                         // numbers.
-                        if (!int.TryParse(keyvalue, out xxSrNumber))
+                        if (!int.TryParse(keyvalue, out parsedNumber))
 						{
 							return ParseResult.ParameterMismatch;
 						}
