@@ -289,7 +289,7 @@ namespace FENRETOR.Libero.SmartStart
 		public ParseResult Parse()
 		{
             bool isLockSplashScreenUsed = false;
-            bool isSaveRealNames = false;
+            bool isSmsOptionUsed = false;
 			int parsedNumber;
 			
 
@@ -327,7 +327,7 @@ namespace FENRETOR.Libero.SmartStart
 				switch (keyname.ToUpper())
 				{
                     case "COLOR":
-                        // This flag and isSaveRealNames below sort the options into two groups
+                        // This flag and isSmsOptionUsed below sort the options into two groups
                         // that cannot be used together.
                         isLockSplashScreenUsed = true;
                         if (!int.TryParse(keyvalue, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out parsedNumber))
@@ -375,7 +375,7 @@ namespace FENRETOR.Libero.SmartStart
 						break;
 					
 					case "SMSFILE":
-                        isSaveRealNames = true;
+                        isSmsOptionUsed = true;
                         if (keyvalue.Length < 1)
 						{
 							return ParseResult.MissingParameter;
@@ -444,7 +444,7 @@ namespace FENRETOR.Libero.SmartStart
 
 
 					case "SMSINDEX":
-                        isSaveRealNames = true;
+                        isSmsOptionUsed = true;
                         // Any value int.TryParse accepts passes here, including zero and negative
                         // numbers.
                         if (!int.TryParse(keyvalue, out parsedNumber))
@@ -621,7 +621,7 @@ namespace FENRETOR.Libero.SmartStart
             }
             // Splash screen options and SMS options exclude each other. A command line with both
             // returns ParameterMismatch even when every single value is valid.
-            if (isLockSplashScreenUsed && isSaveRealNames)
+            if (isLockSplashScreenUsed && isSmsOptionUsed)
             {
                 return ParseResult.ParameterMismatch;
             }
