@@ -1805,7 +1805,7 @@ namespace FENRETOR.Libero.SmartStart
             // --- Check PPG credentials
             CheckPackGoCredentials();
 
-            System.Environment.ExitCode = 15;
+            System.Environment.ExitCode = ApplicationReturnCode.ApplicationClosedWithoutConfiguration;
 
             startupinProgress = false;
         }

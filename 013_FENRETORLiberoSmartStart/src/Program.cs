@@ -23,15 +23,15 @@ namespace FENRETOR.Libero.SmartStart
       switch (parser.Parse())
       {
         case CommandLineParser.ParseResult.NoArguments:
-          return 4;
+          return ApplicationReturnCode.MissingCommandLineParameter;
         case CommandLineParser.ParseResult.UnknownParameter:
-          return 3;
+          return ApplicationReturnCode.UnknownCommandLineParameter;
         case CommandLineParser.ParseResult.MissingParameter:
-          return 4;
+          return ApplicationReturnCode.MissingCommandLineParameter;
         case CommandLineParser.ParseResult.ParameterMismatch:
-          return 5;
+          return ApplicationReturnCode.CommandLineParameterMismatch;
         case CommandLineParser.ParseResult.TextTooLong:
-          return 31;
+          return ApplicationReturnCode.CommandLineParameterTextTooLong;
       }
 
       // workaround: wait until old instance is completely closed in case of a restart.
@@ -46,7 +46,7 @@ namespace FENRETOR.Libero.SmartStart
       {
         MessageBox.Show(ResourceApplication.ApplicationAlreadyRunning, Application.ProductName, MessageBoxButtons.OK,
           MessageBoxIcon.Exclamation);
-        return 2;
+        return ApplicationReturnCode.ApplicationAlreadyRunning;
       }
 
       // Set culture (language, time and date format)
