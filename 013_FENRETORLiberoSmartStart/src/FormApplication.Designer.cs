@@ -1917,7 +1917,7 @@ namespace FENRETOR.Libero.SmartStart
 
         protected override void WndProc(ref System.Windows.Forms.Message message)
         {
-            if (message.Msg == WM_DEVICECHANGE && (int)(System.IntPtr)message.WParam == DBT_DEVNODES_CHANGED)
+            if (message.Msg == WM_DEVICECHANGE && (int)message.WParam == DBT_DEVNODES_CHANGED)
             {
                 if (!startupinProgress)
                 {

@@ -80,19 +80,19 @@ namespace FENRETOR.LiberoW.STM32_CRC
         {
             uint i;
 
-            uint uch = (uint)ch;
+            uint uch = ch;
 
-            uint topbit = (uint)(1u << (Width - 1));
+            uint topbit = 1u << (Width - 1);
 
             // The byte enters the top 8 bits of the register, so the loop below shifts it out bit
             // by bit against the polynomial.
-            register ^= (uint)(uch << (Width - 8));
+            register ^= uch << (Width - 8);
             for (i = 0; i < 8; i++)
             {
                 if ((register & topbit) != 0)
-                    register = (uint)((register << 1) ^ Polynom);
+                    register = (register << 1) ^ Polynom;
                 else
-                    register = (uint)(register << 1);
+                    register = register << 1;
                 // Masking to the 32-bit width keeps the register within 32 bits after each shift.
                 register &= Widmask();
             }
