@@ -328,10 +328,9 @@ namespace FENRETOR.Libero.Dataset
         /// </summary>
         public void SortItems()
         {
-            ItemComparer _tmpComparer = new ItemComparer();
             // After the sort, Order is rewritten to equal the list index. MoveItemUp and
             // MoveItemDown index the list by OrderNumber and depend on this.
-            items.Sort(_tmpComparer);
+            items.Sort(new ItemComparer());
 
             for (int i = 0; i < items.Count; i++)
             {

@@ -93,12 +93,11 @@ namespace FENRETOR.LiberoCx.STM32_CRC
         private void Cm_nxt(UInt32 ch)
         {
             UInt32 i;
-            UInt32 uch = ch;
             UInt32 topbit = 1u << (Width - 1);
 
             // The input byte enters the top 8 bits of the register. Each of the 8 shifts then
             // divides out the polynomial whenever the top bit is set.
-            register ^= uch << (Width - 8);
+            register ^= ch << (Width - 8);
 
             for (i = 0; i < 8; i++)
             {

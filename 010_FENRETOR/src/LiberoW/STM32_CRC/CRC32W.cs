@@ -80,13 +80,11 @@ namespace FENRETOR.LiberoW.STM32_CRC
         {
             uint i;
 
-            uint uch = ch;
-
             uint topbit = 1u << (Width - 1);
 
             // The byte enters the top 8 bits of the register, so the loop below shifts it out bit
             // by bit against the polynomial.
-            register ^= uch << (Width - 8);
+            register ^= ch << (Width - 8);
             for (i = 0; i < 8; i++)
             {
                 if ((register & topbit) != 0)
