@@ -182,7 +182,7 @@ namespace FENRETOR.Viewer.Common
 
         string DecryptString(string str);
 
-        void Clk();
+        void ResetProjectSettingsChanged();
 
         /// <summary>
         /// Encrypts / decrypts a text kept in the settings (saved PDF passwords), as EncryptString / DecryptString do.

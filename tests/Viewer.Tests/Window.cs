@@ -31,7 +31,7 @@ namespace Viewer.Tests
             this.Folder = Path.Combine(Path.GetTempPath(), "Viewer.Tests." + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(this.Folder);
             this.Model = Create();
-            this.Model.Clk();
+            this.Model.ResetProjectSettingsChanged();
             AddPaneSettingKeys(this.Model);
             this._client = new Mutex(false, ApplicationGlobals.MutexNameClient);
             this.Controller = new MVCController(this.Model);

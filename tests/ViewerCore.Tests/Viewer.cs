@@ -26,7 +26,7 @@ namespace ViewerCore.Tests
             this.Folder = Path.Combine(Path.GetTempPath(), "ViewerCore.Tests." + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(this.Folder);
             this.Model = Create();
-            this.Model.Clk();
+            this.Model.ResetProjectSettingsChanged();
             Set(this.Model, "_viewerEdition", edition);
             this.Controller = new MVCController(this.Model);
             this.Controller.UpdateView += (s, e) => this.Changes.Add(e.ChangeType);

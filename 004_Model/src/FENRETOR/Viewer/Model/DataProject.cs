@@ -814,7 +814,7 @@ namespace FENRETOR.Viewer.Model
             }
         }
 
-        public void Clk()
+        public void ResetProjectSettingsChanged()
         {
             _lastProjectSettingsHash = new ProjectSettings().GetHash(this);
         }

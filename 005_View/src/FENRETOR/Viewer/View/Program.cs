@@ -56,7 +56,7 @@ namespace FENRETOR.Viewer.View
                     return;
                 }
                 // The project as started is the baseline against which a change is asked to be saved.
-                model.Clk();
+                model.ResetProjectSettingsChanged();
                 FormApplication form = new FormApplication(model, new MVCController(model));
                 Application.Run(form);
                 form.StopCheckAddFilesThread();
