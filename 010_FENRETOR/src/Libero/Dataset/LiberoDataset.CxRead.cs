@@ -21,7 +21,7 @@ namespace FENRETOR.Libero.Dataset
             try
             {
                 // These starting values are in place while the connection is made and the info
-                // block is read. Lines 27 and 28 replace them with the device's own values before
+                // block is read. The two assignments after ReadInfoData replace them with the device's own values before
                 // the config and strings blocks are read, so keep this order: info first, then
                 // globals, then the other reads.
                 FENRETOR.LiberoCx.DataStruct.Global.ConfigVersion = 4;
