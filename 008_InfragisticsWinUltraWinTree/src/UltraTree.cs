@@ -25,9 +25,9 @@ namespace Infragistics.Win.UltraWinTree
 	[ToolboxBitmap(typeof(UltraTree), "ToolboxBitmaps.CLR2.UltraTree.png"),
 	LocalizedDescription("LD_UltraTree"),
 	DefaultEvent("AfterSelect"),
-	Designer("Infragistics.Win.UltraWinTree.Design.UltraTreeDesigner, Pelvalio.Win.v12.1.Design, Version=12.1.20121.2135, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb"),
+	Designer("Infragistics.Win.UltraWinTree.Design.UltraTreeDesigner, Infragistics.Win.v12.1.Design, Version=12.1.20121.2135, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb"),
 	DefaultProperty("Nodes"),
-	DesignerSerializer("Infragistics.Win.UltraWinTree.TreeCodeDomSerializer, Pelvalio.Win.v12.1.Design, Version=12.1.20121.2135, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", "System.ComponentModel.Design.Serialization.CodeDomSerializer, System.Design, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a"),
+	DesignerSerializer("Infragistics.Win.UltraWinTree.TreeCodeDomSerializer, Infragistics.Win.v12.1.Design, Version=12.1.20121.2135, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", "System.ComponentModel.Design.Serialization.CodeDomSerializer, System.Design, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a"),
 	ComplexBindingProperties("DataSource", "DataMember"),
 	UltraLicense("UltraTree"),
 	LicenseProvider(typeof(UltraLicenseProvider))

@@ -1145,7 +1145,7 @@ namespace Infragistics.Win.UltraWinTree
 		/// </remarks>
 		[ LocalizedCategory("LC_Behavior"),
 		DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Content ),
-		Editor( "Infragistics.Win.UltraWinTree.Design.TreeColumnSetsCollectionEditor, Pelvalio.Win.v12.1.Design, Version=12.1.20121.2135, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof( System.Drawing.Design.UITypeEditor ) ),
+		Editor( "Infragistics.Win.UltraWinTree.Design.TreeColumnSetsCollectionEditor, Infragistics.Win.v12.1.Design, Version=12.1.20121.2135, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof( System.Drawing.Design.UITypeEditor ) ),
 		LocalizedDescription("LD_P_UltraTreeColumnSettings_ColumnSets") ]
 		public ColumnSetsCollection ColumnSets
 		{

@@ -27,7 +27,7 @@ namespace Infragistics.Win.UltraWinTree
 	///	<para>The Nodes collection of the UltraTree typeof(Infragistics.Win.UltraWinTree.TreeNodesCollection) holds the nodes that are in the tree. The Nodes collection contains nodes that are of typeof(Infragistics.Win.UltraWinTree.UltraTreeNode) and all of the nodes that are added to the Nodes collection become root nodes in the tree unless they are explictly added to another node's Node collection. These other "child" nodes will be represented as an indented node below its parent node.</para> 
 	/// </remarks>
 	[Serializable()]
-	[DesignerSerializer("Infragistics.Win.Design.SubObjectCodeDomSerializer`1[Infragistics.Win.UltraWinTree.UltraTreeNode], Pelvalio.Win.v12.1.Design, Version=12.1.20121.2135, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", "System.ComponentModel.Design.Serialization.CodeDomSerializer, System.Design, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+	[DesignerSerializer("Infragistics.Win.Design.SubObjectCodeDomSerializer`1[Infragistics.Win.UltraWinTree.UltraTreeNode], Infragistics.Win.v12.1.Design, Version=12.1.20121.2135, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", "System.ComponentModel.Design.Serialization.CodeDomSerializer, System.Design, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
 	[TypeConverterAttribute(typeof(UltraTreeNode.UltraTreeNodeTypeConverter))]
 	public partial class UltraTreeNode : KeyedSubObjectBase, ISerializable, ICloneable, IComparable, ISelectableItem, IDeserializationCallback
 	{
