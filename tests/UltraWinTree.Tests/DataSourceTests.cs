@@ -9,7 +9,7 @@ using Xunit;
 
 namespace UltraWinTree.Tests
 {
-    /// <summary>The data table's virtual data source (part 009) as DataTableView sets it up, read through standard data binding.</summary>
+    /// <summary>The data table's virtual data source (Infragistics.Win.UltraWinDataSource) as DataTableView sets it up, read through standard data binding.</summary>
     [Collection("Forms")]
     public class DataSourceTests
     {

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace UltraWinTree.Tests
 {
-    /// <summary>The report view's navigation tree (part 008), built and configured as ViewReportMain does.</summary>
+    /// <summary>The report view's navigation tree (Infragistics.Win.UltraWinTree), built and configured as ViewReportMain does.</summary>
     [Collection("Forms")]
     public class TreeTests : IDisposable
     {

@@ -11,7 +11,7 @@ using Xunit;
 namespace ViewerView.Tests
 {
     /// <summary>
-    /// The jobs of part 006's dialogs and panes, each through the dialog's own buttons and the
+    /// The jobs of FENRETOR.Viewer.View's dialogs and panes, each through the dialog's own buttons and the
     /// controller and model that the Viewer joins to it.
     /// </summary>
     public class DialogTests
