@@ -761,8 +761,8 @@ class CursorTableBuilder : LegendTablePanel
     /// <param name="fileTableColumns">The file table columns.</param>
     internal override void SetCursorColumnVisibility(ColumnsCollection fileTableColumns)
     {
-        // ValueOnly shows the left cursor's date, value and transit and hides the whole right
-        // side. DateTimeAndValue shows both sides, and None hides all six. Any other setting
+        // One (one cursor) shows the left cursor's date, value and transit and hides the whole
+        // right side. Two shows both sides, and None hides all six. Any other setting
         // changes nothing, so the columns keep their previous visibility, which is hidden when
         // they are first added.
         switch (Model.ShowCursorSetting)
