@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using FENRETOR.Libero.Dataset;
 using FENRETOR.Libero.SmartStart;
 using Xunit;
 
@@ -29,6 +30,20 @@ namespace SmartStart.Tests
             Assert.Equal(Color.FromArgb(255, 0, 0).ToArgb(), Window.BackColor.ToArgb());
             Assert.StartsWith("Connect Libero", Instruction);
             Assert.Equal("About", Field<ContextMenuStrip>("contextMenuSmartStart").Items.Cast<ToolStripItem>().Last().Text);
+        }
+
+        [Theory]
+        [InlineData("ConfigurationReport.Enabled")]
+        public void SettingsProfile_ChangedInAnOnOffSetting_DiffersFromItsCopy(string setting)
+        {
+            var settings = new LiberoSmartStartProfile();
+            settings.AddItem();
+            LiberoSmartStartProfile copy = settings.Clone();
+            Assert.True(settings.Compare(copy));
+
+            if (setting == "ConfigurationReport.Enabled") { copy.ConfigurationReport.Enabled = true; }
+
+            Assert.False(settings.Compare(copy));
         }
     }
 }

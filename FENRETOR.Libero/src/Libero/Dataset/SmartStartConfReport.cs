@@ -232,10 +232,11 @@ namespace FENRETOR.Libero.Dataset
 		#region Class methods
 
 		/// <summary>
-		/// Every setting except Enabled takes part in the comparison.
+		/// Every setting takes part in the comparison.
 		/// </summary>
 		public bool Compare(SmartStartConfReport DataToCompare)
 		{
+			if (Enabled != DataToCompare.Enabled) { return (false); }
 			if (Content != DataToCompare.Content) { return (false); }
 			if (Header != DataToCompare.Header) { return (false); }
 			if (Footer != DataToCompare.Footer) { return (false); }
