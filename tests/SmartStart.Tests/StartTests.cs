@@ -34,6 +34,7 @@ namespace SmartStart.Tests
 
         [Theory]
         [InlineData("ConfigurationReport.Enabled")]
+        [InlineData("Options.AddFileChecksum")]
         public void SettingsProfile_ChangedInAnOnOffSetting_DiffersFromItsCopy(string setting)
         {
             var settings = new LiberoSmartStartProfile();
@@ -42,6 +43,7 @@ namespace SmartStart.Tests
             Assert.True(settings.Compare(copy));
 
             if (setting == "ConfigurationReport.Enabled") { copy.ConfigurationReport.Enabled = true; }
+            if (setting == "Options.AddFileChecksum") { copy.Options.AddFileChecksum = true; }
 
             Assert.False(settings.Compare(copy));
         }

@@ -220,11 +220,12 @@ namespace FENRETOR.Libero.Dataset
 		#region Class methods
 
 		/// <summary>
-		/// AddFileChecksum is not part of the comparison.
+		/// Every option takes part in the comparison.
 		/// </summary>
 		public bool Compare(SmartStartOptions DataToCompare)
 		{
 			if (PluginTimeout != DataToCompare.PluginTimeout) { return (false); }
+			if (AddFileChecksum != DataToCompare.AddFileChecksum) { return (false); }
 			if (PluginSuccessMessage != DataToCompare.PluginSuccessMessage) { return (false); }
 			if (PluginFailedMessage != DataToCompare.PluginFailedMessage) { return (false); }
 			if (Option1 != DataToCompare.Option1) { return (false); }
