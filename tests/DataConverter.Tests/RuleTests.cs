@@ -59,5 +59,14 @@ namespace DataConverter.Tests
             image[100] ^= 0x10;
             Assert.False(ConfigData.CheckCRC(ConfigData.FromArray(image, 0)));
         }
+
+        [Fact]
+        public void StatisticsSensorNamesItsSchemaTypeAsXsiType()
+        {
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            System.Xml.XmlElement element = doc.CreateElement("Sensor");
+            new FENRETOR.Libero.DataConverter.LoggerData.SensorType3(element).SetXsiType();
+            Assert.Equal("SensorType3", element.GetAttribute("type", "http://www.w3.org/2001/XMLSchema-instance"));
+        }
     }
 }

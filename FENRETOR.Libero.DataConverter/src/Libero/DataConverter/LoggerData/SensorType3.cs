@@ -91,7 +91,7 @@ namespace FENRETOR.Libero.DataConverter.LoggerData
 		
 		public void SetXsiType()
 		{
-			((XmlElement)this.domNode).SetAttribute("type", "http://www.w3.org/2001/XMLSchema-instance", this.ownerDocument.NamespaceURI);
+			((XmlElement)this.domNode).SetAttribute("type", "http://www.w3.org/2001/XMLSchema-instance", "SensorType3");
 		}
 		
 		#endregion // XmlSchemaType
