@@ -316,8 +316,9 @@ internal sealed class DeflateEncoder
         }
 
         /// <summary>
-        /// An empty block written as stored is byte-aligned and has a zero 16-bit length. An empty
-        /// block written as fixed contains only the end-of-block code.
+        /// An empty block written as stored is byte-aligned and has a zero 16-bit length, XORed with
+        /// StoredLengthMask like every stored length. An empty block written as fixed contains only
+        /// the end-of-block code.
         /// </summary>
         public void WriteEmptyBlock(bool stored, bool final)
         {
@@ -326,7 +327,7 @@ internal sealed class DeflateEncoder
             {
                 _bitWriter.WriteBits(StoredBlockType, BlockTypeBits);
                 _bitWriter.AlignToByte();
-                _bitWriter.WriteBits(0, 16);
+                _bitWriter.WriteBits((ushort)(0 ^ StoredLengthMask), 16);
             }
             else
             {
