@@ -169,7 +169,7 @@ internal sealed class DeflateEncoder
         /// Runs Finish only once. Later calls just close the base Stream state, because _isOpen is
         /// already false.
         /// </summary>
-        void IDisposable.Dispose()
+        protected override void Dispose(bool disposing)
         {
             if (_isOpen)
             {
@@ -183,7 +183,7 @@ internal sealed class DeflateEncoder
                 }
                 _isOpen = false;
             }
-            base.Close();
+            base.Dispose(disposing);
         }
     }
 
