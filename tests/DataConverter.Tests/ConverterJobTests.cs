@@ -218,15 +218,18 @@ namespace DataConverter.Tests
         /// <summary>
         /// The data file of a Communication logger (file version 4): the record's blocks (test, information,
         /// error, two status, configuration, texts, page count and 80 value pages), all zero but the status
-        /// given and one page of the values given (tenths of a kelvin), framed and hashed as the converter reads it.
+        /// given, the configuration if given, and one page of the values given (tenths of a kelvin), framed and
+        /// hashed as the converter reads it.
         /// </summary>
-        private string WriteCommunicationLogger(FENRETOR.LiberoC.DataStruct.StatusData.StatusStruct status, ushort[] rawValues)
+        private string WriteCommunicationLogger(FENRETOR.LiberoC.DataStruct.StatusData.StatusStruct status, ushort[] rawValues, FENRETOR.LiberoC.DataStruct.ConfigData.ConfigStruct? config = null)
         {
             MemoryStream record = new MemoryStream();
             BinaryWriter w = new BinaryWriter(record);
             w.Write(new byte[0x100 + 0x180 + 0x100]);
             w.Write(FENRETOR.LiberoC.DataStruct.StatusData.ToArray(status));
-            w.Write(new byte[0x180 + 0x300 + 0xA00]);
+            w.Write(new byte[0x180]);
+            w.Write(config.HasValue ? FENRETOR.LiberoC.DataStruct.ConfigData.ToArray(config.Value) : new byte[0x300]);
+            w.Write(new byte[0xA00]);
             w.Write(1u);
             byte[] page = new byte[0x100];
             BitConverter.GetBytes(status.timeStart.TimeStamp).CopyTo(page, 8);
@@ -282,6 +285,30 @@ namespace DataConverter.Tests
             doc.LoadXml(xml);
             Assert.Equal("5.0", doc.SelectSingleNode("/*/LoggingResults/Sensor/HighestValue").InnerText);
             Assert.Null(doc.SelectSingleNode("/*/LoggingResults/Sensor/AverageValue"));
+        }
+
+        [Fact]
+        public void CommunicationLoggerSetToKelvinGivesValuesInKelvin()
+        {
+            FENRETOR.LiberoC.DataStruct.StatusData.StatusStruct status = FENRETOR.LiberoC.DataStruct.StatusData.NewStruct();
+            status.timeStart.TimeStamp = 1709280000;
+            status.u32NumberOfMeasValues = 3;
+            status.u32MeasValueMax = 2982;
+            status.u32MeasValueMin = 2782;
+            FENRETOR.LiberoC.DataStruct.ConfigData.ConfigStruct config = FENRETOR.LiberoC.DataStruct.ConfigData.NewStruct();
+            config.eTemperatureUnit = FENRETOR.LiberoC.DataStruct.ConfigData.eCFG_TEMPERATURE_UINT_t.eTEMPERATURE_UNIT_KELVIN;
+            string path = WriteCommunicationLogger(status, new ushort[] { 2782, 2882, 2982 }, config);
+            string xml;
+            ValuesListStructArray values;
+
+            Assert.Equal(ConverterStatus.OKComplete, Convert(path, "", out xml, out values));
+            Assert.Equal(278.2f, values.Array[0, 0].Value);
+            Assert.Equal(298.2f, values.Array[0, 2].Value);
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(xml);
+            Assert.NotNull(doc.SelectSingleNode("/*/Configuration/*[.='KK']"));
+            Assert.Equal("298.2", doc.SelectSingleNode("/*/LoggingResults/Sensor/HighestValue").InnerText);
+            Assert.Equal("278.2", doc.SelectSingleNode("/*/LoggingResults/Sensor/LowestValue").InnerText);
         }
 
         private static int IndexOf(byte[] data, string text, int start = 0)

@@ -37,6 +37,9 @@ namespace FENRETOR.Libero.DataConverter
 				case DataStruct.ConfigData.eCFG_TEMPERATURE_UINT_t.eTEMPERATURE_UNIT_DEGREE_FAHRENHEIT:
 					unitTemperature = TemperatureUnit.Fahrenheit;
 					break;				
+				case DataStruct.ConfigData.eCFG_TEMPERATURE_UINT_t.eTEMPERATURE_UNIT_KELVIN:
+					unitTemperature = TemperatureUnit.Kelvin;
+					break;
 			}
 
 

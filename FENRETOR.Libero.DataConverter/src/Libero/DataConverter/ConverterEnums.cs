@@ -202,6 +202,7 @@ namespace FENRETOR.Libero.DataConverter
     {
         Celsius = 0,
         Fahrenheit = 1,
+        Kelvin = 2,
     }
 
     internal enum TimeFormat : byte

@@ -274,7 +274,7 @@ namespace FENRETOR.Libero.DataConverter
 			/// <summary>A Celsius temperature in the configured unit.</summary>
 			public static decimal ConvertMKTWithSourceUnitConfig(decimal celsius, TemperatureUnit unit)
 			{
-				return unit == TemperatureUnit.Fahrenheit ? celsius * 9 / 5 + 32 : celsius;
+				return unit == TemperatureUnit.Fahrenheit ? celsius * 9 / 5 + 32 : unit == TemperatureUnit.Kelvin ? celsius + KelvinAt0DegC : celsius;
 			}
 
 			/// <summary>
