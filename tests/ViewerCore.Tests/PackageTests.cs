@@ -2,6 +2,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using FENRETOR.Viewer.Common;
+using FENRETOR.Viewer.Model;
 using FENRETOR.ViewerHelper.VLMPDataChecker;
 using Ionic.Zip;
 using Xunit;
@@ -36,6 +37,28 @@ namespace ViewerCore.Tests
                 }
                 Assert.Equal(DataCheckerStatus.OK, new DataChecker().CheckConsistency(v.File("1001.pdf"), v.File("1001.csv")));
                 Assert.Empty(dialogs.Seen);
+            }
+        }
+
+        [Fact]
+        public void ManagerPackageWithoutReportsAddsNothingAndShowsNoError()
+        {
+            using (Viewer v = new Viewer(ErrorKind.Professional))
+            using (Dialogs dialogs = new Dialogs())
+            {
+                string package = v.File("manager." + ApplicationGlobals.LiberoManagerPackageFileEnding);
+                using (ZipFile zip = new ZipFile(package))
+                {
+                    zip.AddEntry("1001.csv", "1001;cold chain kept");
+                    zip.Save();
+                }
+
+                // The path the tool button and a dropped package take; its worker shows what fails.
+                v.Controller.AddLiberoManagerPackage(package);
+
+                Assert.Empty(((IModel)v.Model).DataPDFDictionary);
+                Assert.Empty(dialogs.Seen);
+                Assert.Contains(DataProjectEventArgs.DataProjectChangeType.AddFile, v.Changes);
             }
         }
     }

@@ -835,7 +835,7 @@ namespace FENRETOR.Viewer.Model
             int maxCount = this.CurrentMaxPDFCount();
             if (curCount < maxCount)
             {
-                int progressOfProgressBar = 80 / fileNames.Length;
+                int progressOfProgressBar = fileNames.Length > 0 ? 80 / fileNames.Length : 0;
                 int progressBarValue = 0;
                 bool refreshStatus = false;
                 bool pdfCountLimitReached = false;
