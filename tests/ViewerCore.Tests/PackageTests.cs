@@ -41,6 +41,26 @@ namespace ViewerCore.Tests
         }
 
         [Fact]
+        public void AssessmentPackageThatFailedToSaveCanBeSavedAgain()
+        {
+            using (Viewer v = new Viewer(ErrorKind.Professional))
+            using (Dialogs dialogs = new Dialogs())
+            {
+                Viewer.AddRecording(v.Model, 1);
+                v.Controller.SetAssessmentReportForPackage(1, "1001", new MemoryStream(Encoding.ASCII.GetBytes("%PDF-1.4 assessment")), "cold chain kept");
+                string package = v.File("package." + ApplicationGlobals.LiberoManagerViewerExportPackageFileEnding);
+
+                // A target whose folder is gone fails and says so.
+                Assert.Equal(SaveAssessmentPackageResult.Failed, v.Model.SaveAssessmentPackage(v.File(Path.Combine("gone", "package." + ApplicationGlobals.LiberoManagerViewerExportPackageFileEnding))));
+                Assert.Single(dialogs.Seen);
+
+                Assert.Equal(SaveAssessmentPackageResult.Ok, v.Model.SaveAssessmentPackage(package));
+                using (ZipFile zip = ZipFile.Read(package))
+                    Assert.Equal(2, zip.Entries.Count);
+            }
+        }
+
+        [Fact]
         public void ManagerPackageWithoutReportsAddsNothingAndShowsNoError()
         {
             using (Viewer v = new Viewer(ErrorKind.Professional))

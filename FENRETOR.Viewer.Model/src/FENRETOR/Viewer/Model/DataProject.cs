@@ -1917,13 +1917,15 @@ namespace FENRETOR.Viewer.Model
                             pdfStream = dataPDF.AssessmentReportData.AssessmentReport;
                             pdfStream.Seek(0, SeekOrigin.Begin);
                             zf.AddEntry(assessmentID + StringTable.aal(39589), pdfStream);
-
-                            dataPDF.AssessmentReportData = null;
                         }
                     }
 
                     zf.Comment = string.Format(StringTable.aal(33070), ResourceMenu.AboutFormCopyrightCompany, Application.ProductName, Application.ProductVersion);
                     zf.Save();
+                    foreach (DataPDF dataPDF in this._dataPDFDictionary.Values)
+                    {
+                        dataPDF.AssessmentReportData = null;
+                    }
                     saveResult = SaveAssessmentPackageResult.Ok;
                 }
             }
