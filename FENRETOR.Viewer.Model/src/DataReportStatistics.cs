@@ -1892,7 +1892,7 @@ internal class DataReportStatistics : IDataReportStatistics
 		this.z6Status = this.checkZone(this.zone6, this.z6NoViolations, this.z6Time, this.z6TimeLongestExcursion);
 		this.z7Status = this.checkZone(this.zone7, this.z7NoViolations, this.z7Time, this.z7TimeLongestExcursion);
 		// With zones 3 and 5 coupled, a failure in either fails both.
-		if (this.temperatureAlarmHandlingSensor.CoupledZone3And5 == CoupledZone3And5Enum.Yes)
+		if (this.temperatureAlarmHandlingSensor != null && this.temperatureAlarmHandlingSensor.CoupledZone3And5 == CoupledZone3And5Enum.Yes)
 		{
 			if (!this.z3Status || !this.z5Status)
 			{
@@ -2277,7 +2277,7 @@ internal class DataReportStatistics : IDataReportStatistics
 		TimeSpan duration = manualEntry.JoinEndTime - manualEntry.JoinStartTime;
 		uint sensorID = 1;
 		double value;
-		if (this.tryGetManualEntryValue(manualEntry, sensorID, out value))
+		if (this.temperatureAlarmHandlingSensor != null && this.tryGetManualEntryValue(manualEntry, sensorID, out value))
 			this.addManualTemperatureValue(value, duration);
 
 		sensorID = 2;

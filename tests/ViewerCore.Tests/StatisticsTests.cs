@@ -63,5 +63,27 @@ namespace ViewerCore.Tests
                 Assert.Equal(TimeSpan.FromHours(2), sensor.LastSegmentZ3TimeExcursion);
             }
         }
+
+        [Fact]
+        public void JoinedAssessmentWithoutTemperatureAlarmHandlingChecksTheZones()
+        {
+            using (Viewer v = new Viewer(ErrorKind.Professional))
+            {
+                Viewer.AddRecording(v.Model, 1);
+                DataPDF master = Viewer.AddRecording(v.Model, 2, startHour: 12);
+                // The master recording's alarm section holds no temperature sensor.
+                master.AlarmHandling.AlarmHandlingSensorList.RemoveAll(s => s.ID == 1);
+                v.Controller.SetCurrentReport(ReportType.Assessment);
+                v.Controller.ChangeMultiGraphSetting(MultiGraphSettingEnum.JoinNow);
+                // The gap between the recordings gets a manual entry with a temperature.
+                v.Model.DataManualEntryListJoin[Assert.Single(v.Model.MultiGraphManualEntryList)].SetEntryValue(1, 5);
+
+                IDataReportStatistics statistics = v.Model.GetDataReportStatisticsNewInstance(new DateTime(2026, 1, 1), new DateTime(2026, 1, 1, 21, 0, 0),
+                    new Dictionary<int, List<uint>> { { 1, new List<uint> { 1 } }, { 2, new List<uint> { 1 } } });
+
+                Assert.Equal(2, statistics.StatisticSensors.Count);
+                Assert.True(statistics.OverallStatus);
+            }
+        }
     }
 }
