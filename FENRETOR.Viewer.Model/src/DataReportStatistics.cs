@@ -1503,8 +1503,8 @@ internal class DataReportStatistics : IDataReportStatistics
 				this.joinOverallMKTNotAvailable = true;
 				if (MessageBox.Show(ResourceApplication.WarningDifferentActivationEngery, ResourceApplication.GeneralMessageBoxTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 					this.joinExitReport = true;
-				// Resetting the count throws away the sensors summed so far, but the manual
-				// entries below can raise it again.
+				// The joined MKT is then not given, even when manual entries below raise the
+				// count again.
 				count = 0;
 				break;
 			}
@@ -1525,7 +1525,7 @@ internal class DataReportStatistics : IDataReportStatistics
 			}
 		}
 
-		if (count <= 0)
+		if (count <= 0 || this.joinOverallMKTNotAvailable)
 			return;
 
 		// Inverse of the Arrhenius mean: MKT = (Ea/R) / -ln(Σ e^(-Ea/(R·T))·d / Σd), with T in

@@ -85,5 +85,27 @@ namespace ViewerCore.Tests
                 Assert.True(statistics.OverallStatus);
             }
         }
+
+        [Fact]
+        public void JoinedMKTOfSensorsWithDifferentActivationEnergiesStaysNotAvailableWithAManualEntry()
+        {
+            using (Viewer v = new Viewer())
+            using (Dialogs dialogs = new Dialogs())
+            {
+                Viewer.AddRecording(v.Model, 1);
+                DataPDF second = Viewer.AddRecording(v.Model, 2, startHour: 12);
+                // The second logger reports an activation energy of its own.
+                Viewer.Set(second.Configuration, "mktActivationEnergy", (uint?)(ApplicationSettingsProfile.Instance.MKTActivationEnergy + 10));
+                v.Controller.ChangeMultiGraphSetting(MultiGraphSettingEnum.JoinNow);
+                // The gap between the recordings gets a manual entry with a temperature.
+                v.Model.DataManualEntryListJoin[Assert.Single(v.Model.MultiGraphManualEntryList)].SetEntryValue(1, 5);
+
+                IDataReportStatistics statistics = v.Model.GetDataReportStatisticsNewInstance(new DateTime(2026, 1, 1), new DateTime(2026, 1, 1, 21, 0, 0),
+                    new Dictionary<int, List<uint>> { { 1, new List<uint> { 1 } }, { 2, new List<uint> { 1 } } });
+
+                Assert.True(statistics.JoinOverallMKTNotAvailable);
+                Assert.Null(statistics.JoinOverallMKT);
+            }
+        }
     }
 }
