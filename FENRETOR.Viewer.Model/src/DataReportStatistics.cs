@@ -2492,13 +2492,14 @@ internal class DataReportStatistics : IDataReportStatistics
 		if (this.humidityZ5LastExcursion > TimeSpan.Zero && statisticSensor.FirstSegmentZ5TimeExcursion > TimeSpan.Zero && this.humidityZ5LastExcursion + statisticSensor.FirstSegmentZ5TimeExcursion > this.humidityZ5LongestExcursion)
 			this.humidityZ5LongestExcursion = this.humidityZ5LastExcursion + statisticSensor.FirstSegmentZ5TimeExcursion;
 
-		// The humidity join compares against the in range time of the last temperature sensor, not
-		// a humidity value.
-		if (statisticSensor.LastSegmentZ3TimeExcursion >= this.sensorRangeTime)
+		// If the excursion at the end is at least as long as this humidity sensor's time it covered
+		// the whole sensor and continues the carried excursion.
+		TimeSpan humidityRangeTime = statisticSensor.Z3Time + statisticSensor.Z4Time + statisticSensor.Z5Time;
+		if (statisticSensor.LastSegmentZ3TimeExcursion >= humidityRangeTime)
 			this.humidityZ3LastExcursion += statisticSensor.LastSegmentZ3TimeExcursion;
 		else
 			this.humidityZ3LastExcursion = statisticSensor.LastSegmentZ3TimeExcursion;
-		if (statisticSensor.LastSegmentZ5TimeExcursion >= this.sensorRangeTime)
+		if (statisticSensor.LastSegmentZ5TimeExcursion >= humidityRangeTime)
 			this.humidityZ5LastExcursion += statisticSensor.LastSegmentZ5TimeExcursion;
 		else
 			this.humidityZ5LastExcursion = statisticSensor.LastSegmentZ5TimeExcursion;

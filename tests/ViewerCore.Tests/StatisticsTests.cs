@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using FENRETOR.Libero.DataConverter;
 using FENRETOR.Viewer.Common;
 using FENRETOR.Viewer.Model;
 using Xunit;
@@ -105,6 +106,46 @@ namespace ViewerCore.Tests
 
                 Assert.True(statistics.JoinOverallMKTNotAvailable);
                 Assert.Null(statistics.JoinOverallMKT);
+            }
+        }
+
+        [Fact]
+        public void JoinedHumidityExcursionContinuesOnlyFromAFileEndingInIt()
+        {
+            using (Viewer v = new Viewer(ErrorKind.Professional))
+            {
+                // Each file starts with one hour and ends with two hours above 60 %.
+                float[] humidity = { 70, 50, 50, 50, 50, 50, 50, 50, 70, 70 };
+                for (int id = 1; id <= 3; id++)
+                    SetHumidity(Viewer.AddRecording(v.Model, id, startHour: 10 * (id - 1)), humidity);
+                IAlarmHandlingSensorUserSpecified limits = v.Controller.CreateNewAlarmHandlingSensorUserSpecified(AlarmModeEnum.MinMax);
+                limits.MergeToInitiatedAlarmHandlingSensorZoneList(new List<IAlarmHandlingSensorZoneUserSpecified>
+                {
+                    new AlarmHandlingSensorZoneUserSpecified(ZoneNumber.ZoneThree, ZoneEnabledEnum.Enabled, 60, TimeSpan.FromHours(4), true, 0, ZoneModeEnum.Single),
+                    new AlarmHandlingSensorZoneUserSpecified(ZoneNumber.ZoneFive, ZoneEnabledEnum.Enabled, 40, TimeSpan.FromDays(1), true, 0, ZoneModeEnum.Single),
+                });
+                v.Controller.SetThresholdMode(ThresholdModeEnum.UserSpecified);
+                v.Controller.SetThresholdSettingsHumidity(limits);
+                v.Controller.SetCurrentReport(ReportType.Assessment);
+                v.Controller.ChangeMultiGraphSetting(MultiGraphSettingEnum.JoinNow);
+
+                IDataReportStatistics statistics = v.Model.GetDataReportStatisticsNewInstance(new DateTime(2026, 1, 1), new DateTime(2026, 1, 2, 6, 0, 0),
+                    new Dictionary<int, List<uint>> { { 1, new List<uint> { 2 } }, { 2, new List<uint> { 2 } }, { 3, new List<uint> { 2 } } });
+
+                // The longest excursion is the two hours at the end of one file and the hour at the
+                // start of the next, shorter than the four hours allowed.
+                Assert.True(statistics.JoinTimeGreaterMaxRelHumidityStatus);
+            }
+        }
+
+        private static void SetHumidity(DataPDF pdf, float[] values)
+        {
+            List<MeasurementValue> points = pdf.Values.GetSensorByID(2).DataPointListUTC;
+            for (int i = 0; i < points.Count; i++)
+            {
+                MeasurementValue point = points[i];
+                point.Value = values[i];
+                points[i] = point;
             }
         }
     }
