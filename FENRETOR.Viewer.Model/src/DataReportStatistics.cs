@@ -2255,7 +2255,7 @@ internal class DataReportStatistics : IDataReportStatistics
 
 					// A file's manual entry is added right after its sensors, filling the gap
 					// before the next file.
-					if (ApplicationSettingsProfile.Instance.CaseMissingPeriods == CaseMissingPeriods.ManualEntry)
+					if (ApplicationSettingsProfile.Instance.CaseMissingPeriods == CaseMissingPeriods.ManualEntry && statisticSensor == pdfSensors[pdfSensors.Count - 1])
 						this.addManualEntry(statisticSensor);
 				}
 				else

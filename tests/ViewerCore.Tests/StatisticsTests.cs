@@ -138,6 +138,26 @@ namespace ViewerCore.Tests
             }
         }
 
+        [Fact]
+        public void JoinedAssessmentCountsTheManualEntryOfAFileOnce()
+        {
+            using (Viewer v = new Viewer(ErrorKind.Professional))
+            {
+                Viewer.AddRecording(v.Model, 1);
+                Viewer.AddRecording(v.Model, 2, startHour: 12);
+                v.Controller.SetCurrentReport(ReportType.Assessment);
+                v.Controller.ChangeMultiGraphSetting(MultiGraphSettingEnum.JoinNow);
+                // The two hours between the recordings are entered above the upper threshold 8.
+                v.Model.DataManualEntryListJoin[Assert.Single(v.Model.MultiGraphManualEntryList)].SetEntryValue(1, 9);
+
+                IDataReportStatistics statistics = v.Model.GetDataReportStatisticsNewInstance(new DateTime(2026, 1, 1), new DateTime(2026, 1, 1, 21, 0, 0),
+                    new Dictionary<int, List<uint>> { { 1, new List<uint> { 1, 2 } }, { 2, new List<uint> { 1, 2 } } });
+
+                // Two hours above in each recording and the two hours of the manual entry, once.
+                Assert.Equal(TimeSpan.FromHours(6), statistics.Z3Time);
+            }
+        }
+
         private static void SetHumidity(DataPDF pdf, float[] values)
         {
             List<MeasurementValue> points = pdf.Values.GetSensorByID(2).DataPointListUTC;
