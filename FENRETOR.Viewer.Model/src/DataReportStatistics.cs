@@ -2283,7 +2283,7 @@ internal class DataReportStatistics : IDataReportStatistics
 		sensorID = 2;
 		// Humidity manual entries are only counted in simple humidity mode with both humidity
 		// thresholds set.
-		if (!this.tryGetManualEntryValue(manualEntry, sensorID, out value) || this.humidityAlarmHandlingSensor == null || this.humidityAlarmHandlingSensor.AlarmMode != AlarmModeEnum.MinMax || this.zone3 == null || !this.humidityZone3.Threshold.HasValue || this.zone5 == null || !this.humidityZone5.Threshold.HasValue)
+		if (!this.tryGetManualEntryValue(manualEntry, sensorID, out value) || this.humidityAlarmHandlingSensor == null || this.humidityAlarmHandlingSensor.AlarmMode != AlarmModeEnum.MinMax || this.humidityZone3 == null || !this.humidityZone3.Threshold.HasValue || this.humidityZone5 == null || !this.humidityZone5.Threshold.HasValue)
 			return;
 
 		if (value > this.humidityZone3.Threshold.Value)

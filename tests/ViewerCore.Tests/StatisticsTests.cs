@@ -158,6 +158,35 @@ namespace ViewerCore.Tests
             }
         }
 
+        [Fact]
+        public void JoinedHumidityCountsAManualEntryWhileTheTemperatureAlarmIsOff()
+        {
+            using (Viewer v = new Viewer(ErrorKind.Professional))
+            {
+                Viewer.AddRecording(v.Model, 1);
+                Viewer.AddRecording(v.Model, 2, startHour: 12);
+                IAlarmHandlingSensorUserSpecified limits = v.Controller.CreateNewAlarmHandlingSensorUserSpecified(AlarmModeEnum.MinMax);
+                limits.MergeToInitiatedAlarmHandlingSensorZoneList(new List<IAlarmHandlingSensorZoneUserSpecified>
+                {
+                    new AlarmHandlingSensorZoneUserSpecified(ZoneNumber.ZoneThree, ZoneEnabledEnum.Enabled, 60, TimeSpan.FromHours(1), true, 0, ZoneModeEnum.Cumulative),
+                    new AlarmHandlingSensorZoneUserSpecified(ZoneNumber.ZoneFive, ZoneEnabledEnum.Enabled, 40, TimeSpan.FromHours(1), true, 0, ZoneModeEnum.Cumulative),
+                });
+                v.Controller.SetThresholdMode(ThresholdModeEnum.UserSpecified);
+                v.Controller.SetThresholdSettingsTemperature(v.Controller.CreateNewAlarmHandlingSensorUserSpecified(AlarmModeEnum.Off));
+                v.Controller.SetThresholdSettingsHumidity(limits);
+                v.Controller.SetCurrentReport(ReportType.Assessment);
+                v.Controller.ChangeMultiGraphSetting(MultiGraphSettingEnum.JoinNow);
+                // The recordings stay below 60 %; the two hours between them are entered above.
+                v.Model.DataManualEntryListJoin[Assert.Single(v.Model.MultiGraphManualEntryList)].SetEntryValue(2, 70);
+
+                IDataReportStatistics statistics = v.Model.GetDataReportStatisticsNewInstance(new DateTime(2026, 1, 1), new DateTime(2026, 1, 1, 21, 0, 0),
+                    new Dictionary<int, List<uint>> { { 1, new List<uint> { 2 } }, { 2, new List<uint> { 2 } } });
+
+                // The two hours above exceed the one hour allowed.
+                Assert.False(statistics.JoinTimeGreaterMaxRelHumidityStatus);
+            }
+        }
+
         private static void SetHumidity(DataPDF pdf, float[] values)
         {
             List<MeasurementValue> points = pdf.Values.GetSensorByID(2).DataPointListUTC;
