@@ -615,10 +615,8 @@ namespace Infragistics.Win.UltraWinTree
         /// </summary>
         public void Reset()
         {
-            // Node and column are cleared first, so the value reset that follows does nothing and
-            // the cell ends up fully detached.
-            this.ResetNode();
-            this.ResetColumn();
+            // Node and column are kept: the cell stays on its node, and the value reset that
+            // follows clears the value.
             this.ResetAllowEdit();
             this.ResetAppearance();
             this.ResetEditor();
@@ -739,7 +737,7 @@ namespace Infragistics.Win.UltraWinTree
         protected UltraTreeNodeCell(SerializationInfo info, StreamingContext context)
         {
             // All fields are brought to their defaults before reading, so an entry that is absent
-            // leaves its default value. Node and column are cleared first, so the value reset has
+            // leaves its default value. Node and column are still null here, so the value reset has
             // nothing to clear.
             this.Reset();
 

@@ -175,5 +175,18 @@ namespace UltraWinTree.Tests
             child.Reposition(moved, NodePosition.Last);
             Assert.Same(child, this.general.Nodes[1]);
         }
+
+        [Fact]
+        public void ResetOfACellClearsItsValueAndLeavesItOnItsNode()
+        {
+            this.tree.ColumnSettings.RootColumnSet.Columns.Add("Size");
+            UltraTreeNode file = this.tree.Nodes.Add("File", "a.pdf");
+            UltraTreeNodeCell cell = file.Cells["Size"];
+            cell.Value = "1 KB";
+            cell.Reset();
+            Assert.Null(cell.Value);
+            Assert.Equal(string.Empty, cell.Text);
+            Assert.Same(file, cell.Node);
+        }
     }
 }
