@@ -188,5 +188,48 @@ namespace UltraWinTree.Tests
             Assert.Equal(string.Empty, cell.Text);
             Assert.Same(file, cell.Node);
         }
+
+        [Fact]
+        public void ClicksOnACheckBoxToggleTheNodeAndDrawTheBoxAsTheNode()
+        {
+            List<UltraTreeNode> afterCheck = new List<UltraTreeNode>();
+            this.tree.AfterCheck += (sender, e) => afterCheck.Add(e.TreeNode);
+            this.tree.Override.NodeStyle = NodeStyle.CheckBox;
+            Application.DoEvents();
+
+            this.ClickCheckBox(this.general);
+            Assert.Equal(CheckState.Checked, this.general.CheckedState);
+            Assert.Equal(new[] { this.general }, afterCheck);
+            Assert.True(this.DarkPixelsInCheckBox(this.general) > 5, "the box is drawn checked");
+
+            this.ClickCheckBox(this.general);
+            Assert.Equal(CheckState.Unchecked, this.general.CheckedState);
+            Assert.Equal(new[] { this.general, this.general }, afterCheck);
+            Assert.Equal(0, this.DarkPixelsInCheckBox(this.general));
+        }
+
+        private Rectangle CheckBoxRect(UltraTreeNode node)
+        {
+            UIElement element = this.tree.UIElement.GetDescendant(typeof(NodeCheckBoxUIElement), node);
+            Assert.NotNull(element);
+            return element.Rect;
+        }
+
+        private void ClickCheckBox(UltraTreeNode node)
+        {
+            Rectangle box = this.CheckBoxRect(node);
+            this.Click(new Point(box.X + box.Width / 2, box.Y + box.Height / 2));
+        }
+
+        private int DarkPixelsInCheckBox(UltraTreeNode node)
+        {
+            Rectangle box = this.CheckBoxRect(node);
+            box.Inflate(-3, -3);
+            using (Bitmap bitmap = new Bitmap(this.tree.Width, this.tree.Height))
+            {
+                this.tree.DrawToBitmap(bitmap, new Rectangle(Point.Empty, bitmap.Size));
+                return DarkPixels(bitmap, box);
+            }
+        }
     }
 }

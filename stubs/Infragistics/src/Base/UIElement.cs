@@ -1135,9 +1135,10 @@ namespace Infragistics.Win
 		{
 			if ( this.leftButtonDown )
 			{
-				this.leftButtonDown = false;
+				// OnClick still sees the flag set, as a derived element checks it there.
 				if ( this.Rect.Contains( e.X, e.Y ) )
 					this.OnClick();
+				this.leftButtonDown = false;
 				return true;
 			}
 			return false;
