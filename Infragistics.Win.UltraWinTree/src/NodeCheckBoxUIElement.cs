@@ -74,9 +74,9 @@ namespace Infragistics.Win.UltraWinTree
                 }
             }
 
-            // AfterCheck is raised even when the node is disabled, as long as the element belongs
-            // to a control.
-            if (null != this.Control)
+            // AfterCheck is raised only for an enabled node, as long as the element belongs to a
+            // control.
+            if (null != this.Control && this.Node.EnabledResolved)
             {
                 NodeEventArgs e = new NodeEventArgs(this.Node);
                 ((UltraTree)this.Control).FireEvent(TreeEventIds.AfterCheck, e);

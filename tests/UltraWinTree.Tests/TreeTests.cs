@@ -208,6 +208,21 @@ namespace UltraWinTree.Tests
             Assert.Equal(0, this.DarkPixelsInCheckBox(this.general));
         }
 
+        [Fact]
+        public void ClickOnTheCheckBoxOfADisabledNodeRaisesNoAfterCheckAndKeepsItsState()
+        {
+            List<UltraTreeNode> afterCheck = new List<UltraTreeNode>();
+            this.tree.AfterCheck += (sender, e) => afterCheck.Add(e.TreeNode);
+            this.tree.Override.NodeStyle = NodeStyle.CheckBox;
+            this.threshold.Enabled = false;
+            Application.DoEvents();
+
+            this.ClickCheckBox(this.threshold);
+            Assert.Equal(CheckState.Unchecked, this.threshold.CheckedState);
+            Assert.Empty(afterCheck);
+            Assert.Equal(0, this.DarkPixelsInCheckBox(this.threshold));
+        }
+
         private Rectangle CheckBoxRect(UltraTreeNode node)
         {
             UIElement element = this.tree.UIElement.GetDescendant(typeof(NodeCheckBoxUIElement), node);
