@@ -155,8 +155,13 @@ namespace Infragistics.Win.UltraWinTree
 					{
 						VisibleColumnsCollection columns = columnSet.VisibleColumns;
 
+						// Both tables are made together, since one layout pass fills both under
+						// the one version number.
 						if (this.cellPositions == null)
 							this.cellPositions = new Hashtable(columns.Count);
+
+						if (this.labelPositions == null)
+							this.labelPositions = new Hashtable(columns.Count);
 
 						UltraTree treeControl = columnSet.Control;
 						// With no control the version compares equal to itself, so nothing is
@@ -186,6 +191,9 @@ namespace Infragistics.Win.UltraWinTree
 					if (columnSet != null)
 					{
 						VisibleColumnsCollection columns = columnSet.VisibleColumns;
+
+						if (this.cellPositions == null)
+							this.cellPositions = new Hashtable(columns.Count);
 
 						if (this.labelPositions == null)
 							this.labelPositions = new Hashtable(columns.Count);

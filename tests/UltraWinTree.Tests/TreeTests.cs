@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
@@ -245,6 +246,34 @@ namespace UltraWinTree.Tests
                 this.tree.DrawToBitmap(bitmap, new Rectangle(Point.Empty, bitmap.Size));
                 return DarkPixels(bitmap, box);
             }
+        }
+
+        // No caller reads both tables of one node's position calculator yet, so they are read through reflection.
+        private object PositionCalculatorOfANodeWithColumns()
+        {
+            this.tree.ViewStyle = ViewStyle.Grid;
+            this.tree.ColumnSettings.LabelStyle = NodeLayoutLabelStyle.WithCellData;
+            this.tree.ColumnSettings.RootColumnSet.Columns.Add("Size");
+            this.tree.ColumnSettings.RootColumnSet.Columns.Add("Date");
+            UltraTreeNode file = this.tree.Nodes.Add("File", "a.pdf");
+            Application.DoEvents();
+            Type type = typeof(UltraTree).Assembly.GetType("Infragistics.Win.UltraWinTree.ColumnSetLayoutManager+LayoutPositionCalculator");
+            return Activator.CreateInstance(type, BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { file }, null);
+        }
+
+        private static Hashtable Positions(object calculator, string name)
+        {
+            return (Hashtable)calculator.GetType().GetProperty(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(calculator, null);
+        }
+
+        [Fact]
+        public void CellThenLabelPositionsOfANewCalculatorAreBothLaidOut()
+        {
+            object calculator = this.PositionCalculatorOfANodeWithColumns();
+            Assert.Equal(2, Positions(calculator, "CellPositions").Count);
+            Hashtable labels = Positions(calculator, "LabelPositions");
+            Assert.Equal(2, labels.Count);
+            Assert.False(((Rectangle)labels[this.tree.ColumnSettings.RootColumnSet.Columns["Date"]]).IsEmpty);
         }
     }
 }
