@@ -155,8 +155,8 @@ namespace Infragistics.Win.UltraWinTree
 					{
 						VisibleColumnsCollection columns = columnSet.VisibleColumns;
 
-						// Both tables are made together, since one layout pass fills both under
-						// the one version number.
+						// Both tables are made and cleared together, since one layout pass fills
+						// both under the one version number.
 						if (this.cellPositions == null)
 							this.cellPositions = new Hashtable(columns.Count);
 
@@ -173,6 +173,7 @@ namespace Infragistics.Win.UltraWinTree
 						{
 							this.versionNumber = treeControl.MetricsVersion; 
 							this.cellPositions.Clear();
+							this.labelPositions.Clear();
 							ColumnSetLayoutManager layoutManager = columnSet.LayoutManager;
 							layoutManager.NodeLayoutManager.LayoutContainer(this, null);
 						}
@@ -205,6 +206,7 @@ namespace Infragistics.Win.UltraWinTree
 						{
 							this.versionNumber = treeControl.MetricsVersion; 
 
+							this.cellPositions.Clear();
 							this.labelPositions.Clear();
 
 							ColumnSetLayoutManager layoutManager = columnSet.LayoutManager;

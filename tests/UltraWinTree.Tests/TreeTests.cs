@@ -275,5 +275,15 @@ namespace UltraWinTree.Tests
             Assert.Equal(2, labels.Count);
             Assert.False(((Rectangle)labels[this.tree.ColumnSettings.RootColumnSet.Columns["Date"]]).IsEmpty);
         }
+
+        [Fact]
+        public void LabelThenCellPositionsAreLaidOutAgainAfterTheMetricsChange()
+        {
+            object calculator = this.PositionCalculatorOfANodeWithColumns();
+            Hashtable labels = Positions(calculator, "LabelPositions");
+            this.tree.RefreshMetrics();
+            Assert.Equal(2, Positions(calculator, "CellPositions").Count);
+            Assert.Equal(2, labels.Count);
+        }
     }
 }
